@@ -1,0 +1,1468 @@
+namespace JALBELIO
+{
+    using System;
+    using System.Drawing;
+    using System.Windows.Forms;
+    using System.Data.OleDb;
+    using System.Data;
+    using System.Media;
+    using System.Collections;
+    using System.IO;
+
+    public partial class Qiyeban : ImeForm
+    {
+        private void baocunhanshu()
+        {
+            try
+            {
+                string str = this.chehaoBox.Text.Trim() + this.textBox3.Text.Trim();
+                // A non-empty net weight in label23 means both weighings exist and this save
+                // completes the record. An empty label23 means this is a first weighing, handled
+                // in the else branch further down.
+                if (this.label23.Text.Length > 0)
+                {
+                    if ((this.comboBox2.Text.Trim().Length == 0) && Form1denglu.main.pinmingbixu.Equals("1"))
+                    {
+                        MessageBox.Show("请填写" + Form1denglu.main.pinmingname + "！");
+                    }
+                    else if ((Form1denglu.main.bixushoufei == "1") && ((this.textBox9.Text.Trim().Length == 0) || (double.Parse(this.textBox9.Text.Trim()) <= 0.0)) && ((Form1denglu.main.kaiqishoufei != "0") || (Form1denglu.main.qiyongdanjia != "0")))
+                    {
+                        MessageBox.Show("启用了强制收费！但" + Form1denglu.main.bangfeiname + " 为0 不允许保存", "保存失败！");
+                    }
+                    else if ((this.comboBox3.Text.Trim().Length == 0) && (Form1denglu.main.danweibixu == "1"))
+                    {
+                        MessageBox.Show("请填写" + Form1denglu.main.danweiname + "！");
+                    }
+                    else if (((Form1denglu.main.qiyongguige == "1") && (this.comboBox4.Text.Trim().Length == 0)) && (Form1denglu.main.guigebixu == "1"))
+                    {
+                        MessageBox.Show("请填写" + Form1denglu.main.guigename + "！");
+                    }
+                    else if (((Form1denglu.main.qiyongbei1 == "1") && (this.comboBox5.Text.Trim().Length == 0)) && (Form1denglu.main.bei1bixu == "1"))
+                    {
+                        MessageBox.Show("请填写" + Form1denglu.main.bei1name + "！");
+                    }
+                    else if (((Form1denglu.main.qiyongbei2 == "1") && (this.comboBox6.Text.Trim().Length == 0)) && ((Form1denglu.main.bei2bixu == "1") && (Form1denglu.main.qiyongzhuanyonghao == "0")))
+                    {
+                        MessageBox.Show("请填写" + Form1denglu.main.bei2name + "！");
+                    }
+                    else
+                    {
+                        // Empty numeric fields are set to "0" so that the double.Parse calls below
+                        // do not throw. A throw would abort the whole save through the outer
+                        // catch.
+                        if (this.textBox4.Text.Trim().Length == 0)
+                        {
+                            this.textBox4.Text = "0";
+                        }
+                        this.label2.Text = "过磅单";
+                        if (this.textBox5.Text.Trim().Length == 0)
+                        {
+                            this.textBox5.Text = "0";
+                        }
+                        if (this.textBox4.Text.Trim().Length == 0)
+                        {
+                            this.textBox4.Text = "0";
+                        }
+                        if (this.textBox11.Text.Trim().Length == 0)
+                        {
+                            this.textBox11.Text = "0";
+                        }
+                        if (this.textBox9.Text.Trim().Length == 0)
+                        {
+                            this.textBox9.Text = "0";
+                        }
+                        if (this.textBox12.Text.Trim().Length == 0)
+                        {
+                            this.textBox12.Text = "0";
+                        }
+                        string str2 = "";
+                        // A serial number containing "预存" marks a weighing completed against a
+                        // stored tare. No open row exists for it, so a complete row is inserted
+                        // under a newly generated number rather than updating an existing row.
+                        if (this.liushuihaol.Text.Trim().Contains("预存"))
+                        {
+                            this.chanshengliushuihao();
+                            OleDbConnection connection = new OleDbConnection(Form1denglu.main.SQL);
+                            try
+                            {
+                                string cmdText = "";
+                                object[] canshu = new object[0];
+                                // kgdun decides the stored unit. In "kg" mode the displayed values
+                                // are stored as they are. In "吨" mode the weights are multiplied
+                                // by 1000, so 12.5 is stored as 12500. Any other kgdun value
+                                // leaves cmdText empty, and the execute below throws into the
+                                // empty catch, so nothing is saved.
+                                if (Form1denglu.main.kgdun == "kg")
+                                {
+                                    // wancheng is written as the literal '1', meaning completed.
+                                    // The remaining 28 "?" match the 28 values in canshu, in
+                                    // order.
+                                    cmdText = "INSERT INTO chengzhong(liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,wancheng,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,danjia,bei1,feiyong2,bei2,guige,jinedaxie,fahuoyuan)values(?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,'1',?,?,?,?,?,?,?,?,?,?,?,?)";
+                                    canshu = new object[] { this.liushuihaol.Text.Trim(), str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), double.Parse(this.label21.Text.ToString().Trim().Replace(",", "")), double.Parse(this.label22.Text.ToString().Trim().Replace(",", "")), double.Parse(this.label23.Text.ToString().Trim().Replace(",", "")), this.maozhongsibangl.Text.Trim(), this.pizhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.label25.Text.Trim(), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), double.Parse(this.textBox9.Text.Trim()), this.zhongliang, this.shijikouliang, this.comboBox1.Text.Trim(), this.textBox5.Text.Trim(), double.Parse(this.label38.Text.Trim().Replace(",", "")), this.textBox4.Text, this.comboBox5.Text, double.Parse(this.label39.Text), this.comboBox6.Text, this.comboBox4.Text, JinDaxie.ConvertSum(this.textBox9.Text.Trim()), Form1denglu.main.zhibanliushuihao };
+                                }
+                                else if (Form1denglu.main.kgdun == "吨")
+                                {
+                                    if (Form1denglu.main.gongshikouzhong == "%")
+                                    {
+                                        cmdText = "INSERT INTO chengzhong(liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,wancheng,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,danjia,bei1,feiyong2,bei2,guige,jinedaxie,fahuoyuan)values(?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,'1',?,?,?,?,?,?,?,?,?,?,?,?)";
+                                        // In the "%" and "相乘" modes, gross, tare, net,
+                                        // shijikouliang and shizhong are scaled by 1000, while
+                                        // lingkou from textBox5 is stored unscaled.
+                                        canshu = new object[] { this.liushuihaol.Text.Trim(), str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label21.Text.ToString().Trim().Replace(",", "")) * 1000.0), (double.Parse(this.label22.Text.ToString().Trim().Replace(",", "")) * 1000.0), (double.Parse(this.label23.Text.ToString().Trim().Replace(",", "")) * 1000.0), this.maozhongsibangl.Text.Trim(), this.pizhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.label25.Text.Trim(), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), double.Parse(this.textBox9.Text.Trim()), this.zhongliang, (double.Parse(this.shijikouliang.Trim()) * 1000.0), this.comboBox1.Text.Trim(), this.textBox5.Text.Trim(), (double.Parse(this.label38.Text.Trim().Replace(",", "")) * 1000.0), this.textBox4.Text, this.comboBox5.Text, double.Parse(this.label39.Text), this.comboBox6.Text, this.comboBox4.Text, JinDaxie.ConvertSum(this.textBox9.Text.Trim()), Form1denglu.main.zhibanliushuihao };
+                                    }
+                                    else if (Form1denglu.main.gongshikouzhong == "相乘")
+                                    {
+                                        cmdText = "INSERT INTO chengzhong(liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,wancheng,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,danjia,bei1,feiyong2,bei2,guige,jinedaxie,fahuoyuan)values(?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,'1',?,?,?,?,?,?,?,?,?,?,?,?)";
+                                        canshu = new object[] { this.liushuihaol.Text.Trim(), str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label21.Text.ToString().Trim().Replace(",", "")) * 1000.0), (double.Parse(this.label22.Text.ToString().Trim().Replace(",", "")) * 1000.0), (double.Parse(this.label23.Text.ToString().Trim().Replace(",", "")) * 1000.0), this.maozhongsibangl.Text.Trim(), this.pizhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.label25.Text.Trim(), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), double.Parse(this.textBox9.Text.Trim()), this.zhongliang, (double.Parse(this.shijikouliang.Trim()) * 1000.0), this.comboBox1.Text.Trim(), this.textBox5.Text.Trim(), (double.Parse(this.label38.Text.Trim().Replace(",", "")) * 1000.0), this.textBox4.Text, this.comboBox5.Text, double.Parse(this.label39.Text), this.comboBox6.Text, this.comboBox4.Text, JinDaxie.ConvertSum(this.textBox9.Text.Trim()), Form1denglu.main.zhibanliushuihao };
+                                    }
+                                    else
+                                    {
+                                        cmdText = "INSERT INTO chengzhong(liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,wancheng,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,danjia,bei1,feiyong2,bei2,guige,jinedaxie,fahuoyuan)values(?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,'1',?,?,?,?,?,?,?,?,?,?,?,?)";
+                                        // Only this fallback mode also multiplies lingkou
+                                        // (textBox5) by 1000. The difference between the three
+                                        // branches is in this one value.
+                                        canshu = new object[] { this.liushuihaol.Text.Trim(), str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label21.Text.ToString().Trim().Replace(",", "")) * 1000.0), (double.Parse(this.label22.Text.ToString().Trim().Replace(",", "")) * 1000.0), (double.Parse(this.label23.Text.ToString().Trim().Replace(",", "")) * 1000.0), this.maozhongsibangl.Text.Trim(), this.pizhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.label25.Text.Trim(), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), double.Parse(this.textBox9.Text.Trim()), this.zhongliang, (double.Parse(this.shijikouliang.Trim()) * 1000.0), this.comboBox1.Text.Trim(), (double.Parse(this.textBox5.Text.Trim()) * 1000.0), (double.Parse(this.label38.Text.Trim().Replace(",", "")) * 1000.0), this.textBox4.Text, this.comboBox5.Text, double.Parse(this.label39.Text), this.comboBox6.Text, this.comboBox4.Text, JinDaxie.ConvertSum(this.textBox9.Text.Trim()), Form1denglu.main.zhibanliushuihao };
+                                    }
+                                }
+                                connection.Open();
+                                // Any failure here is swallowed. The method then still goes on to
+                                // fill the ticket table and move the buttons as if the row were
+                                // saved.
+                                chuangjianmingling(cmdText, connection, canshu).ExecuteNonQuery();
+                                connection.Close();
+                            }
+                            catch
+                            {
+                            }
+                            finally
+                            {
+                                connection.Close();
+                            }
+                        }
+                        else
+                        {
+                            // Completing an existing weighing updates the row whose liushuihao is
+                            // in liushuihaol and sets wancheng to '1'. riqi is overwritten with
+                            // the current time.
+                            object[] canshu2 = new object[0];
+                            if (Form1denglu.main.kgdun == "kg")
+                            {
+                                str2 = "UPDATE  chengzhong set fahuoyuan = ?,zhefangxishu=?,fangliang=?,jinedaxie=?,pinming=?,danwei=?,maozhong=?,pizhong=?,jingzhong=?,maozhongsibang=?,pizhongsibang=?,maozhongshijian=?,pizhongshijian=?,riqi=?,daxie=?,feiyong=?,feiyong2=?,zhongliang=?,shijikouliang=?,lingkoupinming=?,lingkou=?,shizhong=? ,wancheng='1',danjia=?,bei1=?,bei2=?,guige=? where liushuihao=?";
+                                // The first value goes to fahuoyuan and the last to the WHERE
+                                // clause. The order here differs from the INSERT, so each list
+                                // must be kept in step with its own SQL.
+                                canshu2 = new object[] { Form1denglu.main.zhibanliushuihao, this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), double.Parse(this.label21.Text.ToString().Trim().Replace(",", "")), double.Parse(this.label22.Text.ToString().Trim().Replace(",", "")), double.Parse(this.label23.Text.ToString().Trim().Replace(",", "")), this.maozhongsibangl.Text.Trim(), this.pizhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.label25.Text.Trim(), double.Parse(this.textBox9.Text.Trim()), double.Parse(this.label39.Text.Trim()), this.zhongliang, this.shijikouliang, this.comboBox1.Text.Trim(), this.textBox5.Text.Trim(), double.Parse(this.label38.Text), this.textBox4.Text, this.comboBox5.Text, this.comboBox6.Text, this.comboBox4.Text, this.liushuihaol.Text.Trim() };
+                            }
+                            else if (Form1denglu.main.kgdun == "吨")
+                            {
+                                if (Form1denglu.main.gongshikouzhong == "%")
+                                {
+                                    str2 = "UPDATE  chengzhong set fahuoyuan = ?,zhefangxishu=?,fangliang=?,jinedaxie=?,pinming=?,danwei=?,maozhong=?,pizhong=?,jingzhong=?,maozhongsibang=?,pizhongsibang=?,maozhongshijian=?,pizhongshijian=?,riqi=?,daxie=?,feiyong=?,feiyong2=?,zhongliang=?,shijikouliang=?,lingkoupinming=?,lingkou=?,shizhong=? ,wancheng='1',danjia=?,bei1=?,bei2=?,guige=? where liushuihao=?";
+                                    canshu2 = new object[] { Form1denglu.main.zhibanliushuihao, this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label21.Text.ToString().Trim().Replace(",", "")) * 1000.0), (double.Parse(this.label22.Text.ToString().Trim().Replace(",", "")) * 1000.0), (double.Parse(this.label23.Text.ToString().Trim().Replace(",", "")) * 1000.0), this.maozhongsibangl.Text.Trim(), this.pizhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.label25.Text.Trim(), double.Parse(this.textBox9.Text.Trim()), double.Parse(this.label39.Text.Trim()), this.zhongliang, (double.Parse(this.shijikouliang.Trim()) * 1000.0), this.comboBox1.Text.Trim(), this.textBox5.Text.Trim(), (double.Parse(this.label38.Text) * 1000.0), this.textBox4.Text, this.comboBox5.Text, this.comboBox6.Text, this.comboBox4.Text, this.liushuihaol.Text.Trim() };
+                                }
+                                else if (Form1denglu.main.gongshikouzhong == "相乘")
+                                {
+                                    str2 = "UPDATE  chengzhong set fahuoyuan = ?,zhefangxishu=?,fangliang=?,jinedaxie=?,pinming=?,danwei=?,maozhong=?,pizhong=?,jingzhong=?,maozhongsibang=?,pizhongsibang=?,maozhongshijian=?,pizhongshijian=?,riqi=?,daxie=?,feiyong=?,feiyong2=?,zhongliang=?,shijikouliang=?,lingkoupinming=?,lingkou=?,shizhong=? ,wancheng='1',danjia=?,bei1=?,bei2=?,guige=? where liushuihao=?";
+                                    canshu2 = new object[] { Form1denglu.main.zhibanliushuihao, this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label21.Text.ToString().Trim().Replace(",", "")) * 1000.0), (double.Parse(this.label22.Text.ToString().Trim().Replace(",", "")) * 1000.0), (double.Parse(this.label23.Text.ToString().Trim().Replace(",", "")) * 1000.0), this.maozhongsibangl.Text.Trim(), this.pizhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.label25.Text.Trim(), double.Parse(this.textBox9.Text.Trim()), double.Parse(this.label39.Text.Trim()), this.zhongliang, (double.Parse(this.shijikouliang.Trim()) * 1000.0), this.comboBox1.Text.Trim(), this.textBox5.Text.Trim(), (double.Parse(this.label38.Text) * 1000.0), this.textBox4.Text, this.comboBox5.Text, this.comboBox6.Text, this.comboBox4.Text, this.liushuihaol.Text.Trim() };
+                                }
+                                else
+                                {
+                                    str2 = "UPDATE  chengzhong set fahuoyuan = ?,zhefangxishu=?,fangliang=?,jinedaxie=?,pinming=?,danwei=?,maozhong=?,pizhong=?,jingzhong=?,maozhongsibang=?,pizhongsibang=?,maozhongshijian=?,pizhongshijian=?,riqi=?,daxie=?,feiyong=?,feiyong2=?,zhongliang=?,shijikouliang=?,lingkoupinming=?,lingkou=?,shizhong=? ,wancheng='1',danjia=?,bei1=?,bei2=?,guige=? where liushuihao=?";
+                                    canshu2 = new object[] { Form1denglu.main.zhibanliushuihao, this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label21.Text.ToString().Trim().Replace(",", "")) * 1000.0), (double.Parse(this.label22.Text.ToString().Trim().Replace(",", "")) * 1000.0), (double.Parse(this.label23.Text.ToString().Trim().Replace(",", "")) * 1000.0), this.maozhongsibangl.Text.Trim(), this.pizhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.label25.Text.Trim(), double.Parse(this.textBox9.Text.Trim()), double.Parse(this.label39.Text.Trim()), this.zhongliang, (double.Parse(this.shijikouliang.Trim()) * 1000.0), this.comboBox1.Text.Trim(), (double.Parse(this.textBox5.Text.Trim()) * 1000.0), (double.Parse(this.label38.Text) * 1000.0), this.textBox4.Text, this.comboBox5.Text, this.comboBox6.Text, this.comboBox4.Text, this.liushuihaol.Text.Trim() };
+                                }
+                            }
+                            OleDbConnection connection2 = new OleDbConnection(Form1denglu.main.SQL);
+                            try
+                            {
+                                OleDbCommand command2 = chuangjianmingling(str2, connection2, canshu2);
+                                connection2.Open();
+                                command2.ExecuteNonQuery();
+                                connection2.Close();
+                            }
+                            catch
+                            {
+                            }
+                            finally
+                            {
+                                connection2.Close();
+                            }
+                        }
+                        // The print counter written to the ticket table is one more than the count
+                        // this form was opened with.
+                        double num = this.dayincishu + 1.0;
+                        // This UPDATE on emp has no WHERE clause, so it overwrites every row of
+                        // emp with the current ticket's data.
+                        str2 = "UPDATE  emp set  zhefangxishu=?,fangliang=?,dayincishu=?,kgdun=?,jinedaxie=?,liushuihao=?,chehao=?,bilishoufei=?,pinming=?,danwei=?,maozhong=?,pizhong=?,jingzhong=?,maozhongsibang=?,pizhongsibang=?,maozhongshijian=?,pizhongshijian=?,riqi=?,daxie=?,gongsiname=?,dianhua=?,zhongliang=?,shijikouliang=?,lingkoupinming=?,lingkou=?,shizhong=? ";
+                        // liushuihao for the ticket is the part of liushuihaol from the index
+                        // given by kongge onward. The photo folders use the part before that
+                        // index.
+                        ArrayList canshu3 = new ArrayList(new object[] { this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), num, Form1denglu.main.kgdun, JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.liushuihaol.Text.Substring(this.kongge(this.liushuihaol.Text)), str.Trim(), Form1denglu.main.bilishoufei, this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), double.Parse(this.label21.Text.ToString().Trim().Replace(",", "")), double.Parse(this.label22.Text.ToString().Trim().Replace(",", "")), double.Parse(this.label23.Text.ToString().Trim().Replace(",", "")), this.maozhongsibangl.Text.Trim(), this.pizhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.label25.Text.Trim(), this.gongsiname, Form1denglu.main.dianhua, this.zhongliang, this.shijikouliang, this.comboBox1.Text.Trim(), this.textBox5.Text.Trim(), double.Parse(this.label38.Text.Trim().Replace(",", "")) });
+                        try
+                        {
+                            // chuchangshijian receives the later of the gross and tare times and
+                            // ruchangshijian the earlier one. When one time is empty, that column
+                            // is set to a blank and the other time is used as ruchangshijian.
+                            if (this.maozhongshijianl.Text.Trim().Length == 0)
+                            {
+                                str2 = str2 + ",chuchangshijian=' ',ruchangshijian=?";
+                                canshu3.Add(this.pizhongshijianl.Text.Trim());
+                            }
+                            else if (this.pizhongshijianl.Text.Trim().Length == 0)
+                            {
+                                str2 = str2 + ",chuchangshijian=' ',ruchangshijian=?";
+                                canshu3.Add(this.maozhongshijianl.Text.Trim());
+                            }
+                            else
+                            {
+                                // If either time fails to parse, the catch skips both the SQL
+                                // fragment and its parameters together, so the two stay in step.
+                                // The ticket is then written without these two columns.
+                                DateTime time = DateTime.Parse(this.maozhongshijianl.Text.Trim());
+                                DateTime time2 = DateTime.Parse(this.pizhongshijianl.Text.Trim());
+                                if (time > time2)
+                                {
+                                    str2 = str2 + ",chuchangshijian=?,ruchangshijian=?";
+                                    canshu3.Add(this.maozhongshijianl.Text.Trim());
+                                    canshu3.Add(this.pizhongshijianl.Text.Trim());
+                                }
+                                else
+                                {
+                                    str2 = str2 + ",chuchangshijian=?,ruchangshijian=?";
+                                    canshu3.Add(this.pizhongshijianl.Text.Trim());
+                                    canshu3.Add(this.maozhongshijianl.Text.Trim());
+                                }
+                            }
+                        }
+                        catch
+                        {
+                        }
+                        // These name columns copy the on-screen captions, so the printed ticket
+                        // uses the same labels as the form.
+                        str2 = str2 + ",chehaoname=?,pinmingname=?,danweiname=?,maozhongsibangname=?,pizhongsibangname=?,maozhongname=?,pizhongname=?,jingzhongname=?,shizhongname=?,bangfeiname=?,mingchengname=?,kouliangname=? ";
+                        canshu3.AddRange(new object[] { this.label5.Text, this.label6.Text, this.label8.Text, this.label3.Text, this.label4.Text, this.label9.Text, this.label10.Text, this.label11.Text, this.label37.Text, this.label33.Text, Form1denglu.main.mingchengname, this.label36.Text });
+                        str2 = str2 + ",danjianame=?,bei1name=?,danjia=?,bei1=?,bei2=?,bei2name=?,guige=?,guigename=?";
+                        canshu3.AddRange(new object[] { Form1denglu.main.danjianame, this.label26.Text, this.textBox4.Text, this.comboBox5.Text, this.comboBox6.Text, Form1denglu.main.bei2name, this.comboBox4.Text, Form1denglu.main.guigename });
+                        str2 = str2 + " ,feiyong=?,feiyong2=?";
+                        canshu3.AddRange(new object[] { double.Parse(this.textBox9.Text.Trim()), double.Parse(this.label39.Text.Trim()) });
+                        OleDbConnection connection3 = new OleDbConnection(Form1denglu.main.SQL);
+                        try
+                        {
+                            connection3.Open();
+                            chuangjianmingling(str2, connection3, canshu3.ToArray()).ExecuteNonQuery();
+                            connection3.Close();
+                        }
+                        catch
+                        {
+                        }
+                        finally
+                        {
+                            connection3.Close();
+                        }
+                        // After a successful path, the weighing buttons are disabled and focus
+                        // moves to button6. The same button changes are made even when the
+                        // database write was silently swallowed.
+                        this.button4.Enabled = false;
+                        this.button5.Enabled = false;
+                        this.button4.BackColor = Color.Transparent;
+                        this.button5.BackColor = Color.Transparent;
+                        this.button6.Enabled = true;
+                        this.button6.Focus();
+                        this.button6.BackColor = Color.PaleGreen;
+                        // maopi "mz" means this save was started on the gross side. That choice
+                        // decides which photo set (mao or pi) is copied and shown.
+                        if (this.maopi == "mz")
+                        {
+                            Form1denglu.main.maopibangfei = "mao";
+                            if (Form1denglu.main.shipin == "1")
+                            {
+                                try
+                                {
+                                    // Photos are moved from the linshi folder to zhuapai. The
+                                    // database file path with \data\db1.mdb removed gives the base
+                                    // folder. The subfolder is the part of liushuihaol before the
+                                    // index given by kongge.
+                                    string sourceFileName = Form1denglu.main.shujukulujing.Replace(@"\data\db1.mdb", "") + @"\linshi\" + this.liushuihaol.Text.Substring(0, this.kongge(this.liushuihaol.Text));
+                                    string destFileName = Form1denglu.main.shujukulujing.Replace(@"\data\db1.mdb", "") + @"\zhuapai\" + this.liushuihaol.Text.Substring(0, this.kongge(this.liushuihaol.Text));
+
+                                    // overwrite is true, so an existing photo with the same name
+                                    // is replaced. Any missing source file or folder aborts the
+                                    // remaining copies in this block without notice.
+                                    System.IO.File.Copy(sourceFileName + @"\" + this.liushuihaol.Text + "mao1.bmp", destFileName + @"\" + this.liushuihaol.Text + "mao1.bmp", true);
+                                    System.IO.File.Copy(sourceFileName + @"\" + this.liushuihaol.Text + "mao2.bmp", destFileName + @"\" + this.liushuihaol.Text + "mao2.bmp", true);
+                                    System.IO.File.Copy(sourceFileName + @"\" + this.liushuihaol.Text + "mao3.bmp", destFileName + @"\" + this.liushuihaol.Text + "mao3.bmp", true);
+                                    System.IO.File.Copy(sourceFileName + @"\" + this.liushuihaol.Text + "mao4.bmp", destFileName + @"\" + this.liushuihaol.Text + "mao4.bmp", true);
+                                }
+                                catch{}
+                            }
+                            // Clears the displayed pictures before loading this ticket's photo
+                            // set.
+                            Form1denglu.main.qingchutupian();
+                            Form1denglu.main.chakantupian(this.liushuihaol.Text, "mao");
+                        }
+                        else
+                        {
+                            Form1denglu.main.maopibangfei = "pi";
+                            if (Form1denglu.main.shipin == "1")
+                            {
+                                try
+                                {
+                                    string str6 = Form1denglu.main.shujukulujing.Replace(@"\data\db1.mdb", "") + @"\linshi\" + this.liushuihaol.Text.Substring(0, this.kongge(this.liushuihaol.Text));
+                                    string str7 = Form1denglu.main.shujukulujing.Replace(@"\data\db1.mdb", "") + @"\zhuapai\" + this.liushuihaol.Text.Substring(0, this.kongge(this.liushuihaol.Text));
+                                    System.IO.File.Copy(str6 + @"\" + this.liushuihaol.Text + "pi1.bmp", str7 + @"\" + this.liushuihaol.Text + "pi1.bmp", true);
+                                    System.IO.File.Copy(str6 + @"\" + this.liushuihaol.Text + "pi2.bmp", str7 + @"\" + this.liushuihaol.Text + "pi2.bmp", true);
+                                    System.IO.File.Copy(str6 + @"\" + this.liushuihaol.Text + "pi3.bmp", str7 + @"\" + this.liushuihaol.Text + "pi3.bmp", true);
+                                    System.IO.File.Copy(str6 + @"\" + this.liushuihaol.Text + "pi4.bmp", str7 + @"\" + this.liushuihaol.Text + "pi4.bmp", true);
+                                }
+                                catch{}
+                            }
+                            Form1denglu.main.qingchutupian();
+                            Form1denglu.main.chakantupian(this.liushuihaol.Text, "pi");
+                        }
+                    }
+                }
+                else
+                {
+                    // First-weighing branch. As above, empty numeric fields are defaulted to "0"
+                    // before parsing.
+                    if (this.textBox5.Text.Trim().Length == 0)
+                    {
+                        this.textBox5.Text = "0";
+                    }
+                    if (this.textBox4.Text.Trim().Length == 0)
+                    {
+                        this.textBox4.Text = "0";
+                    }
+                    if (this.textBox9.Text.Trim().Length == 0)
+                    {
+                        this.textBox9.Text = "0";
+                    }
+                    if (this.textBox11.Text.Trim().Length == 0)
+                    {
+                        this.textBox11.Text = "0";
+                    }
+                    if (this.textBox12.Text.Trim().Length == 0)
+                    {
+                        this.textBox12.Text = "0";
+                    }
+                    OleDbConnection connection4 = new OleDbConnection(Form1denglu.main.SQL);
+                    try
+                    {
+                        string cmdText = "";
+                        object[] canshu = new object[0];
+                        // A gross-side first weighing applies its own set of required-field
+                        // checks. Unlike the completing branch above, these checks do not depend
+                        // on the qiyong switches for guige and bei1.
+                        if (this.maopi.Equals("mz"))
+                        {
+                            if ((this.comboBox2.Text.Trim().Length == 0) && Form1denglu.main.pinmingbixu.Equals("1"))
+                            {
+                                MessageBox.Show("请选择" + Form1denglu.main.pinmingname + "！");
+                            }
+                            else if ((this.comboBox3.Text.Trim().Length == 0) && (Form1denglu.main.danweibixu == "1"))
+                            {
+                                MessageBox.Show("请选择" + Form1denglu.main.danweiname + "！");
+                            }
+                            else if ((this.comboBox4.Text.Trim().Length == 0) && (Form1denglu.main.guigebixu == "1"))
+                            {
+                                MessageBox.Show("请填写" + Form1denglu.main.guigename + "！");
+                            }
+                            else if ((this.comboBox5.Text.Trim().Length == 0) && (Form1denglu.main.bei1bixu == "1"))
+                            {
+                                MessageBox.Show("请填写" + Form1denglu.main.bei1name + "！");
+                            }
+                            else if (((this.comboBox6.Text.Trim().Length == 0) && (Form1denglu.main.bei2bixu == "1")) && (Form1denglu.main.qiyongzhuanyonghao == "0"))
+                            {
+                                MessageBox.Show("请填写" + Form1denglu.main.bei2name + "！");
+                            }
+                            else
+                            {
+                                // Checks for an open gross record (wancheng '0') already saved for
+                                // this plate. A new one is inserted only when none exists.
+                                cmdText = "select count(*)  from chengzhong where chehao= ? and wancheng='0' ";
+                                OleDbConnection connection2 = new OleDbConnection(Form1denglu.main.SQL);
+                                try
+                                {
+                                    OleDbCommand command = chuangjianmingling(cmdText, connection2, new object[] { this.chehaoBox.Text.Trim() + this.textBox3.Text.Trim() });
+                                    connection2.Open();
+                                    // The count is cast to int, which matches the 32-bit count
+                                    // Access returns for count(*).
+                                    int num1 = (int)command.ExecuteScalar();
+                                    connection2.Close();
+                                    if (num1 == 0)
+                                    {
+                                        this.chanshengliushuihao();
+                                        if (this.textBox5.Text.Trim().Length == 0)
+                                        {
+                                            this.textBox5.Text = "0";
+                                        }
+                                        if (Form1denglu.main.kgdun == "kg")
+                                        {
+                                            // The first weighing stores the gross with pizhong and
+                                            // jingzhong '0', daxie '零' and shizhong '0'.
+                                            // maozhongshijian and pizhongshijian both get the
+                                            // gross time. wancheng '0' marks the record as open,
+                                            // waiting for the tare.
+                                            cmdText = "INSERT INTO chengzhong(liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,wancheng,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan)values(?,?,?,?,?,'0','0',?,'',?,?,?,'零',?,?,?,'0',?,?,?,?,'0',?,?,?,?,?,?,?,?)";
+                                            canshu = new object[] { this.liushuihaol.Text.Trim(), str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), double.Parse(this.label21.Text.ToString().Trim().Replace(",", "")), this.maozhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), this.maozhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), double.Parse(this.textBox9.Text.Trim()), this.zhongliang, this.shijikouliang, this.comboBox1.Text.Trim(), this.textBox5.Text.Trim(), this.textBox4.Text, this.comboBox5.Text, double.Parse(this.label39.Text.Trim()), this.comboBox6.Text, this.comboBox4.Text.Trim(), JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.textBox3.Text.Trim(), Form1denglu.main.zhibanliushuihao };
+                                        }
+                                        else if (Form1denglu.main.kgdun == "吨")
+                                        {
+                                            if (Form1denglu.main.gongshikouzhong == "%")
+                                            {
+                                                cmdText = "INSERT INTO chengzhong(liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,wancheng,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan)values(?,?,?,?,?,'0','0',?,'',?,?,?,'零',?,?,?,'0',?,?,?,?,'0',?,?,?,?,?,?,?,?)";
+                                                canshu = new object[] { this.liushuihaol.Text.Trim(), str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label21.Text.ToString().Trim().Replace(",", "")) * 1000.0), this.maozhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), this.maozhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), double.Parse(this.textBox9.Text.Trim()), this.zhongliang, (double.Parse(this.shijikouliang.Trim()) * 1000.0), this.comboBox1.Text.Trim(), this.textBox5.Text.Trim(), this.textBox4.Text, this.comboBox5.Text, double.Parse(this.label39.Text.Trim()), this.comboBox6.Text, this.comboBox4.Text.Trim(), JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.textBox3.Text.Trim(), Form1denglu.main.zhibanliushuihao };
+                                            }
+                                            else if (Form1denglu.main.gongshikouzhong == "相乘")
+                                            {
+                                                cmdText = "INSERT INTO chengzhong(liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,wancheng,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan)values(?,?,?,?,?,'0','0',?,'',?,?,?,'零',?,?,?,'0',?,?,?,?,'0',?,?,?,?,?,?,?,?)";
+                                                canshu = new object[] { this.liushuihaol.Text.Trim(), str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label21.Text.ToString().Trim().Replace(",", "")) * 1000.0), this.maozhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), this.maozhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), double.Parse(this.textBox9.Text.Trim()), this.zhongliang, (double.Parse(this.shijikouliang.Trim()) * 1000.0), this.comboBox1.Text.Trim(), this.textBox5.Text.Trim(), this.textBox4.Text, this.comboBox5.Text, double.Parse(this.label39.Text.Trim()), this.comboBox6.Text, this.comboBox4.Text.Trim(), JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.textBox3.Text.Trim(), Form1denglu.main.zhibanliushuihao };
+                                            }
+                                            else
+                                            {
+                                                cmdText = "INSERT INTO chengzhong(liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,wancheng,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan)values(?,?,?,?,?,'0','0',?,'',?,?,?,'零',?,?,?,'0',?,?,?,?,'0',?,?,?,?,?,?,?,?)";
+                                                canshu = new object[] { this.liushuihaol.Text.Trim(), str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label21.Text.ToString().Trim().Replace(",", "")) * 1000.0), this.maozhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), this.maozhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), double.Parse(this.textBox9.Text.Trim()), this.zhongliang, (double.Parse(this.shijikouliang.Trim()) * 1000.0), this.comboBox1.Text.Trim(), (double.Parse(this.textBox5.Text.Trim()) * 1000.0), this.textBox4.Text, this.comboBox5.Text, double.Parse(this.label39.Text.Trim()), this.comboBox6.Text, this.comboBox4.Text.Trim(), JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.textBox3.Text.Trim(), Form1denglu.main.zhibanliushuihao };
+                                            }
+                                        }
+                                        OleDbCommand command2 = chuangjianmingling(cmdText, connection4, canshu);
+                                        connection4.Open();
+                                        command2.ExecuteNonQuery();
+                                        connection4.Close();
+                                        this.button4.Enabled = false;
+                                        this.button5.Enabled = false;
+                                        this.button4.BackColor = Color.Transparent;
+                                        this.button5.BackColor = Color.Transparent;
+                                        this.button6.Enabled = true;
+                                        this.button6.BackColor = Color.PaleGreen;
+                                        if (Form1denglu.main.shipin == "1")
+                                        {
+                                            try
+                                            {
+                                                string str9 = Form1denglu.main.shujukulujing.Replace(@"\data\db1.mdb", "") + @"\linshi\" + this.liushuihaol.Text.Substring(0, this.kongge(this.liushuihaol.Text));
+                                                string str10 = Form1denglu.main.shujukulujing.Replace(@"\data\db1.mdb", "") + @"\zhuapai\" + this.liushuihaol.Text.Substring(0, this.kongge(this.liushuihaol.Text));
+                                                System.IO.File.Copy(str9 + @"\" + this.liushuihaol.Text + "mao1.bmp", str10 + @"\" + this.liushuihaol.Text + "mao1.bmp", true);
+                                                System.IO.File.Copy(str9 + @"\" + this.liushuihaol.Text + "mao2.bmp", str10 + @"\" + this.liushuihaol.Text + "mao2.bmp", true);
+                                                System.IO.File.Copy(str9 + @"\" + this.liushuihaol.Text + "mao3.bmp", str10 + @"\" + this.liushuihaol.Text + "mao3.bmp", true);
+                                                System.IO.File.Copy(str9 + @"\" + this.liushuihaol.Text + "mao4.bmp", str10 + @"\" + this.liushuihaol.Text + "mao4.bmp", true);
+                                            }
+                                            catch
+                                            {
+                                            }
+                                        }
+                                    }
+                                    else if (Form1denglu.main.name == "管理员")
+                                    {
+                                        if (MessageBox.Show("该车号" + Form1denglu.main.maozhongname + "已经存在！你是否要替换！", "警告！仅管理员可替换，普通过磅员则提示无权替换", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
+                                        {
+                                            cmdText = "select liushuihao from chengzhong where chehao= ? and wancheng='0' ";
+                                            OleDbConnection connection3 = new OleDbConnection(Form1denglu.main.SQL);
+                                            OleDbConnection connection5 = new OleDbConnection(Form1denglu.main.SQL);
+                                            try
+                                            {
+                                                OleDbCommand command3 = chuangjianmingling(cmdText, connection3, new object[] { this.chehaoBox.Text.Trim() + this.textBox3.Text.Trim() });
+                                                connection3.Open();
+                                                OleDbDataReader reader = command3.ExecuteReader();
+                                                // If several open records exist for the plate, the
+                                                // last one read is the one overwritten.
+                                                while (reader.Read())
+                                                {
+                                                    this.liushuihaol.Text = reader.GetValue(0).ToString();
+                                                }
+                                                reader.Close();
+                                                connection3.Close();
+                                                string str11 = "";
+                                                object[] canshu11 = new object[0];
+                                                if (Form1denglu.main.kgdun == "kg")
+                                                {
+                                                    // Overwrites the open record with the new gross and
+                                                    // resets tare and net to '0'. The serial number
+                                                    // stays the same.
+                                                    str11 = "UPDATE chengzhong set fahuoyuan = ?,zhenghao=?,zhefangxishu=?,fangliang=?,jinedaxie=?,pinming=?,danwei=?,maozhong=?,pizhong='0',jingzhong='0',maozhongsibang=?,pizhongsibang=' ',maozhongshijian=?,pizhongshijian=?,riqi=?,daxie=' ',feiyong=?,zhongliang=?,shijikouliang=?,lingkoupinming=?,lingkou=?,shizhong='0',danjia=?,bei1=?,feiyong2=?,bei2=?,guige=? where liushuihao=?";
+                                                    canshu11 = new object[] { Form1denglu.main.zhibanliushuihao, this.textBox3.Text.Trim(), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), double.Parse(this.label21.Text.ToString().Trim().Replace(",", "")), this.maozhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), this.maozhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), double.Parse(this.textBox9.Text.Trim()), this.zhongliang, this.shijikouliang, this.comboBox1.Text.Trim(), this.textBox5.Text.Trim(), this.textBox4.Text, this.comboBox5.Text, double.Parse(this.label39.Text.Trim()), this.comboBox6.Text, this.comboBox4.Text, this.liushuihaol.Text.Trim() };
+                                                }
+                                                else if (Form1denglu.main.kgdun == "吨")
+                                                {
+                                                    if (Form1denglu.main.gongshikouzhong == "%")
+                                                    {
+                                                        str11 = "UPDATE  chengzhong set fahuoyuan = ?,zhenghao=?,zhefangxishu=?,fangliang=?,jinedaxie=?,pinming=?,danwei=?,maozhong=?,pizhong='0',jingzhong='0',maozhongsibang=?,pizhongsibang=' ',maozhongshijian=?,pizhongshijian=?,riqi=?,daxie=' ',feiyong=?,zhongliang=?,shijikouliang=?,lingkoupinming=?,lingkou=?,shizhong='0',danjia=?,bei1=?,feiyong2=?,bei2=?,guige=? where liushuihao=?";
+                                                        canshu11 = new object[] { Form1denglu.main.zhibanliushuihao, this.textBox3.Text.Trim(), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label21.Text.ToString().Trim().Replace(",", "")) * 1000.0), this.maozhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), this.maozhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), double.Parse(this.textBox9.Text.Trim()), this.zhongliang, (double.Parse(this.shijikouliang.Trim()) * 1000.0), this.comboBox1.Text.Trim(), this.textBox5.Text.Trim(), this.textBox4.Text, this.comboBox5.Text, double.Parse(this.label39.Text.Trim()), this.comboBox6.Text, this.comboBox4.Text, this.liushuihaol.Text.Trim() };
+                                                    }
+                                                    else if (Form1denglu.main.gongshikouzhong == "相乘")
+                                                    {
+                                                        str11 = "UPDATE  chengzhong set fahuoyuan = ?,zhenghao=?,zhefangxishu=?,fangliang=?,jinedaxie=?,pinming=?,danwei=?,maozhong=?,pizhong='0',jingzhong='0',maozhongsibang=?,pizhongsibang=' ',maozhongshijian=?,pizhongshijian=?,riqi=?,daxie=' ',feiyong=?,zhongliang=?,shijikouliang=?,lingkoupinming=?,lingkou=?,shizhong='0',danjia=?,bei1=?,feiyong2=?,bei2=?,guige=? where liushuihao=?";
+                                                        canshu11 = new object[] { Form1denglu.main.zhibanliushuihao, this.textBox3.Text.Trim(), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label21.Text.ToString().Trim().Replace(",", "")) * 1000.0), this.maozhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), this.maozhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), double.Parse(this.textBox9.Text.Trim()), this.zhongliang, (double.Parse(this.shijikouliang.Trim()) * 1000.0), this.comboBox1.Text.Trim(), this.textBox5.Text.Trim(), this.textBox4.Text, this.comboBox5.Text, double.Parse(this.label39.Text.Trim()), this.comboBox6.Text, this.comboBox4.Text, this.liushuihaol.Text.Trim() };
+                                                    }
+                                                    else
+                                                    {
+                                                        str11 = "UPDATE  chengzhong set fahuoyuan = ?,zhenghao=?,zhefangxishu=?,fangliang=?,jinedaxie=?,pinming=?,danwei=?,maozhong=?,pizhong='0',jingzhong='0',maozhongsibang=?,pizhongsibang=' ',maozhongshijian=?,pizhongshijian=?,riqi=?,daxie=' ',feiyong=?,zhongliang=?,shijikouliang=?,lingkoupinming=?,lingkou=?,shizhong='0',danjia=?,bei1=?,feiyong2=?,bei2=?,guige=? where liushuihao=?";
+                                                        canshu11 = new object[] { Form1denglu.main.zhibanliushuihao, this.textBox3.Text.Trim(), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label21.Text.ToString().Trim().Replace(",", "")) * 1000.0), this.maozhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), this.maozhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), double.Parse(this.textBox9.Text.Trim()), this.zhongliang, (double.Parse(this.shijikouliang.Trim()) * 1000.0), this.comboBox1.Text.Trim(), (double.Parse(this.textBox5.Text.Trim()) * 1000.0), this.textBox4.Text, this.comboBox5.Text, double.Parse(this.label39.Text.Trim()), this.comboBox6.Text, this.comboBox4.Text, this.liushuihaol.Text.Trim() };
+                                                    }
+                                                }
+                                                OleDbCommand command4 = chuangjianmingling(str11, connection5, canshu11);
+                                                connection5.Open();
+                                                command4.ExecuteNonQuery();
+                                                connection5.Close();
+                                                this.button4.Enabled = false;
+                                                this.button5.Enabled = false;
+                                                this.button4.BackColor = Color.Transparent;
+                                                this.button5.BackColor = Color.Transparent;
+                                                this.button6.Enabled = true;
+                                                this.button6.BackColor = Color.PaleGreen;
+                                                if (Form1denglu.main.shipin == "1")
+                                                {
+                                                    Form1denglu.main.qingchutupian();
+                                                    string str12 = "";
+                                                    // The folder used for deleting the old photos
+                                                    // depends on whether the database setting is the
+                                                    // local default. The copy below always uses the
+                                                    // database path.
+                                                    if (Form1denglu.main.shujukulujing.Trim().Equals("默认本机数据库"))
+                                                    {
+                                                        str12 = Application.StartupPath + @"\zhuapai\" + this.liushuihaol.Text.Substring(0, this.kongge(this.liushuihaol.Text));
+                                                    }
+                                                    else
+                                                    {
+                                                        str12 = Form1denglu.main.shujukulujing.Replace(@"\data\db1.mdb", "") + @"\zhuapai\" + this.liushuihaol.Text.Substring(0, this.kongge(this.liushuihaol.Text));
+                                                    }
+                                                    string path = str12 + @"\" + this.liushuihaol.Text.Trim() + "mao1.bmp";
+                                                    string str13 = str12 + @"\" + this.liushuihaol.Text.Trim() + "mao2.bmp";
+                                                    string str14 = str12 + @"\" + this.liushuihaol.Text.Trim() + "mao3.bmp";
+                                                    string str15 = str12 + @"\" + this.liushuihaol.Text.Trim() + "mao4.bmp";
+                                                    // Old gross photos are deleted before the new ones
+                                                    // are copied. If a later copy fails, the record has
+                                                    // fewer photos than before, or none.
+                                                    if (System.IO.File.Exists(path))
+                                                    {
+                                                        System.IO.File.Delete(path);
+                                                    }
+                                                    if (System.IO.File.Exists(str13))
+                                                    {
+                                                        System.IO.File.Delete(str13);
+                                                    }
+                                                    if (System.IO.File.Exists(str14))
+                                                    {
+                                                        System.IO.File.Delete(str14);
+                                                    }
+                                                    if (System.IO.File.Exists(str15))
+                                                    {
+                                                        System.IO.File.Delete(str15);
+                                                    }
+                                                    try
+                                                    {
+                                                        string str16 = Form1denglu.main.shujukulujing.Replace(@"\data\db1.mdb", "") + @"\linshi\" + this.liushuihaol.Text.Substring(0, this.kongge(this.liushuihaol.Text));
+                                                        string str17 = Form1denglu.main.shujukulujing.Replace(@"\data\db1.mdb", "") + @"\zhuapai\" + this.liushuihaol.Text.Substring(0, this.kongge(this.liushuihaol.Text));
+                                                        System.IO.File.Copy(str16 + @"\" + this.liushuihaol.Text + "mao1.bmp", str17 + @"\" + this.liushuihaol.Text + "mao1.bmp", true);
+                                                        System.IO.File.Copy(str16 + @"\" + this.liushuihaol.Text + "mao2.bmp", str17 + @"\" + this.liushuihaol.Text + "mao2.bmp", true);
+                                                        System.IO.File.Copy(str16 + @"\" + this.liushuihaol.Text + "mao3.bmp", str17 + @"\" + this.liushuihaol.Text + "mao3.bmp", true);
+                                                        System.IO.File.Copy(str16 + @"\" + this.liushuihaol.Text + "mao4.bmp", str17 + @"\" + this.liushuihaol.Text + "mao4.bmp", true);
+                                                    }
+                                                    catch
+                                                    {
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    // When photos are off, button6 is left disabled and
+                                                    // uncoloured.
+                                                    this.button5.BackColor = Color.Transparent;
+                                                    this.button6.BackColor = Color.Transparent;
+                                                    this.button6.Enabled = false;
+                                                }
+                                            }
+                                            catch
+                                            {
+                                            }
+                                            finally
+                                            {
+                                                connection3.Close();
+                                                connection5.Close();
+                                            }
+                                        }
+                                    }
+                                    else
+                                    {
+                                        MessageBox.Show("该车号已经过了" + Form1denglu.main.maozhongname + "！！！ 不允许替换！");
+                                    }
+                                    // taoda "0" is set for the gross side; the tare side below
+                                    // sets "2".
+                                    Form1denglu.main.taoda = "0";
+                                    double num2 = this.dayincishu + 1.0;
+                                    // The ticket for a first gross weighing shows tare and net as
+                                    // '0' and pizhongshijian as a blank.
+                                    cmdText = "UPDATE  emp set zhefangxishu=?,fangliang=?,dayincishu=?,kgdun=?,jinedaxie=?,liushuihao=?,chehao=?,pinming=?,danwei=?,bilishoufei=?,maozhong=?,pizhong='0',jingzhong='0',maozhongsibang=?,pizhongsibang=' ',maozhongshijian=?,pizhongshijian=' ',riqi=?,daxie=' ',gongsiname=?,feiyong=?,dianhua=?,zhongliang=?,shijikouliang=?,lingkoupinming=?,lingkou=?,shizhong='0' ";
+                                    ArrayList canshu6 = new ArrayList(new object[] { this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), num2, Form1denglu.main.kgdun, JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.liushuihaol.Text.Substring(this.kongge(this.liushuihaol.Text)), str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), Form1denglu.main.bilishoufei, double.Parse(this.label21.Text.ToString().Trim().Replace(",", "")), this.maozhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.gongsiname, double.Parse(this.textBox9.Text.Trim()), Form1denglu.main.dianhua, this.zhongliang, this.shijikouliang, this.comboBox1.Text.Trim(), this.textBox5.Text.Trim() });
+                                    try
+                                    {
+                                        if (this.maozhongshijianl.Text.Trim().Length == 0)
+                                        {
+                                            cmdText = cmdText + ",chuchangshijian=' ',ruchangshijian=?";
+                                            canshu6.Add(this.pizhongshijianl.Text.Trim());
+                                        }
+                                        else if (this.pizhongshijianl.Text.Trim().Length == 0)
+                                        {
+                                            cmdText = cmdText + ",chuchangshijian=' ',ruchangshijian=?";
+                                            canshu6.Add(this.maozhongshijianl.Text.Trim());
+                                        }
+                                        else
+                                        {
+                                            DateTime time3 = DateTime.Parse(this.maozhongshijianl.Text.Trim());
+                                            DateTime time4 = DateTime.Parse(this.pizhongshijianl.Text.Trim());
+                                            if (time3 > time4)
+                                            {
+                                                cmdText = cmdText + ",chuchangshijian=?,ruchangshijian=?";
+                                                canshu6.Add(this.maozhongshijianl.Text.Trim());
+                                                canshu6.Add(this.pizhongshijianl.Text.Trim());
+                                            }
+                                            else
+                                            {
+                                                cmdText = cmdText + ",chuchangshijian=?,ruchangshijian=?";
+                                                canshu6.Add(this.pizhongshijianl.Text.Trim());
+                                                canshu6.Add(this.maozhongshijianl.Text.Trim());
+                                            }
+                                        }
+                                    }
+                                    catch
+                                    {
+                                    }
+                                    cmdText = cmdText + ",chehaoname=?,pinmingname=?,danweiname=?,maozhongsibangname=?,pizhongsibangname=?,maozhongname=?,pizhongname=?,jingzhongname=?,shizhongname=?,bangfeiname=?,mingchengname=?,kouliangname=? ";
+                                    canshu6.AddRange(new object[] { this.label5.Text, this.label6.Text, this.label8.Text, this.label3.Text, this.label4.Text, this.label9.Text, this.label10.Text, this.label11.Text, this.label37.Text, this.label33.Text, Form1denglu.main.mingchengname, this.label36.Text });
+                                    cmdText = cmdText + ",danjianame=?,bei1name=?,danjia=?,bei1=?";
+                                    canshu6.AddRange(new object[] { Form1denglu.main.danjianame, this.label26.Text, this.textBox4.Text, this.comboBox5.Text });
+                                    cmdText = cmdText + ",feiyong2=?,bei2=?,bei2name=?,guige=?,guigename=?";
+                                    canshu6.AddRange(new object[] { double.Parse(this.label39.Text), this.comboBox6.Text, Form1denglu.main.bei2name, this.comboBox4.Text.Trim(), Form1denglu.main.guigename });
+                                    OleDbConnection connection6 = new OleDbConnection(Form1denglu.main.SQL);
+                                    try
+                                    {
+                                        connection6.Open();
+                                        chuangjianmingling(cmdText, connection6, canshu6.ToArray()).ExecuteNonQuery();
+                                        connection6.Close();
+                                    }
+                                    catch
+                                    {
+                                    }
+                                    finally
+                                    {
+                                        connection6.Close();
+                                    }
+                                    // maopibangfei records which side was weighed last: "mao" for
+                                    // gross, "pi" for tare.
+                                    Form1denglu.main.maopibangfei = "mao";
+                                }
+                                catch
+                                {
+                                }
+                                finally
+                                {
+                                    connection2.Close();
+                                }
+                            }
+                            Form1denglu.main.qingchutupian();
+                            Form1denglu.main.chakantupian(this.liushuihaol.Text.Trim(), "mao");
+                        }
+                        else if (this.maopi.Equals("pz"))
+                        {
+                            // Tare-side first weighing. Open tare records use wancheng '2'.
+                            Form1denglu.main.taoda = "2";
+                            cmdText = "select count(*) from chengzhong where chehao= ? and wancheng='2' ";
+                            OleDbCommand command5 = chuangjianmingling(cmdText, connection4, new object[] { this.chehaoBox.Text.Trim() + this.textBox3.Text.Trim() });
+                            connection4.Open();
+                            int num3 = (int)command5.ExecuteScalar();
+                            connection4.Close();
+                            // A new tare record is normally refused when an open one exists for
+                            // the plate. It is still allowed when charging is applied at the first
+                            // weighing (zongzhongshoufei "1" with charging or unit pricing on).
+                            if ((num3 == 0) || (((Form1denglu.main.kaiqishoufei != "0") && (Form1denglu.main.zongzhongshoufei == "1")) || ((Form1denglu.main.qiyongdanjia == "1") && (Form1denglu.main.zongzhongshoufei == "1"))))
+                            {
+                                OleDbConnection connection7 = new OleDbConnection(Form1denglu.main.SQL);
+                                // wancheng '3' is treated as a tare stored for later. If one
+                                // exists, the operator is asked whether to weigh the tare again.
+                                cmdText = "select count(*) from chengzhong where chehao= ? and wancheng='3' ";
+                                command5 = chuangjianmingling(cmdText, connection7, new object[] { this.chehaoBox.Text.Trim() + this.textBox3.Text.Trim() });
+                                connection7.Open();
+                                int num4 = (int)command5.ExecuteScalar();
+                                connection7.Close();
+                                if (num4 == 0)
+                                {
+                                    this.chanshengliushuihao();
+                                    if (this.textBox5.Text.Trim().Length == 0)
+                                    {
+                                        this.textBox5.Text = "0";
+                                    }
+                                    if (Form1denglu.main.kgdun == "kg")
+                                    {
+                                        // The tare-side record stores the tare in pizhong with
+                                        // maozhong '0'. maozhongshijian and pizhongshijian both
+                                        // get the tare time, and wancheng is '2'.
+                                        cmdText = "INSERT INTO chengzhong(liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan)values(?,?,?,?,'0',?,'0','',?,?,?,?,'零',?,?,?,?,?,?,?,'0','2',?,?,?,?,?,?,?,?)";
+                                        canshu = new object[] { this.liushuihaol.Text.Trim(), str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), double.Parse(this.label22.Text.ToString().Trim().Replace(",", "")), this.pizhongsibangl.Text.Trim(), this.pizhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), double.Parse(this.textBox9.Text.Trim()), this.zhongliang, this.shijikouliang, this.comboBox1.Text.Trim(), this.textBox5.Text.Trim(), this.textBox4.Text, this.comboBox5.Text, double.Parse(this.label39.Text.Trim()), this.comboBox6.Text, this.comboBox4.Text.Trim(), JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.textBox3.Text.Trim(), Form1denglu.main.zhibanliushuihao };
+                                    }
+                                    else if (Form1denglu.main.kgdun == "吨")
+                                    {
+                                        if (Form1denglu.main.gongshikouzhong == "%")
+                                        {
+                                            cmdText = "INSERT INTO chengzhong(liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan)values(?,?,?,?,'0',?,'0','',?,?,?,?,'零',?,?,?,?,?,?,?,'0','2',?,?,?,?,?,?,?,?)";
+                                            canshu = new object[] { this.liushuihaol.Text.Trim(), str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label22.Text.ToString().Trim().Replace(",", "")) * 1000.0), this.pizhongsibangl.Text.Trim(), this.pizhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), double.Parse(this.textBox9.Text.Trim()), this.zhongliang, (double.Parse(this.shijikouliang.Trim()) * 1000.0), this.comboBox1.Text.Trim(), this.textBox5.Text.Trim(), this.textBox4.Text, this.comboBox5.Text, double.Parse(this.label39.Text.Trim()), this.comboBox6.Text, this.comboBox4.Text.Trim(), JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.textBox3.Text.Trim(), Form1denglu.main.zhibanliushuihao };
+                                        }
+                                        else if (Form1denglu.main.gongshikouzhong == "相乘")
+                                        {
+                                            cmdText = "INSERT INTO chengzhong(liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan)values(?,?,?,?,'0',?,'0','',?,?,?,?,'零',?,?,?,?,?,?,?,'0','2',?,?,?,?,?,?,?,?)";
+                                            canshu = new object[] { this.liushuihaol.Text.Trim(), str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label22.Text.ToString().Trim().Replace(",", "")) * 1000.0), this.pizhongsibangl.Text.Trim(), this.pizhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), double.Parse(this.textBox9.Text.Trim()), this.zhongliang, (double.Parse(this.shijikouliang.Trim()) * 1000.0), this.comboBox1.Text.Trim(), this.textBox5.Text.Trim(), this.textBox4.Text, this.comboBox5.Text, double.Parse(this.label39.Text.Trim()), this.comboBox6.Text, this.comboBox4.Text.Trim(), JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.textBox3.Text.Trim(), Form1denglu.main.zhibanliushuihao };
+                                        }
+                                        else
+                                        {
+                                            cmdText = "INSERT INTO chengzhong(liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan)values(?,?,?,?,'0',?,'0','',?,?,?,?,'零',?,?,?,?,?,?,?,'0','2',?,?,?,?,?,?,?,?)";
+                                            canshu = new object[] { this.liushuihaol.Text.Trim(), str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label22.Text.ToString().Trim().Replace(",", "")) * 1000.0), this.pizhongsibangl.Text.Trim(), this.pizhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), double.Parse(this.textBox9.Text.Trim()), this.zhongliang, (double.Parse(this.shijikouliang.Trim()) * 1000.0), this.comboBox1.Text.Trim(), (double.Parse(this.textBox5.Text.Trim()) * 1000.0), this.textBox4.Text, this.comboBox5.Text, double.Parse(this.label39.Text.Trim()), this.comboBox6.Text, this.comboBox4.Text.Trim(), JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.textBox3.Text.Trim(), Form1denglu.main.zhibanliushuihao };
+                                        }
+                                    }
+                                    OleDbConnection connection8 = new OleDbConnection(Form1denglu.main.SQL);
+                                    OleDbCommand command6 = chuangjianmingling(cmdText, connection8, canshu);
+                                    connection8.Open();
+                                    command6.ExecuteNonQuery();
+                                    connection8.Close();
+                                    this.button4.Enabled = false;
+                                    this.button5.Enabled = false;
+                                    this.button4.BackColor = Color.Transparent;
+                                    this.button5.BackColor = Color.Transparent;
+                                    this.button6.Enabled = true;
+                                    this.button6.BackColor = Color.PaleGreen;
+                                    if (Form1denglu.main.shipin == "1")
+                                    {
+                                        try
+                                        {
+                                            string str18 = Form1denglu.main.shujukulujing.Replace(@"\data\db1.mdb", "") + @"\linshi\" + this.liushuihaol.Text.Substring(0, this.kongge(this.liushuihaol.Text));
+                                            string str19 = Form1denglu.main.shujukulujing.Replace(@"\data\db1.mdb", "") + @"\zhuapai\" + this.liushuihaol.Text.Substring(0, this.kongge(this.liushuihaol.Text));
+                                            System.IO.File.Copy(str18 + @"\" + this.liushuihaol.Text + "pi1.bmp", str19 + @"\" + this.liushuihaol.Text + "pi1.bmp", true);
+                                            System.IO.File.Copy(str18 + @"\" + this.liushuihaol.Text + "pi2.bmp", str19 + @"\" + this.liushuihaol.Text + "pi2.bmp", true);
+                                            System.IO.File.Copy(str18 + @"\" + this.liushuihaol.Text + "pi3.bmp", str19 + @"\" + this.liushuihaol.Text + "pi3.bmp", true);
+                                            System.IO.File.Copy(str18 + @"\" + this.liushuihaol.Text + "pi4.bmp", str19 + @"\" + this.liushuihaol.Text + "pi4.bmp", true);
+                                        }
+                                        catch
+                                        {
+                                        }
+                                    }
+                                }
+                                else if (MessageBox.Show("该车号已经预置了" + Form1denglu.main.pizhongname + "！你是否要继续 称" + Form1denglu.main.pizhongname + "", "警告！", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
+                                {
+                                    this.chanshengliushuihao();
+                                    if (this.textBox5.Text.Trim().Length == 0)
+                                    {
+                                        this.textBox5.Text = "0";
+                                    }
+                                    if (Form1denglu.main.kgdun == "kg")
+                                    {
+                                        cmdText = "INSERT INTO chengzhong(liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan)values(?,?,?,?,'0',?,'0','',?,?,?,?,'零',?,?,?,?,?,?,?,'0','2',?,?,?,?,?,?,?,?)";
+                                        canshu = new object[] { this.liushuihaol.Text.Trim(), str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), double.Parse(this.label22.Text.ToString().Trim().Replace(",", "")), this.pizhongsibangl.Text.Trim(), this.pizhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), double.Parse(this.textBox9.Text.Trim()), this.zhongliang, this.shijikouliang, this.comboBox1.Text.Trim(), this.textBox5.Text.Trim(), this.textBox4.Text, this.comboBox5.Text, double.Parse(this.label39.Text.Trim()), this.comboBox6.Text, this.comboBox4.Text.Trim(), JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.textBox3.Text.Trim(), Form1denglu.main.zhibanliushuihao };
+                                    }
+                                    else if (Form1denglu.main.kgdun == "吨")
+                                    {
+                                        if (Form1denglu.main.gongshikouzhong == "%")
+                                        {
+                                            cmdText = "INSERT INTO chengzhong(liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan)values(?,?,?,?,'0',?,'0','',?,?,?,?,'零',?,?,?,?,?,?,?,'0','2',?,?,?,?,?,?,?,?)";
+                                            canshu = new object[] { this.liushuihaol.Text.Trim(), str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label22.Text.ToString().Trim().Replace(",", "")) * 1000.0), this.pizhongsibangl.Text.Trim(), this.pizhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), double.Parse(this.textBox9.Text.Trim()), this.zhongliang, (double.Parse(this.shijikouliang.Trim()) * 1000.0), this.comboBox1.Text.Trim(), this.textBox5.Text.Trim(), this.textBox4.Text, this.comboBox5.Text, double.Parse(this.label39.Text.Trim()), this.comboBox6.Text, this.comboBox4.Text.Trim(), JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.textBox3.Text.Trim(), Form1denglu.main.zhibanliushuihao };
+                                        }
+                                        else if (Form1denglu.main.gongshikouzhong == "相乘")
+                                        {
+                                            cmdText = "INSERT INTO chengzhong(liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan)values(?,?,?,?,'0',?,'0','',?,?,?,?,'零',?,?,?,?,?,?,?,'0','2',?,?,?,?,?,?,?,?)";
+                                            canshu = new object[] { this.liushuihaol.Text.Trim(), str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label22.Text.ToString().Trim().Replace(",", "")) * 1000.0), this.pizhongsibangl.Text.Trim(), this.pizhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), double.Parse(this.textBox9.Text.Trim()), this.zhongliang, (double.Parse(this.shijikouliang.Trim()) * 1000.0), this.comboBox1.Text.Trim(), this.textBox5.Text.Trim(), this.textBox4.Text, this.comboBox5.Text, double.Parse(this.label39.Text.Trim()), this.comboBox6.Text, this.comboBox4.Text.Trim(), JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.textBox3.Text.Trim(), Form1denglu.main.zhibanliushuihao };
+                                        }
+                                        else
+                                        {
+                                            cmdText = "INSERT INTO chengzhong(liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan)values(?,?,?,?,'0',?,'0','',?,?,?,?,'零',?,?,?,?,?,?,?,'0','2',?,?,?,?,?,?,?,?)";
+                                            canshu = new object[] { this.liushuihaol.Text.Trim(), str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label22.Text.ToString().Trim().Replace(",", "")) * 1000.0), this.pizhongsibangl.Text.Trim(), this.pizhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), double.Parse(this.textBox9.Text.Trim()), this.zhongliang, (double.Parse(this.shijikouliang.Trim()) * 1000.0), this.comboBox1.Text.Trim(), (double.Parse(this.textBox5.Text.Trim()) * 1000.0), this.textBox4.Text, this.comboBox5.Text, double.Parse(this.label39.Text.Trim()), this.comboBox6.Text, this.comboBox4.Text.Trim(), JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.textBox3.Text.Trim(), Form1denglu.main.zhibanliushuihao };
+                                        }
+                                    }
+                                    OleDbConnection connection9 = new OleDbConnection(Form1denglu.main.SQL);
+                                    OleDbCommand command7 = chuangjianmingling(cmdText, connection9, canshu);
+                                    connection9.Open();
+                                    command7.ExecuteNonQuery();
+                                    connection9.Close();
+                                    this.button4.Enabled = false;
+                                    this.button5.Enabled = false;
+                                    this.button4.BackColor = Color.Transparent;
+                                    this.button5.BackColor = Color.Transparent;
+                                    this.button6.Enabled = true;
+                                    this.button6.BackColor = Color.PaleGreen;
+                                    if (Form1denglu.main.shipin == "1")
+                                    {
+                                        try
+                                        {
+                                            string str20 = Form1denglu.main.shujukulujing.Replace(@"\data\db1.mdb", "") + @"\linshi\" + this.liushuihaol.Text.Substring(0, this.kongge(this.liushuihaol.Text));
+                                            string str21 = Form1denglu.main.shujukulujing.Replace(@"\data\db1.mdb", "") + @"\zhuapai\" + this.liushuihaol.Text.Substring(0, this.kongge(this.liushuihaol.Text));
+                                            System.IO.File.Copy(str20 + @"\" + this.liushuihaol.Text + "pi1.bmp", str21 + @"\" + this.liushuihaol.Text + "pi1.bmp", true);
+                                            System.IO.File.Copy(str20 + @"\" + this.liushuihaol.Text + "pi2.bmp", str21 + @"\" + this.liushuihaol.Text + "pi2.bmp", true);
+                                            System.IO.File.Copy(str20 + @"\" + this.liushuihaol.Text + "pi3.bmp", str21 + @"\" + this.liushuihaol.Text + "pi3.bmp", true);
+                                            System.IO.File.Copy(str20 + @"\" + this.liushuihaol.Text + "pi4.bmp", str21 + @"\" + this.liushuihaol.Text + "pi4.bmp", true);
+                                        }
+                                        catch{}
+                                    }
+                                }
+                                else
+                                {
+                                    // When the operator declines, the buttons are reset and
+                                    // nothing is saved. The ticket table is still updated further
+                                    // down.
+                                    this.button5.BackColor = Color.Transparent;
+                                    this.button6.BackColor = Color.Transparent;
+                                    this.button6.Enabled = false;
+                                }
+                            }
+                            else if (Form1denglu.main.name == "管理员")
+                            {
+                                if (MessageBox.Show("该车号" + Form1denglu.main.pizhongname + "已经存在！你是否要替换！", "警告！仅管理员可替换，普通过磅员则提示无权替换", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
+                                {
+                                    // Same administrator-only replacement as on the gross side,
+                                    // but for an open tare record (wancheng '2').
+                                    cmdText = "select liushuihao from chengzhong where chehao= ? and wancheng='2' ";
+                                    OleDbConnection connection10 = new OleDbConnection(Form1denglu.main.SQL);
+                                    try
+                                    {
+                                        OleDbCommand command8 = chuangjianmingling(cmdText, connection10, new object[] { this.chehaoBox.Text.Trim() + this.textBox3.Text.Trim() });
+                                        connection10.Open();
+                                        OleDbDataReader reader2 = command8.ExecuteReader();
+                                        while (reader2.Read())
+                                        {
+                                            this.liushuihaol.Text = reader2.GetValue(0).ToString();
+                                        }
+                                        reader2.Close();
+                                        connection10.Close();
+                                        string str22 = "";
+                                        object[] canshu22 = new object[0];
+                                        if (Form1denglu.main.kgdun == "kg")
+                                        {
+                                            // In this statement feiyong2 comes before feiyong in
+                                            // the SET list. The values follow that order: label39
+                                            // first, textBox9 later.
+                                            str22 = "UPDATE chengzhong set fahuoyuan = ?,zhenghao=?,zhefangxishu=?,fangliang=?,jinedaxie=?,pinming=?,danwei=?,maozhong='0',pizhong=?,jingzhong='0',maozhongsibang=' ',pizhongsibang=?,maozhongshijian=?,pizhongshijian=?,riqi=?,daxie=' ',feiyong2=?,zhongliang=?,shijikouliang=?,lingkoupinming=?,lingkou=?,shizhong='0',danjia=?,bei1=?,feiyong=?,bei2=?,guige=? where liushuihao=?";
+                                            canshu22 = new object[] { Form1denglu.main.zhibanliushuihao, this.textBox3.Text.Trim(), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), double.Parse(this.label22.Text.ToString().Trim().Replace(",", "")), this.pizhongsibangl.Text.Trim(), this.pizhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), double.Parse(this.label39.Text.Trim()), this.zhongliang, this.shijikouliang, this.comboBox1.Text.Trim(), this.textBox5.Text.Trim(), this.textBox4.Text, this.comboBox5.Text, double.Parse(this.textBox9.Text.Trim()), this.comboBox6.Text, this.comboBox4.Text, this.liushuihaol.Text.Trim() };
+                                        }
+                                        else if (Form1denglu.main.kgdun == "吨")
+                                        {
+                                            if (Form1denglu.main.gongshikouzhong == "%")
+                                            {
+                                                str22 = "UPDATE chengzhong set fahuoyuan = ?,zhenghao=?,zhefangxishu=?,fangliang=?,jinedaxie=?,pinming=?,danwei=?,maozhong='0',pizhong=?,jingzhong='0',maozhongsibang=' ',pizhongsibang=?,maozhongshijian=?,pizhongshijian=?,riqi=?,daxie=' ',feiyong2=?,zhongliang=?,shijikouliang=?,lingkoupinming=?,lingkou=?,shizhong='0',danjia=?,bei1=?,feiyong=?,bei2=?,guige=? where liushuihao=?";
+                                                canshu22 = new object[] { Form1denglu.main.zhibanliushuihao, this.textBox3.Text.Trim(), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label22.Text.ToString().Trim().Replace(",", "")) * 1000.0), this.pizhongsibangl.Text.Trim(), this.pizhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), double.Parse(this.label39.Text.Trim()), this.zhongliang, (double.Parse(this.shijikouliang.Trim()) * 1000.0), this.comboBox1.Text.Trim(), this.textBox5.Text.Trim(), this.textBox4.Text, this.comboBox5.Text, double.Parse(this.textBox9.Text.Trim()), this.comboBox6.Text, this.comboBox4.Text, this.liushuihaol.Text.Trim() };
+                                            }
+                                            else if (Form1denglu.main.gongshikouzhong == "相乘")
+                                            {
+                                                str22 = "UPDATE chengzhong set fahuoyuan = ?,zhenghao=?,zhefangxishu=?,fangliang=?,jinedaxie=?,pinming=?,danwei=?,maozhong='0',pizhong=?,jingzhong='0',maozhongsibang=' ',pizhongsibang=?,maozhongshijian=?,pizhongshijian=?,riqi=?,daxie=' ',feiyong2=?,zhongliang=?,shijikouliang=?,lingkoupinming=?,lingkou=?,shizhong='0',danjia=?,bei1=?,feiyong=?,bei2=?,guige=? where liushuihao=?";
+                                                canshu22 = new object[] { Form1denglu.main.zhibanliushuihao, this.textBox3.Text.Trim(), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label22.Text.ToString().Trim().Replace(",", "")) * 1000.0), this.pizhongsibangl.Text.Trim(), this.pizhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), double.Parse(this.label39.Text.Trim()), this.zhongliang, (double.Parse(this.shijikouliang.Trim()) * 1000.0), this.comboBox1.Text.Trim(), this.textBox5.Text.Trim(), this.textBox4.Text, this.comboBox5.Text, double.Parse(this.textBox9.Text.Trim()), this.comboBox6.Text, this.comboBox4.Text, this.liushuihaol.Text.Trim() };
+                                            }
+                                            else
+                                            {
+                                                str22 = "UPDATE chengzhong set fahuoyuan = ?,zhenghao=?,zhefangxishu=?,fangliang=?,jinedaxie=?,pinming=?,danwei=?,maozhong='0',pizhong=?,jingzhong='0',maozhongsibang=' ',pizhongsibang=?,maozhongshijian=?,pizhongshijian=?,riqi=?,daxie=' ',feiyong2=?,zhongliang=?,shijikouliang=?,lingkoupinming=?,lingkou=?,shizhong='0',danjia=?,bei1=?,feiyong=?,bei2=?,guige=? where liushuihao=?";
+                                                canshu22 = new object[] { Form1denglu.main.zhibanliushuihao, this.textBox3.Text.Trim(), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label22.Text.ToString().Trim().Replace(",", "")) * 1000.0), this.pizhongsibangl.Text.Trim(), this.pizhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), double.Parse(this.label39.Text.Trim()), this.zhongliang, (double.Parse(this.shijikouliang.Trim()) * 1000.0), this.comboBox1.Text.Trim(), (double.Parse(this.textBox5.Text.Trim()) * 1000.0), this.textBox4.Text, this.comboBox5.Text, double.Parse(this.textBox9.Text.Trim()), this.comboBox6.Text, this.comboBox4.Text, this.liushuihaol.Text.Trim() };
+                                            }
+                                        }
+                                        OleDbConnection connection11 = new OleDbConnection(Form1denglu.main.SQL);
+                                        try
+                                        {
+                                            OleDbCommand command9 = chuangjianmingling(str22, connection11, canshu22);
+                                            connection11.Open();
+                                            command9.ExecuteNonQuery();
+                                            connection11.Close();
+                                            this.button4.Enabled = false;
+                                            this.button5.Enabled = false;
+                                            this.button4.BackColor = Color.Transparent;
+                                            this.button5.BackColor = Color.Transparent;
+                                            this.button6.Enabled = true;
+                                            this.button6.BackColor = Color.PaleGreen;
+                                            if (Form1denglu.main.shipin == "1")
+                                            {
+                                                string str23 = "";
+                                                if (Form1denglu.main.shujukulujing.Trim().Equals("默认本机数据库"))
+                                                {
+                                                    str23 = Application.StartupPath + @"\zhuapai\" + this.liushuihaol.Text.Substring(0, this.kongge(this.liushuihaol.Text));
+                                                }
+                                                else
+                                                {
+                                                    str23 = Form1denglu.main.shujukulujing.Replace(@"\data\db1.mdb", "") + @"\zhuapai\" + this.liushuihaol.Text.Substring(0, this.kongge(this.liushuihaol.Text));
+                                                }
+                                                string str24 = str23 + @"\" + this.liushuihaol.Text.Trim() + "pi1.bmp";
+                                                string str25 = str23 + @"\" + this.liushuihaol.Text.Trim() + "pi2.bmp";
+                                                string str26 = str23 + @"\" + this.liushuihaol.Text.Trim() + "pi3.bmp";
+                                                string str27 = str23 + @"\" + this.liushuihaol.Text.Trim() + "pi4.bmp";
+                                                if (System.IO.File.Exists(str24))
+                                                {
+                                                    // qingchutupian is called before each delete, and
+                                                    // before the copy block.
+                                                    Form1denglu.main.qingchutupian();
+                                                    System.IO.File.Delete(str24);
+                                                }
+                                                if (System.IO.File.Exists(str25))
+                                                {
+                                                    Form1denglu.main.qingchutupian();
+                                                    System.IO.File.Delete(str25);
+                                                }
+                                                if (System.IO.File.Exists(str26))
+                                                {
+                                                    Form1denglu.main.qingchutupian();
+                                                    System.IO.File.Delete(str26);
+                                                }
+                                                if (System.IO.File.Exists(str27))
+                                                {
+                                                    Form1denglu.main.qingchutupian();
+                                                    System.IO.File.Delete(str27);
+                                                }
+                                                try
+                                                {
+                                                    Form1denglu.main.qingchutupian();
+                                                    string str28 = Form1denglu.main.shujukulujing.Replace(@"\data\db1.mdb", "") + @"\linshi\" + this.liushuihaol.Text.Substring(0, this.kongge(this.liushuihaol.Text));
+                                                    string str29 = Form1denglu.main.shujukulujing.Replace(@"\data\db1.mdb", "") + @"\zhuapai\" + this.liushuihaol.Text.Substring(0, this.kongge(this.liushuihaol.Text));
+                                                    // Each copy has its own try, so one missing photo
+                                                    // does not stop the rest. This differs from the
+                                                    // single try used on the other paths.
+                                                    try
+                                                    {
+                                                        System.IO.File.Copy(str28 + @"\" + this.liushuihaol.Text + "pi1.bmp", str29 + @"\" + this.liushuihaol.Text + "pi1.bmp", true);
+                                                    }
+                                                    catch { }
+                                                    try
+                                                    {
+                                                        System.IO.File.Copy(str28 + @"\" + this.liushuihaol.Text + "pi2.bmp", str29 + @"\" + this.liushuihaol.Text + "pi2.bmp", true);
+                                                    }
+                                                    catch { }
+                                                    try
+                                                    {
+                                                        System.IO.File.Copy(str28 + @"\" + this.liushuihaol.Text + "pi3.bmp", str29 + @"\" + this.liushuihaol.Text + "pi3.bmp", true);
+                                                    }
+                                                    catch { }
+                                                    try
+                                                    {
+                                                        System.IO.File.Copy(str28 + @"\" + this.liushuihaol.Text + "pi4.bmp", str29 + @"\" + this.liushuihaol.Text + "pi4.bmp", true);
+                                                    }
+                                                    catch { }
+                                                }
+                                                catch { }
+                                            }
+                                        }
+                                        catch { }
+                                        finally
+                                        {
+                                            connection11.Close();
+                                        }
+                                    }
+                                    catch {}
+                                    finally
+                                    {
+                                        connection10.Close();
+                                    }
+                                }
+                                else
+                                {
+                                    this.button5.BackColor = Color.Transparent;
+                                    this.button6.BackColor = Color.Transparent;
+                                    this.button6.Enabled = false;
+                                }
+                            }
+                            else
+                            {
+                                MessageBox.Show("该车号已经过了" + Form1denglu.main.pizhongname + "！不允许替换！");
+                            }
+                            double num5 = this.dayincishu + 1.0;
+                            // Tare-side ticket: gross and net show as '0' and maozhongshijian as a
+                            // blank.
+                            cmdText = "UPDATE  emp set zhefangxishu=?,fangliang=?,dayincishu=?,kgdun=?,jinedaxie=?,liushuihao=?,chehao=?,pinming=?,danwei=?,bilishoufei=?,maozhong='0',pizhong=?,jingzhong='0',maozhongsibang=' ',pizhongsibang=?,maozhongshijian=' ',pizhongshijian=?,riqi=?,daxie=' ',gongsiname=?,dianhua=?,zhongliang=?,shijikouliang=?,lingkoupinming=?,lingkou=?,shizhong='0' ";
+                            ArrayList canshu12 = new ArrayList(new object[] { this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), num5, Form1denglu.main.kgdun, JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.liushuihaol.Text.Substring(this.kongge(this.liushuihaol.Text)), str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), Form1denglu.main.bilishoufei, double.Parse(this.label22.Text.ToString().Trim().Replace(",", "")), this.pizhongsibangl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.gongsiname, Form1denglu.main.dianhua, this.zhongliang, this.shijikouliang, this.comboBox1.Text.Trim(), this.textBox5.Text.Trim() });
+                            try
+                            {
+                                if (this.maozhongshijianl.Text.Trim().Length == 0)
+                                {
+                                    cmdText = cmdText + ",chuchangshijian=' ',ruchangshijian=?";
+                                    canshu12.Add(this.pizhongshijianl.Text.Trim());
+                                }
+                                else if (this.pizhongshijianl.Text.Trim().Length == 0)
+                                {
+                                    cmdText = cmdText + ",chuchangshijian=' ',ruchangshijian=?";
+                                    canshu12.Add(this.maozhongshijianl.Text.Trim());
+                                }
+                                else
+                                {
+                                    DateTime time5 = DateTime.Parse(this.maozhongshijianl.Text.Trim());
+                                    DateTime time6 = DateTime.Parse(this.pizhongshijianl.Text.Trim());
+                                    if (time5 > time6)
+                                    {
+                                        cmdText = cmdText + ",chuchangshijian=?,ruchangshijian=?";
+                                        canshu12.Add(this.maozhongshijianl.Text.Trim());
+                                        canshu12.Add(this.pizhongshijianl.Text.Trim());
+                                    }
+                                    else
+                                    {
+                                        cmdText = cmdText + ",chuchangshijian=?,ruchangshijian=?";
+                                        canshu12.Add(this.pizhongshijianl.Text.Trim());
+                                        canshu12.Add(this.maozhongshijianl.Text.Trim());
+                                    }
+                                }
+                            }
+                            catch
+                            {
+                            }
+                            cmdText = cmdText + ",chehaoname=?,pinmingname=?,danweiname=?,maozhongsibangname=?,pizhongsibangname=?,maozhongname=?,pizhongname=?,jingzhongname=?,shizhongname=?,bangfeiname=?,mingchengname=?,kouliangname=? ";
+                            canshu12.AddRange(new object[] { this.label5.Text, this.label6.Text, this.label8.Text, this.label3.Text, this.label4.Text, this.label9.Text, this.label10.Text, this.label11.Text, this.label37.Text, this.label33.Text, Form1denglu.main.mingchengname, this.label36.Text });
+                            cmdText = cmdText + ",danjianame=?,bei1name=?,danjia=?,bei1=?,bei2=?,bei2name=?,guige=?,guigename=?";
+                            canshu12.AddRange(new object[] { Form1denglu.main.danjianame, this.label26.Text, this.textBox4.Text, this.comboBox5.Text, this.comboBox6.Text, Form1denglu.main.bei2name, this.comboBox4.Text, Form1denglu.main.guigename });
+                            cmdText = cmdText + ",feiyong=?,feiyong2=? ";
+                            canshu12.AddRange(new object[] { double.Parse(this.textBox9.Text.Trim()), double.Parse(this.label39.Text.Trim()) });
+                            OleDbConnection connection12 = new OleDbConnection(Form1denglu.main.SQL);
+                            try
+                            {
+                                connection12.Open();
+                                chuangjianmingling(cmdText, connection12, canshu12.ToArray()).ExecuteNonQuery();
+                                connection12.Close();
+                            }
+                            catch
+                            {
+                            }
+                            finally
+                            {
+                                connection12.Close();
+                            }
+                            Form1denglu.main.maopibangfei = "pi";
+                            Form1denglu.main.qingchutupian();
+                            Form1denglu.main.chakantupian(this.liushuihaol.Text, "pi");
+                        }
+                    }
+                    catch
+                    {
+                    }
+                    finally
+                    {
+                        connection4.Close();
+                    }
+                }
+                // The bell is played only when xiangling is "1". "默认铃声" selects ling.wav under the
+                // program folder; any other value is used as a file path.
+                if (Form1denglu.main.xiangling == "1")
+                {
+                    try
+                    {
+                        if (Form1denglu.main.xianglinglujing == "默认铃声")
+                        {
+                            this.PlaySound(Application.StartupPath + @"\lingyin\ling.wav");
+                        }
+                        else
+                        {
+                            this.PlaySound(Form1denglu.main.xianglinglujing);
+                        }
+                    }
+                    catch
+                    {
+                        MessageBox.Show("响铃错误，请确认选择了正确的路径和声音文件！以及WINMDIEPLAYER播放器！");
+                    }
+                }
+                // The prepaid deduction runs only when prepaid accounts, and charging or unit
+                // pricing, are switched on, and the fee is above zero.
+                if (Form1denglu.main.qiyongyucunkuan == "1")
+                {
+                    if ((Form1denglu.main.kaiqishoufei != "0") || (Form1denglu.main.qiyongdanjia == "1"))
+                    {
+                        if ((this.textBox9.Text.Trim().Length > 0) && (double.Parse(this.textBox9.Text.Trim()) > 0.0))
+                        {
+                            // 0.044 is a marker meaning "no balance row was read". It stays
+                            // unchanged when the query finds no row with biaozhi '1' for this
+                            // unit, or when the query throws. A real stored balance of exactly
+                            // 0.044 would look the same and would skip the deduction below.
+                            double num6 = 0.044;
+                            OleDbConnection connection13 = new OleDbConnection(Form1denglu.main.SQL);
+                            try
+                            {
+                                string cmdText = "select yukuan from yucunkuan where danwei=? and biaozhi= '1' ";
+                                OleDbCommand command10 = chuangjianmingling(cmdText, connection13, new object[] { this.comboBox3.Text.Trim() });
+                                connection13.Open();
+                                OleDbDataReader reader3 = command10.ExecuteReader();
+                                while (reader3.Read())
+                                {
+                                    // If several rows match, the last one read wins. GetDouble
+                                    // requires yukuan to be a floating-point column; any other
+                                    // type throws and leaves the marker in place.
+                                    num6 = reader3.GetDouble(0);
+                                }
+                                reader3.Close();
+                                connection13.Close();
+                            }
+                            catch
+                            {
+                            }
+                            finally
+                            {
+                                connection13.Close();
+                            }
+                            // Deduct only when a balance was actually found for the unit in
+                            // comboBox3.
+                            if (num6 != 0.044)
+                            {
+                                // The new balance is the old balance minus this weighing's fee in
+                                // textBox9. For example, a balance of 500 and a fee of 30 leave
+                                // 470. Nothing stops the result from going below zero: a balance
+                                // of 20 and a fee of 30 store -10.
+                                double num7 = num6 - double.Parse(this.textBox9.Text.Trim());
+                                // When zongzhongshoufei is "1", the fee is charged at the first
+                                // weighing. That is the moment a gross value exists but there is
+                                // no net weight yet. Otherwise the fee is charged only when a
+                                // positive net weight has been saved. A given truck is therefore
+                                // charged at one of the two steps, never both.
+                                if (Form1denglu.main.zongzhongshoufei == "1")
+                                {
+                                    // Runs only on a first weighing: net is empty and gross is
+                                    // present.
+                                    if ((this.label23.Text.Trim().Length <= 0) && (this.label21.Text.Trim().Length > 0))
+                                    {
+                                        OleDbConnection connection14 = new OleDbConnection(Form1denglu.main.SQL);
+                                        try
+                                        {
+                                            connection14.Open();
+                                            // The same new balance is written to two tables,
+                                            // Danwei and yucunkuan. Each write has its own
+                                            // connection and its own try, so one can succeed while
+                                            // the other fails.
+                                            string str31 = "UPDATE Danwei set  yukuan= ?  where danweiname=?";
+                                            OleDbCommand command11 = chuangjianmingling(str31, connection14, new object[] { num7, this.comboBox3.Text.Trim() });
+                                            command11.ExecuteNonQuery();
+                                            connection14.Close();
+                                        }
+                                        catch
+                                        {
+                                        }
+                                        finally
+                                        {
+                                            connection14.Close();
+                                        }
+                                        OleDbConnection connection15 = new OleDbConnection(Form1denglu.main.SQL);
+                                        try
+                                        {
+                                            connection15.Open();
+                                            string str32 = "UPDATE yucunkuan set  yukuan= ?  where danwei=? and biaozhi='1' ";
+                                            OleDbCommand command12 = chuangjianmingling(str32, connection15, new object[] { num7, this.comboBox3.Text.Trim() });
+                                            command12.ExecuteNonQuery();
+                                            connection15.Close();
+                                        }
+                                        catch
+                                        {
+                                        }
+                                        finally
+                                        {
+                                            connection15.Close();
+                                        }
+                                        // Shows the old balance, the amount deducted and the new
+                                        // balance even if either UPDATE failed, because both
+                                        // failures are caught silently.
+                                        MessageBox.Show("原来余款:" + num6 + " 支出: " + this.textBox9.Text.Trim() + " 现在余款: " + num7);
+                                    }
+                                }
+                                else if ((this.label23.Text.Trim().Length > 0) && (double.Parse(this.label23.Text.Trim()) > 0.0))
+                                {
+                                    OleDbConnection connection16 = new OleDbConnection(Form1denglu.main.SQL);
+                                    try
+                                    {
+                                        connection16.Open();
+                                        string str33 = "UPDATE Danwei set  yukuan= ?  where danweiname=?";
+                                        OleDbCommand command13 = chuangjianmingling(str33, connection16, new object[] { num7, this.comboBox3.Text.Trim() });
+                                        command13.ExecuteNonQuery();
+                                        connection16.Close();
+                                    }
+                                    catch
+                                    {
+                                    }
+                                    finally
+                                    {
+                                        connection16.Close();
+                                    }
+                                    OleDbConnection connection17 = new OleDbConnection(Form1denglu.main.SQL);
+                                    try
+                                    {
+                                        connection17.Open();
+                                        string str34 = "UPDATE yucunkuan set  yukuan= ?  where danwei=? and biaozhi='1' ";
+                                        OleDbCommand command14 = chuangjianmingling(str34, connection17, new object[] { num7, this.comboBox3.Text.Trim() });
+                                        command14.ExecuteNonQuery();
+                                        connection17.Close();
+                                    }
+                                    catch
+                                    {
+                                    }
+                                    finally
+                                    {
+                                        connection17.Close();
+                                    }
+                                    MessageBox.Show("原来余款:" + num6 + " 支出: " + this.textBox9.Text.Trim() + " 现在余款: " + num7);
+                                }
+                            }
+                        }
+                    }
+                }
+                // checkBox2 stores an extra record for the truck's next weighing, made from the
+                // weight just taken. After a gross weighing, the gross is saved as a pending tare
+                // with wancheng '2'. After a tare weighing, the tare is saved as a pending gross
+                // with wancheng '0'. This only happens once a positive net weight exists.
+                if (this.checkBox2.Checked)
+                {
+                    string cmdText = "";
+                    object[] canshu = new object[0];
+                    if (this.maopi.Equals("mz"))
+                    {
+                        try
+                        {
+                            if ((this.label23.Text.Trim().Length > 0) && (double.Parse(this.label23.Text.Trim()) > 0.0))
+                            {
+                                string str36 = "";
+                                if (this.label44.Text.Contains("预存"))
+                                {
+                                    str36 = "该车已预存皮重: " + this.label22.Text + " " + Form1denglu.main.kgdun;
+                                }
+                                string str37 = "8";
+                                Duocizhuangxie xie = new Duocizhuangxie(str, this.label21.Text, this.label22.Text, this.label23.Text, str36, this.pizhongshijianl.Text);
+                                // The dialog reports its choice through str37. Its starting value
+                                // "8" just means "no choice". Only "1" creates the extra record.
+                                xie.ShowDialog(this, ref str37);
+                                if (str37 == "1")
+                                {
+                                    int num8;
+                                    string str35 = "";
+                                    OleDbConnection connection18 = new OleDbConnection(Form1denglu.main.SQL);
+                                    OleDbConnection connection19 = new OleDbConnection(Form1denglu.main.SQL);
+                                    try
+                                    {
+                                        string str38 = "select zuida from gongsi  ";
+                                        OleDbCommand command15 = new OleDbCommand(str38, connection18);
+                                        connection18.Open();
+                                        // Reads the shared serial counter from gongsi and
+                                        // increments it. The (int) cast needs zuida to come back
+                                        // as a 32-bit integer; any other type throws, and the
+                                        // catch leaves str35 empty. The range is 0 to 9999998:
+                                        // 9999997 + 1 gives 9999998, which is kept, and 9999998 +
+                                        // 1 gives 9999999, which wraps to 0.
+                                        num8 = ((int)command15.ExecuteScalar()) + 1;
+                                        if (num8 > 9999998)
+                                        {
+                                            num8 = 0;
+                                        }
+                                        connection18.Close();
+                                        // The read and the write-back use separate connections
+                                        // with no transaction between them. Two stations saving at
+                                        // the same moment can read the same zuida and produce the
+                                        // same number.
+                                        string str39 = "UPDATE  gongsi set  zuida='" + num8 + "' ";
+                                        connection19.Open();
+                                        OleDbCommand command16 = new OleDbCommand(str39, connection19);
+                                        command16.ExecuteNonQuery();
+                                        connection19.Close();
+                                        // The serial number is today's date in "yyyy-MM-dd " form,
+                                        // with the trailing space, followed by the counter padded
+                                        // to 7 digits. A counter of 42 gives "0000042" after the
+                                        // space. If any step above throws, str35 keeps its empty
+                                        // value and the insert below is made with an empty
+                                        // liushuihao.
+                                        str35 = DateTime.Now.ToString("yyyy-MM-dd ") + num8.ToString().PadLeft(7, '0');
+                                    }
+                                    catch
+                                    {
+                                    }
+                                    finally
+                                    {
+                                        connection18.Close();
+                                        connection19.Close();
+                                    }
+                                    if (this.textBox5.Text.Trim().Length == 0)
+                                    {
+                                        this.textBox5.Text = "0";
+                                    }
+                                    if (Form1denglu.main.kgdun == "kg")
+                                    {
+                                        // In this extra record the gross weight from label21 goes
+                                        // into the pizhong column, with maozhong and jingzhong
+                                        // fixed at '0'. Fees, kouliang and related fields are
+                                        // fixed at zero, and wancheng is '2'. The next tare-side
+                                        // lookup finds it by that wancheng value.
+                                        cmdText = "INSERT INTO chengzhong(liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan)values(?,?,?,?,'0',?,'0','',?,?,?,?,'零',?,?,'0','0','0',' ','0','0','2',?,?,'0',?,?,'零',?,?)";
+                                        // 17 values for the 17 placeholders in the statement
+                                        // above; the remaining columns are literals.
+                                        canshu = new object[] { str35, str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), double.Parse(this.label21.Text.ToString().Trim().Replace(",", "")), this.pizhongsibangl.Text.Trim(), this.pizhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), this.textBox4.Text, this.comboBox5.Text, this.comboBox6.Text, this.comboBox4.Text.Trim(), this.textBox3.Text.Trim(), Form1denglu.main.zhibanliushuihao };
+                                    }
+                                    else if (Form1denglu.main.kgdun == "吨")
+                                    {
+                                        if (Form1denglu.main.gongshikouzhong == "%")
+                                        {
+                                            cmdText = "INSERT INTO chengzhong(liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan)values(?,?,?,?,'0',?,'0','',?,?,?,?,'零',?,?,'0','0','0',' ','0','0','2',?,?,'0',?,?,'零',?,?)";
+                                            // In 吨 mode the weight is stored in the same scaled
+                                            // form as the main records: 12.5 is stored as 12500.
+                                            canshu = new object[] { str35, str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label21.Text.ToString().Trim().Replace(",", "")) * 1000.0), this.pizhongsibangl.Text.Trim(), this.pizhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), this.textBox4.Text, this.comboBox5.Text, this.comboBox6.Text, this.comboBox4.Text.Trim(), this.textBox3.Text.Trim(), Form1denglu.main.zhibanliushuihao };
+                                        }
+                                        else if (Form1denglu.main.gongshikouzhong == "相乘")
+                                        {
+                                            cmdText = "INSERT INTO chengzhong(liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan)values(?,?,?,?,'0',?,'0','',?,?,?,?,'零',?,?,'0','0','0',' ','0','0','2',?,?,'0',?,?,'零',?,?)";
+                                            canshu = new object[] { str35, str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label21.Text.ToString().Trim().Replace(",", "")) * 1000.0), this.pizhongsibangl.Text.Trim(), this.pizhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), this.textBox4.Text, this.comboBox5.Text, this.comboBox6.Text, this.comboBox4.Text.Trim(), this.textBox3.Text.Trim(), Form1denglu.main.zhibanliushuihao };
+                                        }
+                                        else
+                                        {
+                                            cmdText = "INSERT INTO chengzhong(liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan)values(?,?,?,?,'0',?,'0','',?,?,?,?,'零',?,?,'0','0','0',' ','0','0','2',?,?,'0',?,?,'零',?,?)";
+                                            canshu = new object[] { str35, str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label21.Text.ToString().Trim().Replace(",", "")) * 1000.0), this.pizhongsibangl.Text.Trim(), this.pizhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), this.textBox4.Text, this.comboBox5.Text, this.comboBox6.Text, this.comboBox4.Text.Trim(), this.textBox3.Text.Trim(), Form1denglu.main.zhibanliushuihao };
+                                        }
+                                    }
+                                    OleDbConnection connection20 = new OleDbConnection(Form1denglu.main.SQL);
+                                    try
+                                    {
+                                        OleDbCommand command17 = chuangjianmingling(cmdText, connection20, canshu);
+                                        connection20.Open();
+                                        command17.ExecuteNonQuery();
+                                        connection20.Close();
+                                    }
+                                    catch
+                                    {
+                                    }
+                                    finally
+                                    {
+                                        connection20.Close();
+                                    }
+                                    // This message is shown even when the insert above failed,
+                                    // since that failure is caught silently.
+                                    MessageBox.Show("保存成功! 同时把本次" + Form1denglu.main.maozhongname + ":" + this.label21.Text.Trim() + " 存为下次称重用的" + Form1denglu.main.pizhongname, "保存成功!同时保存两条数据!");
+                                    // checkBox2 is cleared and disabled whichever answer the
+                                    // dialog gave. The option has to be re-enabled elsewhere
+                                    // before it can be used again.
+                                    this.checkBox2.Checked = false;
+                                    this.checkBox2.Enabled = false;
+                                }
+                                else
+                                {
+                                    this.checkBox2.Checked = false;
+                                    this.checkBox2.Enabled = false;
+                                    MessageBox.Show("保存净重成功！", "取消同时存为皮重");
+                                }
+                            }
+                        }
+                        catch
+                        {
+                        }
+                    }
+                    else if (this.maopi.Equals("pz"))
+                    {
+                        try
+                        {
+                            if ((this.label23.Text.Trim().Length > 0) && (double.Parse(this.label23.Text.Trim()) > 0.0))
+                            {
+                                int num9;
+                                string str41;
+                                string str40 = "";
+                                OleDbConnection connection21 = new OleDbConnection(Form1denglu.main.SQL);
+                                OleDbConnection connection22 = new OleDbConnection(Form1denglu.main.SQL);
+                                try
+                                {
+                                    string str42 = "select zuida from gongsi  ";
+                                    OleDbCommand command18 = new OleDbCommand(str42, connection21);
+                                    connection21.Open();
+                                    // The same counter read, wrap at 9999998 and date-plus-7-digit
+                                    // format as in the gross-weight branch above.
+                                    num9 = ((int)command18.ExecuteScalar()) + 1;
+                                    if (num9 > 9999998)
+                                    {
+                                        num9 = 0;
+                                    }
+                                    connection21.Close();
+                                    str41 = "UPDATE  gongsi set  zuida='" + num9 + "' ";
+                                    connection22.Open();
+                                    OleDbCommand command19 = new OleDbCommand(str41, connection22);
+                                    command19.ExecuteNonQuery();
+                                    connection22.Close();
+                                    // Left empty when the counter step fails; the insert below
+                                    // then runs with an empty liushuihao.
+                                    str40 = DateTime.Now.ToString("yyyy-MM-dd ") + num9.ToString().PadLeft(7, '0');
+                                }
+                                catch
+                                {
+                                }
+                                finally
+                                {
+                                    connection21.Close();
+                                    connection22.Close();
+                                }
+                                if (this.textBox5.Text.Trim().Length == 0)
+                                {
+                                    this.textBox5.Text = "0";
+                                }
+                                if (Form1denglu.main.kgdun == "kg")
+                                {
+                                    // The mirror case of the gross-weight branch. The tare from
+                                    // label22 is stored as maozhong with pizhong '0' and wancheng
+                                    // '0', so the next gross-side count of open records (wancheng
+                                    // '0') finds it.
+                                    cmdText = "INSERT INTO chengzhong(liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan)values(?,?,?,?,?,'0','0',?,'',?,?,?,'零',?,?,'0','0','0',' ','0','0','0',?,?,'0',?,?,'零',?,?)";
+                                    canshu = new object[] { str40, str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), double.Parse(this.label22.Text.ToString().Trim().Replace(",", "")), this.maozhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), this.maozhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), this.textBox4.Text, this.comboBox5.Text, this.comboBox6.Text, this.comboBox4.Text.Trim(), this.textBox3.Text.Trim(), Form1denglu.main.zhibanliushuihao };
+                                }
+                                else if (Form1denglu.main.kgdun == "吨")
+                                {
+                                    if (Form1denglu.main.gongshikouzhong == "%")
+                                    {
+                                        cmdText = "INSERT INTO chengzhong(liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan)values(?,?,?,?,?,'0','0',?,'',?,?,?,'零',?,?,'0','0','0',' ','0','0','0',?,?,'0',?,?,'零',?,?)";
+                                        canshu = new object[] { str40, str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label22.Text.ToString().Trim().Replace(",", "")) * 1000.0), this.maozhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), this.maozhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), this.textBox4.Text, this.comboBox5.Text, this.comboBox6.Text, this.comboBox4.Text.Trim(), this.textBox3.Text.Trim(), Form1denglu.main.zhibanliushuihao };
+                                    }
+                                    else if (Form1denglu.main.gongshikouzhong == "相乘")
+                                    {
+                                        cmdText = "INSERT INTO chengzhong(liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan)values(?,?,?,?,?,'0','0',?,'',?,?,?,'零',?,?,'0','0','0',' ','0','0','0',?,?,'0',?,?,'零',?,?)";
+                                        canshu = new object[] { str40, str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label22.Text.ToString().Trim().Replace(",", "")) * 1000.0), this.maozhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), this.maozhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), this.textBox4.Text, this.comboBox5.Text, this.comboBox6.Text, this.comboBox4.Text.Trim(), this.textBox3.Text.Trim(), Form1denglu.main.zhibanliushuihao };
+                                    }
+                                    else
+                                    {
+                                        cmdText = "INSERT INTO chengzhong(liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan)values(?,?,?,?,?,'0','0',?,'',?,?,?,'零',?,?,'0','0','0',' ','0','0','0',?,?,'0',?,?,'零',?,?)";
+                                        canshu = new object[] { str40, str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label22.Text.ToString().Trim().Replace(",", "")) * 1000.0), this.maozhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), this.maozhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), this.textBox4.Text, this.comboBox5.Text, this.comboBox6.Text, this.comboBox4.Text.Trim(), this.textBox3.Text.Trim(), Form1denglu.main.zhibanliushuihao };
+                                    }
+                                }
+                                OleDbConnection connection23 = new OleDbConnection(Form1denglu.main.SQL);
+                                try
+                                {
+                                    OleDbCommand command20 = chuangjianmingling(cmdText, connection23, canshu);
+                                    connection23.Open();
+                                    command20.ExecuteNonQuery();
+                                    connection23.Close();
+                                }
+                                catch
+                                {
+                                }
+                                finally
+                                {
+                                    connection23.Close();
+                                }
+                                MessageBox.Show("保存成功!  同时把本次" + Form1denglu.main.pizhongname + ":" + this.label22.Text.Trim() + " 存为下次称重用的" + Form1denglu.main.maozhongname, "保存成功!  同时保存两条数据!");
+                            }
+                        }
+                        catch
+                        {
+                        }
+                    }
+                }
+                // With baocunguanbi "1", the form closes after a save only when no positive net
+                // weight exists, that is after a first weighing. After a completed weighing it
+                // stays open for printing.
+                if ((Form1denglu.main.baocunguanbi == "1") && ((this.label23.Text.Trim().Length <= 0) || !(double.Parse(this.label23.Text.Trim()) > 0.0)))
+                {
+                    MessageBox.Show("保存成功!");
+                    base.Close();
+                }
+                // checkBox1 is cleared and disabled after every save attempt that gets this far.
+                this.checkBox1.Checked = false;
+                this.checkBox1.Enabled = false;
+            }
+            catch
+            {
+            }
+        }
+
+        /// <summary>
+        /// Builds a command for the Access OleDb provider, which binds parameters by position, not
+        /// by name. Every "?" in the SQL therefore takes the value at the same index of canshu.
+        /// Each value list in this file must keep exactly the order and count of the placeholders
+        /// it goes with. Adding a column means inserting its value at the matching spot, or every
+        /// later column shifts by one. An empty array adds no parameters, so it suits only SQL with
+        /// no "?".
+        /// </summary>
+        private static OleDbCommand chuangjianmingling(string sql, OleDbConnection connection, object[] canshu)
+        {
+            OleDbCommand command = new OleDbCommand(sql, connection);
+            foreach (object zhi in canshu)
+            {
+                // Every value, numbers included, is passed as a string from Convert.ToString,
+                // using the current culture's number format. The database then converts the text
+                // to the column type. The name "?" is only a label; position decides which
+                // placeholder gets the value.
+                command.Parameters.AddWithValue("?", Convert.ToString(zhi));
+            }
+            return command;
+        }
+    }
+}

@@ -1,0 +1,289 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace ReportLayouts
+{
+	public partial class frmShowAR : ImeForm
+	{
+		
+		string liushuihao;
+		string dayincishus = "0";
+
+		public frmShowAR(string liushuihao, string dayincishus)
+		{
+			this.liushuihao = liushuihao;
+			this.dayincishus = dayincishus;
+			InitializeComponent();
+		}
+
+		DataSet ds = new DataSet();
+		private void frmShowAR_Load(object sender, EventArgs e)
+		{
+			try {
+				// A missing icon file is ignored and the designer icon stays.
+				this.Icon = new Icon(System.Windows.Forms.Application.StartupPath + "\\ico\\apple.ico");
+			} catch {
+			}
+			// Any failure here leaves the viewer on its empty designer document.
+			try {
+                rpt = new DataDynamics.ActiveReports.ActiveReport3();
+                rpt.LoadLayout(Form1denglu.mainState.bangdanfile);
+				da = new System.Data.OleDb.OleDbDataAdapter("select * from emp", Form1denglu.mainState.SQL);
+				da.Fill(ds, "emp");
+				rpt.DataSource = ds.Tables[0].DefaultView;
+				rpt.Run(true);
+				viewer1.Document = rpt.Document;
+			} catch {
+			}
+		}
+
+
+		ReportInfo rinfo;
+
+		DataDynamics.ActiveReports.ActiveReport3 rpt;
+
+		System.Data.OleDb.OleDbDataAdapter da;
+		private void button1_Click(object sender, EventArgs e)
+		{
+            this.Close();
+		}
+
+		private void button2_Click(object sender, EventArgs e)
+		{
+			// Uses the ticket number and count given to the constructor; stepping with the arrow
+			// buttons does not change these fields.
+			yulan.dayin(Form1denglu.mainState.morenbangdan , liushuihao , dayincishus);
+		}
+		/// <summary>
+		/// Index of the first space, or -1 when there is none.
+		/// </summary>
+		public int kongge(string sss)
+		{
+			return sss.IndexOf(" ");
+		}
+
+
+		
+		
+	
+		private void button4_Click(object sender, EventArgs e)
+		{
+			try {
+				// Takes the digits after the first space of dangqianliushui and adds one, e.g.
+				// "liushui 0000123" gives 124, padded to "0000124". With no space, kongge gives
+				// -1, the whole string reaches int.Parse, and the catch leaves the view unchanged.
+				int outlsh = int.Parse(Form1denglu.mainState.dangqianliushui.Substring( kongge(Form1denglu.mainState.dangqianliushui )+ 1)) + 1;
+				string lsh = outlsh.ToString().PadLeft(7, '0');
+
+				tianchongemp(lsh, "jia");
+				// Fill appends to an existing table, so the old rows are cleared first and the
+				// report shows only what tianchongemp just wrote.
+				ds.Clear();
+				try {
+                    rpt = new DataDynamics.ActiveReports.ActiveReport3();
+                    rpt.LoadLayout(Form1denglu.mainState.bangdanfile);
+					da = new System.Data.OleDb.OleDbDataAdapter("select * from emp", Form1denglu.mainState.SQL);
+					da.Fill(ds, "emp");
+					rpt.DataSource = ds.Tables[0].DefaultView;
+					rpt.Run(true);
+					viewer1.Document = rpt.Document;
+				} catch {
+				}
+			} catch {
+			}
+		}
+
+		void tianchongemp(string liushuihaoii, string jiajian)
+		{
+			try {
+				ReportInfo rinfo = new ReportInfo();
+				System.Data.OleDb.OleDbConnection conn = new System.Data.OleDb.OleDbConnection(Form1denglu.mainState.SQL);
+				string sqlmzmaozhong;
+				try {
+					sqlmzmaozhong = "select * from chengzhong where liushuihao like ? ";//用like 
+					System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(sqlmzmaozhong, conn);
+					// The LIKE with % on both sides matches any liushuihao containing the 7-digit
+					// string. If several rows match, each pass overwrites rinfo and the last row
+					// read wins.
+					cmd.Parameters.AddWithValue("?", "%" + liushuihaoii + "%");
+					conn.Open();
+					System.Data.OleDb.OleDbDataReader sdr = cmd.ExecuteReader();
+					while (sdr.Read()) {
+						rinfo.liushuihao = sdr.GetString(1);
+						rinfo.liushuihao = rinfo.liushuihao.Substring(kongge(rinfo.liushuihao));
+						rinfo.chehao = sdr.GetString(2);
+						rinfo.pinming = sdr.GetString(3);
+						rinfo.danwei = sdr.GetString(4);
+						if (Form1denglu.mainState.kgdun == "kg") {
+							rinfo.maozhong = sdr.GetValue(5).ToString();
+							rinfo.pizhong = sdr.GetValue(6).ToString();
+							rinfo.jingzhong = sdr.GetValue(7).ToString();
+						} else if (Form1denglu.mainState.kgdun == "吨") {
+							// In 吨 mode weights are divided by 1000, e.g. 12500 becomes "12.5".
+							// GetDouble needs the column to hold a double.
+							rinfo.maozhong = (sdr.GetDouble(5) / 1000).ToString();
+							rinfo.pizhong = (sdr.GetDouble(6) / 1000).ToString();
+							rinfo.jingzhong = (sdr.GetDouble(7) / 1000).ToString();
+						}
+						rinfo.mzsb = sdr.GetString(8);
+						rinfo.pzsb = sdr.GetString(9);
+						rinfo.mzsj = DateTime.Parse(sdr.GetValue(10).ToString()).ToString("yyyy-MM-dd HH:mm:ss");
+						rinfo.pzsj = DateTime.Parse(sdr.GetValue(11).ToString()).ToString("yyyy-MM-dd HH:mm:ss");
+						rinfo.riqi = DateTime.Parse(sdr.GetValue(12).ToString()).ToString("yyyy-MM-dd HH:mm:ss");
+						rinfo.daxie = sdr.GetValue(13).ToString();
+						rinfo.zhefangxishu = sdr.GetValue(14).ToString();
+						rinfo.fangliang = sdr.GetValue(15).ToString();
+						rinfo.jine = sdr.GetValue(16).ToString();
+						rinfo.zhongliang = sdr.GetValue(18).ToString();
+						rinfo.lingkoupinming = sdr.GetValue(19).ToString();
+						if (Form1denglu.mainState.kgdun == "kg") {
+							rinfo.shijikouliang = sdr.GetValue(20).ToString();
+							rinfo.shurukouliang = sdr.GetValue(21).ToString();
+							rinfo.shizhong = sdr.GetValue(22).ToString();
+						} else if (Form1denglu.mainState.kgdun == "吨") {
+							rinfo.shijikouliang = (double.Parse(sdr.GetValue(20).ToString()) / 1000).ToString();
+							// Input deduction is converted to tonnes only when gongshikouzhong is
+							// "相加"; otherwise it is kept as stored.
+							if (Form1denglu.mainState.gongshikouzhong.Trim() == "相加") {
+								rinfo.shurukouliang = (double.Parse(sdr.GetValue(21).ToString()) / 1000).ToString();
+							} else {
+								rinfo.shurukouliang = sdr.GetValue(21).ToString();
+							}
+
+							rinfo.shizhong = (sdr.GetDouble(22) / 1000).ToString();
+						}
+						rinfo.danjia = sdr.GetValue(23).ToString();
+						rinfo.bei1 = sdr.GetValue(24).ToString();
+						rinfo.yingshoujine = sdr.GetValue(25).ToString();
+						rinfo.bei2 = sdr.GetValue(26).ToString();
+						rinfo.guige = sdr.GetValue(27).ToString();
+						rinfo.jinedaxie = sdr.GetValue(33).ToString();
+						// Stored print count plus one, e.g. 2 becomes "3", so the printed ticket
+						// already shows this print.
+						rinfo.dayincishu = (sdr.GetDouble(35) + 1).ToString();
+
+						rinfo.wancheng = sdr.GetValue(17).ToString();
+						Form1denglu.mainState.taoda = rinfo.wancheng;
+
+						// Picks which weight is spelled out by Daxie. "1" uses the net weight, or
+						// shizhong when qiyonglingkou is not "0". "0" uses the gross weight, and
+						// any other value uses tare. In 吨 mode these are already converted.
+						if (rinfo.wancheng == "1") {//完整称重
+							if (Form1denglu.mainState.qiyonglingkou == "0") {
+								rinfo.daxie = Daxie.daxie(double.Parse(rinfo.jingzhong));
+							} else {
+								rinfo.daxie = Daxie.daxie(double.Parse(rinfo.shizhong));
+							}
+						} else if (rinfo.wancheng == "0") //毛重完成
+						 {
+							rinfo.daxie = Daxie.daxie(double.Parse(rinfo.maozhong));
+						} else {
+							rinfo.daxie = Daxie.daxie(double.Parse(rinfo.pizhong));
+						}
+
+						rinfo.gongsiname = Form1denglu.mainState.gongsiname;
+
+						rinfo.taitou = Form1denglu.mainState.dianhua;
+
+						rinfo.chehaoname = Form1denglu.mainState.chehaoname;
+
+						rinfo.pinmingname = Form1denglu.mainState.pinmingname;
+
+						rinfo.danweiname = Form1denglu.mainState.danweiname;
+
+						rinfo.maozhongsibangname = Form1denglu.mainState.maozhongsibangname;
+
+						rinfo.pizhongsibangname = Form1denglu.mainState.pizhongsibangname;
+						rinfo.maozhongname = Form1denglu.mainState.maozhongname;
+						rinfo.pizhongname = Form1denglu.mainState.pizhongname;
+						rinfo.jingzhongname = Form1denglu.mainState.jingzhongname;
+						rinfo.shizhongname = Form1denglu.mainState.shizhongname;
+						rinfo.bangfeiname = Form1denglu.mainState.bangfeiname;
+						rinfo.mingchengname = Form1denglu.mainState.mingchengname;
+						rinfo.kouliangname = Form1denglu.mainState.kouliangname;
+						rinfo.danjianame = Form1denglu.mainState.danjianame;
+						rinfo.bei1name = Form1denglu.mainState.bei1name;
+						rinfo.kgdun = Form1denglu.mainState.kgdun;
+						rinfo.guigename = Form1denglu.mainState.guigename;
+						rinfo.bei2name = Form1denglu.mainState.bei2name;
+						rinfo.dibuwenzi = Form1denglu.mainState.dibuwenzi;
+						try {
+							DateTime mz = DateTime.Parse(rinfo.mzsj);
+							DateTime pz = DateTime.Parse(rinfo.pzsj);
+							// The later of the two weighing times is exit and the earlier is
+							// entry. If either fails to parse, both stay unset.
+							if (mz > pz) {
+								rinfo.chuchangshijian = rinfo.mzsj;
+								rinfo.ruchangshijian = rinfo.pzsj;
+							} else {
+								rinfo.chuchangshijian = rinfo.pzsj;
+								rinfo.ruchangshijian = rinfo.mzsj;
+							}
+						} catch {
+						}
+					}
+					sdr.Close();
+					conn.Close();
+				} catch {
+				} finally {
+					conn.Close();
+				}
+
+				#region 修改打印次数和每次打印进行修改的内容
+				System.Data.OleDb.OleDbConnection conn2 = new System.Data.OleDb.OleDbConnection(Form1denglu.mainState.SQL);
+				try {
+					// OLE DB placeholders are positional, so canshu must list its 33 values in the
+					// same order as the 33 "?" in this SET clause. There is no WHERE clause, so
+					// every row in emp gets these values.
+					string sqlmzmaozhong2 = "UPDATE  emp set " + "zhefangxishu=?," + "fangliang=?,"
+						 + "ruchangshijian=?," + "chuchangshijian=?," + "dayincishu=?," + "kgdun=?," + "jinedaxie=?," + "dibuwenzi=?," + "gongsiname=?," + "dianhua=?," + "danweiname=?," + "chehao=?," + "danwei=?," + "pizhong=?," + "pizhongsibang=?," + "pizhongshijian=?," + "riqi=?," + "pinming=?," + "liushuihao=?," + "daxie=?," + "maozhong= ?," + "maozhongshijian=?," + "maozhongsibang=?," + "jingzhong=?," + "shizhong=?," + "feiyong=?," + " feiyong2=?," + "danjia=?," + "bei1=?," + "bei2=?," + "guige=?," + "lingkou=?," + "shijikouliang=? ";
+					string[] canshu = new string[] { rinfo.zhefangxishu, rinfo.fangliang, rinfo.ruchangshijian, rinfo.chuchangshijian, rinfo.dayincishu, Form1denglu.mainState.kgdun, rinfo.jinedaxie, Form1denglu.mainState.dibuwenzi, rinfo.gongsiname, Form1denglu.mainState.dianhua, rinfo.danweiname, rinfo.chehao, rinfo.danwei, rinfo.pizhong, rinfo.pzsb, rinfo.pzsj, rinfo.riqi, rinfo.pinming, rinfo.liushuihao, rinfo.daxie, rinfo.maozhong, rinfo.mzsj, rinfo.mzsb, rinfo.jingzhong, rinfo.shizhong, rinfo.jine, rinfo.yingshoujine, rinfo.danjia, rinfo.bei1, rinfo.bei2, rinfo.guige, rinfo.shurukouliang, rinfo.shijikouliang };
+					conn2.Open();
+					System.Data.OleDb.OleDbCommand cmd2 = new System.Data.OleDb.OleDbCommand(sqlmzmaozhong2, conn2);
+					foreach (string zhi in canshu) {
+						// Null fields are written as empty strings.
+						cmd2.Parameters.AddWithValue("?", zhi ?? string.Empty);
+					}
+					cmd2.ExecuteNonQuery();
+					conn2.Close();
+					// The current ticket moves to this number only after the UPDATE has run
+					// without throwing.
+					Form1denglu.mainState.dangqianliushui = "liushui " + liushuihaoii;
+				} catch {
+				} finally {
+					conn2.Close();
+				}
+				#endregion
+
+			} catch {
+			}
+		}
+
+		private void button3_Click(object sender, EventArgs e)
+		{
+			try {
+				int outlsh = int.Parse(Form1denglu.mainState.dangqianliushui.Substring(kongge(Form1denglu.mainState.dangqianliushui)+ 1)) - 1;
+				string lsh = outlsh.ToString().PadLeft(7, '0');
+				tianchongemp(lsh, "jian");
+				ds.Clear();
+				try {
+                    rpt = new DataDynamics.ActiveReports.ActiveReport3();
+                    rpt.LoadLayout(Form1denglu.mainState.bangdanfile);
+					da = new System.Data.OleDb.OleDbDataAdapter("select * from emp", Form1denglu.mainState.SQL);
+					da.Fill(ds, "emp");
+					rpt.DataSource = ds.Tables[0].DefaultView;
+					rpt.Run(true);
+					viewer1.Document = rpt.Document;
+				} catch {
+				}
+			} catch {
+			}
+
+
+
+		}
+
+	}
+}
