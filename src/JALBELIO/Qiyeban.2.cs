@@ -1202,7 +1202,7 @@ namespace JALBELIO
                             if ((this.label23.Text.Trim().Length > 0) && (double.Parse(this.label23.Text.Trim()) > 0.0))
                             {
                                 string str36 = "";
-                                if (this.label44.Text.Contains("预存"))
+                                if (this.label45.Text.Contains("预存"))
                                 {
                                     str36 = "该车已预存皮重: " + this.label22.Text + " " + Form1denglu.main.kgdun;
                                 }

@@ -1,4 +1,5 @@
 using JALBELIO;
+using ReportLayouts;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -506,11 +507,11 @@ namespace JALBELIO
 					bool flag2 = Form1denglu.main.xianglinglujing == "默认铃声";
 					if (flag2)
 					{
-						base.PlaySound(Application.StartupPath + "\\lingyin\\ling.wav");
+						this.PlaySound(Application.StartupPath + "\\lingyin\\ling.wav");
 					}
 					else
 					{
-						base.PlaySound(Form1denglu.main.xianglinglujing);
+						this.PlaySound(Form1denglu.main.xianglinglujing);
 					}
 				}
 				catch

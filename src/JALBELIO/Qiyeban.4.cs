@@ -16,7 +16,6 @@ using System.Data;
 using System.Management;
 
 
-using GZ002;
 
 using System.Net.Sockets;
 

@@ -4,11 +4,7 @@ using System.Drawing;
 using System.Collections.Generic;
 using System.Data.OleDb;
 using System.Management;
-using DevComponents.DotNetBar.Controls;
 using System.Security.Principal;
-using DevComponents.DotNetBar.Editors;
-using Com.Struggle;
-using MD.Style;
 
 namespace JALBELIO
 {

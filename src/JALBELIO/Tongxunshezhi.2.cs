@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using JALBELIO.File;
 using System.Threading;
 
 namespace JALBELIO

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using System.IO;
 using System.IO.Ports;
 using System.Threading;
 using System.Data.SqlClient;
@@ -10,6 +11,189 @@ namespace JALBELIO
 {
     public partial class Tongxunshezhi : ImeForm
     {
+        /// <summary>
+        /// 通讯设置保存在程序目录下的文件里（不在数据库中，版本升级后需重新设置）
+        /// </summary>
+        public static string shezhiwenjian = Path.Combine(Application.StartupPath, "tongxun.ini");
+
+        /// <summary>
+        /// 1号秤、2号秤读数循环运行中，置 false 则循环停止
+        /// </summary>
+        public bool bRunning, bRunning2;
+        Random rom = new Random();
+        Random rom2 = new Random();
+        double xiaoshuwei = 1, xiaoshuwei2 = 1;
+        string dujiwei, kaishidu, zhengfanxu, fushuwei, fu, news;
+        string dujiwei2, kaishidu2, zhengfanxu2, fushuwei2, fu2, news2;
+        Thread xiancheng, xiancheng2;
+
+        public Tongxunshezhi()
+        {
+            InitializeComponent();
+            // 读数线程直接读本窗体的控件（写的控件见下面的 jiemian）
+            Control.CheckForIllegalCrossThreadCalls = false;
+            comboBox1.Items.AddRange(SerialPort.GetPortNames());
+            comboBox3.Items.AddRange(SerialPort.GetPortNames());
+            comboBox2.Text = "9600";
+            comboBox4.Text = "9600";
+            comboBox7.SelectedIndex = 0;
+            comboBox15.SelectedIndex = 0;
+            duqushezhi();
+        }
+
+        /// <summary>
+        /// 读取保存的设置：每行 控件名=内容
+        /// </summary>
+        void duqushezhi()
+        {
+            if (!File.Exists(shezhiwenjian))
+            {
+                return;
+            }
+            foreach (string hang in File.ReadAllLines(shezhiwenjian))
+            {
+                int i = hang.IndexOf('=');
+                Control[] kj = i > 0 ? Controls.Find(hang.Substring(0, i), true) : new Control[0];
+                if (kj.Length > 0)
+                {
+                    kj[0].Text = hang.Substring(i + 1);
+                }
+            }
+        }
+
+        /// <summary>
+        /// 按当前设置打开两台秤的串口，各起一个读数线程
+        /// </summary>
+        public void dakai()
+        {
+            guanbi();
+            dujiwei = textBox3.Text; kaishidu = textBox4.Text; zhengfanxu = textBox5.Text; fushuwei = textBox6.Text; fu = textBox7.Text;
+            dujiwei2 = textBox8.Text; kaishidu2 = textBox9.Text; zhengfanxu2 = textBox10.Text; fushuwei2 = textBox11.Text; fu2 = textBox13.Text;
+            label7.Text = "000000";
+            label28.Text = "000000";
+            bRunning = true;
+            bRunning2 = true;
+            xiancheng = kaiqi(sPort, comboBox1, comboBox2, comboBox9, richTextBox1, work);
+            xiancheng2 = kaiqi(sPort2, comboBox3, comboBox4, comboBox10, richTextBox2, work2);
+        }
+
+        Thread kaiqi(SerialPort port, ComboBox chuankou, ComboBox botelv, ComboBox xinghao, RichTextBox xinxi, ThreadStart xunhuan)
+        {
+            if (chuankou.Text.Trim().Length == 0 || xinghao.Text.Trim().Length == 0)
+            {
+                return null;
+            }
+            try
+            {
+                port.PortName = chuankou.Text.Trim();
+                port.BaudRate = int.Parse(botelv.Text);
+                port.Open();
+                port.DiscardInBuffer();
+            }
+            catch (Exception ex)
+            {
+                xinxi.AppendText(chuankou.Text + " 打开失败：" + ex.Message + "\n");
+                return null;
+            }
+            Thread t = new Thread(xunhuan);
+            t.IsBackground = true;
+            t.Start();
+            return t;
+        }
+
+        /// <summary>
+        /// 停止读数线程，关闭串口
+        /// </summary>
+        public void guanbi()
+        {
+            bRunning = false;
+            bRunning2 = false;
+            if (xiancheng != null)
+            {
+                xiancheng.Join(1000);
+            }
+            if (xiancheng2 != null)
+            {
+                xiancheng2.Join(1000);
+            }
+            sPort.Close();
+            sPort2.Close();
+        }
+
+        private void button1_Click(object sender, EventArgs e)
+        {
+            dakai();
+        }
+
+        private void button2_Click(object sender, EventArgs e)
+        {
+            string s = "";
+            foreach (Control kj in new Control[] { comboBox1, comboBox2, comboBox9, comboBox7, textBox2, textBox3, textBox4, textBox5, textBox6, textBox7,
+                comboBox3, comboBox4, comboBox10, comboBox15, textBox12, textBox8, textBox9, textBox10, textBox11, textBox13 })
+            {
+                s = s + kj.Name + "=" + kj.Text + "\r\n";
+            }
+            File.WriteAllText(shezhiwenjian, s);
+            MessageBox.Show("保存成功！");
+        }
+
+        private void comboBox7_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            xiaoshuwei = Math.Pow(10, comboBox7.SelectedIndex);
+        }
+
+        private void comboBox15_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            xiaoshuwei2 = Math.Pow(10, comboBox15.SelectedIndex);
+        }
+
+        /// <summary>
+        /// 读数线程写的控件（重量、小数位、信息框）：有窗口句柄时转到界面线程上更新，
+        /// Mono 的 X11 界面从别的线程直接更新会卡死
+        /// </summary>
+        static void jiemian(Control kj, MethodInvoker gengxin)
+        {
+            if (kj.IsHandleCreated && kj.InvokeRequired)
+            {
+                kj.BeginInvoke(gengxin);
+            }
+            else
+            {
+                gengxin();
+            }
+        }
+
+        public class Xianshi : Label
+        {
+            public override string Text
+            {
+                get { return base.Text; }
+                set { jiemian(this, delegate { base.Text = value; }); }
+            }
+        }
+
+        public class Xiala : ComboBox
+        {
+            public override string Text
+            {
+                get { return base.Text; }
+                set { jiemian(this, delegate { base.Text = value; }); }
+            }
+        }
+
+        public class Xinxikuang : RichTextBox
+        {
+            public new void AppendText(string text)
+            {
+                jiemian(this, delegate { base.AppendText(text); });
+            }
+
+            public new void Clear()
+            {
+                jiemian(this, delegate { base.Clear(); });
+            }
+        }
+
         /// <summary>
         /// Reads frames from sPort2 for as long as bRunning2 is true, decoding them according to
         /// the model name selected in comboBox10. Each received byte is written as two hex
@@ -145,10 +329,10 @@ namespace JALBELIO
                     {
                         string news = "";
 
-                        // Configurable frame: the start byte value comes from textBox2, and the
+                        // Configurable frame: the start byte value comes from textBox12, and the
                         // number of bytes read after it comes from dujiwei2. A non-numeric entry
                         // throws here, and the catch ends the loop.
-                        if (sPort2.ReadByte() == int.Parse(textBox2.Text.Trim()))
+                        if (sPort2.ReadByte() == int.Parse(textBox12.Text.Trim()))
                         {
                             for (int j = 0; j < int.Parse(dujiwei2.Trim()); j++)
                             {
@@ -1190,7 +1374,7 @@ namespace JALBELIO
 
                         // This is the same configurable decoding as the XK3138 branch, but the
                         // result is shown without applying decimal places.
-                        if (sPort2.ReadByte() == int.Parse(textBox2.Text.Trim()))
+                        if (sPort2.ReadByte() == int.Parse(textBox12.Text.Trim()))
                         {
                             for (int j = 0; j < int.Parse(dujiwei2.Trim()); j++)
                             {
@@ -1653,8 +1837,7 @@ namespace JALBELIO
                     {
                         string news = "";
 
-                        // This branch is the same as the configurable XK3138 decoding, except that
-                        // the start byte is taken from textBox12 instead of textBox2.
+                        // This branch is the same as the configurable XK3138 decoding.
                         if (sPort2.ReadByte() == int.Parse(textBox12.Text.Trim()))
                         {
 
@@ -1790,8 +1973,8 @@ namespace JALBELIO
                         string news = "";
 
                         // This is the configurable decoding again, with the start byte from
-                        // textBox2, the length from dujiwei2, and the digits from kaishidu2.
-                        if (sPort2.ReadByte() == int.Parse(textBox2.Text.Trim()))
+                        // textBox12, the length from dujiwei2, and the digits from kaishidu2.
+                        if (sPort2.ReadByte() == int.Parse(textBox12.Text.Trim()))
                         {
                             for (int j = 0; j < int.Parse(dujiwei2.Trim()); j++)
                             {

@@ -7,11 +7,11 @@ using DataDynamics.ActiveReports.Document;
 
 namespace JALBELIO
 {
-	public class bd17 : DataDynamics.ActiveReports.ActiveReport3
+	public class BlockReport17 : DataDynamics.ActiveReports.ActiveReport3
 	{
 		private DataDynamics.ActiveReports.Detail detail;
 		
-		public bd17()
+		public BlockReport17()
 		{
 			//
 			// Required for Win32 Form Designer support
@@ -31,7 +31,7 @@ namespace JALBELIO
 
 		#region ActiveReport Designer generated code
 		private void InitializeComponent() {
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(bd17));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(BlockReport17));
 			this.detail = new DataDynamics.ActiveReports.Detail();
 			this.detail.ColumnSpacing = 0F;
 			this.detail.Height = 2.583333F;

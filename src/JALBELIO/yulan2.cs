@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using ReportLayouts;
 
 namespace JALBELIO
 {
@@ -31,7 +32,7 @@ namespace JALBELIO
             // see the same employee rows at the moment each is called.
             System.Data.OleDb.OleDbDataAdapter mydc = new System.Data.OleDb.OleDbDataAdapter("select * from emp", Form1denglu.main.SQL);
             mydc.Fill(newds, "emp");
-            MaopiView2 fv = new MaopiView2(s, newds, liushuihao, dayincishu);
+            MaopiView fv = new MaopiView("yulan", s, newds, liushuihao, dayincishu);
             fv.ShowDialog();
         }
         /// <summary>

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using System.Management;
+using JALBELIO;
 namespace ReportLayouts
 {
 	/// <summary>
@@ -1270,6 +1271,9 @@ namespace ReportLayouts
 							System.Windows.Forms.Application.Restart();
 							Form1denglu denglu =new Form1denglu ();
 							denglu.ShowDialog();
+							// Mono's modal loop takes the quit message that Restart posted, so the old
+							// process would stay behind the restarted one; it ends here as on Windows.
+							Environment.Exit(0);
 						}
 						catch
 						{
@@ -1796,6 +1800,9 @@ namespace ReportLayouts
 							System.Windows.Forms.Application.Restart();
 							Form1denglu denglu =new Form1denglu ();
 							denglu.ShowDialog();
+							// Mono's modal loop takes the quit message that Restart posted, so the old
+							// process would stay behind the restarted one; it ends here as on Windows.
+							Environment.Exit(0);
 						}
 						catch
 						{

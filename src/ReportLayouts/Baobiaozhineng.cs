@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using System.IO;
 using Microsoft.Office.Interop.Excel;
 using System.Diagnostics;
+using JALBELIO;
 
 namespace ReportLayouts
 {
@@ -30,6 +31,8 @@ namespace ReportLayouts
         private ToolStripSeparator toolStripSeparator8;
         private DataDynamics.ActiveReports.Viewer.Viewer viewer1;
         string sql="";
+        // 导出文件夹：原为 D:\称重标准版导出EXCEL\智能报表查询结果，本机的 D: 对应用户主目录
+        static string daochulujing = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "称重标准版导出EXCEL", "智能报表查询结果");
 
         ///<summary>
         ///报表查询主框架构造函数
@@ -99,6 +102,18 @@ namespace ReportLayouts
                 DataSet ds = new DataSet();
                 OleDbDataAdapter myConn = new OleDbDataAdapter(sssql, Form1denglu.mainState.SQL);
                 myConn.Fill(ds, "sssql");
+                // 报表只显示设置的列 (jinzu)，按其次序
+                System.Data.DataTable biao = ds.Tables[0];
+                for (int i = biao.Columns.Count - 1; i >= 0; i--)
+                {
+                    if (Array.IndexOf(Form1denglu.mainState.jinzu, biao.Columns[i].ColumnName) < 0)
+                        biao.Columns.RemoveAt(i);
+                }
+                foreach (string lie in Form1denglu.mainState.jinzu)
+                {
+                    if (biao.Columns.Contains(lie))
+                        biao.Columns[lie].SetOrdinal(biao.Columns.Count - 1);
+                }
                
                 
                 // The report layout is picked by the configured column count, from 5 to 11. Any
@@ -327,10 +342,10 @@ namespace ReportLayouts
                     }
 
                    
-                    // The export folder is created on first use. It is a fixed path on drive D.
-                    if (!System.IO.Directory.Exists("D:\\称重标准版导出EXCEL\\智能报表查询结果"))
+                    // The export folder is created on first use. It is a fixed path (daochulujing).
+                    if (!System.IO.Directory.Exists(daochulujing))
                     {
-                        System.IO.Directory.CreateDirectory("D:\\称重标准版导出EXCEL\\智能报表查询结果");
+                        System.IO.Directory.CreateDirectory(daochulujing);
                     }
                     // The name carries a timestamp down to the second. Two exports within the same
                     // second get the same name, and SaveAs replaces the earlier file.
@@ -338,9 +353,9 @@ namespace ReportLayouts
                     ExportExcel(myDataSet1.Tables[0], stt2);
                     // SaveAs failures are swallowed inside ExportExcel, so the workbook is opened
                     // only if the file actually exists.
-                    if (System.IO.File.Exists(string.Format("{0}\\{1}", "D:\\称重标准版导出EXCEL\\智能报表查询结果", stt2)))
+                    if (System.IO.File.Exists(string.Format("{0}\\{1}", daochulujing, stt2)))
                     {
-                        System.Diagnostics.Process.Start(string.Format("{0}\\{1}", "D:\\称重标准版导出EXCEL\\智能报表查询结果", stt2));
+                        System.Diagnostics.Process.Start(string.Format("{0}\\{1}", daochulujing, stt2));
                     }
 
                     myConn.Close();
@@ -440,7 +455,7 @@ namespace ReportLayouts
 
             try
             {
-                oWB.SaveAs(string.Format("{0}\\{1}", "D:\\称重标准版导出EXCEL\\智能报表查询结果", strExcelFileName), obj, null, null, false, false,
+                oWB.SaveAs(string.Format("{0}\\{1}", daochulujing, strExcelFileName), obj, null, null, false, false,
                           Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange, ConflictOption.OverwriteChanges, null, null, null, null); 
             }
             catch

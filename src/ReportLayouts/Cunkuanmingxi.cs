@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Data;
 using System.Data.OleDb;
+using JALBELIO;
 
 namespace ReportLayouts
 {

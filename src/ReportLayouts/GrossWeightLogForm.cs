@@ -9,6 +9,7 @@ using System.Windows.Forms;
  
 using System.Drawing.Imaging; 
 using System.Drawing.Printing;
+using JALBELIO;
 
 
 /// <summary>
@@ -890,6 +891,7 @@ ReloadData();
             
             EditRecordForm xiugai=new EditRecordForm(dgvInfo.CurrentCell.Value.ToString().Trim());
             xiugai.ShowDialog();
+            ReloadData();
 
             
             }

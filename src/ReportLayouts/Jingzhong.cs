@@ -5,6 +5,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data.OleDb;
+using JALBELIO;
 
 namespace ReportLayouts
 {
@@ -517,9 +518,15 @@ namespace ReportLayouts
 
             try
             {
-                // The icon loads in the same try as data(), so if ico\apple.ico cannot be loaded
-                // the list stays unloaded too.
+                // The icon has its own try, so an icon that cannot be loaded does not keep the
+                // list from loading.
                 this.Icon = new System.Drawing.Icon(System.Windows.Forms.Application.StartupPath + "\\ico\\apple.ico");
+            }
+            catch (Exception)
+            {
+            }
+            try
+            {
                 data();
             }
             catch (Exception)
@@ -766,6 +773,7 @@ namespace ReportLayouts
                         dgvInfo.CurrentCell = dgvInfo[1, dgvInfo.CurrentCell.RowIndex];
                         EditRecordForm xiugai = new EditRecordForm(dgvInfo.CurrentCell.Value.ToString().Trim());
                         xiugai.ShowDialog();
+                        data();
                     }
                 }
             }
@@ -973,7 +981,7 @@ namespace ReportLayouts
                     t.chehao, t.danwei, t.pizhong, t.pzsb, t.pzsj, t.riqi, t.pinming, t.liushuihao, t.daxie, t.maozhong, t.mzsj, t.mzsb, t.jingzhong, t.shizhong,
                     t.jine, t.yingshoujine, t.danjia, t.bei1, t.bei2, t.guige, t.shurukouliang, t.shijikouliang, t.lingkoupinming,
                     t.zhefangxishu, t.fangliang, Form1denglu.mainState.chehaoname, t.dayincishu, Form1denglu.mainState.pinmingname, Form1denglu.mainState.danjianame,
-                    Form1denglu.mainState.bei1name, Form1denglu.mainState.maozhongname, Form1denglu.mainState.pizhongname, Form1denglu.mainState.maozhongname,
+                    Form1denglu.mainState.bei1name, Form1denglu.mainState.maozhongsibangname, Form1denglu.mainState.pizhongsibangname, Form1denglu.mainState.maozhongname,
                     Form1denglu.mainState.pizhongname, Form1denglu.mainState.jingzhongname, Form1denglu.mainState.shizhongname, Form1denglu.mainState.bangfeiname,
                     Form1denglu.mainState.bei2name, Form1denglu.mainState.guigename, Form1denglu.mainState.mingchengname };
                 conn2.Open();
@@ -1520,7 +1528,7 @@ namespace ReportLayouts
             int iMax = 0;
             // Clone copies the columns only, which ImportRow needs to accept rows from dtInfo.
             DataTable dt = dtInfo.Clone();
-            if (pageCurrent == pageCount)
+            if (pageCurrent >= pageCount)
             {
                 iMax = nMax;
             }

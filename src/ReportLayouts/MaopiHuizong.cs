@@ -5,6 +5,7 @@ using System.Data.OleDb;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Drawing.Drawing2D;
+using JALBELIO;
 namespace ReportLayouts
 {
     /// <summary>

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 using DataDynamics.ActiveReports.ToolBoxClassLib;
+using JALBELIO;
 
 namespace ReportLayouts
 {
@@ -29,7 +30,7 @@ namespace ReportLayouts
 		private System.Windows.Forms.Button button2;
 		private System.Windows.Forms.Button button4;
 		private System.Windows.Forms.Button button3;
-		private Label label1;
+		private System.Windows.Forms.Label label1;
 		private string r_file;
 		private string laiyuan;
 		public int Flag;

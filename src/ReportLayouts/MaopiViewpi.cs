@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Data.OleDb;
 using System.Windows.Forms;
+using JALBELIO;
 namespace ReportLayouts 
 {
 	/// <summary>

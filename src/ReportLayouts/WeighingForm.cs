@@ -4,12 +4,12 @@ using System.Text;
 using System.Windows.Forms;
 using System.Management;
     
-namespace ReportLayouts
+namespace JALBELIO
 {
 	/// <summary>
-	/// Summary description for WeighingForm.
+	/// Part of Qiyeban: the vehicle-type fee, the input boxes and the menu items of the weighing form.
 	/// </summary>
-	public partial class WeighingForm : ImeForm
+	public partial class Qiyeban : ImeForm
     {
 		/// <summary>
 		/// Clean up any resources being used.

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Drawing.Printing;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
+using JALBELIO;
 
 namespace ReportLayouts
 {

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
+using JALBELIO;
 
 namespace ReportLayouts
 {
@@ -58,55 +59,55 @@ namespace ReportLayouts
                 if (this.leixing == "自动记忆")
                 {
                     // Image.FromFile keeps the gif file locked for as long as the image is in use.
-                    this.pictureBox1.Image = Image.FromFile(Application.StartupPath + @"\ico\jiyi.gif");
+                    this.pictureBox1.Image = Image.FromFile(Application.StartupPath + @"/ico/jiyi.gif");
                 }
                 else if (this.leixing == "临时预存")
                 {
-                    this.pictureBox1.Image = Image.FromFile(Application.StartupPath + @"\ico\yucun.gif");
+                    this.pictureBox1.Image = Image.FromFile(Application.StartupPath + @"/ico/yucun.gif");
                 }
                 else if (this.leixing == "多次装卸")
                 {
-                    this.pictureBox1.Image = Image.FromFile(Application.StartupPath + @"\ico\zhuangxie.gif");
+                    this.pictureBox1.Image = Image.FromFile(Application.StartupPath + @"/ico/zhuangxie.gif");
                 }
                 else if (this.leixing == "修改金额")
                 {
-                    this.pictureBox1.Image = Image.FromFile(Application.StartupPath + @"\ico\jine.gif");
+                    this.pictureBox1.Image = Image.FromFile(Application.StartupPath + @"/ico/jine.gif");
                 }
                 else if (this.leixing == "二次套打")
                 {
-                    this.pictureBox1.Image = Image.FromFile(Application.StartupPath + @"\ico\tianchong.gif");
+                    this.pictureBox1.Image = Image.FromFile(Application.StartupPath + @"/ico/tianchong.gif");
                 }
                 else if (this.leixing == "批次御览")
                 {
-                    this.pictureBox1.Image = Image.FromFile(Application.StartupPath + @"\ico\pici.gif");
+                    this.pictureBox1.Image = Image.FromFile(Application.StartupPath + @"/ico/pici.gif");
                 }
                 else if (this.leixing == "结算登陆")
                 {
-                    this.pictureBox1.Image = Image.FromFile(Application.StartupPath + @"\ico\xiugai1.gif");
+                    this.pictureBox1.Image = Image.FromFile(Application.StartupPath + @"/ico/xiugai1.gif");
                 }
                 else if (this.leixing == "结算修改")
                 {
-                    this.pictureBox1.Image = Image.FromFile(Application.StartupPath + @"\ico\xiugai2.gif");
+                    this.pictureBox1.Image = Image.FromFile(Application.StartupPath + @"/ico/xiugai2.gif");
                 }
                 else if (this.leixing == "值班记录")
                 {
-                    this.pictureBox1.Image = Image.FromFile(Application.StartupPath + @"\ico\zhiban.gif");
+                    this.pictureBox1.Image = Image.FromFile(Application.StartupPath + @"/ico/zhiban.gif");
                 }
                 else if (this.leixing == "输入选择")
                 {
-                    this.pictureBox1.Image = Image.FromFile(Application.StartupPath + @"\ico\shuru.gif");
+                    this.pictureBox1.Image = Image.FromFile(Application.StartupPath + @"/ico/shuru.gif");
                 }
                 else if (this.leixing == "禁止增加")
                 {
-                    this.pictureBox1.Image = Image.FromFile(Application.StartupPath + @"\ico\zenggaishan.gif");
+                    this.pictureBox1.Image = Image.FromFile(Application.StartupPath + @"/ico/zenggaishan.gif");
                 }
                 else if (this.leixing == "单金额")
                 {
-                    this.pictureBox1.Image = Image.FromFile(Application.StartupPath + @"\ico\danjine.gif");
+                    this.pictureBox1.Image = Image.FromFile(Application.StartupPath + @"/ico/danjine.gif");
                 }
                 else if (this.leixing == "双模式")
                 {
-                    this.pictureBox1.Image = Image.FromFile(Application.StartupPath + @"\ico\shuangmo.gif");
+                    this.pictureBox1.Image = Image.FromFile(Application.StartupPath + @"/ico/shuangmo.gif");
                 }
                 // Animates for 0x3e8 = 1000 ms, activating the window and expanding it from the
                 // centre. This runs only if no image load threw, because both share this try

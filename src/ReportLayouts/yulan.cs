@@ -1,6 +1,7 @@
 using System;
 using System.Data.OleDb;
 using System.Data;
+using JALBELIO;
 
 namespace ReportLayouts
 {
@@ -1764,15 +1765,15 @@ namespace ReportLayouts
                 }
                 else if (Form1denglu.main.maopizflgmaozhong)
                 {
-                    Form1denglu.main.maopiz.maozhongji.data();
+                    Form1denglu.main.maopiz.maozhongji.ReloadData();
                 }
                 else if (Form1denglu.main.qiyebanflgmaozhong)
                 {
-                    Form1denglu.main.qiyeban.maozhongji.data();
+                    Form1denglu.main.qiyeban.maozhongji.ReloadData();
                 }
                 else if (Form1denglu.main.Shougongluflgmaozhong)
                 {
-                    Form1denglu.main.Shougonglu.maozhongji.data();
+                    Form1denglu.main.Shougonglu.maozhongji.ReloadData();
                 }
                 else if (Form1denglu.main.maopizflgpizhong)
                 {

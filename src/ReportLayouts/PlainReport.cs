@@ -1,0 +1,85 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using DataDynamics.ActiveReports;
+
+namespace ReportLayouts
+{
+    /// <summary>
+    /// 通用格式：明细节按数据源的每一列显示“标题 值”，每行数据一节，一行排三列。
+    /// 标题取同名加 name 的列（如 chehao 的标题在 chehaoname），没有或为空时用列名。
+    /// </summary>
+    public class PlainReport : ActiveReport3
+    {
+        private Detail detail;
+        private Dictionary<Label, string> biaotis = new Dictionary<Label, string>();
+
+        public PlainReport()
+        {
+            this.detail = new Detail();
+            this.detail.Name = "detail";
+            this.detail.Height = 0.3f;
+            this.detail.Format += new EventHandler(this.detail_Format);
+            this.Sections.Add(this.detail);
+            this.ReportStart += new EventHandler(this.PlainReport_ReportStart);
+        }
+
+        /// <summary>
+        /// mingcheng：格式名称，作打印文档名
+        /// </summary>
+        public PlainReport(string mingcheng) : this()
+        {
+            this.Document.Name = mingcheng;
+        }
+
+        /// <summary>
+        /// 执行打印
+        /// </summary>
+        public void bangdaninit()
+        {
+            this.Document.Print(false, false, false);
+        }
+
+        private void PlainReport_ReportStart(object sender, EventArgs e)
+        {
+            DataTable biao = this.DataSource is DataView ? ((DataView)this.DataSource).Table : this.DataSource as DataTable;
+            this.detail.Controls.Clear();
+            this.biaotis.Clear();
+            if (biao == null)
+                return;
+            int i = 0;
+            foreach (DataColumn lie in biao.Columns)
+            {
+                string ming = lie.ColumnName;
+                if (ming.EndsWith("name") && biao.Columns.Contains(ming.Substring(0, ming.Length - 4)))
+                    continue;
+                float x = 0.1f + (i % 3) * 2.6f, y = (i / 3) * 0.25f;
+                Label biaoti = new Label();
+                biaoti.Location = new PointF(x, y);
+                biaoti.Size = new SizeF(1.15f, 0.25f);
+                biaoti.Font = new Font("宋体", 9f, FontStyle.Bold);
+                if (biao.Columns.Contains(ming + "name"))
+                    biaoti.DataField = ming + "name";
+                this.biaotis[biaoti] = ming;
+                Label zhi = new Label();
+                zhi.Name = ming;
+                zhi.DataField = ming;
+                zhi.Location = new PointF(x + 1.15f, y);
+                zhi.Size = new SizeF(1.45f, 0.25f);
+                zhi.Font = new Font("宋体", 9f);
+                this.detail.Controls.Add(biaoti);
+                this.detail.Controls.Add(zhi);
+                i++;
+            }
+            this.detail.Height = (i + 2) / 3 * 0.25f + 0.1f;
+        }
+
+        private void detail_Format(object sender, EventArgs e)
+        {
+            foreach (KeyValuePair<Label, string> biaoti in this.biaotis)
+                if (string.IsNullOrEmpty(biaoti.Key.Text))
+                    biaoti.Key.Text = biaoti.Value;
+        }
+    }
+}

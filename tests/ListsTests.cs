@@ -1,0 +1,189 @@
+// The record lists: voiding a ticket from the gross log and from today's net list (with and
+// without the prepaid refund), the reprint limit, and editing a record from the list.
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using Mono.Data.Sqlite;
+using ReportLayouts;
+using Xunit;
+
+namespace JALBELIO.Tests
+{
+    public class ListsTests
+    {
+        private static readonly string jintian = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+
+        // a fresh database with the main window's settings loaded, the user allowed to void and edit
+        private static Form2main Main()
+        {
+            TestDb.Fresh();
+            Form1denglu.main = new Form2main("管理员");
+            Form1denglu.main.shanchu = "1";
+            Form1denglu.main.xiugai = "1";
+            return Form1denglu.main;
+        }
+
+        private static object Sql(string sql)
+        {
+            using (SqliteConnection c = new SqliteConnection("Data Source=" + Form1denglu.shujukulujing))
+            {
+                c.Open();
+                return new SqliteCommand(sql, c).ExecuteScalar();
+            }
+        }
+
+        // one weighing of today: wancheng '0' is an open gross record, '1' a finished one
+        private static void Bangdan(string liushuihao, string danwei, double feiyong, string wancheng, double cishu)
+        {
+            Sql("insert into chengzhong(liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,shizhong,maozhongshijian,pizhongshijian,riqi,feiyong,wancheng,erpdouble) values('"
+                + liushuihao + "','京A12345','煤','" + danwei + "',25300,9800,15500,15500,'" + jintian + "','" + jintian + "','" + jintian + "'," + feiyong + ",'" + wancheng + "'," + cishu + ")");
+        }
+
+        private static T Control<T>(Form f, string name) where T : class
+        {
+            return (T)(object)f.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+        }
+
+        // runs a step with the message boxes it shows answered "是" (their texts are returned); each
+        // other dialog that opens is handed to dialog once
+        private static List<string> Tanchuang(Action a, Action<Form> dialog = null)
+        {
+            List<string> wenzi = new List<string>();
+            List<Form> yijing = new List<Form>();
+            Timer t = new Timer();
+            t.Interval = 100;
+            t.Tick += delegate
+            {
+                List<Form> chuangkou = new List<Form>();
+                foreach (Form f in Application.OpenForms)
+                    chuangkou.Add(f);
+                foreach (Form f in chuangkou)
+                {
+                    if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        wenzi.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
+                        f.DialogResult = DialogResult.Yes;
+                    }
+                    else if (f.Modal && dialog != null && !yijing.Contains(f))
+                    {
+                        yijing.Add(f);
+                        dialog(f);
+                    }
+                }
+            };
+            t.Start();
+            try { a(); }
+            finally { t.Stop(); t.Dispose(); }
+            return wenzi;
+        }
+
+        [Fact]
+        public void GrossLogVoidsTheSelectedTicket()
+        {
+            Main();
+            Bangdan("2024-03-05 0000001", "甲公司", 0, "0", 0);
+            Bangdan("2024-03-05 0000002", "乙公司", 0, "0", 0);
+            GrossWeightLogForm f = new GrossWeightLogForm("管理员", "mz", 0, "", "", "qiye");
+            f.Show();
+            DataGridView dgv = Control<DataGridView>(f, "dgvInfo");
+            Assert.Equal(2, dgv.Rows.Count);
+            dgv.CurrentCell = dgv[0, 1];
+            string liushuihao = dgv[0, 1].Value.ToString();
+            List<string> wenzi = Tanchuang(() => Control<Button>(f, "button1").PerformClick());
+            Assert.Contains("作废成功!", wenzi);
+            Assert.Equal("4", Sql("select wancheng from chengzhong where liushuihao='" + liushuihao + "'"));
+            Assert.Equal(1, dgv.Rows.Count);
+            Assert.NotEqual(liushuihao, dgv[0, 0].Value.ToString());
+            f.Close();
+        }
+
+        [Fact]
+        public void NetListVoidRefundsThePrepaidFee()
+        {
+            Form2main main = Main();
+            main.qiyongyucunkuan = "1";
+            Bangdan("2024-03-05 0000001", "甲公司", 30, "1", 0);
+            Sql("insert into danwei(danweiname,yukuan) values('甲公司',200)");
+            Sql("insert into yucunkuan(danwei,yukuan,biaozhi) values('甲公司',200,'1')");
+            Jingzhong f = new Jingzhong("管理员", "", "qiye");
+            f.Show();
+            DataGridView dgv = Control<DataGridView>(f, "dgvInfo");
+            Assert.Equal(1, dgv.Rows.Count);
+            List<string> wenzi = Tanchuang(() => Control<Button>(f, "button1").PerformClick());
+            Assert.Contains("作废成功 本次收费已经归还到了余款中! 客户余款为:230元", wenzi);
+            Assert.Equal("4", Sql("select wancheng from chengzhong where liushuihao='2024-03-05 0000001'"));
+            Assert.Equal(230.0, Convert.ToDouble(Sql("select yukuan from danwei where danweiname='甲公司'")));
+            Assert.Equal(230.0, Convert.ToDouble(Sql("select yukuan from yucunkuan where danwei='甲公司'")));
+            Assert.Equal(0, dgv.Rows.Count);
+            f.Close();
+        }
+
+        [Fact]
+        public void NetListVoidWithoutPrepaymentKeepsBalances()
+        {
+            Form2main main = Main();
+            main.qiyongyucunkuan = "1";
+            // 乙公司 has no prepayment: the ticket is voided, no balance changes
+            Bangdan("2024-03-05 0000001", "乙公司", 30, "1", 0);
+            Sql("insert into danwei(danweiname,yukuan) values('乙公司',200)");
+            Jingzhong f = new Jingzhong("管理员", "", "qiye");
+            f.Show();
+            List<string> wenzi = Tanchuang(() => Control<Button>(f, "button1").PerformClick());
+            Assert.Contains("作废成功!", wenzi);
+            Assert.Equal("4", Sql("select wancheng from chengzhong where liushuihao='2024-03-05 0000001'"));
+            Assert.Equal(200.0, Convert.ToDouble(Sql("select yukuan from danwei where danweiname='乙公司'")));
+            f.Close();
+        }
+
+        [Fact]
+        public void ReprintStopsAtTheLimitExceptForTheAdministrator()
+        {
+            Form2main main = Main();
+            main.xianshicishu = "1";
+            main.bei11 = "2";
+            main.name = "司磅员";
+            Bangdan("2024-03-05 0000001", "甲公司", 0, "1", 2);
+            Jingzhong f = new Jingzhong("司磅员", "", "qiye");
+            f.Show();
+            Button button3 = Control<Button>(f, "button3");
+            List<string> wenzi = Tanchuang(() => button3.PerformClick());
+            Assert.Contains("该磅单已打印 [ 2 ] 次！ 继续打印将超过打印次数限制！", wenzi);
+            Assert.Equal(2.0, Convert.ToDouble(Sql("select erpdouble from chengzhong where liushuihao='2024-03-05 0000001'")));
+            // the administrator prints past the limit, and the print is counted
+            main.name = "管理员";
+            wenzi = Tanchuang(() => button3.PerformClick());
+            Assert.Empty(wenzi);
+            Assert.Equal(3.0, Convert.ToDouble(Sql("select erpdouble from chengzhong where liushuihao='2024-03-05 0000001'")));
+            f.Close();
+        }
+
+        [Fact]
+        public void EditSavesTheChangedFieldAndTheListShowsIt()
+        {
+            Main();
+            Bangdan("2024-03-05 0000001", "甲公司", 0, "1", 0);
+            Jingzhong f = new Jingzhong("管理员", "", "qiye");
+            f.Show();
+            DataGridView dgv = Control<DataGridView>(f, "dgvInfo");
+            Form bianji = null;
+            List<string> wenzi = Tanchuang(() => Control<ToolStripMenuItem>(f, "修改磅单ToolStripMenuItem").PerformClick(), d =>
+            {
+                bianji = d;
+                // typed and saved once the timer tick is over, so the next tick can answer the message
+                d.BeginInvoke((Action)delegate
+                {
+                    ((TextBox)d.Controls.Find("chehao", true)[0]).Text = "京C55555";
+                    ((Button)d.Controls.Find("button1", true)[0]).PerformClick();
+                });
+            });
+            Assert.IsType<EditRecordForm>(bianji);
+            Assert.Contains("修改成功!", wenzi);
+            Assert.Equal("京C55555", Sql("select chehao from chengzhong where liushuihao='2024-03-05 0000001'"));
+            // the fields not changed keep their stored values and types
+            Assert.Equal("real", Sql("select typeof(maozhong) from chengzhong where liushuihao='2024-03-05 0000001'"));
+            Assert.Equal("京C55555", dgv[3, 0].Value.ToString());
+            f.Close();
+        }
+    }
+}

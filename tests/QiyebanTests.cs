@@ -1,0 +1,241 @@
+// The enterprise weighing form (Qiyeban): a gross then a tare weighing through its own handlers,
+// the fee rules, the capitals, and a refusal.
+extern alias jalbelio;
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using OleDbCommand = jalbelio::System.Data.OleDb.OleDbCommand;
+using OleDbConnection = jalbelio::System.Data.OleDb.OleDbConnection;
+using OleDbDataReader = jalbelio::System.Data.OleDb.OleDbDataReader;
+
+namespace JALBELIO.Tests
+{
+    public class QiyebanTests
+    {
+        // a fresh database with the given gongsi settings, and the main window logged in as name
+        private static Form2main Zhujiemian(string name, string shezhi)
+        {
+            TestDb.Fresh();
+            if (shezhi != null)
+                Zhixing("UPDATE gongsi set " + shezhi);
+            Form1denglu.main = new Form2main(name);
+            // no reading thread: the display holds what Chengzhong() puts there
+            Form1denglu.main.tongxun.guanbi();
+            return Form1denglu.main;
+        }
+
+        private static void Zhixing(string sql)
+        {
+            OleDbConnection conn = new OleDbConnection(TestDb.SQL);
+            conn.Open();
+            new OleDbCommand(sql, conn).ExecuteNonQuery();
+            conn.Close();
+        }
+
+        // the scale indicator's display, which getshuju()/getshuju2() read
+        private static void Chengzhong(string zhi1, string zhi2)
+        {
+            ((Label)Ziduan(Form1denglu.main.tongxun, "label7")).Text = zhi1;
+            ((Label)Ziduan(Form1denglu.main.tongxun, "label28")).Text = zhi2;
+        }
+
+        private static object Ziduan(object o, string name)
+        {
+            return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        private static string Wenzi(Qiyeban q, string kongjian)
+        {
+            return ((Control)Ziduan(q, kongjian)).Text;
+        }
+
+        private static void Shezhi(Qiyeban q, string kongjian, string text)
+        {
+            ((Control)Ziduan(q, kongjian)).Text = text;
+        }
+
+        private static void Diaoyong(object o, string fangfa, params object[] canshu)
+        {
+            o.GetType().GetMethod(fangfa, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, canshu);
+        }
+
+        // opens the form for one plate as the operator does: Load, then the plate typed
+        private static Qiyeban Dakai(string maopi, string chehao)
+        {
+            Qiyeban q = new Qiyeban(Form1denglu.main.name, maopi, Form1denglu.main.gongsiname, Form1denglu.main.beijingshezhi, Form1denglu.main.chehaoshengfen, "");
+            q.Show();
+            Shezhi(q, "chehaoBox", chehao.Substring(0, 1));
+            Shezhi(q, "textBox3", chehao.Substring(1));
+            Diaoyong(q, "textBox3_KeyUp", null, new KeyEventArgs(Keys.D5));
+            return q;
+        }
+
+        // runs a handler; message boxes it shows are closed and their texts returned
+        private static List<string> Tanchuang(Action a)
+        {
+            List<string> wenzi = new List<string>();
+            Timer t = new Timer();
+            t.Interval = 100;
+            t.Tick += delegate
+            {
+                List<Form> chuangkou = new List<Form>();
+                foreach (Form f in Application.OpenForms)
+                    chuangkou.Add(f);
+                foreach (Form f in chuangkou)
+                {
+                    if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        wenzi.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
+                        f.Close();
+                    }
+                }
+            };
+            t.Start();
+            try { a(); }
+            finally { t.Stop(); t.Dispose(); }
+            return wenzi;
+        }
+
+        private static object[] Hang(string sql, string chehao)
+        {
+            OleDbConnection conn = new OleDbConnection(TestDb.SQL);
+            OleDbCommand cmd = new OleDbCommand(sql, conn);
+            cmd.Parameters.AddWithValue("?", chehao);
+            conn.Open();
+            OleDbDataReader dr = cmd.ExecuteReader();
+            List<object[]> hang = new List<object[]>();
+            while (dr.Read())
+            {
+                object[] v = new object[dr.FieldCount];
+                for (int i = 0; i < v.Length; i++)
+                    v[i] = dr.GetValue(i);
+                hang.Add(v);
+            }
+            dr.Close();
+            conn.Close();
+            Assert.Single(hang);
+            return hang[0];
+        }
+
+        [Fact]
+        public void GrossThenTareCompletesTheRecord()
+        {
+            Zhujiemian("管理员", "kaiqishoufei='1', bilishoufei=2, kgdunshoufei='吨'");
+            Chengzhong(" 30000", "000000");
+            Qiyeban mao = Dakai("mz", "苏A12345");
+            Diaoyong(mao, "button4_Click", null, EventArgs.Empty);
+            Assert.Equal("30000", Wenzi(mao, "label21"));
+            Diaoyong(mao, "button5_Click", null, EventArgs.Empty);
+            object[] r = Hang("select liushuihao,maozhong,wancheng,maozhongsibang from chengzhong where chehao=?", "苏A12345");
+            Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd ") + "0000001", r[0]);
+            Assert.Equal(30000.0, Convert.ToDouble(r[1]));
+            Assert.Equal("0", r[2]);
+            Assert.Equal("管理员", r[3]);
+            mao.Close();
+
+            Chengzhong(" 12000", "000000");
+            Qiyeban pi = Dakai("pz", "苏A12345");
+            Assert.Equal("30000", Wenzi(pi, "label21"));
+            Diaoyong(pi, "button4_Click", null, EventArgs.Empty);
+            Assert.Equal("18000", Wenzi(pi, "label23"));
+            Assert.Equal("壹万捌仟", Wenzi(pi, "label25"));
+            Assert.Equal("36", Wenzi(pi, "textBox9"));
+            Diaoyong(pi, "button5_Click", null, EventArgs.Empty);
+            r = Hang("select pizhong,jingzhong,wancheng,feiyong,jinedaxie from chengzhong where chehao=?", "苏A12345");
+            Assert.Equal(12000.0, Convert.ToDouble(r[0]));
+            Assert.Equal(18000.0, Convert.ToDouble(r[1]));
+            Assert.Equal("1", r[2]);
+            Assert.Equal(36.0, Convert.ToDouble(r[3]));
+            Assert.Equal("叁拾陆元整", r[4]);
+            r = Hang("select liushuihao,maozhong,pizhong,jingzhong,feiyong from emp where chehao=?", "苏A12345");
+            Assert.Equal(" 0000001", r[0]);
+            Assert.Equal(18000.0, Convert.ToDouble(r[3]));
+            Assert.True(((Button)Ziduan(pi, "button6")).Enabled);
+            pi.Close();
+        }
+
+        [Fact]
+        public void FeeRules()
+        {
+            Zhujiemian("管理员", "kaiqishoufei='1', bilishoufei=2, kgdunshoufei='吨'");
+            Qiyeban q = new Qiyeban("管理员", "mz", "", "", "", "");
+            Func<double, string> fei = zhong => { Diaoyong(q, "shoufei", zhong); return Wenzi(q, "textBox9"); };
+            Form2main m = Form1denglu.main;
+            // standard rate per tonne, and the rate itself as the minimum
+            Assert.Equal("36", fei(18000));
+            Assert.Equal("2", fei(400));
+            // bands: up to baodi12, baodi21..22, fenduan7..9; above every band nothing changes
+            m.kaiqishoufei = "2";
+            Assert.Equal("10", fei(8000));
+            Assert.Equal("20", fei(25000));
+            Assert.Equal("30", fei(40000));
+            Assert.Equal("30", fei(200000));
+            // bands, and the rate beyond them
+            m.kaiqishoufei = "3";
+            Assert.Equal("400", fei(200000));
+            // unit price
+            m.qiyongdanjia = "1";
+            Shezhi(q, "textBox4", "3");
+            Assert.Equal("54", fei(18000));
+            // a vehicle-type flat fee wins
+            m.qiyongchexing = "1";
+            Shezhi(q, "comboBox4", "大车");
+            q.GetType().GetField("chexingjine", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(q, 80.0);
+            Assert.Equal("80", fei(18000));
+        }
+
+        [Fact]
+        public void FeeRounding()
+        {
+            Zhujiemian("管理员", "renqing='1'");
+            Qiyeban q = new Qiyeban("管理员", "mz", "", "", "", "");
+            Func<string, string> zhekou = fei => { Shezhi(q, "textBox9", fei); Diaoyong(q, "zhekoujisuan", 1000.0); return Wenzi(q, "textBox9"); };
+            Assert.Equal("35", zhekou("37"));
+            Assert.Equal("37", Wenzi(q, "label39"));
+            Assert.Equal("30", zhekou("32"));
+            Assert.Equal("4", zhekou("4"));
+            Form1denglu.main.renqing = "0";
+            Form1denglu.main.renqing11 = "1";
+            Assert.Equal("40", zhekou("42"));
+            Assert.Equal("45", zhekou("46"));
+            Assert.Equal("50", zhekou("48"));
+            Assert.Equal("12.4", zhekou("12.39"));
+        }
+
+        [Fact]
+        public void CapitalNumerals()
+        {
+            Assert.Equal("壹万捌仟", Daxie.daxie(18000));
+            Assert.Equal("壹万零壹", Daxie.daxie(10001));
+            Assert.Equal("壹佰万零壹拾", Daxie.daxie(1000010));
+            Assert.Equal("壹拾贰点伍", Daxie.daxie(12.5));
+            Assert.Equal("零", Daxie.daxie(0));
+            Assert.Equal("柒拾伍元整", JinDaxie.ConvertSum("75"));
+            Assert.Equal("壹拾贰元伍角整", JinDaxie.ConvertSum("12.5"));
+            Assert.Equal("壹佰元零柒分", JinDaxie.ConvertSum("100.07"));
+            Assert.Equal("零元整", JinDaxie.ConvertSum("0"));
+        }
+
+        [Fact]
+        public void SecondGrossIsRefusedForOtherUsers()
+        {
+            Zhujiemian("张三", null);
+            Chengzhong(" 30000", "000000");
+            Qiyeban q = Dakai("mz", "苏A12345");
+            Diaoyong(q, "button4_Click", null, EventArgs.Empty);
+            Diaoyong(q, "button5_Click", null, EventArgs.Empty);
+            q.Close();
+
+            Chengzhong(" 31000", "000000");
+            q = Dakai("mz", "苏A12345");
+            Diaoyong(q, "button4_Click", null, EventArgs.Empty);
+            List<string> tishi = Tanchuang(() => Diaoyong(q, "button5_Click", null, EventArgs.Empty));
+            Assert.Contains(tishi, s => s.Contains("不允许替换"));
+            object[] r = Hang("select maozhong from chengzhong where chehao=?", "苏A12345");
+            Assert.Equal(30000.0, Convert.ToDouble(r[0]));
+            q.Close();
+        }
+    }
+}

@@ -1,0 +1,130 @@
+// Tickets: printing through yulan.dayin (built-in and custom layout), the print count, and the
+// preview's step to the next ticket. Printing goes to the CUPS PDF printer (.ci/run sets it up).
+using System;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Mono.Data.Sqlite;
+using ReportLayouts;
+using Xunit;
+using ARLabel = DataDynamics.ActiveReports.Label;
+
+namespace JALBELIO.Tests
+{
+    public class ReportTests
+    {
+        private static readonly Type yulan = typeof(Form2main).Assembly.GetType("ReportLayouts.yulan");
+
+        // a fresh database with two finished weighings and the main window's settings loaded
+        private static Form2main Main()
+        {
+            string lujing = TestDb.Fresh();
+            Sql(lujing, "insert into chengzhong(liushuihao,chehao,pinming,maozhong,pizhong,jingzhong,maozhongshijian,pizhongshijian,riqi,wancheng) values"
+                + "('2024-03-05 0000001','京A12345','煤',25300,9800,15500,'2024-03-05 08:00:00','2024-03-05 08:30:00','2024-03-05 08:30:00','1'),"
+                + "('2024-03-05 0000002','京B67890','沙',31000,11000,20000,'2024-03-05 09:00:00','2024-03-05 09:20:00','2024-03-05 09:20:00','1')");
+            // the ticket buffer as the lists fill it before printing
+            Sql(lujing, "update emp set liushuihao=' 0000001',chehao='京A12345',pinming='煤',maozhong='25300',pizhong='9800',jingzhong='15500'");
+            Form1denglu.main = new Form2main("管理员");
+            return Form1denglu.main;
+        }
+
+        private static object Sql(string lujing, string sql)
+        {
+            using (SqliteConnection c = new SqliteConnection("Data Source=" + lujing))
+            {
+                c.Open();
+                return new SqliteCommand(sql, c).ExecuteScalar();
+            }
+        }
+
+        private static double Cishu(string liushuihao)
+        {
+            return Convert.ToDouble(Sql(Form1denglu.shujukulujing, "select erpdouble from chengzhong where liushuihao='" + liushuihao + "'"));
+        }
+
+        private static void Dayin(string bangdan, string liushuihao, string dayincishu)
+        {
+            yulan.GetMethod("dayin").Invoke(null, new object[] { bangdan, liushuihao, dayincishu });
+        }
+
+        // the text of the PDF that the CUPS PDF printer writes for the next job
+        private static string NextPdf(DateTime after)
+        {
+            string mulu = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+            for (int i = 0; i < 60; i++, Thread.Sleep(500))
+            {
+                FileInfo pdf = Directory.Exists(mulu) ? new DirectoryInfo(mulu).GetFiles("*.pdf").Where(f => f.LastWriteTimeUtc >= after)
+                    .OrderByDescending(f => f.LastWriteTimeUtc).FirstOrDefault() : null;
+                if (pdf != null && pdf.Length > 0)
+                {
+                    Thread.Sleep(500);
+                    Process p = Process.Start(new ProcessStartInfo("pdftotext", "\"" + pdf.FullName + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
+                    string text = p.StandardOutput.ReadToEnd();
+                    p.WaitForExit();
+                    return text;
+                }
+            }
+            return "";
+        }
+
+        [Fact]
+        public void DefaultLayoutPrintsTheTicketAndCountsIt()
+        {
+            Form2main main = Main();
+            DateTime start = DateTime.UtcNow.AddSeconds(-1);
+            Dayin(main.morenbangdan, "2024-03-05 0000001", "0");
+
+            string pdf = NextPdf(start);
+            Assert.Contains("0000001", pdf);
+            Assert.Contains("A12345", pdf);
+            Assert.Contains("25300", pdf);
+            Assert.Contains("15500", pdf);
+            Assert.Equal(1, Cishu("2024-03-05 0000001"));
+            Assert.Equal(0, Cishu("2024-03-05 0000002"));
+        }
+
+        [Fact]
+        public void CustomLayoutBindsItsFields()
+        {
+            Form2main main = Main();
+            main.bangdangeshi = "使用自定义磅单";
+            main.bangdanleixing = "三等分";
+            main.bangdanfile = Path.GetTempFileName();
+            File.WriteAllText(main.bangdanfile, "<Report><Section Type=\"Detail\" Name=\"detail\" Height=\"1\">"
+                + "<Label Name=\"che\" DataField=\"chehao\" Top=\"0.1\" Width=\"2\" /><Label Name=\"jing\" DataField=\"jingzhong\" Top=\"0.4\" /></Section></Report>");
+            Dayin("", "2024-03-05 0000001", "2");
+
+            var rpt = (DataDynamics.ActiveReports.ActiveReport3)yulan.GetField("rpt", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Assert.Equal("京A12345", ((ARLabel)rpt.Sections["detail"].Controls["che"]).Text);
+            Assert.Equal("15500", ((ARLabel)rpt.Sections["detail"].Controls["jing"]).Text);
+            Assert.Single(rpt.Document.Pages);
+            Assert.Equal(3, Cishu("2024-03-05 0000001"));
+        }
+
+        [Fact]
+        public void PreviewStepsToTheNextTicket()
+        {
+            Form2main main = Main();
+            main.dangqianliushui = "liushui 0000001";
+            DataSet ds = new DataSet();
+            new SqliteDataAdapter("select * from emp", "Data Source=" + Form1denglu.shujukulujing).Fill(ds, "emp");
+            MaopiView view = new MaopiView("yulan", main.morenbangdan, ds, "2024-03-05 0000001", "0");
+            view.Show();
+            Application.DoEvents();
+            var viewer = (DataDynamics.ActiveReports.Viewer.Viewer)typeof(MaopiView).GetField("viewer1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+            Assert.Single(viewer.Document.Pages);
+
+            ((Button)typeof(MaopiView).GetField("button4", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view)).PerformClick();
+            Application.DoEvents();
+
+            Assert.Equal("liushui 0000002", main.dangqianliushui);
+            Assert.Equal("京B67890", Sql(Form1denglu.shujukulujing, "select chehao from emp"));
+            Assert.Single(viewer.Document.Pages);
+            view.Close();
+        }
+    }
+}

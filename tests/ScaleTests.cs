@@ -1,0 +1,99 @@
+// Scale communication (通讯设置): indicator frames sent down a pty reach Tongxunshezhi's own receive loops,
+// opened from the saved settings by the main window (scale 1) and from the settings window (scale 2).
+// Needs socat, and bin/ptyshim.so in LD_PRELOAD so that Mono's SerialPort opens a pty (see .ci/run).
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace JALBELIO.Tests
+{
+    public class ScaleTests
+    {
+        // a socat pty pair: the program opens duankou, the test writes the indicator's frames to yibiao
+        private static Process Duankou(out string duankou, out string yibiao)
+        {
+            string ming = Path.Combine(Path.GetTempPath(), "scale-" + Guid.NewGuid().ToString("N"));
+            duankou = ming + "-prog";
+            yibiao = ming + "-yibiao";
+            Process socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + yibiao + " pty,raw,echo=0,link=" + duankou) { UseShellExecute = false });
+            for (int i = 0; i < 50 && !(File.Exists(yibiao) && File.Exists(duankou)); i++)
+                Thread.Sleep(100);
+            return socat;
+        }
+
+        // sends the frame ten times a second until the label leaves "000000" (at most 5 s); returns its text
+        private static string Jieshou(string yibiao, string zhen, Control label)
+        {
+            byte[] b = Encoding.ASCII.GetBytes(zhen);
+            using (FileStream fs = new FileStream(yibiao, FileMode.Open, FileAccess.Write))
+            {
+                for (int i = 0; i < 50 && label.Text == "000000"; i++)
+                {
+                    fs.Write(b, 0, b.Length);
+                    fs.Flush();
+                    Thread.Sleep(100);
+                }
+            }
+            Thread.Sleep(300);
+            return label.Text;
+        }
+
+        private static Control Kongjian(Tongxunshezhi t, string name)
+        {
+            return t.Controls.Find(name, true)[0];
+        }
+
+        [Fact]
+        public void MainWindowReadsScale1FromSavedSettings()
+        {
+            // 上海耀华XK3190系列1 (the stand-in's model): STX, sign, 6 digits, decimal places, XOR check, ETX
+            string duankou, yibiao, jiu = Tongxunshezhi.shezhiwenjian;
+            Process socat = Duankou(out duankou, out yibiao);
+            Tongxunshezhi.shezhiwenjian = Path.GetTempFileName();
+            try
+            {
+                File.WriteAllText(Tongxunshezhi.shezhiwenjian, "comboBox1=" + duankou + "\r\ncomboBox2=9600\r\ncomboBox9=上海耀华XK3190系列1\r\n");
+                TestDb.Fresh();
+                Form1denglu.main = new Form2main("管理员");
+                string zhong = Jieshou(yibiao, "\x02+0123452" + "18\x03", Form1denglu.main.tongxun.label7);
+                Assert.Equal("123.45", zhong);
+                Assert.Equal("123.45", Form1denglu.main.getshuju());
+                Assert.Equal("2", Kongjian(Form1denglu.main.tongxun, "comboBox7").Text);
+                Assert.Equal("000000", Form1denglu.main.getshuju2());
+            }
+            finally
+            {
+                socat.Kill();
+                Form1denglu.main.tongxun.guanbi();
+                File.Delete(Tongxunshezhi.shezhiwenjian);
+                Tongxunshezhi.shezhiwenjian = jiu;
+            }
+        }
+
+        [Fact]
+        public void SettingsWindowDecodesNegativeDecimalOnScale2()
+        {
+            // 上海耀华XK3190系列3: '=' then the digits lowest first with the point, and '-' for a negative weight
+            string duankou, yibiao;
+            Process socat = Duankou(out duankou, out yibiao);
+            Tongxunshezhi t = new Tongxunshezhi();
+            try
+            {
+                Kongjian(t, "comboBox3").Text = duankou;
+                Kongjian(t, "comboBox10").Text = "上海耀华XK3190系列3";
+                t.dakai();
+                Assert.Equal("-12.34", Jieshou(yibiao, "=43.210-", t.label28));
+                Assert.Equal("000000", t.label7.Text);
+            }
+            finally
+            {
+                socat.Kill();
+                t.guanbi();
+            }
+        }
+    }
+}
