@@ -4,7 +4,6 @@ using System;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
-using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -51,24 +50,22 @@ namespace JALBELIO.Tests
             yulan.GetMethod("dayin").Invoke(null, new object[] { bangdan, liushuihao, dayincishu });
         }
 
-        // the text of the PDF that the CUPS PDF printer writes for the next job
-        private static string NextPdf(DateTime after)
+        // the text of the PDFs that the CUPS PDF printer wrote since then, once one holds the marker
+        private static string PdfText(DateTime after, string marker)
         {
-            string mulu = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
-            for (int i = 0; i < 60; i++, Thread.Sleep(500))
+            string mulu = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF"), text = "";
+            for (int i = 0; i < 60 && !text.Contains(marker); i++, Thread.Sleep(500))
             {
-                FileInfo pdf = Directory.Exists(mulu) ? new DirectoryInfo(mulu).GetFiles("*.pdf").Where(f => f.LastWriteTimeUtc >= after)
-                    .OrderByDescending(f => f.LastWriteTimeUtc).FirstOrDefault() : null;
-                if (pdf != null && pdf.Length > 0)
-                {
-                    Thread.Sleep(500);
-                    Process p = Process.Start(new ProcessStartInfo("pdftotext", "\"" + pdf.FullName + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
-                    string text = p.StandardOutput.ReadToEnd();
-                    p.WaitForExit();
-                    return text;
-                }
+                text = "";
+                foreach (FileInfo pdf in Directory.Exists(mulu) ? new DirectoryInfo(mulu).GetFiles("*.pdf") : new FileInfo[0])
+                    if (pdf.LastWriteTimeUtc >= after)
+                    {
+                        Process p = Process.Start(new ProcessStartInfo("pdftotext", "\"" + pdf.FullName + "\" -") { RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false });
+                        text += p.StandardOutput.ReadToEnd();
+                        p.WaitForExit();
+                    }
             }
-            return "";
+            return text;
         }
 
         [Fact]
@@ -78,7 +75,7 @@ namespace JALBELIO.Tests
             DateTime start = DateTime.UtcNow.AddSeconds(-1);
             Dayin(main.morenbangdan, "2024-03-05 0000001", "0");
 
-            string pdf = NextPdf(start);
+            string pdf = PdfText(start, "25300");
             Assert.Contains("0000001", pdf);
             Assert.Contains("A12345", pdf);
             Assert.Contains("25300", pdf);
@@ -124,7 +121,11 @@ namespace JALBELIO.Tests
             Assert.Equal("liushui 0000002", main.dangqianliushui);
             Assert.Equal("京B67890", Sql(Form1denglu.shujukulujing, "select chehao from emp"));
             Assert.Single(viewer.Document.Pages);
-            view.Close();
+
+            // printing from the preview counts the ticket shown
+            ((Button)typeof(MaopiView).GetField("button2", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view)).PerformClick();
+            Assert.Equal(1, Cishu("2024-03-05 0000002"));
+            Assert.Equal(0, Cishu("2024-03-05 0000001"));
         }
     }
 }

@@ -1340,7 +1340,7 @@ namespace ReportLayouts
             }
             // In every mode except "bangdan", the default template morenbangdan is printed rather
             // than r_file. liushuihao and dayincishus are passed along with it. Those two fields
-            // are set only in the constructor, and previous/next navigation does not change them.
+            // follow previous/next navigation (tianchongemp), so the ticket shown is the one counted.
             yulan.dayin(Form1denglu.mainState.morenbangdan,this.liushuihao,this.dayincishus);
             this.Close();
         }
@@ -1507,6 +1507,8 @@ namespace ReportLayouts
                         // floating-point column. A null or a different type throws into the inner
                         // catch.
                         rr.dayincishu = (dr1.GetDouble(35) + 1).ToString();
+                        this.liushuihao = dr1.GetString(1);
+                        this.dayincishus = dr1.GetDouble(35).ToString();
                         #region 判断打印次数
                         try
                         {

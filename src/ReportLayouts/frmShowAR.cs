@@ -53,8 +53,8 @@ namespace ReportLayouts
 
 		private void button2_Click(object sender, EventArgs e)
 		{
-			// Uses the ticket number and count given to the constructor; stepping with the arrow
-			// buttons does not change these fields.
+			// Uses the ticket number and count of the ticket shown; stepping with the arrow
+			// buttons moves these fields with it (tianchongemp).
 			yulan.dayin(Form1denglu.mainState.morenbangdan , liushuihao , dayincishus);
 		}
 		/// <summary>
@@ -164,6 +164,8 @@ namespace ReportLayouts
 						// Stored print count plus one, e.g. 2 becomes "3", so the printed ticket
 						// already shows this print.
 						rinfo.dayincishu = (sdr.GetDouble(35) + 1).ToString();
+						liushuihao = sdr.GetString(1);
+						dayincishus = sdr.GetDouble(35).ToString();
 
 						rinfo.wancheng = sdr.GetValue(17).ToString();
 						Form1denglu.mainState.taoda = rinfo.wancheng;
