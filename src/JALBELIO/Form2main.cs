@@ -53,7 +53,9 @@ namespace JALBELIO
         public bool bRunning2 { get { return this.tongxun.bRunning2; } set { this.tongxun.bRunning2 = value; } }
 
         //子窗体
-        public dynamic qiyeban, maopiz, Shougonglu, yu;
+        public Qiyeban qiyeban, maopiz;
+        public Shougongludan Shougonglu;
+        public Yucunkuan yu;
         //记录查询、删除记录窗口不在本程序中，其标志从不置位
         public dynamic jiluChaxun, shanchuji;
 

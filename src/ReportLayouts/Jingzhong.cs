@@ -152,8 +152,9 @@ namespace ReportLayouts
                 dtInfo = ds.Tables[0];
                 conn.Close();
 
-                // InitDataSet later rebinds the grid to the first page through bdsInfo.
-                dgvInfo.DataSource = ds.Tables[0].DefaultView;
+                // The grid is bound to the first page through bdsInfo before its columns are set;
+                // binding it to another source afterwards would make new columns without them.
+                InitDataSet();
 
                 #region 列宽设置
                 dgvInfo.Columns[0].Visible = false;
