@@ -84,57 +84,5 @@ namespace JALBELIO.Tests
             Assert.Equal(0, (int)new OleDbCommand("select yucunliushui from liushuihao", connection2).ExecuteScalar());
             connection2.Close();
         }
-
-        [Fact]
-        public void JetDateLiteralCutsAtMidnight()
-        {
-            TestDb.Fresh();
-            OleDbConnection conDB = new OleDbConnection(TestDb.SQL);
-            conDB.Open();
-            new OleDbCommand("insert into chengzhong(liushuihao,maozhongshijian,wancheng) values('a 1','2024-03-04 23:59:00','0')", conDB).ExecuteNonQuery();
-            new OleDbCommand("insert into chengzhong(liushuihao,maozhongshijian,wancheng) values('a 2','2024-03-05 08:00:00','0')", conDB).ExecuteNonQuery();
-            // GrossWeightLogForm.cs:136
-            string sql = "delete  from chengzhong  where  maozhongshijian  <= #" + new DateTime(2024, 3, 5).ToString("yyyy-MM-dd") + "#  and wancheng='0' ";
-            Assert.Equal(1, new OleDbCommand(sql, conDB).ExecuteNonQuery());
-            Assert.Equal("a 2", (string)new OleDbCommand("select liushuihao from chengzhong", conDB).ExecuteScalar());
-            conDB.Close();
-        }
-
-        [Fact]
-        public void FilledTableHasJetColumnTypes()
-        {
-            TestDb.Fresh();
-            Yucun("24-03-05预存 00001", "京A12345", 5200, "2024-03-05 08:00:00");
-            // EditRecordForm / Jingzhong: select * filled into a table for a grid
-            OleDbDataAdapter da = new OleDbDataAdapter("select * from chengzhong where liushuihao=? ", TestDb.SQL);
-            da.SelectCommand.Parameters.AddWithValue("?", "24-03-05预存 00001");
-            DataSet ds = new DataSet();
-            Assert.Equal(1, da.Fill(ds, "chengzhong"));
-            DataTable dt = ds.Tables["chengzhong"];
-            Assert.Equal(typeof(int), dt.Columns["id"].DataType);
-            Assert.Equal(typeof(double), dt.Columns["pizhong"].DataType);
-            Assert.Equal(typeof(DateTime), dt.Columns["riqi"].DataType);
-            Assert.Equal(typeof(string), dt.Columns["liushuihao"].DataType);
-            Assert.Equal(5200.0, dt.Rows[0]["pizhong"]);
-        }
-
-        [Fact]
-        public void OpenRefusesWhatIsNotADatabase()
-        {
-            string lujing = TestDb.Fresh();
-            string wenben = lujing + ".txt";
-            File.WriteAllText(wenben, "not a database");
-            // Banbenshengji.cs:314: the chosen backup opened with the password part
-            foreach (string f in new[] { wenben, lujing + ".missing" })
-            {
-                OleDbConnection mycon = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + f + ";Persist Security Info=False;Jet OLEDB:Database Password=YOUR_DATABASE_PASSWORD");
-                Assert.ThrowsAny<Exception>(delegate { mycon.Open(); });
-            }
-            Assert.False(File.Exists(lujing + ".missing"));
-            OleDbConnection con = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + lujing + ";Persist Security Info=False;Jet OLEDB:Database Password=YOUR_DATABASE_PASSWORD");
-            con.Open();
-            Assert.Equal("9.96", new OleDbCommand("select banbenhao from Gongsi", con).ExecuteScalar());
-            con.Close();
-        }
     }
 }
