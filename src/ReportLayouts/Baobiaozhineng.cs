@@ -102,18 +102,6 @@ namespace ReportLayouts
                 DataSet ds = new DataSet();
                 OleDbDataAdapter myConn = new OleDbDataAdapter(sssql, Form1denglu.mainState.SQL);
                 myConn.Fill(ds, "sssql");
-                // 报表只显示设置的列 (jinzu)，按其次序
-                System.Data.DataTable biao = ds.Tables[0];
-                for (int i = biao.Columns.Count - 1; i >= 0; i--)
-                {
-                    if (Array.IndexOf(Form1denglu.mainState.jinzu, biao.Columns[i].ColumnName) < 0)
-                        biao.Columns.RemoveAt(i);
-                }
-                foreach (string lie in Form1denglu.mainState.jinzu)
-                {
-                    if (biao.Columns.Contains(lie))
-                        biao.Columns[lie].SetOrdinal(biao.Columns.Count - 1);
-                }
                
                 
                 // The report layout is picked by the configured column count, from 5 to 11. Any

@@ -123,13 +123,20 @@ namespace ReportLayouts
     public class qilimishoufei6 : PlainReport { }
     public class qilimishoufei7 : PlainReport { }
     public class qilimishoufei8 : PlainReport { }
-    public class ReportEightFields : PlainReport { }
-    public class ReportElevenFields : PlainReport { }
-    public class ReportFiveFields : PlainReport { }
-    public class ReportNineFields : PlainReport { }
-    public class ReportSevenFields : PlainReport { }
-    public class ReportSixFields : PlainReport { }
-    public class ReportTenFields : PlainReport { }
+    /// <summary>
+    /// 智能报表：只显示设置的列 (jinzu)，按其次序
+    /// </summary>
+    public class ZhinengReport : PlainReport
+    {
+        public ZhinengReport() { this.lies = JALBELIO.Form1denglu.mainState.jinzu; }
+    }
+    public class ReportEightFields : ZhinengReport { }
+    public class ReportElevenFields : ZhinengReport { }
+    public class ReportFiveFields : ZhinengReport { }
+    public class ReportNineFields : ZhinengReport { }
+    public class ReportSevenFields : ZhinengReport { }
+    public class ReportSixFields : ZhinengReport { }
+    public class ReportTenFields : ZhinengReport { }
     public class Shoufeiheng1 : PlainReport { }
     public class Shoufeiheng2 : PlainReport { }
     public class Shoufeiheng3 : PlainReport { }

@@ -14,6 +14,10 @@ namespace ReportLayouts
     {
         private Detail detail;
         private Dictionary<Label, string> biaotis = new Dictionary<Label, string>();
+        /// <summary>
+        /// 显示的列及其次序，null 时显示全部列
+        /// </summary>
+        protected string[] lies;
 
         public PlainReport()
         {
@@ -49,10 +53,12 @@ namespace ReportLayouts
             if (biao == null)
                 return;
             int i = 0;
+            List<string> mings = new List<string>();
             foreach (DataColumn lie in biao.Columns)
+                mings.Add(lie.ColumnName);
+            foreach (string ming in this.lies ?? mings.ToArray())
             {
-                string ming = lie.ColumnName;
-                if (ming.EndsWith("name") && biao.Columns.Contains(ming.Substring(0, ming.Length - 4)))
+                if (!biao.Columns.Contains(ming) || ming.EndsWith("name") && biao.Columns.Contains(ming.Substring(0, ming.Length - 4)))
                     continue;
                 float x = 0.1f + (i % 3) * 2.6f, y = (i / 3) * 0.25f;
                 Label biaoti = new Label();
