@@ -3,11 +3,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Mono.Data.Sqlite;
 using ReportLayouts;
@@ -22,26 +20,6 @@ namespace JALBELIO.Tests
         private static T Get<T>(object o, string name)
         {
             return (T)o.GetType().GetField(name, Si).GetValue(o);
-        }
-
-        // the text of the first PDF written since 'after' that holds 'zhao'
-        private static string Pdf(DateTime after, string zhao)
-        {
-            string mulu = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
-            for (int i = 0; i < 60; i++, Thread.Sleep(500))
-            {
-                if (!Directory.Exists(mulu))
-                    continue;
-                foreach (FileInfo pdf in new DirectoryInfo(mulu).GetFiles("*.pdf").Where(f => f.LastWriteTimeUtc >= after && f.Length > 0))
-                {
-                    Process p = Process.Start(new ProcessStartInfo("pdftotext", "\"" + pdf.FullName + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
-                    string text = p.StandardOutput.ReadToEnd();
-                    p.WaitForExit();
-                    if (text.Contains(zhao))
-                        return text;
-                }
-            }
-            return "";
         }
 
         [Fact]
@@ -84,7 +62,7 @@ namespace JALBELIO.Tests
 
             Assert.Equal(1, yeshu);
             Assert.Equal(new List<string> { "京A11111", "京B22222" }, chehao);
-            string pdf = Pdf(start, "0000901");
+            string pdf = TestUi.Pdf(start, "0000901");
             Assert.Contains("0000902", pdf);
             Assert.Contains("A11111", pdf);
             Assert.Contains("20300", pdf);

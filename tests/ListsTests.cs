@@ -45,39 +45,6 @@ namespace JALBELIO.Tests
             return (T)(object)f.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
         }
 
-        // runs a step with the message boxes it shows answered "是" (their texts are returned); each
-        // other dialog that opens is handed to dialog once
-        private static List<string> Tanchuang(Action a, Action<Form> dialog = null)
-        {
-            List<string> wenzi = new List<string>();
-            List<Form> yijing = new List<Form>();
-            Timer t = new Timer();
-            t.Interval = 100;
-            t.Tick += delegate
-            {
-                List<Form> chuangkou = new List<Form>();
-                foreach (Form f in Application.OpenForms)
-                    chuangkou.Add(f);
-                foreach (Form f in chuangkou)
-                {
-                    if (f.GetType().Name == "MessageBoxForm")
-                    {
-                        wenzi.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
-                        f.DialogResult = DialogResult.Yes;
-                    }
-                    else if (f.Modal && dialog != null && !yijing.Contains(f))
-                    {
-                        yijing.Add(f);
-                        dialog(f);
-                    }
-                }
-            };
-            t.Start();
-            try { a(); }
-            finally { t.Stop(); t.Dispose(); }
-            return wenzi;
-        }
-
         [Fact]
         public void GrossLogVoidsTheSelectedTicket()
         {
@@ -90,7 +57,7 @@ namespace JALBELIO.Tests
             Assert.Equal(2, dgv.Rows.Count);
             dgv.CurrentCell = dgv[0, 1];
             string liushuihao = dgv[0, 1].Value.ToString();
-            List<string> wenzi = Tanchuang(() => Control<Button>(f, "button1").PerformClick());
+            List<string> wenzi = TestUi.Tanchuang(() => Control<Button>(f, "button1").PerformClick(), DialogResult.Yes);
             Assert.Contains("作废成功!", wenzi);
             Assert.Equal("4", Sql("select wancheng from chengzhong where liushuihao='" + liushuihao + "'"));
             Assert.Equal(1, dgv.Rows.Count);
@@ -110,7 +77,7 @@ namespace JALBELIO.Tests
             f.Show();
             DataGridView dgv = Control<DataGridView>(f, "dgvInfo");
             Assert.Equal(1, dgv.Rows.Count);
-            List<string> wenzi = Tanchuang(() => Control<Button>(f, "button1").PerformClick());
+            List<string> wenzi = TestUi.Tanchuang(() => Control<Button>(f, "button1").PerformClick(), DialogResult.Yes);
             Assert.Contains("作废成功 本次收费已经归还到了余款中! 客户余款为:230元", wenzi);
             Assert.Equal("4", Sql("select wancheng from chengzhong where liushuihao='2024-03-05 0000001'"));
             Assert.Equal(230.0, Convert.ToDouble(Sql("select yukuan from danwei where danweiname='甲公司'")));
@@ -129,7 +96,7 @@ namespace JALBELIO.Tests
             Sql("insert into danwei(danweiname,yukuan) values('乙公司',200)");
             Jingzhong f = new Jingzhong("管理员", "", "qiye");
             f.Show();
-            List<string> wenzi = Tanchuang(() => Control<Button>(f, "button1").PerformClick());
+            List<string> wenzi = TestUi.Tanchuang(() => Control<Button>(f, "button1").PerformClick(), DialogResult.Yes);
             Assert.Contains("作废成功!", wenzi);
             Assert.Equal("4", Sql("select wancheng from chengzhong where liushuihao='2024-03-05 0000001'"));
             Assert.Equal(200.0, Convert.ToDouble(Sql("select yukuan from danwei where danweiname='乙公司'")));
@@ -147,12 +114,12 @@ namespace JALBELIO.Tests
             Jingzhong f = new Jingzhong("司磅员", "", "qiye");
             f.Show();
             Button button3 = Control<Button>(f, "button3");
-            List<string> wenzi = Tanchuang(() => button3.PerformClick());
+            List<string> wenzi = TestUi.Tanchuang(() => button3.PerformClick(), DialogResult.Yes);
             Assert.Contains("该磅单已打印 [ 2 ] 次！ 继续打印将超过打印次数限制！", wenzi);
             Assert.Equal(2.0, Convert.ToDouble(Sql("select erpdouble from chengzhong where liushuihao='2024-03-05 0000001'")));
             // the administrator prints past the limit, and the print is counted
             main.name = "管理员";
-            wenzi = Tanchuang(() => button3.PerformClick());
+            wenzi = TestUi.Tanchuang(() => button3.PerformClick(), DialogResult.Yes);
             Assert.Empty(wenzi);
             Assert.Equal(3.0, Convert.ToDouble(Sql("select erpdouble from chengzhong where liushuihao='2024-03-05 0000001'")));
             f.Close();
@@ -167,7 +134,7 @@ namespace JALBELIO.Tests
             f.Show();
             DataGridView dgv = Control<DataGridView>(f, "dgvInfo");
             Form bianji = null;
-            List<string> wenzi = Tanchuang(() => Control<ToolStripMenuItem>(f, "修改磅单ToolStripMenuItem").PerformClick(), d =>
+            List<string> wenzi = TestUi.Tanchuang(() => Control<ToolStripMenuItem>(f, "修改磅单ToolStripMenuItem").PerformClick(), DialogResult.Yes, d =>
             {
                 bianji = d;
                 // typed and saved once the timer tick is over, so the next tick can answer the message

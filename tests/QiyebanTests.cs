@@ -72,32 +72,6 @@ namespace JALBELIO.Tests
             return q;
         }
 
-        // runs a handler; message boxes it shows are closed and their texts returned
-        private static List<string> Tanchuang(Action a)
-        {
-            List<string> wenzi = new List<string>();
-            Timer t = new Timer();
-            t.Interval = 100;
-            t.Tick += delegate
-            {
-                List<Form> chuangkou = new List<Form>();
-                foreach (Form f in Application.OpenForms)
-                    chuangkou.Add(f);
-                foreach (Form f in chuangkou)
-                {
-                    if (f.GetType().Name == "MessageBoxForm")
-                    {
-                        wenzi.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
-                        f.Close();
-                    }
-                }
-            };
-            t.Start();
-            try { a(); }
-            finally { t.Stop(); t.Dispose(); }
-            return wenzi;
-        }
-
         private static object[] Hang(string sql, string chehao)
         {
             OleDbConnection conn = new OleDbConnection(TestDb.SQL);
@@ -231,7 +205,7 @@ namespace JALBELIO.Tests
             Chengzhong(" 31000", "000000");
             q = Dakai("mz", "苏A12345");
             Diaoyong(q, "button4_Click", null, EventArgs.Empty);
-            List<string> tishi = Tanchuang(() => Diaoyong(q, "button5_Click", null, EventArgs.Empty));
+            List<string> tishi = TestUi.Tanchuang(() => Diaoyong(q, "button5_Click", null, EventArgs.Empty), DialogResult.Cancel);
             Assert.Contains(tishi, s => s.Contains("不允许替换"));
             object[] r = Hang("select maozhong from chengzhong where chehao=?", "苏A12345");
             Assert.Equal(30000.0, Convert.ToDouble(r[0]));

@@ -2,10 +2,8 @@
 // preview's step to the next ticket. Printing goes to the CUPS PDF printer (.ci/run sets it up).
 using System;
 using System.Data;
-using System.Diagnostics;
 using System.IO;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Mono.Data.Sqlite;
 using ReportLayouts;
@@ -50,24 +48,6 @@ namespace JALBELIO.Tests
             yulan.GetMethod("dayin").Invoke(null, new object[] { bangdan, liushuihao, dayincishu });
         }
 
-        // the text of the PDFs that the CUPS PDF printer wrote since then, once one holds the marker
-        private static string PdfText(DateTime after, string marker)
-        {
-            string mulu = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF"), text = "";
-            for (int i = 0; i < 60 && !text.Contains(marker); i++, Thread.Sleep(500))
-            {
-                text = "";
-                foreach (FileInfo pdf in Directory.Exists(mulu) ? new DirectoryInfo(mulu).GetFiles("*.pdf") : new FileInfo[0])
-                    if (pdf.LastWriteTimeUtc >= after)
-                    {
-                        Process p = Process.Start(new ProcessStartInfo("pdftotext", "\"" + pdf.FullName + "\" -") { RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false });
-                        text += p.StandardOutput.ReadToEnd();
-                        p.WaitForExit();
-                    }
-            }
-            return text;
-        }
-
         [Fact]
         public void DefaultLayoutPrintsTheTicketAndCountsIt()
         {
@@ -75,7 +55,7 @@ namespace JALBELIO.Tests
             DateTime start = DateTime.UtcNow.AddSeconds(-1);
             Dayin(main.morenbangdan, "2024-03-05 0000001", "0");
 
-            string pdf = PdfText(start, "25300");
+            string pdf = TestUi.Pdf(start, "25300");
             Assert.Contains("0000001", pdf);
             Assert.Contains("A12345", pdf);
             Assert.Contains("25300", pdf);

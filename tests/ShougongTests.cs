@@ -35,29 +35,10 @@ namespace JALBELIO.Tests
             ((DateTimePicker)typeof(Shougongludan).GetField(shijian, Si).GetValue(f)).Value = zhi;
         }
 
-        // Presses Save; a timer closes each message box (they are modal) and keeps its text.
+        // Presses Save; its message boxes are closed and their texts returned.
         static List<string> Baocun(Shougongludan f)
         {
-            List<string> xiaoxi = new List<string>();
-            Timer t = new Timer();
-            t.Interval = 50;
-            t.Tick += delegate
-            {
-                foreach (Form o in Application.OpenForms)
-                {
-                    FieldInfo wenzi = o.GetType().GetField("msgbox_text", Si);
-                    if (wenzi != null)
-                    {
-                        xiaoxi.Add((string)wenzi.GetValue(o));
-                        o.Close();
-                        break;
-                    }
-                }
-            };
-            t.Start();
-            typeof(Shougongludan).GetMethod("button5_Click", Si).Invoke(f, new object[] { null, EventArgs.Empty });
-            t.Stop();
-            return xiaoxi;
+            return TestUi.Tanchuang(() => typeof(Shougongludan).GetMethod("button5_Click", Si).Invoke(f, new object[] { null, EventArgs.Empty }), DialogResult.Cancel);
         }
 
         static DataTable Cha(string sql)

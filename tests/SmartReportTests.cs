@@ -45,33 +45,6 @@ namespace JALBELIO.Tests
             o.GetType().GetMethod(handler, Si).Invoke(o, new object[] { o, EventArgs.Empty });
         }
 
-        // runs a while a timer fills each modal dialog that opens (tianxie), answers message boxes and
-        // closes a dialog still open after it was filled
-        private static void Dialog(Action a, Action<Form> tianxie)
-        {
-            List<Form> yijing = new List<Form>();
-            Timer t = new Timer();
-            t.Interval = 100;
-            t.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (f.GetType().Name == "MessageBoxForm")
-                        f.DialogResult = DialogResult.OK;
-                    else if (f.Modal && yijing.Contains(f))
-                        f.Close();
-                    else if (f.Modal)
-                    {
-                        yijing.Add(f);
-                        tianxie(f);
-                    }
-                }
-            };
-            t.Start();
-            try { a(); }
-            finally { t.Stop(); t.Dispose(); }
-        }
-
         // the query dialog, set to today and 车号 containing chehao, confirmed
         private static void Tiaojian(Form f, string chehao)
         {
@@ -98,13 +71,13 @@ namespace JALBELIO.Tests
             Main().zhixingshuzu();
             Baobiaozhineng b = new Baobiaozhineng();
             b.Show();
-            Dialog(() => Click(b, "toolStripButton1_Click"), f => Tiaojian(f, "A123"));
+            TestUi.Tanchuang(() => Click(b, "toolStripButton1_Click"), DialogResult.OK, f => Tiaojian(f, "A123"));
             Assert.EndsWith("order by riqi asc", Get<string>(b, "sql"));
             var viewer = Get<DataDynamics.ActiveReports.Viewer.Viewer>(b, "viewer1");
             Assert.NotEmpty(viewer.Document.Pages);
 
             // the display columns: 流水号 moves to the front, the report is built again
-            Dialog(() => Click(b, "toolStripButton7_Click"), f =>
+            TestUi.Tanchuang(() => Click(b, "toolStripButton7_Click"), DialogResult.OK, f =>
             {
                 ListBox kexuan = Get<ListBox>(f, "listBox1"), xianshi = Get<ListBox>(f, "listBox2");
                 kexuan.SelectedItem = "流水号";
@@ -141,7 +114,7 @@ namespace JALBELIO.Tests
             Main().zhixingshuzu();
             Baobiaozhineng b = new Baobiaozhineng();
             b.Show();
-            Dialog(() => Click(b, "toolStripButton1_Click"), f => Tiaojian(f, "辽"));
+            TestUi.Tanchuang(() => Click(b, "toolStripButton1_Click"), DialogResult.OK, f => Tiaojian(f, "辽"));
             var viewer = Get<DataDynamics.ActiveReports.Viewer.Viewer>(b, "viewer1");
             Assert.True(viewer.Document.Pages.Count <= 1);
             Assert.Single(Export(b));
