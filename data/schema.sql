@@ -79,7 +79,7 @@ CREATE TABLE gongsi (
   jingzhongshoufei TEXT DEFAULT '0', zongzhongshoufei TEXT DEFAULT '0', huifushijian TEXT DEFAULT '',
   suodingshijian TEXT DEFAULT '', qiyonglingkou TEXT DEFAULT '0', gongshikouzhong TEXT DEFAULT '',
   kgdunshoufei TEXT DEFAULT '', zhijiedanjia TEXT DEFAULT '0', shipin TEXT DEFAULT '0',
-  zhuapai TEXT DEFAULT '0', baocunshijian TEXT DEFAULT '', deltime TEXT DEFAULT '',
+  zhuapai TEXT DEFAULT '0', baocunshijian TEXT DEFAULT '', deltime TEXT DEFAULT '3',
   liushuihaoriqi TEXT DEFAULT '', maopiriqi TEXT DEFAULT '',
   chehaoname TEXT DEFAULT '', pinmingname TEXT DEFAULT '', danweiname TEXT DEFAULT '',
   danjianame TEXT DEFAULT '', bei1name TEXT DEFAULT '', maozhongsibangname TEXT DEFAULT '',

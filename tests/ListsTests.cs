@@ -1,5 +1,5 @@
 // The record lists: voiding a ticket from the gross log and from today's net list (with and
-// without the prepaid refund), the reprint limit, and editing a record from the list.
+// without the prepaid refund), the reprint limit, editing a record from the list, and the gross log's purge window.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -63,6 +63,22 @@ namespace JALBELIO.Tests
             Assert.Equal(1, dgv.Rows.Count);
             Assert.NotEqual(liushuihao, dgv[0, 0].Value.ToString());
             f.Close();
+        }
+
+        [Fact]
+        public void GrossLogFromTheWeighingFormKeepsTheDaysOfDeltime()
+        {
+            Main();
+            foreach (int tian in new[] { 1, 5 })
+                Sql("insert into chengzhong(liushuihao,chehao,maozhong,maozhongshijian,riqi,wancheng) values('" + tian + "','京A12345',25300,'"
+                    + DateTime.Now.AddDays(-tian).ToString("yyyy-MM-dd HH:mm:ss") + "','" + DateTime.Now.AddDays(-tian).ToString("yyyy-MM-dd HH:mm:ss") + "','0')");
+            Qiyeban q = new Qiyeban("管理员", "mz", "", "", "", "");
+            q.Show();
+            q.GetType().GetMethod("button1_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(q, new object[] { null, EventArgs.Empty });
+            Assert.Equal(1, Control<DataGridView>(q.maozhongji, "dgvInfo").Rows.Count);
+            Assert.Equal("1", Sql("select group_concat(liushuihao) from chengzhong"));
+            q.maozhongji.Close();
+            q.Close();
         }
 
         [Fact]

@@ -36,7 +36,7 @@ namespace JALBELIO
         public string xiangling = "", xianglinglujing = "", xianshicishu = "", xiaoshuweis = "", xiugai = "", xiugaidanjia = "";
         public string xpbangdan = "", xpdayinji = "", yunxdayin = "", yunxujinebianji = "", yunxuyucun = "", zhibanliushuihao = "";
         public string zhijiedanjia = "", zhongliangweishu = "", zidongjiyi = "", zidongyunxing = "", zimu = "", zongzhongshoufei = "";
-        public string picibangdan = "";
+        public string picibangdan = "", deltime = "";
         public double bangdangao, bangdankuan, bilishoufei, fenduan11, fenduan13, fenduan7;
         public double fenduan9, qian2, qian3, zhekouqidian;
         public int bei33, bei66;
