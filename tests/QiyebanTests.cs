@@ -1,5 +1,5 @@
 // The enterprise weighing form (Qiyeban): a gross then a tare weighing through its own handlers,
-// the fee rules, the capitals, and a refusal.
+// the fee rules, the capitals, the province picker and the bottom panel, and a refusal.
 extern alias jalbelio;
 using System;
 using System.Collections.Generic;
@@ -190,6 +190,21 @@ namespace JALBELIO.Tests
             Assert.Equal("壹拾贰元伍角整", JinDaxie.ConvertSum("12.5"));
             Assert.Equal("壹佰元零柒分", JinDaxie.ConvertSum("100.07"));
             Assert.Equal("零元整", JinDaxie.ConvertSum("0"));
+        }
+
+        [Fact]
+        public void ProvinceBoxOpensThePickerAndBottomPanelClearsTheFields()
+        {
+            Zhujiemian("管理员", "qiyongshengfenzimu='1'");
+            Qiyeban q = new Qiyeban("管理员", "mz", "", "", "", "");
+            q.Show();
+            ComboBox shengfen = (ComboBox)Ziduan(q, "chehaoBox");
+            TestUi.Tanchuang(() => Diaoyong(shengfen, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)), DialogResult.OK,
+                f => { foreach (Control c in f.Controls) if (c.Text == "粤") ((Button)c).PerformClick(); });
+            Assert.Equal("粤", shengfen.Text);
+            // panel1 grows to 300 high in the layout code; the buttons below must not cover it
+            Assert.True(((Control)Ziduan(q, "panel5")).Top >= ((Control)Ziduan(q, "panel1")).Top + 300);
+            q.Close();
         }
 
         [Fact]

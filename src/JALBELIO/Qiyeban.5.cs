@@ -354,7 +354,7 @@ namespace JALBELIO
             this.chehaoBox.Location = new System.Drawing.Point(88, 53);
             this.chehaoBox.Name = "chehaoBox";
             this.chehaoBox.Size = new System.Drawing.Size(48, 26);
-            this.chehaoBox.MouseClick += new System.Windows.Forms.MouseEventHandler(this.comboBox2_MouseClick);
+            this.chehaoBox.MouseDown += new System.Windows.Forms.MouseEventHandler(this.comboBox2_MouseClick);
             // 
             // textBox3
             // 
@@ -762,7 +762,7 @@ namespace JALBELIO
             this.panel5.Controls.Add(this.button2);
             this.panel5.Controls.Add(this.button3);
             this.panel5.Controls.Add(this.button8);
-            this.panel5.Location = new System.Drawing.Point(7, 371);
+            this.panel5.Location = new System.Drawing.Point(7, 386);
             this.panel5.Name = "panel5";
             this.panel5.Size = new System.Drawing.Size(612, 64);
             // 
@@ -814,7 +814,7 @@ namespace JALBELIO
             // 
             // Qiyeban
             // 
-            this.ClientSize = new System.Drawing.Size(618, 436);
+            this.ClientSize = new System.Drawing.Size(618, 451);
             this.ContextMenuStrip = this.contextMenuStrip1;
             this.Controls.Add(this.label25);
             this.Controls.Add(this.label1);
