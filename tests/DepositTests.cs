@@ -1,5 +1,5 @@
-// Prepaid deposits: the deposit window (Yucunkuan) and one unit's details (Cunkuanmingxi): the
-// administrator's deletion through its own handler, and the totals.
+// Prepaid deposits: the deposit window (Yucunkuan) taking a deposit, and one unit's details
+// (Cunkuanmingxi): the administrator's deletion through its own handler, and the totals.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -52,6 +52,34 @@ namespace JALBELIO.Tests
         {
             return Get<DataGridView>(form, "dgvInfo").Rows.Cast<DataGridViewRow>()
                 .Select(r => string.Join("|", lie.Select(i => r.Cells[i].Value.ToString()))).ToList();
+        }
+
+        // the operator's deposit in the window: unit, amount, remark, then 存款
+        private static void Cunkuan(Yucunkuan yu, string danwei, string jine, string beizhu)
+        {
+            Get<ComboBox>(yu, "comboBox1").Text = danwei;
+            Get<TextBox>(yu, "textBox1").Text = jine;
+            Get<TextBox>(yu, "textBox2").Text = beizhu;
+            Get<Button>(yu, "button1").PerformClick();
+        }
+
+        [Fact]
+        public void DepositAddsToTheBalanceAndRefusesANonNumericAmount()
+        {
+            Main("管理员");
+            Yucunkuan yu = new Yucunkuan();
+            yu.Show();
+            Assert.Equal(new[] { "单位A", "单位B" }, Get<ComboBox>(yu, "comboBox1").Items.Cast<string>());
+            Cunkuan(yu, "单位A", "1000", "现金");
+            Cunkuan(yu, "单位C", "300", "");
+            Assert.Equal(new[] { "单位A|1300", "单位B|500", "单位C|300" }, Rows(yu, 0, 1));
+            Assert.Equal(1300.0, Sql("select yukuan from danwei where danweiname='单位A'"));
+            Assert.Equal("1000.0|1300.0|管理员|现金", Sql("select bencicunkuan||'|'||yukuan||'|'||caozuoyuan||'|'||beizhu from yucunkuan where danwei='单位A' and biaozhi='1'"));
+            Assert.Equal(1L, Sql("select count(*) from yucunkuan where danwei='单位A' and biaozhi='1'"));
+            List<string> wenzi = TestUi.Tanchuang(() => Cunkuan(yu, "单位A", "abc", ""), DialogResult.OK);
+            Assert.Single(wenzi);
+            Assert.Equal(5L, Sql("select count(*) from yucunkuan"));
+            yu.Close();
         }
 
         [Fact]

@@ -8,7 +8,7 @@ using JALBELIO;
 namespace ReportLayouts
 {
     /// <summary>
-    /// 预存款：各单位的当前余额（biaozhi='1' 的存款记录），打开所选单位的存款明细
+    /// 预存款：各单位的当前余额（biaozhi='1' 的存款记录），为单位存款，打开所选单位的存款明细
     /// </summary>
     public class Yucunkuan : ImeForm
     {
@@ -16,6 +16,14 @@ namespace ReportLayouts
         private ToolStrip toolStrip1;
         private ToolStripButton toolStripButton1;
         private ToolStripButton toolStripButton4;
+        private Panel panel1;
+        private Label label1;
+        private ComboBox comboBox1;
+        private Label label2;
+        private TextBox textBox1;
+        private Label label3;
+        private TextBox textBox2;
+        private Button button1;
 
         public Yucunkuan()
         {
@@ -29,6 +37,8 @@ namespace ReportLayouts
                 this.Icon = new Icon(Application.StartupPath + "\\ico\\apple.ico");
             }
             catch { }
+            for (int a = 0; a < Form1denglu.mainState.danweizu.Length - 1; a++)
+            { comboBox1.Items.Add(Form1denglu.mainState.danweizu[a].Trim()); }
             data();
         }
 
@@ -56,6 +66,54 @@ namespace ReportLayouts
             { }
         }
 
+        /// <summary>
+        /// 存款：新记录的余额为单位当前余额加本次存款，原当前记录的标志改为 0，danwei 的余额同步
+        /// </summary>
+        private void button1_Click(object sender, EventArgs e)
+        {
+            string danwei = comboBox1.Text.Trim();
+            double cunkuan;
+            if (danwei.Length == 0 || !double.TryParse(textBox1.Text.Trim(), out cunkuan))
+            {
+                MessageBox.Show("请输入存款单位和存款金额(数字)!");
+                return;
+            }
+            OleDbConnection conn = new OleDbConnection(Form1denglu.mainState.SQL);
+            try
+            {
+                conn.Open();
+                OleDbCommand cmd = new OleDbCommand("select yukuan from yucunkuan where danwei=? and biaozhi='1'", conn);
+                cmd.Parameters.AddWithValue("@danwei", danwei);
+                object jiu = cmd.ExecuteScalar();
+                double shangciyue = jiu == null || jiu == DBNull.Value ? 0 : Convert.ToDouble(jiu);
+                double yukuan = shangciyue + cunkuan;
+                cmd = new OleDbCommand("UPDATE yucunkuan set biaozhi='0' where danwei=? and biaozhi='1'", conn);
+                cmd.Parameters.AddWithValue("@danwei", danwei);
+                cmd.ExecuteNonQuery();
+                cmd = new OleDbCommand("insert into yucunkuan(cunkuanriqi,danwei,bencicunkuan,shangciyue,yukuan,caozuoyuan,beizhu,biaozhi) values(?,?,?,?,?,?,?,'1')", conn);
+                foreach (object zhi in new object[] { DateTime.Now, danwei, cunkuan, shangciyue, yukuan, Form1denglu.mainState.name, textBox2.Text.Trim() })
+                {
+                    cmd.Parameters.AddWithValue("?", zhi);
+                }
+                cmd.ExecuteNonQuery();
+                cmd = new OleDbCommand("UPDATE danwei set yukuan=? where danweiname=?", conn);
+                cmd.Parameters.AddWithValue("@yukuan", yukuan);
+                cmd.Parameters.AddWithValue("@danwei", danwei);
+                cmd.ExecuteNonQuery();
+                textBox1.Text = "";
+                textBox2.Text = "";
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                conn.Close();
+            }
+            data();
+        }
+
         //存款明细
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
@@ -78,8 +136,17 @@ namespace ReportLayouts
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
             this.toolStripButton1 = new System.Windows.Forms.ToolStripButton();
             this.toolStripButton4 = new System.Windows.Forms.ToolStripButton();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.label1 = new System.Windows.Forms.Label();
+            this.comboBox1 = new System.Windows.Forms.ComboBox();
+            this.label2 = new System.Windows.Forms.Label();
+            this.textBox1 = new System.Windows.Forms.TextBox();
+            this.label3 = new System.Windows.Forms.Label();
+            this.textBox2 = new System.Windows.Forms.TextBox();
+            this.button1 = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.dgvInfo)).BeginInit();
             this.toolStrip1.SuspendLayout();
+            this.panel1.SuspendLayout();
             this.SuspendLayout();
             // 
             // toolStrip1
@@ -106,6 +173,66 @@ namespace ReportLayouts
             this.toolStripButton4.ToolTipText = "关闭该窗口";
             this.toolStripButton4.Click += new System.EventHandler(this.toolStripButton4_Click);
             // 
+            // panel1
+            // 
+            this.panel1.Controls.Add(this.label1);
+            this.panel1.Controls.Add(this.comboBox1);
+            this.panel1.Controls.Add(this.label2);
+            this.panel1.Controls.Add(this.textBox1);
+            this.panel1.Controls.Add(this.label3);
+            this.panel1.Controls.Add(this.textBox2);
+            this.panel1.Controls.Add(this.button1);
+            this.panel1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel1.Name = "panel1";
+            this.panel1.Size = new System.Drawing.Size(600, 36);
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(8, 12);
+            this.label1.Name = "label1";
+            this.label1.Text = "存款单位";
+            // 
+            // comboBox1
+            // 
+            this.comboBox1.Location = new System.Drawing.Point(66, 8);
+            this.comboBox1.Name = "comboBox1";
+            this.comboBox1.Size = new System.Drawing.Size(150, 20);
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.Location = new System.Drawing.Point(226, 12);
+            this.label2.Name = "label2";
+            this.label2.Text = "存款金额";
+            // 
+            // textBox1
+            // 
+            this.textBox1.Location = new System.Drawing.Point(284, 8);
+            this.textBox1.Name = "textBox1";
+            this.textBox1.Size = new System.Drawing.Size(70, 21);
+            // 
+            // label3
+            // 
+            this.label3.AutoSize = true;
+            this.label3.Location = new System.Drawing.Point(364, 12);
+            this.label3.Name = "label3";
+            this.label3.Text = "备注";
+            // 
+            // textBox2
+            // 
+            this.textBox2.Location = new System.Drawing.Point(396, 8);
+            this.textBox2.Name = "textBox2";
+            this.textBox2.Size = new System.Drawing.Size(110, 21);
+            // 
+            // button1
+            // 
+            this.button1.Location = new System.Drawing.Point(516, 6);
+            this.button1.Name = "button1";
+            this.button1.Size = new System.Drawing.Size(70, 25);
+            this.button1.Text = "存款";
+            this.button1.Click += new System.EventHandler(this.button1_Click);
+            // 
             // dgvInfo
             // 
             this.dgvInfo.AllowUserToAddRows = false;
@@ -124,6 +251,7 @@ namespace ReportLayouts
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(600, 420);
             this.Controls.Add(this.dgvInfo);
+            this.Controls.Add(this.panel1);
             this.Controls.Add(this.toolStrip1);
             this.Name = "Yucunkuan";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
@@ -132,6 +260,8 @@ namespace ReportLayouts
             ((System.ComponentModel.ISupportInitialize)(this.dgvInfo)).EndInit();
             this.toolStrip1.ResumeLayout(false);
             this.toolStrip1.PerformLayout();
+            this.panel1.ResumeLayout(false);
+            this.panel1.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
