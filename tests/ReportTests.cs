@@ -1,5 +1,5 @@
-// Tickets: printing through yulan.dayin (built-in and custom layout), the print count, and the
-// preview's step to the next ticket. Printing goes to the CUPS PDF printer (.ci/run sets it up).
+// Tickets: printing through yulan.dayin (built-in and custom layout), the print count, the
+// preview's step to the next ticket, and the gross summary's totals. Printing goes to the CUPS PDF printer (.ci/run sets it up).
 using System;
 using System.Data;
 using System.IO;
@@ -106,6 +106,29 @@ namespace JALBELIO.Tests
             ((Button)typeof(MaopiView).GetField("button2", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view)).PerformClick();
             Assert.Equal(1, Cishu("2024-03-05 0000002"));
             Assert.Equal(0, Cishu("2024-03-05 0000001"));
+        }
+
+        [Fact]
+        public void GrossSummaryPrintsTheCountAndTotals()
+        {
+            Form2main main = Main();
+            string jintian = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            Sql(Form1denglu.shujukulujing, "insert into chengzhong(liushuihao,chehao,maozhong,maozhongshijian,riqi,wancheng) values"
+                + "('1','京C1',25680,'" + jintian + "','" + jintian + "','0'),('2','京C2',22000,'" + jintian + "','" + jintian + "','0')");
+            GrossWeightLogForm log = new GrossWeightLogForm("管理员", "mz", -3, "", "", "qiye");
+            log.Show();
+            DateTime start = DateTime.UtcNow.AddSeconds(-1);
+            TestUi.Tanchuang(() => typeof(GrossWeightLogForm).GetMethod("button2_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(log, new object[] { null, EventArgs.Empty }),
+                DialogResult.OK, f =>
+                {
+                    var viewer = (DataDynamics.ActiveReports.Viewer.Viewer)typeof(MaopiHuizong).GetField("viewer1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                    viewer.Document.Print(false, false, false);
+                });
+            string pdf = TestUi.Pdf(start, "47680");
+            Assert.Contains("25680", pdf);
+            Assert.Contains("笔数", pdf);
+            Assert.Contains("47680", pdf);
+            log.Close();
         }
     }
 }

@@ -1,11 +1,11 @@
-// 其余各磅单、小票、批次、汇总和智能报表格式：都按通用格式 PlainReport 显示数据源的每一列。
+// 其余各磅单、小票、批次、汇总和智能报表格式：都按通用格式 PlainReport 显示数据源的每一列；汇总格式（HuizongReport）另加笔数与合计。
 namespace ReportLayouts
 {
-    public class Apinminghuizong : PlainReport { }
+    public class Apinminghuizong : HuizongReport { }
     public class bangdan152 : PlainReport { }
     public class bangdan560 : PlainReport { }
     public class Bangdan933 : PlainReport { }
-    public class bei1huizong : PlainReport { }
+    public class bei1huizong : HuizongReport { }
     public class BlockReport1 : PlainReport { }
     public class BlockReport2 : PlainReport { }
     public class BlockReport3 : PlainReport { }
@@ -22,10 +22,10 @@ namespace ReportLayouts
     public class BlockReport14 : PlainReport { }
     public class BlockReport15 : PlainReport { }
     public class BlockReport18 : PlainReport { }
-    public class chehaohuizong : PlainReport { }
-    public class Chelianghuizong : PlainReport { }
-    public class Dangrijingzhonghuizong : PlainReport { }
-    public class Danweihuizong : PlainReport { }
+    public class chehaohuizong : HuizongReport { }
+    public class Chelianghuizong : HuizongReport { }
+    public class Dangrijingzhonghuizong : HuizongReport { }
+    public class Danweihuizong : HuizongReport { }
     public class Dordelin : PlainReport { public Dordelin(string mingcheng) : base(mingcheng) { } }
     public class Dordelin1 : PlainReport { }
     public class Dordelin3 : PlainReport { public Dordelin3(string mingcheng) : base(mingcheng) { } }
@@ -38,13 +38,13 @@ namespace ReportLayouts
     public class Dordelinpinming1 : PlainReport { }
     public class Dordelinpinming2 : PlainReport { }
     public class Dordelinpinming3 : PlainReport { }
-    public class guigehuizong : PlainReport { }
-    public class Jbei1huizong : PlainReport { }
-    public class Jbei2huizong : PlainReport { }
-    public class Jdanweihuizong : PlainReport { }
-    public class Jguigehuizong : PlainReport { }
-    public class Jingzhonghuizong : PlainReport { }
-    public class Jpinminghuizong : PlainReport { }
+    public class guigehuizong : HuizongReport { }
+    public class Jbei1huizong : HuizongReport { }
+    public class Jbei2huizong : HuizongReport { }
+    public class Jdanweihuizong : HuizongReport { }
+    public class Jguigehuizong : HuizongReport { }
+    public class Jingzhonghuizong : HuizongReport { }
+    public class Jpinminghuizong : HuizongReport { }
     public class Lianglian1 : PlainReport { }
     public class Lianglian2 : PlainReport { }
     public class Lianglian3 : PlainReport { public Lianglian3(string mingcheng) : base(mingcheng) { } }
@@ -83,8 +83,8 @@ namespace ReportLayouts
     public class Lingkoushu4 : PlainReport { }
     public class Lingkoushu5 : PlainReport { }
     public class Lingkoushu6 : PlainReport { }
-    public class Maozhonghuizong : PlainReport { }
-    public class PaymentReport : PlainReport { }
+    public class Maozhonghuizong : HuizongReport { }
+    public class PaymentReport : HuizongReport { }
     public class Picier1 : PlainReport { }
     public class Picier2 : PlainReport { }
     public class Picier3 : PlainReport { }
@@ -97,8 +97,8 @@ namespace ReportLayouts
     public class Piciheng4 : PlainReport { }
     public class Piciheng5 : PlainReport { }
     public class Piciheng6 : PlainReport { }
-    public class pinminghuizong : PlainReport { }
-    public class Pizhonghuizong : PlainReport { }
+    public class pinminghuizong : HuizongReport { }
+    public class Pizhonghuizong : HuizongReport { }
     public class PosReport580 : PlainReport { }
     public class qilimi1 : PlainReport { }
     public class qilimi2 : PlainReport { }

@@ -60,25 +60,33 @@ namespace ReportLayouts
             {
                 if (!biao.Columns.Contains(ming) || ming.EndsWith("name") && biao.Columns.Contains(ming.Substring(0, ming.Length - 4)))
                     continue;
-                float x = 0.1f + (i % 3) * 2.6f, y = (i / 3) * 0.25f;
-                Label biaoti = new Label();
-                biaoti.Location = new PointF(x, y);
-                biaoti.Size = new SizeF(1.15f, 0.25f);
-                biaoti.Font = new Font("宋体", 9f, FontStyle.Bold);
+                Label[] biaotizhi = xiang(this.detail, i++);
                 if (biao.Columns.Contains(ming + "name"))
-                    biaoti.DataField = ming + "name";
-                this.biaotis[biaoti] = ming;
-                Label zhi = new Label();
-                zhi.Name = ming;
-                zhi.DataField = ming;
-                zhi.Location = new PointF(x + 1.15f, y);
-                zhi.Size = new SizeF(1.45f, 0.25f);
-                zhi.Font = new Font("宋体", 9f);
-                this.detail.Controls.Add(biaoti);
-                this.detail.Controls.Add(zhi);
-                i++;
+                    biaotizhi[0].DataField = ming + "name";
+                this.biaotis[biaotizhi[0]] = ming;
+                biaotizhi[1].Name = ming;
+                biaotizhi[1].DataField = ming;
             }
             this.detail.Height = (i + 2) / 3 * 0.25f + 0.1f;
+        }
+
+        /// <summary>
+        /// 第 i 项：在节内第 i/3 行第 i%3 列加粗体标题和值两个标签
+        /// </summary>
+        protected static Label[] xiang(Section jie, int i)
+        {
+            float x = 0.1f + (i % 3) * 2.6f, y = (i / 3) * 0.25f;
+            Label biaoti = new Label();
+            biaoti.Location = new PointF(x, y);
+            biaoti.Size = new SizeF(1.15f, 0.25f);
+            biaoti.Font = new Font("宋体", 9f, FontStyle.Bold);
+            Label zhi = new Label();
+            zhi.Location = new PointF(x + 1.15f, y);
+            zhi.Size = new SizeF(1.45f, 0.25f);
+            zhi.Font = new Font("宋体", 9f);
+            jie.Controls.Add(biaoti);
+            jie.Controls.Add(zhi);
+            return new Label[] { biaoti, zhi };
         }
 
         private void detail_Format(object sender, EventArgs e)
@@ -86,6 +94,48 @@ namespace ReportLayouts
             foreach (KeyValuePair<Label, string> biaoti in this.biaotis)
                 if (string.IsNullOrEmpty(biaoti.Key.Text))
                     biaoti.Key.Text = biaoti.Value;
+        }
+    }
+
+    /// <summary>
+    /// 汇总格式：通用格式的明细之后，报表尾列出笔数和数据中各重量、费用列的合计
+    /// </summary>
+    public class HuizongReport : PlainReport
+    {
+        private static readonly string[] hejilie = { "maozhong", "pizhong", "jingzhong", "shizhong", "feiyong" };
+        private ReportFooter weiye;
+
+        public HuizongReport()
+        {
+            this.weiye = new ReportFooter();
+            this.weiye.Name = "reportFooter";
+            this.Sections.Add(this.weiye);
+            this.ReportStart += new EventHandler(this.HuizongReport_ReportStart);
+        }
+
+        private void HuizongReport_ReportStart(object sender, EventArgs e)
+        {
+            DataView shitu = this.DataSource is DataTable ? ((DataTable)this.DataSource).DefaultView : this.DataSource as DataView;
+            this.weiye.Controls.Clear();
+            if (shitu == null)
+                return;
+            Label[] bishu = xiang(this.weiye, 0);
+            bishu[0].Text = "笔数";
+            bishu[1].Text = shitu.Count.ToString();
+            int i = 1;
+            foreach (string ming in hejilie)
+            {
+                if (!shitu.Table.Columns.Contains(ming))
+                    continue;
+                double he = 0, zhi;
+                foreach (DataRowView hang in shitu)
+                    if (double.TryParse(Convert.ToString(hang[ming]), out zhi))
+                        he += zhi;
+                Label[] heji = xiang(this.weiye, i++);
+                heji[0].Text = ming + " 合计";
+                heji[1].Text = he.ToString();
+            }
+            this.weiye.Height = (i + 2) / 3 * 0.25f + 0.1f;
         }
     }
 }

@@ -73,6 +73,16 @@ namespace DataDynamics.ActiveReports
                 detail.Render(page, rows, i < rows.Count ? rows[i] : null, margin, y);
                 y += detail.Height;
             }
+            Section last = sections.Find(s => s is ReportFooter);
+            if (last != null)
+            {
+                if (y + last.Height > room)
+                {
+                    endPage();
+                    newPage();
+                }
+                last.Render(page, rows, first, margin, y);
+            }
             endPage();
         }
 
@@ -188,6 +198,8 @@ namespace DataDynamics.ActiveReports
     public class PageHeader : Section { }
 
     public class PageFooter : Section { }
+
+    public class ReportFooter : Section { }
 
     public class ControlCollection : List<ARControl>
     {
