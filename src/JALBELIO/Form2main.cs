@@ -99,6 +99,15 @@ namespace JALBELIO
                 bangzhu.DropDownItems.Add(leixing, null, (s, e) => { new Tushi(leixing).ShowDialog(this); });
         }
 
+        /// <summary>
+        /// 毛重记录的清除窗口：保留 deltime 天（读不出时 3 天），向前数为负
+        /// </summary>
+        public int qingchutianshu()
+        {
+            int baoliu;
+            return -(int.TryParse(this.deltime, out baoliu) ? baoliu : 3);
+        }
+
         private void caidan(string text, EventHandler click)
         {
             this.menuStrip1.Items.Add(new ToolStripMenuItem(text, null, click));

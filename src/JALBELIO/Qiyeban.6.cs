@@ -159,8 +159,7 @@ namespace JALBELIO
 
         private void button1_Click(object sender, EventArgs e)
         {
-            // 毛重记录保留 deltime 天（读不出时 3 天），清除窗口向前数为负
-            maozhongji = new GrossWeightLogForm(name, "mz", -(int.TryParse(Form1denglu.main.deltime, out int baoliu) ? baoliu : 3), gongsiname, Form1denglu.main.bangdangeshi, "qiye");
+            maozhongji = new GrossWeightLogForm(name, "mz", Form1denglu.main.qingchutianshu(), gongsiname, Form1denglu.main.bangdangeshi, "qiye");
             maozhongji.Show();
         }
 

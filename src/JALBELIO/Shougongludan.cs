@@ -1050,8 +1050,7 @@ namespace JALBELIO
         private void button1_Click(object sender, System.EventArgs e)
         {
             string liushuihao = "";
-            // 毛重记录保留 deltime 天（读不出时 3 天），清除窗口向前数为负
-            maozhongji = new GrossWeightLogForm(Form1denglu.main.name, "pz", -(int.TryParse(Form1denglu.main.deltime, out int baoliu) ? baoliu : 3), Form1denglu.main.gongsiname, Form1denglu.main.bangdangeshi, "shougong");
+            maozhongji = new GrossWeightLogForm(Form1denglu.main.name, "pz", Form1denglu.main.qingchutianshu(), Form1denglu.main.gongsiname, Form1denglu.main.bangdangeshi, "shougong");
             if (maozhongji.ShowDialog(this, ref liushuihao) != DialogResult.OK || liushuihao.Length == 0)
             {
                 return;
