@@ -199,8 +199,16 @@ namespace JALBELIO.Tests
             Qiyeban q = new Qiyeban("管理员", "mz", "", "", "", "");
             q.Show();
             ComboBox shengfen = (ComboBox)Ziduan(q, "chehaoBox");
+            bool kaizhe = false;
             TestUi.Tanchuang(() => Diaoyong(shengfen, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)), DialogResult.OK,
-                f => { foreach (Control c in f.Controls) if (c.Text == "粤") ((Button)c).PerformClick(); });
+                f =>
+                {
+                    // closed by the user before a province is chosen, the picker stays
+                    f.Close();
+                    kaizhe = f.Visible;
+                    foreach (Control c in f.Controls) if (c.Text == "粤") ((Button)c).PerformClick();
+                });
+            Assert.True(kaizhe);
             Assert.Equal("粤", shengfen.Text);
             // panel1 grows to 300 high in the layout code; the buttons below must not cover it
             Assert.True(((Control)Ziduan(q, "panel5")).Top >= ((Control)Ziduan(q, "panel1")).Top + 300);

@@ -30,6 +30,12 @@ namespace JALBELIO
             this.DialogResult = DialogResult.OK;
         }
 
+        // 未选省份时不许关闭，车号框总能得到一个省份
+        private void chehao_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            e.Cancel = e.CloseReason == CloseReason.UserClosing && selectText == "";
+        }
+
         private void InitializeComponent()
         {
             this.SuspendLayout();
@@ -48,6 +54,7 @@ namespace JALBELIO
             this.Name = "chehao";
             this.StartPosition = FormStartPosition.Manual;
             this.Text = "车号省份";
+            this.FormClosing += new FormClosingEventHandler(this.chehao_FormClosing);
             this.ResumeLayout(false);
         }
     }
