@@ -74,6 +74,9 @@ namespace JALBELIO.Tests
             Cunkuan(yu, "单位C", "300", "");
             Assert.Equal(new[] { "单位A|1300", "单位B|500", "单位C|300" }, Rows(yu, 0, 1));
             Assert.Equal(1300.0, Sql("select yukuan from danwei where danweiname='单位A'"));
+            // a unit new to danwei gets its row there, a known one keeps its single row
+            Assert.Equal(300.0, Sql("select yukuan from danwei where danweiname='单位C'"));
+            Assert.Equal(3L, Sql("select count(*) from danwei"));
             Assert.Equal("1000.0|1300.0|管理员|现金", Sql("select bencicunkuan||'|'||yukuan||'|'||caozuoyuan||'|'||beizhu from yucunkuan where danwei='单位A' and biaozhi='1'"));
             Assert.Equal(1L, Sql("select count(*) from yucunkuan where danwei='单位A' and biaozhi='1'"));
             List<string> wenzi = TestUi.Tanchuang(() => Cunkuan(yu, "单位A", "abc", ""), DialogResult.OK);

@@ -99,7 +99,14 @@ namespace ReportLayouts
                 cmd = new OleDbCommand("UPDATE danwei set yukuan=? where danweiname=?", conn);
                 cmd.Parameters.AddWithValue("@yukuan", yukuan);
                 cmd.Parameters.AddWithValue("@danwei", danwei);
-                cmd.ExecuteNonQuery();
+                if (cmd.ExecuteNonQuery() == 0)
+                {
+                    // 新单位：余款记入danwei，扣款和作废退款都从这里读
+                    cmd = new OleDbCommand("insert into danwei(danweiname,yukuan) values(?,?)", conn);
+                    cmd.Parameters.AddWithValue("@danwei", danwei);
+                    cmd.Parameters.AddWithValue("@yukuan", yukuan);
+                    cmd.ExecuteNonQuery();
+                }
                 textBox1.Text = "";
                 textBox2.Text = "";
             }
