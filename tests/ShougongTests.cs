@@ -100,6 +100,66 @@ namespace JALBELIO.Tests
             f.Close();
         }
 
+        // A gross-only record saved, then called back through 毛重记录 (double-click on it) to be completed.
+        static Shougongludan Daiwancheng()
+        {
+            Shougongludan f = Luru("25000", "");
+            Baocun(f);
+            TestUi.Tanchuang(() => typeof(Shougongludan).GetMethod("button1_Click", Si).Invoke(f, new object[] { null, EventArgs.Empty }), DialogResult.OK,
+                d => d.BeginInvoke((Action)(() => d.GetType().GetMethod("dgvInfo_DoubleClick", Si).Invoke(d, new object[] { null, EventArgs.Empty }))));
+            return f;
+        }
+
+        [Fact]
+        public void DanyinhaoBaocun()
+        {
+            // a quote in a name: new complete record, tare-first record, then completing a pending record
+            foreach (string[] zhong in new[] { new[] { "25000", "9000" }, new[] { "", "9000" } })
+            {
+                Shougongludan f = Luru(zhong[0], zhong[1]);
+                Tian(f, "comboBox5", "O'Neil");
+                Assert.Equal(new[] { "保存成功！" }, Baocun(f));
+                Assert.Equal("O'Neil", Cha("select danwei from chengzhong").Rows[0][0].ToString());
+                Assert.Equal("O'Neil", Cha("select danwei from emp").Rows[0][0].ToString());
+                f.Close();
+            }
+            Shougongludan g = Daiwancheng();
+            Tian(g, "textBox7", "9000");
+            Tian(g, "comboBox7", "O'Neil");
+            Assert.Equal(new[] { "保存成功！" }, Baocun(g));
+            DataRow r = Cha("select wancheng,jingzhong,bei1 from chengzhong").Rows[0];
+            Assert.Equal("1", r["wancheng"].ToString());
+            Assert.Equal(16000d, Convert.ToDouble(r["jingzhong"]));
+            Assert.Equal("O'Neil", r["bei1"].ToString());
+            Assert.Equal("O'Neil", Cha("select bei1 from emp").Rows[0][0].ToString());
+            g.Close();
+        }
+
+        [Fact]
+        public void BuquanShibaiTishi()
+        {
+            // the database file is gone when the pending record is completed: told, no success
+            Shougongludan f = Daiwancheng();
+            Tian(f, "textBox7", "9000");
+            System.IO.File.Delete(Form1denglu.shujukulujing);
+            Assert.StartsWith("保存失败：", Assert.Single(Baocun(f)));
+            f.Close();
+        }
+
+        [Fact]
+        public void ShuruCuowuTishi()
+        {
+            // a letter typed for a zero, in the gross weight and in the fee: told, nothing saved
+            Shougongludan f = Luru("2500O", "9000");
+            Assert.StartsWith("保存失败：", Assert.Single(Baocun(f)));
+            f.Close();
+            f = Luru("25000", "9000");
+            Tian(f, "textBox13", "3O");
+            Assert.StartsWith("保存失败：", Assert.Single(Baocun(f)));
+            Assert.Equal(0, Cha("select * from chengzhong").Rows.Count);
+            f.Close();
+        }
+
         [Fact]
         public void JingzhongWeiLingBuBaocun()
         {

@@ -1,4 +1,5 @@
 using System; 
+using System.Collections.Generic;
 using System.Drawing; 
 using System.Windows.Forms; 
 using System.Data.OleDb; 
@@ -14,6 +15,10 @@ namespace JALBELIO
 	{
         private void button5_Click(object sender, System.EventArgs e)
         {
+            //值作为参数，按原来拼入 SQL 的文本依次加入：cz 给 chengzhong 的语句，emp 给 emp 的语句
+            List<object> czcanshu = new List<object>(), empcanshu = new List<object>();
+            string cz(object zhi) { czcanshu.Add(Convert.ToString(zhi)); return "?"; }
+            string emp(object zhi) { empcanshu.Add(Convert.ToString(zhi)); return "?"; }
             try
             {
                 if (textBox6.Text.Trim().Length > 0 && double.Parse(textBox6.Text.Trim()) > 0d
@@ -26,7 +31,7 @@ namespace JALBELIO
                     qingchu();
                     return;
                 }
-                if (double.Parse(textBox8.Text.Trim()) > 0d && Form1denglu.main.bixushoufei == "1")//如果启用 必须收费
+                if (textBox8.Text.Trim().Length > 0 && double.Parse(textBox8.Text.Trim()) > 0d && Form1denglu.main.bixushoufei == "1")//如果启用 必须收费
                 {
                     if (textBox13.Text.Trim().Length > 0 && double.Parse(textBox13.Text.Trim()) > 0d)
                     {
@@ -84,104 +89,104 @@ namespace JALBELIO
                             liushuihaoxiugai = "";
                             if (Form1denglu.main.kgdun == "kg")
                             {
-                                liushuihaoxiugai = "UPDATE  chengzhong set zhuangtai='手工录单',fahuoyuan='"
-                                                  + Form1denglu.main.zhibanliushuihao.ToString()
-                                    + "',zhenghao='" + textBox3.Text.Trim() + "',jinedaxie='"
-                                    + JinDaxie.ConvertSum(textBox13.Text.Trim()) + "',pinming='"
-                                    + comboBox4.Text.Trim() + "',danwei='" + comboBox5.Text.Trim() + "',maozhong='"
-                                    + double.Parse(textBox6.Text.ToString().Trim()) + "',pizhong='"
-                                    + double.Parse(textBox7.Text.ToString().Trim())
-                                    + "',jingzhong='" + double.Parse(textBox8.Text.ToString().Trim())
-                                    + "',maozhongsibang='" + comboBox1.Text.Trim() + "',pizhongsibang='"
-                                    + comboBox2.Text.Trim() + "',maozhongshijian='" + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ")
-                                    + dateTimePicker5.Text.Trim() + "',pizhongshijian='"  + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ")
-                                    + dateTimePicker3.Text.Trim() + "',riqi='"
-                                    + riqi.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie='" + label25.Text.Trim()
-                                    + "',zhongliang='" + zhongliang + "',shijikouliang='"
-                                    + shijikouliang + "',lingkoupinming='" + comboBox3.Text.Trim()
-                                    + "',lingkou='" + textBox5.Text.Trim() + "',shizhong='"
-                                    + double.Parse(textBox9.Text.Trim()) + "',wancheng='1',danjia='"
-                                    + textBox10.Text
-                                    + "',bei1='" + comboBox7.Text + "',guige='" + comboBox6.Text.Trim()
-                                    + "',bei2='" + comboBox8.Text.Trim() + "' ";
+                                liushuihaoxiugai = "UPDATE  chengzhong set zhuangtai='手工录单',fahuoyuan="
+                                                  + cz(Form1denglu.main.zhibanliushuihao.ToString())
+                                    + ",zhenghao=" + cz(textBox3.Text.Trim()) + ",jinedaxie="
+                                    + cz(JinDaxie.ConvertSum(textBox13.Text.Trim())) + ",pinming="
+                                    + cz(comboBox4.Text.Trim()) + ",danwei=" + cz(comboBox5.Text.Trim()) + ",maozhong="
+                                    + cz(double.Parse(textBox6.Text.ToString().Trim())) + ",pizhong="
+                                    + cz(double.Parse(textBox7.Text.ToString().Trim()))
+                                    + ",jingzhong=" + cz(double.Parse(textBox8.Text.ToString().Trim()))
+                                    + ",maozhongsibang=" + cz(comboBox1.Text.Trim()) + ",pizhongsibang="
+                                    + cz(comboBox2.Text.Trim()) + ",maozhongshijian=" + cz(dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ")
+                                    + dateTimePicker5.Text.Trim()) + ",pizhongshijian="  + cz(dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ")
+                                    + dateTimePicker3.Text.Trim()) + ",riqi="
+                                    + cz(riqi.ToString("yyyy-MM-dd HH:mm:ss")) + ",daxie=" + cz(label25.Text.Trim())
+                                    + ",zhongliang=" + cz(zhongliang) + ",shijikouliang="
+                                    + cz(shijikouliang) + ",lingkoupinming=" + cz(comboBox3.Text.Trim())
+                                    + ",lingkou=" + cz(textBox5.Text.Trim()) + ",shizhong="
+                                    + cz(double.Parse(textBox9.Text.Trim())) + ",wancheng='1',danjia="
+                                    + cz(textBox10.Text)
+                                    + ",bei1=" + cz(comboBox7.Text) + ",guige=" + cz(comboBox6.Text.Trim())
+                                    + ",bei2=" + cz(comboBox8.Text.Trim()) + " ";
                             }
                             else if (Form1denglu.main.kgdun == "吨")
                             {
                                 if (Form1denglu.main.gongshikouzhong == "%")
                                 {
-                                    liushuihaoxiugai = "UPDATE  chengzhong set zhuangtai='手工录单',fahuoyuan='"
-                                                     + Form1denglu.main.zhibanliushuihao.ToString()
-                                    + "',zhenghao='" + textBox3.Text.Trim() + "',jinedaxie='"
-                                    + JinDaxie.ConvertSum(textBox13.Text.Trim()) + "',pinming='"
-                                    + comboBox4.Text.Trim() + "',danwei='" + comboBox5.Text.Trim() + "',maozhong='"
-                                    + double.Parse(textBox6.Text.ToString().Trim()) * 1000d + "',pizhong='"
-                                    + double.Parse(textBox7.Text.ToString().Trim()) * 1000d + "',jingzhong='"
-                                    + double.Parse(textBox8.Text.ToString().Trim()) * 1000d + "',maozhongsibang='"
-                                    + comboBox1.Text.Trim() + "',pizhongsibang='" + comboBox2.Text.Trim()
-                                    + "',maozhongshijian='" + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ")
-                                    + dateTimePicker5.Text.Trim() + "',pizhongshijian='" + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ")
-                                    + dateTimePicker3.Text.Trim() + "',riqi='"
-                                    + riqi.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie='" + label25.Text.Trim()
-                                    + "',zhongliang='" + zhongliang + "',shijikouliang='"
-                                    + (double.Parse(shijikouliang.Trim()) * 1000d).ToString() + "',lingkoupinming='"
-                                    + comboBox3.Text.Trim()
-                                    + "',lingkou='" + textBox5.Text.Trim() + "',shizhong='"
-                                    + double.Parse(textBox9.Text.Trim()) * 1000d
-                                    + "',wancheng='1',danjia='"
-                                    + textBox10.Text
-                                    + "',bei1='" + comboBox7.Text + "',guige='" + comboBox6.Text.Trim()
-                                    + "',bei2='" + comboBox8.Text.Trim() + "' ";
+                                    liushuihaoxiugai = "UPDATE  chengzhong set zhuangtai='手工录单',fahuoyuan="
+                                                     + cz(Form1denglu.main.zhibanliushuihao.ToString())
+                                    + ",zhenghao=" + cz(textBox3.Text.Trim()) + ",jinedaxie="
+                                    + cz(JinDaxie.ConvertSum(textBox13.Text.Trim())) + ",pinming="
+                                    + cz(comboBox4.Text.Trim()) + ",danwei=" + cz(comboBox5.Text.Trim()) + ",maozhong="
+                                    + cz(double.Parse(textBox6.Text.ToString().Trim()) * 1000d) + ",pizhong="
+                                    + cz(double.Parse(textBox7.Text.ToString().Trim()) * 1000d) + ",jingzhong="
+                                    + cz(double.Parse(textBox8.Text.ToString().Trim()) * 1000d) + ",maozhongsibang="
+                                    + cz(comboBox1.Text.Trim()) + ",pizhongsibang=" + cz(comboBox2.Text.Trim())
+                                    + ",maozhongshijian=" + cz(dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ")
+                                    + dateTimePicker5.Text.Trim()) + ",pizhongshijian=" + cz(dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ")
+                                    + dateTimePicker3.Text.Trim()) + ",riqi="
+                                    + cz(riqi.ToString("yyyy-MM-dd HH:mm:ss")) + ",daxie=" + cz(label25.Text.Trim())
+                                    + ",zhongliang=" + cz(zhongliang) + ",shijikouliang="
+                                    + cz((double.Parse(shijikouliang.Trim()) * 1000d).ToString()) + ",lingkoupinming="
+                                    + cz(comboBox3.Text.Trim())
+                                    + ",lingkou=" + cz(textBox5.Text.Trim()) + ",shizhong="
+                                    + cz(double.Parse(textBox9.Text.Trim()) * 1000d)
+                                    + ",wancheng='1',danjia="
+                                    + cz(textBox10.Text)
+                                    + ",bei1=" + cz(comboBox7.Text) + ",guige=" + cz(comboBox6.Text.Trim())
+                                    + ",bei2=" + cz(comboBox8.Text.Trim()) + " ";
                                 }
                                 else if (Form1denglu.main.gongshikouzhong == "相乘")
                                 {
-                                    liushuihaoxiugai = "UPDATE  chengzhong set zhuangtai='手工录单',fahuoyuan='"
-                                                     + Form1denglu.main.zhibanliushuihao.ToString()
+                                    liushuihaoxiugai = "UPDATE  chengzhong set zhuangtai='手工录单',fahuoyuan="
+                                                     + cz(Form1denglu.main.zhibanliushuihao.ToString())
 
-                                    + "',zhenghao='" + textBox3.Text.Trim() + "',jinedaxie='"
-                                    + JinDaxie.ConvertSum(textBox13.Text.Trim()) + "',pinming='"
-                                    + comboBox4.Text.Trim() + "',danwei='" + comboBox5.Text.Trim() + "',maozhong='"
-                                    + double.Parse(textBox6.Text.ToString().Trim()) * 1000d + "',pizhong='"
-                                    + double.Parse(textBox7.Text.ToString().Trim()) * 1000d + "',jingzhong='"
-                                    + double.Parse(textBox8.Text.ToString().Trim()) * 1000d + "',maozhongsibang='"
-                                    + comboBox1.Text.Trim() + "',pizhongsibang='" + comboBox2.Text.Trim()
-                                    + "',maozhongshijian='" + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ")
-                                    + dateTimePicker5.Text.Trim() + "',pizhongshijian='"+ dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ")
-                                    + dateTimePicker3.Text.Trim() + "',riqi='"
-                                    + riqi.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie='" + label25.Text.Trim()
-                                    + "',zhongliang='" + zhongliang + "',shijikouliang='"
-                                    + (double.Parse(shijikouliang.Trim()) * 1000d).ToString() + "',lingkoupinming='" + comboBox3.Text.Trim()
-                                    + "',lingkou='" + textBox5.Text.Trim() + "',shizhong='"
-                                    + double.Parse(textBox9.Text.Trim()) * 1000d
-                                    + "',wancheng='1',danjia='"
-                                    + textBox10.Text
-                                    + "',bei1='" + comboBox7.Text + "',guige='" + comboBox6.Text.Trim()
-                                    + "',bei2='" + comboBox8.Text.Trim() + "' ";
+                                    + ",zhenghao=" + cz(textBox3.Text.Trim()) + ",jinedaxie="
+                                    + cz(JinDaxie.ConvertSum(textBox13.Text.Trim())) + ",pinming="
+                                    + cz(comboBox4.Text.Trim()) + ",danwei=" + cz(comboBox5.Text.Trim()) + ",maozhong="
+                                    + cz(double.Parse(textBox6.Text.ToString().Trim()) * 1000d) + ",pizhong="
+                                    + cz(double.Parse(textBox7.Text.ToString().Trim()) * 1000d) + ",jingzhong="
+                                    + cz(double.Parse(textBox8.Text.ToString().Trim()) * 1000d) + ",maozhongsibang="
+                                    + cz(comboBox1.Text.Trim()) + ",pizhongsibang=" + cz(comboBox2.Text.Trim())
+                                    + ",maozhongshijian=" + cz(dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ")
+                                    + dateTimePicker5.Text.Trim()) + ",pizhongshijian="+ cz(dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ")
+                                    + dateTimePicker3.Text.Trim()) + ",riqi="
+                                    + cz(riqi.ToString("yyyy-MM-dd HH:mm:ss")) + ",daxie=" + cz(label25.Text.Trim())
+                                    + ",zhongliang=" + cz(zhongliang) + ",shijikouliang="
+                                    + cz((double.Parse(shijikouliang.Trim()) * 1000d).ToString()) + ",lingkoupinming=" + cz(comboBox3.Text.Trim())
+                                    + ",lingkou=" + cz(textBox5.Text.Trim()) + ",shizhong="
+                                    + cz(double.Parse(textBox9.Text.Trim()) * 1000d)
+                                    + ",wancheng='1',danjia="
+                                    + cz(textBox10.Text)
+                                    + ",bei1=" + cz(comboBox7.Text) + ",guige=" + cz(comboBox6.Text.Trim())
+                                    + ",bei2=" + cz(comboBox8.Text.Trim()) + " ";
                                 }
                                 else
                                 {
-                                    liushuihaoxiugai = "UPDATE  chengzhong set zhuangtai='手工录单',fahuoyuan='"
-                                                     + Form1denglu.main.zhibanliushuihao.ToString()
+                                    liushuihaoxiugai = "UPDATE  chengzhong set zhuangtai='手工录单',fahuoyuan="
+                                                     + cz(Form1denglu.main.zhibanliushuihao.ToString())
 
-                                    + "',zhenghao='" + textBox3.Text.Trim() + "',jinedaxie='"
-                                    + JinDaxie.ConvertSum(textBox13.Text.Trim()) + "',pinming='"
-                                    + comboBox4.Text.Trim() + "',danwei='" + comboBox5.Text.Trim() + "',maozhong='"
-                                    + double.Parse(textBox6.Text.ToString().Trim()) * 1000d + "',pizhong='"
-                                    + double.Parse(textBox7.Text.ToString().Trim()) * 1000d + "',jingzhong='"
-                                    + double.Parse(textBox8.Text.ToString().Trim()) * 1000d + "',maozhongsibang='"
-                                    + comboBox1.Text.Trim() + "',pizhongsibang='" + comboBox2.Text.Trim()
-                                    + "',maozhongshijian='" + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ")
-                                    + dateTimePicker5.Text.Trim() + "',pizhongshijian='" + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ")
-                                    + dateTimePicker3.Text.Trim() + "',riqi='"
-                                    + riqi.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie='" + label25.Text.Trim()
-                                    + "',zhongliang='" + zhongliang + "',shijikouliang='"
-                                    + (double.Parse(shijikouliang.Trim()) * 1000d).ToString() + "',lingkoupinming='"
-                                    + comboBox3.Text.Trim() + "',lingkou='"
-                                    + (double.Parse(textBox5.Text.Trim()) * 1000d).ToString() + "',shizhong='"
-                                    + double.Parse(textBox9.Text.Trim()) * 1000d
-                                    + "',wancheng='1',danjia='"
-                                    + textBox10.Text
-                                    + "',bei1='" + comboBox7.Text + "',guige='" + comboBox6.Text.Trim()
-                                    + "',bei2='" + comboBox8.Text.Trim() + "' ";
+                                    + ",zhenghao=" + cz(textBox3.Text.Trim()) + ",jinedaxie="
+                                    + cz(JinDaxie.ConvertSum(textBox13.Text.Trim())) + ",pinming="
+                                    + cz(comboBox4.Text.Trim()) + ",danwei=" + cz(comboBox5.Text.Trim()) + ",maozhong="
+                                    + cz(double.Parse(textBox6.Text.ToString().Trim()) * 1000d) + ",pizhong="
+                                    + cz(double.Parse(textBox7.Text.ToString().Trim()) * 1000d) + ",jingzhong="
+                                    + cz(double.Parse(textBox8.Text.ToString().Trim()) * 1000d) + ",maozhongsibang="
+                                    + cz(comboBox1.Text.Trim()) + ",pizhongsibang=" + cz(comboBox2.Text.Trim())
+                                    + ",maozhongshijian=" + cz(dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ")
+                                    + dateTimePicker5.Text.Trim()) + ",pizhongshijian=" + cz(dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ")
+                                    + dateTimePicker3.Text.Trim()) + ",riqi="
+                                    + cz(riqi.ToString("yyyy-MM-dd HH:mm:ss")) + ",daxie=" + cz(label25.Text.Trim())
+                                    + ",zhongliang=" + cz(zhongliang) + ",shijikouliang="
+                                    + cz((double.Parse(shijikouliang.Trim()) * 1000d).ToString()) + ",lingkoupinming="
+                                    + cz(comboBox3.Text.Trim()) + ",lingkou="
+                                    + cz((double.Parse(textBox5.Text.Trim()) * 1000d).ToString()) + ",shizhong="
+                                    + cz(double.Parse(textBox9.Text.Trim()) * 1000d)
+                                    + ",wancheng='1',danjia="
+                                    + cz(textBox10.Text)
+                                    + ",bei1=" + cz(comboBox7.Text) + ",guige=" + cz(comboBox6.Text.Trim())
+                                    + ",bei2=" + cz(comboBox8.Text.Trim()) + " ";
                                 }
 
                             }
@@ -190,28 +195,27 @@ namespace JALBELIO
                             dayincishu1 = dayincishu + 1d;
 
                             string insertsql;
-                            insertsql = "UPDATE  emp set zhefangxishu='" + textBox32.Text.Trim()
-                                            + "',fangliang='" + textBox34.Text.Trim() + "',dayincishu='"
-                                            + dayincishu1 + "',kgdun='" + Form1denglu.main.kgdun + "',jinedaxie='"
-                                            + JinDaxie.ConvertSum(textBox13.Text.Trim()) + "',liushuihao='"
-                                            + liushuihaol.Text.Substring(kongge(liushuihaol.Text))
-                                            + "',bilishoufei='"
-                                            + Form1denglu.main.bilishoufei.ToString() + "',chehao='" + chehao.Trim() + "',pinming='"
-                                            + comboBox4.Text.Trim() + "',danwei='" + comboBox5.Text.Trim() + "',maozhong='"
-                                            + double.Parse(textBox6.Text.ToString().Trim()) + "',pizhong='"
-                                            + double.Parse(textBox7.Text.ToString().Trim())
-                                            + "',jingzhong='" + double.Parse(textBox8.Text.ToString().Trim())
-                                            + "',maozhongsibang='" + comboBox1.Text.Trim() + "',pizhongsibang='"
-                                            + comboBox2.Text.Trim() + "',maozhongshijian='" + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ")
-                                            + dateTimePicker5.Text.Trim() + "',pizhongshijian='" + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ")
-                                            + dateTimePicker3.Text.Trim() + "',riqi='"
-                                            + riqi.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie='" + label25.Text.Trim()
-                                            + "',gongsiname='" + Form1denglu.main.gongsiname + "',dianhua='"
-                                            + Form1denglu.main.dianhua + "',zhongliang='" + zhongliang
-                                            + "',shijikouliang='" + shijikouliang + "',lingkoupinming='"
-                                            + comboBox3.Text.Trim() + "',lingkou='" + textBox5.Text.Trim()
-                                            + "',shizhong='" + double.Parse(textBox9.Text.Trim())
-                                            + "'";
+                            insertsql = "UPDATE  emp set zhefangxishu=" + emp(textBox32.Text.Trim())
+                                            + ",fangliang=" + emp(textBox34.Text.Trim()) + ",dayincishu="
+                                            + emp(dayincishu1) + ",kgdun=" + emp(Form1denglu.main.kgdun) + ",jinedaxie="
+                                            + emp(JinDaxie.ConvertSum(textBox13.Text.Trim())) + ",liushuihao="
+                                            + emp(liushuihaol.Text.Substring(kongge(liushuihaol.Text)))
+                                            + ",bilishoufei="
+                                            + emp(Form1denglu.main.bilishoufei.ToString()) + ",chehao=" + emp(chehao.Trim()) + ",pinming="
+                                            + emp(comboBox4.Text.Trim()) + ",danwei=" + emp(comboBox5.Text.Trim()) + ",maozhong="
+                                            + emp(double.Parse(textBox6.Text.ToString().Trim())) + ",pizhong="
+                                            + emp(double.Parse(textBox7.Text.ToString().Trim()))
+                                            + ",jingzhong=" + emp(double.Parse(textBox8.Text.ToString().Trim()))
+                                            + ",maozhongsibang=" + emp(comboBox1.Text.Trim()) + ",pizhongsibang="
+                                            + emp(comboBox2.Text.Trim()) + ",maozhongshijian=" + emp(dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ")
+                                            + dateTimePicker5.Text.Trim()) + ",pizhongshijian=" + emp(dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ")
+                                            + dateTimePicker3.Text.Trim()) + ",riqi="
+                                            + emp(riqi.ToString("yyyy-MM-dd HH:mm:ss")) + ",daxie=" + emp(label25.Text.Trim())
+                                            + ",gongsiname=" + emp(Form1denglu.main.gongsiname) + ",dianhua="
+                                            + emp(Form1denglu.main.dianhua) + ",zhongliang=" + emp(zhongliang)
+                                            + ",shijikouliang=" + emp(shijikouliang) + ",lingkoupinming="
+                                            + emp(comboBox3.Text.Trim()) + ",lingkou=" + emp(textBox5.Text.Trim())
+                                            + ",shizhong=" + emp(double.Parse(textBox9.Text.Trim()));
 
                             try//更新 生产记录 日期为到达堆场时间时间
                             {
@@ -220,13 +224,13 @@ namespace JALBELIO
                                 riqisj2 = DateTime.Parse(dateTimePicker2.Text + " " + dateTimePicker3.Text);
                                 if (riqisj1 > riqisj2)
                                 {
-                                    insertsql = insertsql + ",ruchangshijian='" + dateTimePicker2.Text + " "
-                                      + dateTimePicker3.Text + "',chuchangshijian='" + dateTimePicker1.Text + " " + dateTimePicker5.Text + "'";
+                                    insertsql = insertsql + ",ruchangshijian=" + emp(dateTimePicker2.Text + " "
+                                      + dateTimePicker3.Text) + ",chuchangshijian=" + emp(dateTimePicker1.Text + " " + dateTimePicker5.Text);
                                 }
                                 else
                                 {
-                                    insertsql = insertsql + ",ruchangshijian='" + dateTimePicker1.Text + " "
-                                      + dateTimePicker5.Text + "',chuchangshijian='" + dateTimePicker2.Text + " " + dateTimePicker3.Text + "'";
+                                    insertsql = insertsql + ",ruchangshijian=" + emp(dateTimePicker1.Text + " "
+                                      + dateTimePicker5.Text) + ",chuchangshijian=" + emp(dateTimePicker2.Text + " " + dateTimePicker3.Text);
                                 }
 
                             }
@@ -235,26 +239,26 @@ namespace JALBELIO
 
                             }
 
-                            insertsql = insertsql + ",pinmingname='" + textBox15.Text + "',danweiname='" + textBox16.Text
-                                    + "',maozhongsibangname='" + textBox28.Text + "',pizhongsibangname='" + textBox27.Text
-                                    + "',maozhongname='" + textBox18.Text + "',pizhongname='" + textBox19.Text
-                                    + "',jingzhongname='" + textBox20.Text
-                                    + "',shizhongname='" + textBox24.Text + "',bangfeiname='"
-                                    + textBox26.Text + "',kouliangname='" + textBox25.Text + "' ";
-                            insertsql = insertsql + ",bei1name='" + textBox23.Text
-                                    + "',danjianame='" + Form1denglu.main.danjianame
-                                    + "',danjia='" + textBox10.Text
-                                    + "',bei1='" + comboBox7.Text + "',guige='" + comboBox6.Text.Trim()
-                                    + "',bei2='" + comboBox8.Text.Trim() + "'";
+                            insertsql = insertsql + ",pinmingname=" + emp(textBox15.Text) + ",danweiname=" + emp(textBox16.Text)
+                                    + ",maozhongsibangname=" + emp(textBox28.Text) + ",pizhongsibangname=" + emp(textBox27.Text)
+                                    + ",maozhongname=" + emp(textBox18.Text) + ",pizhongname=" + emp(textBox19.Text)
+                                    + ",jingzhongname=" + emp(textBox20.Text)
+                                    + ",shizhongname=" + emp(textBox24.Text) + ",bangfeiname="
+                                    + emp(textBox26.Text) + ",kouliangname=" + emp(textBox25.Text) + " ";
+                            insertsql = insertsql + ",bei1name=" + emp(textBox23.Text)
+                                    + ",danjianame=" + emp(Form1denglu.main.danjianame)
+                                    + ",danjia=" + emp(textBox10.Text)
+                                    + ",bei1=" + emp(comboBox7.Text) + ",guige=" + emp(comboBox6.Text.Trim())
+                                    + ",bei2=" + emp(comboBox8.Text.Trim());
 
                             if (Form1denglu.main.kaiqishoufei != "0" || Form1denglu.main.qiyongdanjia == "1")
                             {
                                 liushuihaoxiugai = liushuihaoxiugai
-                                                 + " ,feiyong='" + double.Parse(textBox13.Text.Trim())
-                                                 + "',feiyong2='" + double.Parse(label21.Text.ToString().Trim()) + "'";
+                                                 + " ,feiyong=" + cz(double.Parse(textBox13.Text.Trim()))
+                                                 + ",feiyong2=" + cz(double.Parse(label21.Text.ToString().Trim()));
 
-                                insertsql = insertsql + " ,feiyong='"
-                                                 + double.Parse(textBox13.Text.Trim()) + "',feiyong2='" + double.Parse(label21.Text.ToString().Trim()) + "'";
+                                insertsql = insertsql + " ,feiyong="
+                                                 + emp(double.Parse(textBox13.Text.Trim())) + ",feiyong2=" + emp(double.Parse(label21.Text.ToString().Trim()));
                             }
                             else
                             {
@@ -271,7 +275,7 @@ namespace JALBELIO
                             {
                                 Form1denglu.main.maopibangfei = "mao";
                             }
-                            liushuihaoxiugai = liushuihaoxiugai + " where  liushuihao='" + liushuihaol.Text.Trim() + "'";
+                            liushuihaoxiugai = liushuihaoxiugai + " where  liushuihao=" + cz(liushuihaol.Text.Trim());
 
                             System.Data.OleDb.OleDbConnection conte = new System.Data.OleDb.OleDbConnection();
                             conte.ConnectionString = Form1denglu.main.SQL;
@@ -279,11 +283,15 @@ namespace JALBELIO
                             {
                                 conte.Open();
                                 OleDbCommand comm = new OleDbCommand(liushuihaoxiugai, conte);
+                                foreach (object zhi in czcanshu) comm.Parameters.AddWithValue("?", zhi);
                                 comm.ExecuteNonQuery();
                                 conte.Close();
                             }
-                            catch
-                            { }
+                            catch (Exception ex)
+                            {
+                                MessageBox.Show("保存失败：" + ex.Message);
+                                return;
+                            }
                             finally
                             {
                                 conte.Close();
@@ -295,11 +303,15 @@ namespace JALBELIO
                             {
                                 conte2.Open();
                                 OleDbCommand comm2 = new OleDbCommand(insertsql, conte2);
+                                foreach (object zhi in empcanshu) comm2.Parameters.AddWithValue("?", zhi);
                                 comm2.ExecuteNonQuery();
                                 conte2.Close();
                             }
-                            catch
-                            { }
+                            catch (Exception ex)
+                            {
+                                MessageBox.Show("保存失败：" + ex.Message);
+                                return;
+                            }
                             finally
                             {
                                 conte2.Close();
@@ -323,71 +335,67 @@ namespace JALBELIO
                         {
                             if (Form1denglu.main.kgdun == "kg")
                             {
-                                mypar = mypar + "'" + liushuihaol.Text.Trim() + "','" + chehao.Trim() + "','" + comboBox4.Text.Trim() + "','"
-                                + comboBox5.Text.Trim() + "','" + double.Parse(textBox6.Text.Trim()) + "','" + double.Parse(textBox7.Text.Trim()) + "','" + double.Parse(textBox8.Text.Trim()) + "','" + comboBox1.Text.Trim() + "','" + comboBox2.Text.Trim() + "','"
-                                + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim()
-                                + "','" + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim() + "','" + riqi.ToString("yyyy-MM-dd HH:mm:ss") + "','" + label25.Text.Trim() + "','" + textBox32.Text.Trim() + "','" + textBox34.Text.Trim() + "','" + double.Parse(textBox13.Text.Trim()) + "','1','" + zhongliang + "','" + shijikouliang + "','" + comboBox3.Text.Trim() + "','" + textBox5.Text.Trim() 
-                                + "','" + double.Parse(textBox9.Text.Trim()) + "'";
+                                mypar = mypar + cz(liushuihaol.Text.Trim()) + "," + cz(chehao.Trim()) + "," + cz(comboBox4.Text.Trim()) + ","
+                                + cz(comboBox5.Text.Trim()) + "," + cz(double.Parse(textBox6.Text.Trim())) + "," + cz(double.Parse(textBox7.Text.Trim())) + "," + cz(double.Parse(textBox8.Text.Trim())) + "," + cz(comboBox1.Text.Trim()) + "," + cz(comboBox2.Text.Trim()) + ","
+                                + cz(dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim())
+                                + "," + cz(dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim()) + "," + cz(riqi.ToString("yyyy-MM-dd HH:mm:ss")) + "," + cz(label25.Text.Trim()) + "," + cz(textBox32.Text.Trim()) + "," + cz(textBox34.Text.Trim()) + "," + cz(double.Parse(textBox13.Text.Trim())) + ",'1'," + cz(zhongliang) + "," + cz(shijikouliang) + "," + cz(comboBox3.Text.Trim()) + "," + cz(textBox5.Text.Trim()) 
+                                + "," + cz(double.Parse(textBox9.Text.Trim()));
                             }
                             else if (Form1denglu.main.kgdun == "吨")
                             {
                                 if (Form1denglu.main.gongshikouzhong == "%")
                                 {
-                                    mypar = mypar + "'" + liushuihaol.Text.Trim() + "','" + chehao.Trim() + "','" + comboBox4.Text.Trim() + "','"
-                                       + comboBox5.Text.Trim() + "','" + double.Parse(textBox6.Text.Trim()) * 1000d + "','" + double.Parse(textBox7.Text.Trim()) * 1000d + "','" + double.Parse(textBox8.Text.Trim()) * 1000d + "','" + comboBox1.Text.Trim() + "','" + comboBox2.Text.Trim() + "','"
-                                       + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim() + "','" + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim() + "','" + riqi.ToString("yyyy-MM-dd HH:mm:ss") + "','" + label25.Text.Trim() + "','" + textBox32.Text.Trim() + "','" + textBox34.Text.Trim() + "','" + double.Parse(textBox13.Text.Trim()) + "','1','" + zhongliang + "','" + (double.Parse(shijikouliang.Trim()) * 1000d).ToString() + "','" + comboBox3.Text.Trim() + "','" + textBox5.Text.Trim()
-                                       + "','" + double.Parse(textBox9.Text.Trim()) * 1000d 
-                                       + "'";
+                                    mypar = mypar + cz(liushuihaol.Text.Trim()) + "," + cz(chehao.Trim()) + "," + cz(comboBox4.Text.Trim()) + ","
+                                       + cz(comboBox5.Text.Trim()) + "," + cz(double.Parse(textBox6.Text.Trim()) * 1000d) + "," + cz(double.Parse(textBox7.Text.Trim()) * 1000d) + "," + cz(double.Parse(textBox8.Text.Trim()) * 1000d) + "," + cz(comboBox1.Text.Trim()) + "," + cz(comboBox2.Text.Trim()) + ","
+                                       + cz(dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim()) + "," + cz(dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim()) + "," + cz(riqi.ToString("yyyy-MM-dd HH:mm:ss")) + "," + cz(label25.Text.Trim()) + "," + cz(textBox32.Text.Trim()) + "," + cz(textBox34.Text.Trim()) + "," + cz(double.Parse(textBox13.Text.Trim())) + ",'1'," + cz(zhongliang) + "," + cz((double.Parse(shijikouliang.Trim()) * 1000d).ToString()) + "," + cz(comboBox3.Text.Trim()) + "," + cz(textBox5.Text.Trim())
+                                       + "," + cz(double.Parse(textBox9.Text.Trim()) * 1000d);
                                 }
                                 else if (Form1denglu.main.gongshikouzhong == "相乘")
                                 {
-                                    mypar = mypar + "'" + liushuihaol.Text.Trim() + "','" + chehao.Trim() + "','" + comboBox4.Text.Trim() + "','"
-                                       + comboBox5.Text.Trim() + "','" + double.Parse(textBox6.Text.Trim()) * 1000d + "','" + double.Parse(textBox7.Text.Trim()) * 1000d + "','" + double.Parse(textBox8.Text.Trim()) * 1000d + "','" + comboBox1.Text.Trim() + "','" + comboBox2.Text.Trim() + "','"
-                                       + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim()
-                                       + "','" + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim() + "','" + riqi.ToString("yyyy-MM-dd HH:mm:ss") + "','" + label25.Text.Trim() + "','" + textBox32.Text.Trim() + "','" + textBox34.Text.Trim() + "','" + double.Parse(textBox13.Text.Trim()) + "','1','" + zhongliang + "','" + (double.Parse(shijikouliang.Trim()) * 1000d).ToString() + "','" + comboBox3.Text.Trim() + "','" + textBox5.Text.Trim()
-                                       + "','" + double.Parse(textBox9.Text.Trim()) * 1000d 
-                                       + "'";
+                                    mypar = mypar + cz(liushuihaol.Text.Trim()) + "," + cz(chehao.Trim()) + "," + cz(comboBox4.Text.Trim()) + ","
+                                       + cz(comboBox5.Text.Trim()) + "," + cz(double.Parse(textBox6.Text.Trim()) * 1000d) + "," + cz(double.Parse(textBox7.Text.Trim()) * 1000d) + "," + cz(double.Parse(textBox8.Text.Trim()) * 1000d) + "," + cz(comboBox1.Text.Trim()) + "," + cz(comboBox2.Text.Trim()) + ","
+                                       + cz(dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim())
+                                       + "," + cz(dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim()) + "," + cz(riqi.ToString("yyyy-MM-dd HH:mm:ss")) + "," + cz(label25.Text.Trim()) + "," + cz(textBox32.Text.Trim()) + "," + cz(textBox34.Text.Trim()) + "," + cz(double.Parse(textBox13.Text.Trim())) + ",'1'," + cz(zhongliang) + "," + cz((double.Parse(shijikouliang.Trim()) * 1000d).ToString()) + "," + cz(comboBox3.Text.Trim()) + "," + cz(textBox5.Text.Trim())
+                                       + "," + cz(double.Parse(textBox9.Text.Trim()) * 1000d);
                                 }
                                 else//运算符式就是相加
                                 {
-                                    mypar = mypar + "'" + liushuihaol.Text.Trim() + "','" + chehao.Trim() + "','" + comboBox4.Text.Trim() + "','"
-                                       + comboBox5.Text.Trim() + "','" + double.Parse(textBox6.Text.Trim()) * 1000d + "','" + double.Parse(textBox7.Text.Trim()) * 1000d + "','" + double.Parse(textBox8.Text.Trim()) * 1000d + "','" + comboBox1.Text.Trim() + "','" + comboBox2.Text.Trim() + "','"
-                                       + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim()
-                                       + "','" + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim() + "','" + riqi.ToString("yyyy-MM-dd HH:mm:ss") + "','" + label25.Text.Trim()
-                                       + "','" + textBox32.Text.Trim() + "','" + textBox34.Text.Trim() + "','" + double.Parse(textBox13.Text.Trim()) + "','1','" + zhongliang + "','" + (double.Parse(shijikouliang.Trim()) * 1000d).ToString() + "','" + comboBox3.Text.Trim() + "','" + (double.Parse(textBox5.Text.Trim()) * 1000d).ToString()
-                                       + "','" + double.Parse(textBox9.Text.Trim()) * 1000d 
-                                       + "'";
+                                    mypar = mypar + cz(liushuihaol.Text.Trim()) + "," + cz(chehao.Trim()) + "," + cz(comboBox4.Text.Trim()) + ","
+                                       + cz(comboBox5.Text.Trim()) + "," + cz(double.Parse(textBox6.Text.Trim()) * 1000d) + "," + cz(double.Parse(textBox7.Text.Trim()) * 1000d) + "," + cz(double.Parse(textBox8.Text.Trim()) * 1000d) + "," + cz(comboBox1.Text.Trim()) + "," + cz(comboBox2.Text.Trim()) + ","
+                                       + cz(dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim())
+                                       + "," + cz(dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim()) + "," + cz(riqi.ToString("yyyy-MM-dd HH:mm:ss")) + "," + cz(label25.Text.Trim())
+                                       + "," + cz(textBox32.Text.Trim()) + "," + cz(textBox34.Text.Trim()) + "," + cz(double.Parse(textBox13.Text.Trim())) + ",'1'," + cz(zhongliang) + "," + cz((double.Parse(shijikouliang.Trim()) * 1000d).ToString()) + "," + cz(comboBox3.Text.Trim()) + "," + cz((double.Parse(textBox5.Text.Trim()) * 1000d).ToString())
+                                       + "," + cz(double.Parse(textBox9.Text.Trim()) * 1000d);
                                 }
                             }
                             double dayincishu4;
                             dayincishu4 = dayincishu + 1d;
 
-                            cc = "UPDATE  emp set zhefangxishu='" + textBox32.Text.Trim()
-                                        + "',fangliang='" + textBox34.Text.Trim() + "',dayincishu='"
-                                        + dayincishu4 + "',kgdun='" + Form1denglu.main.kgdun + "',jinedaxie='"
-                                        + JinDaxie.ConvertSum(textBox13.Text.Trim()) + "',liushuihao='"
-                                        + liushuihaol.Text.Substring(kongge(liushuihaol.Text))
-                                        + "',bilishoufei='"
-                                        + Form1denglu.main.bilishoufei.ToString() + "',chehao='" + chehao.Trim() + "',pinming='"
-                                        + comboBox4.Text.Trim() + "',danwei='" + comboBox5.Text.Trim() + "',maozhong='"
-                                        + double.Parse(textBox6.Text.ToString().Trim()) + "',pizhong='"
-                                        + double.Parse(textBox7.Text.Trim())
-                                        + "',jingzhong='" + double.Parse(textBox8.Text.Trim())
-                                        + "',maozhongsibang='" + comboBox1.Text.Trim() + "',pizhongsibang='"
-                                        + comboBox2.Text.Trim() + "',maozhongshijian='" + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ")
-                                        + dateTimePicker5.Text.Trim() + "',pizhongshijian='" + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ")
-                                        + dateTimePicker3.Text.Trim() + "',riqi='"
-                                        + riqi.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie='" + label25.Text.Trim()
-                                        + "',gongsiname='" + Form1denglu.main.gongsiname + "',feiyong='" + double.Parse(textBox13.Text.Trim())		
-                                        + "',dianhua='" + Form1denglu.main.dianhua
-                                        + "',zhongliang='" + zhongliang
-                                        + "',shijikouliang='" + shijikouliang + "',lingkoupinming='"
-                                        + comboBox3.Text.Trim() + "',lingkou='" + textBox5.Text.Trim()
-                                        + "',shizhong='" + double.Parse(textBox9.Text.Trim())
-                                        + "',danjia='" + textBox10.Text.Trim()
-                                        + "',bei1='" + comboBox7.Text.Trim() + "',guige='" + comboBox6.Text.Trim()
-                                        + "',bei2='" + comboBox8.Text.Trim()
-                                        + "'";
+                            cc = "UPDATE  emp set zhefangxishu=" + emp(textBox32.Text.Trim())
+                                        + ",fangliang=" + emp(textBox34.Text.Trim()) + ",dayincishu="
+                                        + emp(dayincishu4) + ",kgdun=" + emp(Form1denglu.main.kgdun) + ",jinedaxie="
+                                        + emp(JinDaxie.ConvertSum(textBox13.Text.Trim())) + ",liushuihao="
+                                        + emp(liushuihaol.Text.Substring(kongge(liushuihaol.Text)))
+                                        + ",bilishoufei="
+                                        + emp(Form1denglu.main.bilishoufei.ToString()) + ",chehao=" + emp(chehao.Trim()) + ",pinming="
+                                        + emp(comboBox4.Text.Trim()) + ",danwei=" + emp(comboBox5.Text.Trim()) + ",maozhong="
+                                        + emp(double.Parse(textBox6.Text.ToString().Trim())) + ",pizhong="
+                                        + emp(double.Parse(textBox7.Text.Trim()))
+                                        + ",jingzhong=" + emp(double.Parse(textBox8.Text.Trim()))
+                                        + ",maozhongsibang=" + emp(comboBox1.Text.Trim()) + ",pizhongsibang="
+                                        + emp(comboBox2.Text.Trim()) + ",maozhongshijian=" + emp(dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ")
+                                        + dateTimePicker5.Text.Trim()) + ",pizhongshijian=" + emp(dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ")
+                                        + dateTimePicker3.Text.Trim()) + ",riqi="
+                                        + emp(riqi.ToString("yyyy-MM-dd HH:mm:ss")) + ",daxie=" + emp(label25.Text.Trim())
+                                        + ",gongsiname=" + emp(Form1denglu.main.gongsiname) + ",feiyong=" + emp(double.Parse(textBox13.Text.Trim()))		
+                                        + ",dianhua=" + emp(Form1denglu.main.dianhua)
+                                        + ",zhongliang=" + emp(zhongliang)
+                                        + ",shijikouliang=" + emp(shijikouliang) + ",lingkoupinming="
+                                        + emp(comboBox3.Text.Trim()) + ",lingkou=" + emp(textBox5.Text.Trim())
+                                        + ",shizhong=" + emp(double.Parse(textBox9.Text.Trim()))
+                                        + ",danjia=" + emp(textBox10.Text.Trim())
+                                        + ",bei1=" + emp(comboBox7.Text.Trim()) + ",guige=" + emp(comboBox6.Text.Trim())
+                                        + ",bei2=" + emp(comboBox8.Text.Trim());
 
                             try//更新 生产记录 日期为到达堆场时间时间
                             {
@@ -396,13 +404,13 @@ namespace JALBELIO
                                 riqisj2 = DateTime.Parse(dateTimePicker2.Text + " " + dateTimePicker3.Text);
                                 if (riqisj1 > riqisj2)
                                 {
-                                    cc = cc + ",ruchangshijian='" + dateTimePicker2.Text + " "
-                                      + dateTimePicker3.Text + "',chuchangshijian='" + dateTimePicker1.Text + " " + dateTimePicker5.Text + "'";
+                                    cc = cc + ",ruchangshijian=" + emp(dateTimePicker2.Text + " "
+                                      + dateTimePicker3.Text) + ",chuchangshijian=" + emp(dateTimePicker1.Text + " " + dateTimePicker5.Text);
                                 }
                                 else
                                 {
-                                    cc = cc + ",ruchangshijian='" + dateTimePicker1.Text + " "
-                                      + dateTimePicker5.Text + "',chuchangshijian='" + dateTimePicker2.Text + " " + dateTimePicker3.Text + "'";
+                                    cc = cc + ",ruchangshijian=" + emp(dateTimePicker1.Text + " "
+                                      + dateTimePicker5.Text) + ",chuchangshijian=" + emp(dateTimePicker2.Text + " " + dateTimePicker3.Text);
                                 }
 
                             }
@@ -413,103 +421,99 @@ namespace JALBELIO
 
                             if (Form1denglu.main.kaiqishoufei != "0" || Form1denglu.main.qiyongdanjia == "1")
                             {
-                                cc = cc + ",feiyong2='" + double.Parse(label21.Text.Trim()) + "'";
-                                mypar = mypar + ",'" + textBox10.Text
-                                + "','" + comboBox7.Text + "','"
-                                + double.Parse(label21.Text.Trim()) + "','"
-                                + comboBox6.Text.Trim() + "','"
-                                + comboBox8.Text.Trim() + "','"
-                                + JinDaxie.ConvertSum(textBox13.Text.Trim())
-                                        + "','" + textBox3.Text.Trim()
-                                        + "','" + Form1denglu.main.zhibanliushuihao.ToString()
-                                        + "','手工录单')";
+                                cc = cc + ",feiyong2=" + emp(double.Parse(label21.Text.Trim()));
+                                mypar = mypar + "," + cz(textBox10.Text)
+                                + "," + cz(comboBox7.Text) + ","
+                                + cz(double.Parse(label21.Text.Trim())) + ","
+                                + cz(comboBox6.Text.Trim()) + ","
+                                + cz(comboBox8.Text.Trim()) + ","
+                                + cz(JinDaxie.ConvertSum(textBox13.Text.Trim()))
+                                        + "," + cz(textBox3.Text.Trim())
+                                        + "," + cz(Form1denglu.main.zhibanliushuihao.ToString())
+                                        + ",'手工录单')";
                             }
                             else
                             {
                                 cc = cc + ",feiyong2='0'";
-                                mypar = mypar + ",'" + textBox10.Text + "','"
-                                + comboBox7.Text
-                                + "','0','" +
-                                comboBox6.Text.Trim() + "','"
-                                + comboBox8.Text.Trim() + "','" + JinDaxie.ConvertSum(textBox13.Text.Trim())
-                                        + "','" + textBox3.Text.Trim()
-                                        + "','" + Form1denglu.main.zhibanliushuihao.ToString()
-                                        + "','手工录单')";
+                                mypar = mypar + "," + cz(textBox10.Text) + ","
+                                + cz(comboBox7.Text)
+                                + ",'0'," +
+                                cz(comboBox6.Text.Trim()) + ","
+                                + cz(comboBox8.Text.Trim()) + "," + cz(JinDaxie.ConvertSum(textBox13.Text.Trim()))
+                                        + "," + cz(textBox3.Text.Trim())
+                                        + "," + cz(Form1denglu.main.zhibanliushuihao.ToString())
+                                        + ",'手工录单')";
                             }
                         }
                         else
                         {
                             if (Form1denglu.main.kgdun == "kg")
                             {
-                                mypar = mypar + "'" + liushuihaol.Text.Trim() + "','" + chehao.Trim() + "','" + comboBox4.Text.Trim() + "','"
-                                + comboBox5.Text.Trim() + "','" + double.Parse(textBox6.Text.Trim()) + "','0','0','"
-                                + comboBox1.Text.Trim() + "',' ','"
-                                + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim()
-                                + "','" + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim() + "','" + riqi.ToString("yyyy-MM-dd HH:mm:ss") + "',' ','" + textBox32.Text.Trim() + "','" + textBox34.Text.Trim() + "','" + double.Parse(textBox13.Text.Trim()) + "','0','"
-                                + zhongliang + "','" + shijikouliang + "','" + comboBox3.Text.Trim() + "','" + textBox5.Text.Trim() 
-                                + "','" + double.Parse(textBox9.Text.Trim()) + "'";
+                                mypar = mypar + cz(liushuihaol.Text.Trim()) + "," + cz(chehao.Trim()) + "," + cz(comboBox4.Text.Trim()) + ","
+                                + cz(comboBox5.Text.Trim()) + "," + cz(double.Parse(textBox6.Text.Trim())) + ",'0','0',"
+                                + cz(comboBox1.Text.Trim()) + ",' ',"
+                                + cz(dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim())
+                                + "," + cz(dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim()) + "," + cz(riqi.ToString("yyyy-MM-dd HH:mm:ss")) + ",' '," + cz(textBox32.Text.Trim()) + "," + cz(textBox34.Text.Trim()) + "," + cz(double.Parse(textBox13.Text.Trim())) + ",'0',"
+                                + cz(zhongliang) + "," + cz(shijikouliang) + "," + cz(comboBox3.Text.Trim()) + "," + cz(textBox5.Text.Trim()) 
+                                + "," + cz(double.Parse(textBox9.Text.Trim()));
                             }
                             else if (Form1denglu.main.kgdun == "吨")
                             {
                                 if (Form1denglu.main.gongshikouzhong == "%")
                                 {
-                                    mypar = mypar + "'" + liushuihaol.Text.Trim() + "','" + chehao.Trim() + "','" + comboBox4.Text.Trim() + "','"
-                                       + comboBox5.Text.Trim() + "','" + double.Parse(textBox6.Text.Trim()) * 1000d + "','0','0','"
-                                       + comboBox1.Text.Trim() + "',' ','"
-                                       + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim()
-                                        + "','" + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim() + "','" + riqi.ToString("yyyy-MM-dd HH:mm:ss") + "',' ','" + textBox32.Text.Trim() + "','" + textBox34.Text.Trim() + "','" + double.Parse(textBox13.Text.Trim()) + "','0','"
-                                       + zhongliang + "','" + (double.Parse(shijikouliang.Trim()) * 1000d).ToString() + "','" + comboBox3.Text.Trim() + "','" + textBox5.Text.Trim()
-                                       + "','" + double.Parse(textBox9.Text.Trim()) * 1000d 
-                                       + "'";
+                                    mypar = mypar + cz(liushuihaol.Text.Trim()) + "," + cz(chehao.Trim()) + "," + cz(comboBox4.Text.Trim()) + ","
+                                       + cz(comboBox5.Text.Trim()) + "," + cz(double.Parse(textBox6.Text.Trim()) * 1000d) + ",'0','0',"
+                                       + cz(comboBox1.Text.Trim()) + ",' ',"
+                                       + cz(dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim())
+                                        + "," + cz(dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim()) + "," + cz(riqi.ToString("yyyy-MM-dd HH:mm:ss")) + ",' '," + cz(textBox32.Text.Trim()) + "," + cz(textBox34.Text.Trim()) + "," + cz(double.Parse(textBox13.Text.Trim())) + ",'0',"
+                                       + cz(zhongliang) + "," + cz((double.Parse(shijikouliang.Trim()) * 1000d).ToString()) + "," + cz(comboBox3.Text.Trim()) + "," + cz(textBox5.Text.Trim())
+                                       + "," + cz(double.Parse(textBox9.Text.Trim()) * 1000d);
                                 }
                                 else if (Form1denglu.main.gongshikouzhong == "相乘")
                                 {
-                                    mypar = mypar + "'" + liushuihaol.Text.Trim() + "','" + chehao.Trim() + "','" + comboBox4.Text.Trim() + "','"
-                                       + comboBox5.Text.Trim() + "','" + double.Parse(textBox6.Text.Trim()) * 1000d + "','0','0','"
-                                       + comboBox1.Text.Trim() + "',' ','"
-                                       + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim()
-                                       + "','" + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim() + "','" + riqi.ToString("yyyy-MM-dd HH:mm:ss") + "',' ','" + textBox32.Text.Trim() + "','" + textBox34.Text.Trim() + "','" + double.Parse(textBox13.Text.Trim()) + "','0','"
-                                       + zhongliang + "','" + (double.Parse(shijikouliang.Trim()) * 1000d).ToString() + "','" + comboBox3.Text.Trim() + "','" + textBox5.Text.Trim()
-                                       + "','" + double.Parse(textBox9.Text.Trim()) * 1000d 
-                                       + "'";
+                                    mypar = mypar + cz(liushuihaol.Text.Trim()) + "," + cz(chehao.Trim()) + "," + cz(comboBox4.Text.Trim()) + ","
+                                       + cz(comboBox5.Text.Trim()) + "," + cz(double.Parse(textBox6.Text.Trim()) * 1000d) + ",'0','0',"
+                                       + cz(comboBox1.Text.Trim()) + ",' ',"
+                                       + cz(dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim())
+                                       + "," + cz(dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim()) + "," + cz(riqi.ToString("yyyy-MM-dd HH:mm:ss")) + ",' '," + cz(textBox32.Text.Trim()) + "," + cz(textBox34.Text.Trim()) + "," + cz(double.Parse(textBox13.Text.Trim())) + ",'0',"
+                                       + cz(zhongliang) + "," + cz((double.Parse(shijikouliang.Trim()) * 1000d).ToString()) + "," + cz(comboBox3.Text.Trim()) + "," + cz(textBox5.Text.Trim())
+                                       + "," + cz(double.Parse(textBox9.Text.Trim()) * 1000d);
                                 }
                                 else
                                 {
-                                    mypar = mypar + "'" + liushuihaol.Text.Trim() + "','" + chehao.Trim() + "','" + comboBox4.Text.Trim() + "','"
-                                       + comboBox5.Text.Trim() + "','" + double.Parse(textBox6.Text.Trim()) * 1000d + "','0','0','"
-                                       + comboBox1.Text.Trim() + "',' ','"
-                                       + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim()
-                                       + "','" + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim() + "','" + riqi.ToString("yyyy-MM-dd HH:mm:ss") + "',' ','" + textBox32.Text.Trim() + "','" + textBox34.Text.Trim() + "','" + double.Parse(textBox13.Text.Trim()) + "','0','"
-                                       + zhongliang + "','" + (double.Parse(shijikouliang.Trim()) * 1000d).ToString() + "','" + comboBox3.Text.Trim() + "','" + (double.Parse(textBox5.Text.Trim()) * 1000d).ToString()
-                                       + "','" + double.Parse(textBox9.Text.Trim()) * 1000d 
-                                       + "'";
+                                    mypar = mypar + cz(liushuihaol.Text.Trim()) + "," + cz(chehao.Trim()) + "," + cz(comboBox4.Text.Trim()) + ","
+                                       + cz(comboBox5.Text.Trim()) + "," + cz(double.Parse(textBox6.Text.Trim()) * 1000d) + ",'0','0',"
+                                       + cz(comboBox1.Text.Trim()) + ",' ',"
+                                       + cz(dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim())
+                                       + "," + cz(dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim()) + "," + cz(riqi.ToString("yyyy-MM-dd HH:mm:ss")) + ",' '," + cz(textBox32.Text.Trim()) + "," + cz(textBox34.Text.Trim()) + "," + cz(double.Parse(textBox13.Text.Trim())) + ",'0',"
+                                       + cz(zhongliang) + "," + cz((double.Parse(shijikouliang.Trim()) * 1000d).ToString()) + "," + cz(comboBox3.Text.Trim()) + "," + cz((double.Parse(textBox5.Text.Trim()) * 1000d).ToString())
+                                       + "," + cz(double.Parse(textBox9.Text.Trim()) * 1000d);
                                 }
                             }
                             double dayincishu3;
                             dayincishu3 = dayincishu + 1d;
 
-                            cc = "UPDATE  emp set zhefangxishu='" + textBox32.Text.Trim()
-                                        + "',fangliang='" + textBox34.Text.Trim() + "',dayincishu='"
-                                        + dayincishu3 + "',kgdun='" + Form1denglu.main.kgdun + "',jinedaxie='"
-                                        + JinDaxie.ConvertSum(textBox13.Text.Trim()) + "',liushuihao='"
-                                        + liushuihaol.Text.Substring(kongge(liushuihaol.Text))
-                                        + "',bilishoufei='"
-                                        + Form1denglu.main.bilishoufei.ToString() + "',chehao='" + chehao.Trim() + "',pinming='"
-                                        + comboBox4.Text.Trim() + "',danwei='" + comboBox5.Text.Trim() + "',maozhong='"
-                                        + double.Parse(textBox6.Text.ToString().Trim())
-                                        + "',pizhong='0',jingzhong='0',maozhongsibang='"
-                                        + comboBox1.Text.Trim() + "',pizhongsibang=' ',maozhongshijian='" + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ")
-                                        + dateTimePicker5.Text.Trim() + "',pizhongshijian='" + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ")
-                                        + dateTimePicker5.Text.Trim() + "',riqi='" + riqi.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie=' ',"
-                                        + "gongsiname='" + Form1denglu.main.gongsiname + "',feiyong='" + double.Parse(textBox13.Text.Trim())
-                                        + "',dianhua='" + Form1denglu.main.dianhua + "',zhongliang='" + zhongliang
-                                        + "',shijikouliang='" + shijikouliang + "',lingkoupinming='"
-                                        + comboBox3.Text.Trim() + "',lingkou='" + textBox5.Text.Trim()
-                                        + "',shizhong='" + double.Parse(textBox9.Text.Trim())
-                                        + "',danjia='" + textBox10.Text.Trim()
-                                        + "',bei1='" + comboBox7.Text.Trim() + "',guige='" + comboBox6.Text.Trim()
-                                        + "',bei2='" + comboBox8.Text.Trim()
-                                        + "'";
+                            cc = "UPDATE  emp set zhefangxishu=" + emp(textBox32.Text.Trim())
+                                        + ",fangliang=" + emp(textBox34.Text.Trim()) + ",dayincishu="
+                                        + emp(dayincishu3) + ",kgdun=" + emp(Form1denglu.main.kgdun) + ",jinedaxie="
+                                        + emp(JinDaxie.ConvertSum(textBox13.Text.Trim())) + ",liushuihao="
+                                        + emp(liushuihaol.Text.Substring(kongge(liushuihaol.Text)))
+                                        + ",bilishoufei="
+                                        + emp(Form1denglu.main.bilishoufei.ToString()) + ",chehao=" + emp(chehao.Trim()) + ",pinming="
+                                        + emp(comboBox4.Text.Trim()) + ",danwei=" + emp(comboBox5.Text.Trim()) + ",maozhong="
+                                        + emp(double.Parse(textBox6.Text.ToString().Trim()))
+                                        + ",pizhong='0',jingzhong='0',maozhongsibang="
+                                        + emp(comboBox1.Text.Trim()) + ",pizhongsibang=' ',maozhongshijian=" + emp(dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ")
+                                        + dateTimePicker5.Text.Trim()) + ",pizhongshijian=" + emp(dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ")
+                                        + dateTimePicker5.Text.Trim()) + ",riqi=" + emp(riqi.ToString("yyyy-MM-dd HH:mm:ss")) + ",daxie=' ',"
+                                        + "gongsiname=" + emp(Form1denglu.main.gongsiname) + ",feiyong=" + emp(double.Parse(textBox13.Text.Trim()))
+                                        + ",dianhua=" + emp(Form1denglu.main.dianhua) + ",zhongliang=" + emp(zhongliang)
+                                        + ",shijikouliang=" + emp(shijikouliang) + ",lingkoupinming="
+                                        + emp(comboBox3.Text.Trim()) + ",lingkou=" + emp(textBox5.Text.Trim())
+                                        + ",shizhong=" + emp(double.Parse(textBox9.Text.Trim()))
+                                        + ",danjia=" + emp(textBox10.Text.Trim())
+                                        + ",bei1=" + emp(comboBox7.Text.Trim()) + ",guige=" + emp(comboBox6.Text.Trim())
+                                        + ",bei2=" + emp(comboBox8.Text.Trim());
 
                             try//更新 生产记录 日期为到达堆场时间时间
                             {
@@ -518,13 +522,13 @@ namespace JALBELIO
                                 riqisj2 = DateTime.Parse(dateTimePicker2.Text + " " + dateTimePicker3.Text);
                                 if (riqisj1 > riqisj2)
                                 {
-                                    cc = cc + ",ruchangshijian='" + dateTimePicker2.Text + " "
-                                      + dateTimePicker3.Text + "',chuchangshijian='" + dateTimePicker1.Text + " " + dateTimePicker5.Text + "'";
+                                    cc = cc + ",ruchangshijian=" + emp(dateTimePicker2.Text + " "
+                                      + dateTimePicker3.Text) + ",chuchangshijian=" + emp(dateTimePicker1.Text + " " + dateTimePicker5.Text);
                                 }
                                 else
                                 {
-                                    cc = cc + ",ruchangshijian='" + dateTimePicker1.Text + " "
-                                      + dateTimePicker5.Text + "',chuchangshijian='" + dateTimePicker2.Text + " " + dateTimePicker3.Text + "'";
+                                    cc = cc + ",ruchangshijian=" + emp(dateTimePicker1.Text + " "
+                                      + dateTimePicker5.Text) + ",chuchangshijian=" + emp(dateTimePicker2.Text + " " + dateTimePicker3.Text);
                                 }
 
                             }
@@ -535,28 +539,28 @@ namespace JALBELIO
 
                             if (Form1denglu.main.kaiqishoufei != "0" || Form1denglu.main.qiyongdanjia == "1")
                             {
-                                cc = cc + ",feiyong2='" + double.Parse(label21.Text.Trim()) + "'";
-                                mypar = mypar + ",'" + textBox10.Text
-                                + "','" + comboBox7.Text + "','"
-                                + double.Parse(label21.Text.Trim()) + "','"
-                                + comboBox6.Text.Trim() + "','"
-                                + comboBox8.Text.Trim() + "','"
-                                + JinDaxie.ConvertSum(textBox13.Text.Trim())
-                                        + "','" + textBox3.Text.Trim()
-                                        + "','" + Form1denglu.main.zhibanliushuihao.ToString()
-                                        + "','手工录单')";
+                                cc = cc + ",feiyong2=" + emp(double.Parse(label21.Text.Trim()));
+                                mypar = mypar + "," + cz(textBox10.Text)
+                                + "," + cz(comboBox7.Text) + ","
+                                + cz(double.Parse(label21.Text.Trim())) + ","
+                                + cz(comboBox6.Text.Trim()) + ","
+                                + cz(comboBox8.Text.Trim()) + ","
+                                + cz(JinDaxie.ConvertSum(textBox13.Text.Trim()))
+                                        + "," + cz(textBox3.Text.Trim())
+                                        + "," + cz(Form1denglu.main.zhibanliushuihao.ToString())
+                                        + ",'手工录单')";
                             }
                             else
                             {
                                 cc = cc + ",feiyong2='0'";
-                                mypar = mypar + ",'" + textBox10.Text + "','"
-                                + comboBox7.Text
-                                + "','0','" +
-                                comboBox6.Text.Trim() + "','"
-                                + comboBox8.Text.Trim() + "','" + JinDaxie.ConvertSum(textBox13.Text.Trim())
-                                        + "','" + textBox3.Text.Trim()
-                                        + "','" + Form1denglu.main.zhibanliushuihao.ToString()
-                                        + "','手工录单')";
+                                mypar = mypar + "," + cz(textBox10.Text) + ","
+                                + cz(comboBox7.Text)
+                                + ",'0'," +
+                                cz(comboBox6.Text.Trim()) + ","
+                                + cz(comboBox8.Text.Trim()) + "," + cz(JinDaxie.ConvertSum(textBox13.Text.Trim()))
+                                        + "," + cz(textBox3.Text.Trim())
+                                        + "," + cz(Form1denglu.main.zhibanliushuihao.ToString())
+                                        + ",'手工录单')";
                             }
                         }
                         Form1denglu.main.maopibangfei = "mao";
@@ -566,27 +570,31 @@ namespace JALBELIO
                         try
                         {
                             OleDbCommand comm1 = new OleDbCommand(mypar, conte1);
+                            foreach (object zhi in czcanshu) comm1.Parameters.AddWithValue("?", zhi);
                             conte1.Open();
                             comm1.ExecuteNonQuery();
                             conte1.Close();
                         }
-                        catch
-                        { }
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show("保存失败：" + ex.Message);
+                            return;
+                        }
                         finally
                         {
                             conte1.Close();
                         }
 
-                        cc = cc + ",pinmingname='" + textBox15.Text + "',danweiname='" + textBox16.Text
-                              + "',maozhongsibangname='" + textBox28.Text + "',pizhongsibangname='" + textBox27.Text
-                              + "',maozhongname='" + textBox18.Text + "',pizhongname='" + textBox19.Text
-                              + "',jingzhongname='" + textBox20.Text
-                              + "',shizhongname='" + textBox24.Text + "',bangfeiname='"
-                              + textBox26.Text + "',kouliangname='" + textBox25.Text + "' ";
-                        cc = cc + ",danjianame='" + Form1denglu.main.danjianame
-                              + "',bei1name='" + textBox23.Text
-                              + "',guigename='" + textBox17.Text
-                              + "',bei2name='" + textBox21.Text + "'";
+                        cc = cc + ",pinmingname=" + emp(textBox15.Text) + ",danweiname=" + emp(textBox16.Text)
+                              + ",maozhongsibangname=" + emp(textBox28.Text) + ",pizhongsibangname=" + emp(textBox27.Text)
+                              + ",maozhongname=" + emp(textBox18.Text) + ",pizhongname=" + emp(textBox19.Text)
+                              + ",jingzhongname=" + emp(textBox20.Text)
+                              + ",shizhongname=" + emp(textBox24.Text) + ",bangfeiname="
+                              + emp(textBox26.Text) + ",kouliangname=" + emp(textBox25.Text) + " ";
+                        cc = cc + ",danjianame=" + emp(Form1denglu.main.danjianame)
+                              + ",bei1name=" + emp(textBox23.Text)
+                              + ",guigename=" + emp(textBox17.Text)
+                              + ",bei2name=" + emp(textBox21.Text);
 
                         System.Data.OleDb.OleDbConnection conte2 = new System.Data.OleDb.OleDbConnection();
                         conte2.ConnectionString = Form1denglu.main.SQL;
@@ -594,11 +602,15 @@ namespace JALBELIO
                         {
                             conte2.Open();
                             OleDbCommand comm2 = new OleDbCommand(cc, conte2);
+                            foreach (object zhi in empcanshu) comm2.Parameters.AddWithValue("?", zhi);
                             comm2.ExecuteNonQuery();
                             conte2.Close();
                         }
-                        catch
-                        { }
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show("保存失败：" + ex.Message);
+                            return;
+                        }
                         finally
                         {
                             conte2.Close();
@@ -617,61 +629,60 @@ namespace JALBELIO
 
                             if (Form1denglu.main.kgdun == "kg")
                             {
-                                mypar = mypar + "'" + liushuihaol.Text.Trim() + "','" + chehao.Trim() + "','" + comboBox4.Text.Trim() + "','"
-                                + comboBox5.Text.Trim() + "','" + double.Parse(textBox6.Text.Trim()) + "','" + double.Parse(textBox7.Text.Trim()) + "','" + double.Parse(textBox8.Text.Trim()) + "','" + comboBox1.Text.Trim() + "','" + comboBox2.Text.Trim() + "','"
-                                + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim()
-                                + "','" + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim() + "','" + riqi.ToString("yyyy-MM-dd HH:mm:ss") + "','" + label25.Text.Trim() + "','" + textBox32.Text.Trim() + "','" + textBox34.Text.Trim() + "','" + double.Parse(textBox13.Text.Trim()) + "','1','" + zhongliang + "','" + shijikouliang + "','" + comboBox3.Text.Trim() + "','" + textBox5.Text.Trim() + "','" + double.Parse(textBox9.Text.Trim()) + "'";
+                                mypar = mypar + cz(liushuihaol.Text.Trim()) + "," + cz(chehao.Trim()) + "," + cz(comboBox4.Text.Trim()) + ","
+                                + cz(comboBox5.Text.Trim()) + "," + cz(double.Parse(textBox6.Text.Trim())) + "," + cz(double.Parse(textBox7.Text.Trim())) + "," + cz(double.Parse(textBox8.Text.Trim())) + "," + cz(comboBox1.Text.Trim()) + "," + cz(comboBox2.Text.Trim()) + ","
+                                + cz(dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim())
+                                + "," + cz(dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim()) + "," + cz(riqi.ToString("yyyy-MM-dd HH:mm:ss")) + "," + cz(label25.Text.Trim()) + "," + cz(textBox32.Text.Trim()) + "," + cz(textBox34.Text.Trim()) + "," + cz(double.Parse(textBox13.Text.Trim())) + ",'1'," + cz(zhongliang) + "," + cz(shijikouliang) + "," + cz(comboBox3.Text.Trim()) + "," + cz(textBox5.Text.Trim()) + "," + cz(double.Parse(textBox9.Text.Trim()));
                             }
                             else if (Form1denglu.main.kgdun == "吨")
                             {
                                 if (Form1denglu.main.gongshikouzhong == "%")
                                 {
-                                    mypar = mypar + "'" + liushuihaol.Text.Trim() + "','" + chehao.Trim() + "','" + comboBox4.Text.Trim() + "','"
-                                        + comboBox5.Text.Trim() + "','" + double.Parse(textBox6.Text.Trim()) * 1000d + "','" + double.Parse(textBox7.Text.Trim()) * 1000d + "','" + double.Parse(textBox8.Text.Trim()) * 1000d + "','" + comboBox1.Text.Trim() + "','" + comboBox2.Text.Trim() + "','"
-                                        + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim() + "','" + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim() + "','" + riqi.ToString("yyyy-MM-dd HH:mm:ss") + "','" + label25.Text.Trim() + "','" + textBox32.Text.Trim() + "','" + textBox34.Text.Trim() + "','" + double.Parse(textBox13.Text.Trim()) + "','1','" + zhongliang + "','" + (double.Parse(shijikouliang.Trim()) * 1000d).ToString() + "','" + comboBox3.Text.Trim() + "','" + textBox5.Text.Trim() + "','" + double.Parse(textBox9.Text.Trim()) * 1000d + "'";
+                                    mypar = mypar + cz(liushuihaol.Text.Trim()) + "," + cz(chehao.Trim()) + "," + cz(comboBox4.Text.Trim()) + ","
+                                        + cz(comboBox5.Text.Trim()) + "," + cz(double.Parse(textBox6.Text.Trim()) * 1000d) + "," + cz(double.Parse(textBox7.Text.Trim()) * 1000d) + "," + cz(double.Parse(textBox8.Text.Trim()) * 1000d) + "," + cz(comboBox1.Text.Trim()) + "," + cz(comboBox2.Text.Trim()) + ","
+                                        + cz(dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim()) + "," + cz(dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim()) + "," + cz(riqi.ToString("yyyy-MM-dd HH:mm:ss")) + "," + cz(label25.Text.Trim()) + "," + cz(textBox32.Text.Trim()) + "," + cz(textBox34.Text.Trim()) + "," + cz(double.Parse(textBox13.Text.Trim())) + ",'1'," + cz(zhongliang) + "," + cz((double.Parse(shijikouliang.Trim()) * 1000d).ToString()) + "," + cz(comboBox3.Text.Trim()) + "," + cz(textBox5.Text.Trim()) + "," + cz(double.Parse(textBox9.Text.Trim()) * 1000d);
                                 }
                                 else if (Form1denglu.main.gongshikouzhong == "相乘")
                                 {
-                                    mypar = mypar + "'" + liushuihaol.Text.Trim() + "','" + chehao.Trim() + "','" + comboBox4.Text.Trim() + "','"
-                                        + comboBox5.Text.Trim() + "','" + double.Parse(textBox6.Text.Trim()) * 1000d + "','" + double.Parse(textBox7.Text.Trim()) * 1000d + "','" + double.Parse(textBox8.Text.Trim()) * 1000d + "','" + comboBox1.Text.Trim() + "','" + comboBox2.Text.Trim() + "','"
-                                        + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim()
-                                        + "','" + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim() + "','" + riqi.ToString("yyyy-MM-dd HH:mm:ss") + "','" + label25.Text.Trim() + "','" + textBox32.Text.Trim() + "','" + textBox34.Text.Trim() + "','" + double.Parse(textBox13.Text.Trim()) + "','1','" + zhongliang + "','" + (double.Parse(shijikouliang.Trim()) * 1000d).ToString() + "','" + comboBox3.Text.Trim() + "','" + textBox5.Text.Trim() + "','" + double.Parse(textBox9.Text.Trim()) * 1000d + "'";
+                                    mypar = mypar + cz(liushuihaol.Text.Trim()) + "," + cz(chehao.Trim()) + "," + cz(comboBox4.Text.Trim()) + ","
+                                        + cz(comboBox5.Text.Trim()) + "," + cz(double.Parse(textBox6.Text.Trim()) * 1000d) + "," + cz(double.Parse(textBox7.Text.Trim()) * 1000d) + "," + cz(double.Parse(textBox8.Text.Trim()) * 1000d) + "," + cz(comboBox1.Text.Trim()) + "," + cz(comboBox2.Text.Trim()) + ","
+                                        + cz(dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim())
+                                        + "," + cz(dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim()) + "," + cz(riqi.ToString("yyyy-MM-dd HH:mm:ss")) + "," + cz(label25.Text.Trim()) + "," + cz(textBox32.Text.Trim()) + "," + cz(textBox34.Text.Trim()) + "," + cz(double.Parse(textBox13.Text.Trim())) + ",'1'," + cz(zhongliang) + "," + cz((double.Parse(shijikouliang.Trim()) * 1000d).ToString()) + "," + cz(comboBox3.Text.Trim()) + "," + cz(textBox5.Text.Trim()) + "," + cz(double.Parse(textBox9.Text.Trim()) * 1000d);
                                 }
                                 else
                                 {
-                                    mypar = mypar + "'" + liushuihaol.Text.Trim() + "','" + chehao.Trim() + "','" + comboBox4.Text.Trim() + "','"
-                                        + comboBox5.Text.Trim() + "','" + double.Parse(textBox6.Text.Trim()) * 1000d + "','" + double.Parse(textBox7.Text.Trim()) * 1000d + "','" + double.Parse(textBox8.Text.Trim()) * 1000d + "','" + comboBox1.Text.Trim() + "','" + comboBox2.Text.Trim() + "','"
-                                        + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim()
-                                        + "','" + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim() + "','" + riqi.ToString("yyyy-MM-dd HH:mm:ss") + "','" + label25.Text.Trim()
-                                        + "','" + textBox32.Text.Trim() + "','" + textBox34.Text.Trim() + "','" + double.Parse(textBox13.Text.Trim()) + "','1','" + zhongliang + "','" + (double.Parse(shijikouliang.Trim()) * 1000d).ToString() + "','" + comboBox3.Text.Trim() + "','" + (double.Parse(textBox5.Text.Trim()) * 1000d).ToString()
-                                        + "','" + double.Parse(textBox9.Text.Trim()) * 1000d + "'";
+                                    mypar = mypar + cz(liushuihaol.Text.Trim()) + "," + cz(chehao.Trim()) + "," + cz(comboBox4.Text.Trim()) + ","
+                                        + cz(comboBox5.Text.Trim()) + "," + cz(double.Parse(textBox6.Text.Trim()) * 1000d) + "," + cz(double.Parse(textBox7.Text.Trim()) * 1000d) + "," + cz(double.Parse(textBox8.Text.Trim()) * 1000d) + "," + cz(comboBox1.Text.Trim()) + "," + cz(comboBox2.Text.Trim()) + ","
+                                        + cz(dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim())
+                                        + "," + cz(dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim()) + "," + cz(riqi.ToString("yyyy-MM-dd HH:mm:ss")) + "," + cz(label25.Text.Trim())
+                                        + "," + cz(textBox32.Text.Trim()) + "," + cz(textBox34.Text.Trim()) + "," + cz(double.Parse(textBox13.Text.Trim())) + ",'1'," + cz(zhongliang) + "," + cz((double.Parse(shijikouliang.Trim()) * 1000d).ToString()) + "," + cz(comboBox3.Text.Trim()) + "," + cz((double.Parse(textBox5.Text.Trim()) * 1000d).ToString())
+                                        + "," + cz(double.Parse(textBox9.Text.Trim()) * 1000d);
                                 }
                             }
                             double dayincishu4;
                             dayincishu4 = dayincishu + 1d;
 
-                            cc = "UPDATE  emp set zhefangxishu='" + textBox32.Text.Trim()
-                                            + "',fangliang='" + textBox34.Text.Trim() + "',dayincishu='"
-                                            + dayincishu4 + "',kgdun='" + Form1denglu.main.kgdun + "',jinedaxie='"
-                                            + JinDaxie.ConvertSum(textBox13.Text.Trim()) + "',liushuihao='"
-                                            + liushuihaol.Text.Substring(kongge(liushuihaol.Text))
-                                            + "',bilishoufei='"
-                                            + Form1denglu.main.bilishoufei.ToString() + "',chehao='" + chehao.Trim() + "',pinming='"
-                                            + comboBox4.Text.Trim() + "',danwei='" + comboBox5.Text.Trim() + "',maozhong='"
-                                            + double.Parse(textBox6.Text.ToString().Trim()) + "',pizhong='"
-                                            + double.Parse(textBox7.Text.Trim())
-                                            + "',jingzhong='" + double.Parse(textBox8.Text.Trim())
-                                            + "',maozhongsibang='" + comboBox1.Text.Trim() + "',pizhongsibang='"
-                                            + comboBox2.Text.Trim() + "',maozhongshijian='" + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ")
-                                            + dateTimePicker5.Text.Trim() + "',pizhongshijian='" + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ")
-                                            + dateTimePicker3.Text.Trim() + "',riqi='"
-                                            + riqi.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie='" + label25.Text.Trim()
-                                            + "',gongsiname='" + Form1denglu.main.gongsiname + "',feiyong='',dianhua='"
-                                            + Form1denglu.main.dianhua + "',zhongliang='" + zhongliang
-                                            + "',shijikouliang='" + shijikouliang + "',lingkoupinming='"
-                                            + comboBox3.Text.Trim() + "',lingkou='" + textBox5.Text.Trim()
-                                            + "',shizhong='" + double.Parse(textBox9.Text.Trim())
-                                            + "'";
+                            cc = "UPDATE  emp set zhefangxishu=" + emp(textBox32.Text.Trim())
+                                            + ",fangliang=" + emp(textBox34.Text.Trim()) + ",dayincishu="
+                                            + emp(dayincishu4) + ",kgdun=" + emp(Form1denglu.main.kgdun) + ",jinedaxie="
+                                            + emp(JinDaxie.ConvertSum(textBox13.Text.Trim())) + ",liushuihao="
+                                            + emp(liushuihaol.Text.Substring(kongge(liushuihaol.Text)))
+                                            + ",bilishoufei="
+                                            + emp(Form1denglu.main.bilishoufei.ToString()) + ",chehao=" + emp(chehao.Trim()) + ",pinming="
+                                            + emp(comboBox4.Text.Trim()) + ",danwei=" + emp(comboBox5.Text.Trim()) + ",maozhong="
+                                            + emp(double.Parse(textBox6.Text.ToString().Trim())) + ",pizhong="
+                                            + emp(double.Parse(textBox7.Text.Trim()))
+                                            + ",jingzhong=" + emp(double.Parse(textBox8.Text.Trim()))
+                                            + ",maozhongsibang=" + emp(comboBox1.Text.Trim()) + ",pizhongsibang="
+                                            + emp(comboBox2.Text.Trim()) + ",maozhongshijian=" + emp(dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ")
+                                            + dateTimePicker5.Text.Trim()) + ",pizhongshijian=" + emp(dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ")
+                                            + dateTimePicker3.Text.Trim()) + ",riqi="
+                                            + emp(riqi.ToString("yyyy-MM-dd HH:mm:ss")) + ",daxie=" + emp(label25.Text.Trim())
+                                            + ",gongsiname=" + emp(Form1denglu.main.gongsiname) + ",feiyong=" + emp(double.Parse(textBox13.Text.Trim())) + ",dianhua="
+                                            + emp(Form1denglu.main.dianhua) + ",zhongliang=" + emp(zhongliang)
+                                            + ",shijikouliang=" + emp(shijikouliang) + ",lingkoupinming="
+                                            + emp(comboBox3.Text.Trim()) + ",lingkou=" + emp(textBox5.Text.Trim())
+                                            + ",shizhong=" + emp(double.Parse(textBox9.Text.Trim()));
 
                             try//更新 生产记录 日期为到达堆场时间时间
                             {
@@ -680,13 +691,13 @@ namespace JALBELIO
                                 riqisj2 = DateTime.Parse(dateTimePicker2.Text + " " + dateTimePicker3.Text);
                                 if (riqisj1 > riqisj2)
                                 {
-                                    cc = cc + ",ruchangshijian='" + dateTimePicker2.Text + " "
-                                      + dateTimePicker3.Text + "',chuchangshijian='" + dateTimePicker1.Text + " " + dateTimePicker5.Text + "'";
+                                    cc = cc + ",ruchangshijian=" + emp(dateTimePicker2.Text + " "
+                                      + dateTimePicker3.Text) + ",chuchangshijian=" + emp(dateTimePicker1.Text + " " + dateTimePicker5.Text);
                                 }
                                 else
                                 {
-                                    cc = cc + ",ruchangshijian='" + dateTimePicker1.Text + " "
-                                      + dateTimePicker5.Text + "',chuchangshijian='" + dateTimePicker2.Text + " " + dateTimePicker3.Text + "'";
+                                    cc = cc + ",ruchangshijian=" + emp(dateTimePicker1.Text + " "
+                                      + dateTimePicker5.Text) + ",chuchangshijian=" + emp(dateTimePicker2.Text + " " + dateTimePicker3.Text);
                                 }
 
                             }
@@ -697,28 +708,28 @@ namespace JALBELIO
 
                             if (Form1denglu.main.kaiqishoufei != "0" || Form1denglu.main.qiyongdanjia == "1")
                             {
-                                cc = cc + ",feiyong2='" + double.Parse(label21.Text.Trim()) + "'";
-                                mypar = mypar + ",'" + textBox10.Text
-                                + "','" + comboBox7.Text + "','"
-                                + double.Parse(label21.Text.Trim()) + "','"
-                                + comboBox6.Text + "','"
-                                + comboBox8.Text + "','"
-                                + JinDaxie.ConvertSum(textBox13.Text.Trim())
-                                        + "','" + textBox3.Text.Trim()
-                                        + "','" + Form1denglu.main.zhibanliushuihao.ToString()
-                                        + "','手工录单')";
+                                cc = cc + ",feiyong2=" + emp(double.Parse(label21.Text.Trim()));
+                                mypar = mypar + "," + cz(textBox10.Text)
+                                + "," + cz(comboBox7.Text) + ","
+                                + cz(double.Parse(label21.Text.Trim())) + ","
+                                + cz(comboBox6.Text) + ","
+                                + cz(comboBox8.Text) + ","
+                                + cz(JinDaxie.ConvertSum(textBox13.Text.Trim()))
+                                        + "," + cz(textBox3.Text.Trim())
+                                        + "," + cz(Form1denglu.main.zhibanliushuihao.ToString())
+                                        + ",'手工录单')";
                             }
                             else
                             {
                                 cc = cc + ",feiyong2='0'";
-                                mypar = mypar + ",'" + textBox10.Text + "','"
-                                + comboBox7.Text
-                                + "','0','" +
-                                comboBox6.Text + "','"
-                                + comboBox8.Text + "','" + JinDaxie.ConvertSum(textBox13.Text.Trim())
-                                        + "','" + textBox3.Text.Trim()
-                                        + "','" + Form1denglu.main.zhibanliushuihao.ToString()
-                                        + "','手工录单')";
+                                mypar = mypar + "," + cz(textBox10.Text) + ","
+                                + cz(comboBox7.Text)
+                                + ",'0'," +
+                                cz(comboBox6.Text) + ","
+                                + cz(comboBox8.Text) + "," + cz(JinDaxie.ConvertSum(textBox13.Text.Trim()))
+                                        + "," + cz(textBox3.Text.Trim())
+                                        + "," + cz(Form1denglu.main.zhibanliushuihao.ToString())
+                                        + ",'手工录单')";
                             }
                         }
                         else
@@ -728,66 +739,65 @@ namespace JALBELIO
 
                             if (Form1denglu.main.kgdun == "kg")
                             {
-                                mypar = mypar + "'" + liushuihaol.Text.Trim() + "','" + chehao.Trim() + "','" + comboBox4.Text.Trim() + "','"
-                                + comboBox5.Text.Trim() + "','0','" + double.Parse(textBox7.Text.Trim()) + "','0',' ','"
-                                + comboBox2.Text.Trim() + "','"
-                                + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim()
-                                + "','" + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim() + "','" + riqi.ToString("yyyy-MM-dd HH:mm:ss") + "',' ','" + textBox32.Text.Trim() + "','" + textBox34.Text.Trim() + "','0','2','"
-                                + zhongliang + "','" + shijikouliang + "','" + comboBox3.Text.Trim() + "','" + textBox5.Text.Trim() + "','" + double.Parse(textBox9.Text.Trim()) + "'";
+                                mypar = mypar + cz(liushuihaol.Text.Trim()) + "," + cz(chehao.Trim()) + "," + cz(comboBox4.Text.Trim()) + ","
+                                + cz(comboBox5.Text.Trim()) + ",'0'," + cz(double.Parse(textBox7.Text.Trim())) + ",'0',' ',"
+                                + cz(comboBox2.Text.Trim()) + ","
+                                + cz(dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim())
+                                + "," + cz(dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim()) + "," + cz(riqi.ToString("yyyy-MM-dd HH:mm:ss")) + ",' '," + cz(textBox32.Text.Trim()) + "," + cz(textBox34.Text.Trim()) + ",'0','2',"
+                                + cz(zhongliang) + "," + cz(shijikouliang) + "," + cz(comboBox3.Text.Trim()) + "," + cz(textBox5.Text.Trim()) + "," + cz(double.Parse(textBox9.Text.Trim()));
                             }
                             else if (Form1denglu.main.kgdun == "吨")
                             {
                                 if (Form1denglu.main.gongshikouzhong == "%")
                                 {
-                                    mypar = mypar + "'" + liushuihaol.Text.Trim() + "','" + chehao.Trim() + "','" + comboBox4.Text.Trim() + "','"
-                                        + comboBox5.Text.Trim() + "','0','" + double.Parse(textBox7.Text.Trim()) * 1000d + "','0',' ','"
-                                        + comboBox2.Text.Trim() + "','"
-                                        + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim()
-                                        + "','" + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim() + "','" + riqi.ToString("yyyy-MM-dd HH:mm:ss") + "',' ','" + textBox32.Text.Trim() + "','" + textBox34.Text.Trim() + "','0','2','"
-                                        + zhongliang + "','" + (double.Parse(shijikouliang.Trim()) * 1000d).ToString() + "','" + comboBox3.Text.Trim() + "','" + textBox5.Text.Trim() + "','" + double.Parse(textBox9.Text.Trim()) * 1000d + "'";
+                                    mypar = mypar + cz(liushuihaol.Text.Trim()) + "," + cz(chehao.Trim()) + "," + cz(comboBox4.Text.Trim()) + ","
+                                        + cz(comboBox5.Text.Trim()) + ",'0'," + cz(double.Parse(textBox7.Text.Trim()) * 1000d) + ",'0',' ',"
+                                        + cz(comboBox2.Text.Trim()) + ","
+                                        + cz(dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim())
+                                        + "," + cz(dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim()) + "," + cz(riqi.ToString("yyyy-MM-dd HH:mm:ss")) + ",' '," + cz(textBox32.Text.Trim()) + "," + cz(textBox34.Text.Trim()) + ",'0','2',"
+                                        + cz(zhongliang) + "," + cz((double.Parse(shijikouliang.Trim()) * 1000d).ToString()) + "," + cz(comboBox3.Text.Trim()) + "," + cz(textBox5.Text.Trim()) + "," + cz(double.Parse(textBox9.Text.Trim()) * 1000d);
                                 }
                                 else if (Form1denglu.main.gongshikouzhong == "相乘")
                                 {
-                                    mypar = mypar + "'" + liushuihaol.Text.Trim() + "','" + chehao.Trim() + "','" + comboBox4.Text.Trim() + "','"
-                                        + comboBox5.Text.Trim() + "','0','" + double.Parse(textBox7.Text.Trim()) * 1000d + "','0',' ','"
-                                        + comboBox2.Text.Trim() + "','"
-                                        + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim()
-                                        + "','" + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim() + "','" + riqi.ToString("yyyy-MM-dd HH:mm:ss") + "',' ','" + textBox32.Text.Trim() + "','" + textBox34.Text.Trim() + "','0','2','"
-                                        + zhongliang + "','" + (double.Parse(shijikouliang.Trim()) * 1000d).ToString() + "','" + comboBox3.Text.Trim() + "','" + textBox5.Text.Trim() + "','" + double.Parse(textBox9.Text.Trim()) * 1000d + "'";
+                                    mypar = mypar + cz(liushuihaol.Text.Trim()) + "," + cz(chehao.Trim()) + "," + cz(comboBox4.Text.Trim()) + ","
+                                        + cz(comboBox5.Text.Trim()) + ",'0'," + cz(double.Parse(textBox7.Text.Trim()) * 1000d) + ",'0',' ',"
+                                        + cz(comboBox2.Text.Trim()) + ","
+                                        + cz(dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim())
+                                        + "," + cz(dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim()) + "," + cz(riqi.ToString("yyyy-MM-dd HH:mm:ss")) + ",' '," + cz(textBox32.Text.Trim()) + "," + cz(textBox34.Text.Trim()) + ",'0','2',"
+                                        + cz(zhongliang) + "," + cz((double.Parse(shijikouliang.Trim()) * 1000d).ToString()) + "," + cz(comboBox3.Text.Trim()) + "," + cz(textBox5.Text.Trim()) + "," + cz(double.Parse(textBox9.Text.Trim()) * 1000d);
                                 }
                                 else
                                 {
-                                    mypar = mypar + "'" + liushuihaol.Text.Trim() + "','" + chehao.Trim() + "','" + comboBox4.Text.Trim() + "','"
-                                        + comboBox5.Text.Trim() + "','0','" + double.Parse(textBox7.Text.Trim()) * 1000d + "','0',' ','"
-                                        + comboBox2.Text.Trim() + "','"
-                                        + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim()
-                                        + "','" + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim() + "','" + riqi.ToString("yyyy-MM-dd HH:mm:ss") + "',' ','" + textBox32.Text.Trim() + "','" + textBox34.Text.Trim() + "','0','2','"
-                                        + zhongliang + "','" + (double.Parse(shijikouliang.Trim()) * 1000d).ToString() + "','" + comboBox3.Text.Trim() + "','" + (double.Parse(textBox5.Text.Trim()) * 1000d).ToString() + "','" + double.Parse(textBox9.Text.Trim()) * 1000d + "'";
+                                    mypar = mypar + cz(liushuihaol.Text.Trim()) + "," + cz(chehao.Trim()) + "," + cz(comboBox4.Text.Trim()) + ","
+                                        + cz(comboBox5.Text.Trim()) + ",'0'," + cz(double.Parse(textBox7.Text.Trim()) * 1000d) + ",'0',' ',"
+                                        + cz(comboBox2.Text.Trim()) + ","
+                                        + cz(dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim())
+                                        + "," + cz(dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim()) + "," + cz(riqi.ToString("yyyy-MM-dd HH:mm:ss")) + ",' '," + cz(textBox32.Text.Trim()) + "," + cz(textBox34.Text.Trim()) + ",'0','2',"
+                                        + cz(zhongliang) + "," + cz((double.Parse(shijikouliang.Trim()) * 1000d).ToString()) + "," + cz(comboBox3.Text.Trim()) + "," + cz((double.Parse(textBox5.Text.Trim()) * 1000d).ToString()) + "," + cz(double.Parse(textBox9.Text.Trim()) * 1000d);
                                 }
                             }
                             double dayincishu3;
                             dayincishu3 = dayincishu + 1d;
 
-                            cc = "UPDATE emp set zhefangxishu='" + textBox32.Text.Trim()
-                                            + "',fangliang='" + textBox34.Text.Trim() + "',dayincishu='"
-                                            + dayincishu3 + "',kgdun='" + Form1denglu.main.kgdun + "',jinedaxie='"
-                                            + JinDaxie.ConvertSum(textBox13.Text.Trim()) + "',liushuihao='"
-                                            + liushuihaol.Text.Substring(kongge(liushuihaol.Text))
-                                            + "',bilishoufei='"
-                                            + Form1denglu.main.bilishoufei.ToString() + "',chehao='" + chehao.Trim() + "',pinming='"
-                                            + comboBox4.Text.Trim() + "',danwei='" + comboBox5.Text.Trim() + "',maozhong='0',pizhong='"
-                                            + double.Parse(textBox7.Text.ToString().Trim())
-                                            + "',jingzhong='0',maozhongsibang=' ',pizhongsibang='"
-                                            + comboBox2.Text.Trim() + "',maozhongshijian='"
-                                            + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim() + "',pizhongshijian='" + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ")
-                                            + dateTimePicker3.Text.Trim() + "',riqi='"
-                                            + riqi.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie=' ',gongsiname='"
-                                            + Form1denglu.main.gongsiname + "',dianhua='" + Form1denglu.main.dianhua
-                                              + "',zhongliang='" + zhongliang
-                                            + "',shijikouliang='" + shijikouliang + "',lingkoupinming='"
-                                            + comboBox3.Text.Trim() + "',lingkou='" + textBox5.Text.Trim()
-                                            + "',shizhong='" + double.Parse(textBox9.Text.Trim())
-                                            + "'";
+                            cc = "UPDATE emp set zhefangxishu=" + emp(textBox32.Text.Trim())
+                                            + ",fangliang=" + emp(textBox34.Text.Trim()) + ",dayincishu="
+                                            + emp(dayincishu3) + ",kgdun=" + emp(Form1denglu.main.kgdun) + ",jinedaxie="
+                                            + emp(JinDaxie.ConvertSum(textBox13.Text.Trim())) + ",liushuihao="
+                                            + emp(liushuihaol.Text.Substring(kongge(liushuihaol.Text)))
+                                            + ",bilishoufei="
+                                            + emp(Form1denglu.main.bilishoufei.ToString()) + ",chehao=" + emp(chehao.Trim()) + ",pinming="
+                                            + emp(comboBox4.Text.Trim()) + ",danwei=" + emp(comboBox5.Text.Trim()) + ",maozhong='0',pizhong="
+                                            + emp(double.Parse(textBox7.Text.ToString().Trim()))
+                                            + ",jingzhong='0',maozhongsibang=' ',pizhongsibang="
+                                            + emp(comboBox2.Text.Trim()) + ",maozhongshijian="
+                                            + emp(dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim()) + ",pizhongshijian=" + emp(dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ")
+                                            + dateTimePicker3.Text.Trim()) + ",riqi="
+                                            + emp(riqi.ToString("yyyy-MM-dd HH:mm:ss")) + ",daxie=' ',gongsiname="
+                                            + emp(Form1denglu.main.gongsiname) + ",dianhua=" + emp(Form1denglu.main.dianhua)
+                                              + ",zhongliang=" + emp(zhongliang)
+                                            + ",shijikouliang=" + emp(shijikouliang) + ",lingkoupinming="
+                                            + emp(comboBox3.Text.Trim()) + ",lingkou=" + emp(textBox5.Text.Trim())
+                                            + ",shizhong=" + emp(double.Parse(textBox9.Text.Trim()));
 
                             try//更新 生产记录 日期为到达堆场时间时间
                             {
@@ -796,13 +806,13 @@ namespace JALBELIO
                                 riqisj2 = DateTime.Parse(dateTimePicker2.Text + " " + dateTimePicker3.Text);
                                 if (riqisj1 > riqisj2)
                                 {
-                                    cc = cc + ",ruchangshijian='" + dateTimePicker2.Text + " "
-                                      + dateTimePicker3.Text + "',chuchangshijian='" + dateTimePicker1.Text + " " + dateTimePicker5.Text + "'";
+                                    cc = cc + ",ruchangshijian=" + emp(dateTimePicker2.Text + " "
+                                      + dateTimePicker3.Text) + ",chuchangshijian=" + emp(dateTimePicker1.Text + " " + dateTimePicker5.Text);
                                 }
                                 else
                                 {
-                                    cc = cc + ",ruchangshijian='" + dateTimePicker1.Text + " "
-                                      + dateTimePicker5.Text + "',chuchangshijian='" + dateTimePicker2.Text + " " + dateTimePicker3.Text + "'";
+                                    cc = cc + ",ruchangshijian=" + emp(dateTimePicker1.Text + " "
+                                      + dateTimePicker5.Text) + ",chuchangshijian=" + emp(dateTimePicker2.Text + " " + dateTimePicker3.Text);
                                 }
 
                             }
@@ -814,49 +824,49 @@ namespace JALBELIO
                             if (Form1denglu.main.kaiqishoufei != "0" || Form1denglu.main.qiyongdanjia == "1")
                             {
                                 cc = cc
-                                 + ",feiyong='" + double.Parse(textBox13.Text.Trim())
-                                 + "',feiyong2='" + double.Parse(label21.Text.Trim()) + "'";
-                                mypar = mypar + ",'" + textBox10.Text
-                                + "','" + comboBox7.Text + "','"
-                                + double.Parse(label21.Text.Trim()) + "','"
-                                + comboBox6.Text + "','"
-                                + comboBox8.Text + "','"
-                                + JinDaxie.ConvertSum(textBox13.Text.Trim())
-                                        + "','" + textBox3.Text.Trim()
-                                        + "','" + Form1denglu.main.zhibanliushuihao.ToString()
-                                        + "','手工录单')";
+                                 + ",feiyong=" + emp(double.Parse(textBox13.Text.Trim()))
+                                 + ",feiyong2=" + emp(double.Parse(label21.Text.Trim()));
+                                mypar = mypar + "," + cz(textBox10.Text)
+                                + "," + cz(comboBox7.Text) + ","
+                                + cz(double.Parse(label21.Text.Trim())) + ","
+                                + cz(comboBox6.Text) + ","
+                                + cz(comboBox8.Text) + ","
+                                + cz(JinDaxie.ConvertSum(textBox13.Text.Trim()))
+                                        + "," + cz(textBox3.Text.Trim())
+                                        + "," + cz(Form1denglu.main.zhibanliushuihao.ToString())
+                                        + ",'手工录单')";
                             }
                             else
                             {
-                                cc = cc + ",feiyong='"  + double.Parse(textBox13.Text.Trim()) 
-                                 + "',feiyong2='" + double.Parse(label21.Text.Trim()) + "'";
-                                mypar = mypar + ",'" + textBox10.Text
-                                + "','" + comboBox7.Text + "','"
-                                + double.Parse(label21.Text.Trim()) + "','"
-                                + comboBox6.Text + "','"
-                                + comboBox8.Text + "','"
-                                + JinDaxie.ConvertSum(textBox13.Text.Trim())
-                                        + "','" + textBox3.Text.Trim()
-                                        + "','" + Form1denglu.main.zhibanliushuihao.ToString()
-                                        + "','手工录单')";
+                                cc = cc + ",feiyong="  + emp(double.Parse(textBox13.Text.Trim())) 
+                                 + ",feiyong2='0'";
+                                mypar = mypar + "," + cz(textBox10.Text)
+                                + "," + cz(comboBox7.Text) + ","
+                                + "'0',"
+                                + cz(comboBox6.Text) + ","
+                                + cz(comboBox8.Text) + ","
+                                + cz(JinDaxie.ConvertSum(textBox13.Text.Trim()))
+                                        + "," + cz(textBox3.Text.Trim())
+                                        + "," + cz(Form1denglu.main.zhibanliushuihao.ToString())
+                                        + ",'手工录单')";
                             }
                         }
 
-                        cc = cc + ",pinmingname='" + textBox15.Text + "',danweiname='" + textBox16.Text
-                              + "',maozhongsibangname='" + textBox28.Text + "',pizhongsibangname='" + textBox27.Text
-                              + "',maozhongname='" + textBox18.Text + "',pizhongname='" + textBox19.Text
-                              + "',jingzhongname='" + textBox20.Text
-                              + "',shizhongname='" + textBox24.Text + "',bangfeiname='"
-                              + textBox26.Text + "',kouliangname='" + textBox25.Text + "' ";
+                        cc = cc + ",pinmingname=" + emp(textBox15.Text) + ",danweiname=" + emp(textBox16.Text)
+                              + ",maozhongsibangname=" + emp(textBox28.Text) + ",pizhongsibangname=" + emp(textBox27.Text)
+                              + ",maozhongname=" + emp(textBox18.Text) + ",pizhongname=" + emp(textBox19.Text)
+                              + ",jingzhongname=" + emp(textBox20.Text)
+                              + ",shizhongname=" + emp(textBox24.Text) + ",bangfeiname="
+                              + emp(textBox26.Text) + ",kouliangname=" + emp(textBox25.Text) + " ";
 
                         //加入更新和插入时的 运输单价
-                        cc = cc + ",danjianame='" + Form1denglu.main.danjianame
-                              + "',bei1name='" + textBox23.Text
-                          + "',danjia='" + textBox10.Text
-                          + "',bei1='" + comboBox7.Text + "',guige='" + comboBox6.Text
-                          + "',bei2='" + comboBox8.Text 
-                          + "',guigename='" + textBox17.Text
-                          + "',bei2name='" + textBox21.Text + "' ";
+                        cc = cc + ",danjianame=" + emp(Form1denglu.main.danjianame)
+                              + ",bei1name=" + emp(textBox23.Text)
+                          + ",danjia=" + emp(textBox10.Text)
+                          + ",bei1=" + emp(comboBox7.Text) + ",guige=" + emp(comboBox6.Text)
+                          + ",bei2=" + emp(comboBox8.Text) 
+                          + ",guigename=" + emp(textBox17.Text)
+                          + ",bei2name=" + emp(textBox21.Text) + " ";
 
                         System.Data.OleDb.OleDbConnection conte1 = new System.Data.OleDb.OleDbConnection();
                         conte1.ConnectionString = Form1denglu.main.SQL;
@@ -866,17 +876,22 @@ namespace JALBELIO
                         try
                         {
                             OleDbCommand comm1 = new OleDbCommand(mypar, conte1);
+                            foreach (object zhi in czcanshu) comm1.Parameters.AddWithValue("?", zhi);
                             conte1.Open();
                             comm1.ExecuteNonQuery();
                             conte1.Close();
 
                             conte2.Open();
                             OleDbCommand comm2 = new OleDbCommand(cc, conte2);
+                            foreach (object zhi in empcanshu) comm2.Parameters.AddWithValue("?", zhi);
                             comm2.ExecuteNonQuery();
                             conte2.Close();
                         }
-                        catch
-                        { }
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show("保存失败：" + ex.Message);
+                            return;
+                        }
                         finally
                         {
                             conte1.Close();
@@ -914,13 +929,14 @@ namespace JALBELIO
                     Form1denglu.main.tianmaozh();
                     Form1denglu.main.tianpizh();
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show("保存失败：" + ex.Message);
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show("保存失败：" + ex.Message);
             }
         }
 
