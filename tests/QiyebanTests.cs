@@ -234,5 +234,78 @@ namespace JALBELIO.Tests
             Assert.Equal(30000.0, Convert.ToDouble(r[0]));
             q.Close();
         }
+
+        [Fact]
+        public void DeductionQuantityEmptyOrWithoutType()
+        {
+            Zhujiemian("管理员", "qiyonglingkou='1', kaiqishoufei='1', bilishoufei=2, kgdunshoufei='吨'");
+            Chengzhong(" 30000", "000000");
+            Qiyeban mao = Dakai("mz", "苏A12345");
+            Diaoyong(mao, "button4_Click", null, EventArgs.Empty);
+            Diaoyong(mao, "button5_Click", null, EventArgs.Empty);
+            mao.Close();
+
+            // the quantity box emptied by a click: no deduction, capitals and fee of the net
+            Chengzhong(" 12000", "000000");
+            Qiyeban pi = Dakai("pz", "苏A12345");
+            Diaoyong(pi, "textBox5_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            Diaoyong(pi, "button4_Click", null, EventArgs.Empty);
+            Assert.Equal("0", Wenzi(pi, "textBox5"));
+            Assert.Equal("壹万捌仟", Wenzi(pi, "label25"));
+            Assert.Equal("36", Wenzi(pi, "textBox9"));
+            // a quantity with no impurity type (none listed) comes off the net shown and charged
+            Shezhi(pi, "textBox5", "500");
+            Diaoyong(pi, "button4_Click", null, EventArgs.Empty);
+            Assert.Equal("17500", Wenzi(pi, "label38"));
+            Assert.Equal("35", Wenzi(pi, "textBox9"));
+            pi.Close();
+        }
+
+        [Fact]
+        public void PreStoreFailureIsShown()
+        {
+            Zhujiemian("管理员", null);
+            Zhixing("UPDATE liushuihao set yucunliushui=NULL");
+            Zhixing("INSERT INTO chengzhong(liushuihao,chehao,pizhong,wancheng) VALUES ('预存 1','苏A22222',NULL,'3')");
+            Zhixing("INSERT INTO chengzhong(liushuihao,chehao,pizhong,wancheng) VALUES ('预存 2','苏A33333',6500,'3')");
+            Chengzhong(" 6800", "000000");
+            string ku = Form1denglu.shujukulujing;
+            Action<Form> queding = f => { foreach (Control c in f.Controls) if (c.Text == "确 定") ((Button)c).PerformClick(); };
+            Func<string, Action<Form>, List<string>> yucun = (chehao, queren) =>
+            {
+                Qiyeban q = Dakai("pz", chehao);
+                Diaoyong(q, "button4_Click", null, EventArgs.Empty);
+                ((CheckBox)Ziduan(q, "checkBox1")).Checked = true;
+                List<string> tishi = TestUi.Tanchuang(() => Diaoyong(q, "button5_Click", null, EventArgs.Empty), DialogResult.OK, queren);
+                q.Close();
+                return tishi;
+            };
+            // no serial counter to count on
+            Assert.Contains(yucun("苏A11111", queding), s => s.StartsWith("保存失败"));
+            // a pre-stored tare with no weight
+            Assert.Contains(yucun("苏A22222", queding), s => s.StartsWith("保存失败"));
+            // the database gone while the operator confirms the new tare
+            Assert.Contains(yucun("苏A33333", f => { System.IO.File.Move(ku, ku + ".weg"); queding(f); }), s => s.StartsWith("保存失败"));
+            System.IO.File.Move(ku + ".weg", ku);
+            Assert.Equal(6500.0, Convert.ToDouble(Hang("select pizhong from chengzhong where chehao=?", "苏A33333")[0]));
+        }
+
+        [Fact]
+        public void VehicleTypeFeeLookupFailureIsShown()
+        {
+            Zhujiemian("管理员", "qiyongchexing='1'");
+            Zhixing("INSERT INTO guige(name,jine) VALUES ('大车',NULL)");
+            Chengzhong(" 30000", "000000");
+            Qiyeban mao = Dakai("mz", "苏A12345");
+            Shezhi(mao, "comboBox4", "大车");
+            Diaoyong(mao, "button4_Click", null, EventArgs.Empty);
+            Diaoyong(mao, "button5_Click", null, EventArgs.Empty);
+            mao.Close();
+
+            // the pending record of a vehicle type with no amount
+            Qiyeban pi = null;
+            Assert.Contains(TestUi.Tanchuang(() => pi = Dakai("pz", "苏A12345"), DialogResult.OK), s => s.StartsWith("读取车型金额失败"));
+            pi.Close();
+        }
     }
 }

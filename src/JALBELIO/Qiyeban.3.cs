@@ -179,7 +179,7 @@ namespace JALBELIO
 							// Tare is always stored in kilograms. In "kg" mode label22 is stored
 							// as is; in "吨" mode it is multiplied by 1000, so 1.25 is stored as
 							// 1250. Any other unit setting leaves cmdText4 empty, and the insert
-							// then throws into the silent catch.
+							// then throws into the catch, which shows the failure.
 							bool kg = Form1denglu.main.kgdun == "kg";
 							if (kg)
 							{
@@ -255,8 +255,9 @@ namespace JALBELIO
 								base.Close();
 							}
 						}
-						catch
+						catch (Exception ex)
 						{
+							MessageBox.Show("保存失败：" + ex.Message);
 						}
 						finally
 						{
@@ -354,8 +355,9 @@ namespace JALBELIO
 								base.Close();
 							}
 						}
-						catch
+						catch (Exception ex)
 						{
+							MessageBox.Show("保存失败：" + ex.Message);
 						}
 						finally
 						{
@@ -368,8 +370,11 @@ namespace JALBELIO
 				this.checkBox1.Checked = false;
 				this.checkBox1.Enabled = false;
 			}
-			catch
+			catch (Exception ex)
 			{
+				MessageBox.Show("保存失败：" + ex.Message);
+				this.checkBox1.Checked = false;
+				this.checkBox1.Enabled = false;
 			}
 			finally
 			{

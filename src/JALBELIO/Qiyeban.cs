@@ -32,7 +32,7 @@ namespace JALBELIO
                         {
                             double kouliang = double.Parse(textBox5.Text.Trim());
                             shizhongz = jingzhong - kouliang;
-                            label38.Text = label23.Text.Trim();
+                            label38.Text = shizhongz.ToString("F" + Form1denglu.main.zhongliangweishu);
                             shijikouliang = kouliang.ToString("F" + Form1denglu.main.zhongliangweishu);
                             zhongliang = "0";
                         }
@@ -533,7 +533,7 @@ namespace JALBELIO
                             }
                             // With no deduction quantity, the net after deduction equals the plain
                             // net.
-                            if (double.Parse(textBox5.Text.Trim()) == 0)
+                            if (textBox5.Text.Trim().Length == 0 || double.Parse(textBox5.Text.Trim()) == 0)
                             {
                                 label38.Text = label23.Text.Trim();
                             }

@@ -119,7 +119,11 @@ namespace JALBELIO
                                 pinmdanjiashoufei();
                             }
                         }
-                        catch { }
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show("读取车型金额失败：" + ex.Message);
+                            return;
+                        }
                         finally{
                             Conn.Close();
                         }
@@ -133,7 +137,7 @@ namespace JALBELIO
                         textBox9.Text = "0";
                         chexingjianse = true;
                     }
-                    // Runs after both the lookup and the no-serial-number path.
+                    // Runs after a successful lookup and after the no-serial-number path.
                     shoufeipanduan();
                 }
             }
