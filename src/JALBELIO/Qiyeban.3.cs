@@ -532,7 +532,7 @@ namespace JALBELIO
 				this.textBox3.Focus();
 				// Places the caret after the prefix so that the operator can type the number
 				// straight away.
-				this.textBox3.SelectionStart = this.textBox3.SelectionStart + 1;
+				this.textBox3.SelectionStart = this.textBox3.Text.Length;
 			}
 		}
 
@@ -613,8 +613,9 @@ namespace JALBELIO
 					}
 				}
 			}
-			catch
+			catch (Exception ex)
 			{
+				MessageBox.Show("打印失败：" + ex.Message);
 			}
 		}
 

@@ -277,7 +277,7 @@ namespace JALBELIO
                                 DateTime dt1 = DateTime.Now;
                                 DateTime dt2 = myReader2.GetDateTime(4);
                                 TimeSpan der = dt1.Subtract(dt2);
-                                int zongji = int.Parse(der.TotalMinutes.ToString().Substring(0, der.TotalMinutes.ToString().IndexOf(".")));
+                                int zongji = (int)der.TotalMinutes;
                                 liushuihaol.Text = myReader2.GetString(0);
                                 if (xianzhishijian != 0)
                                 {
@@ -538,7 +538,7 @@ namespace JALBELIO
                             DateTime dt2 = myReader.GetDateTime(4);
 
                             TimeSpan der = dt1.Subtract(dt2);
-                            int zongji = int.Parse(der.TotalMinutes.ToString().Substring(0, der.TotalMinutes.ToString().IndexOf(".")));
+                            int zongji = (int)der.TotalMinutes;
                             if (xianzhishijian != 0)
                             {
                                 if (zongji < 0)

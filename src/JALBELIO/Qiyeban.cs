@@ -331,6 +331,8 @@ namespace JALBELIO
                                                 button5.BackColor = Color.Transparent;
                                                 this.pizhongshijianl.Text = "";
                                                 this.pizhongsibangl.Text = "";
+                                                this.maozhongsibangl.Text = "";
+                                                textBox9.Text = "0";
                                                 this.liushuihaol.Text = "";
                                                 checkBox1.Enabled = false;
                                                 checkBox2.Enabled = false;
@@ -566,7 +568,7 @@ namespace JALBELIO
                                     textBox9.Text = "0";
                                     textBox3.Text = Form1denglu.main.zimu.Trim();
                                     textBox3.Focus();
-                                    textBox3.SelectionStart = textBox3.SelectionStart + 1;
+                                    textBox3.SelectionStart = textBox3.Text.Length;
                                 }
 
                                 // Capital numerals use the net after deduction when it is
