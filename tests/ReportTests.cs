@@ -62,6 +62,12 @@ namespace JALBELIO.Tests
             Assert.Contains("15500", pdf);
             Assert.Equal(1, Cishu("2024-03-05 0000001"));
             Assert.Equal(0, Cishu("2024-03-05 0000002"));
+
+            // a layout name with no layout of its own prints as Bangdan933, as its preview shows
+            Sql(Form1denglu.shujukulujing, "update emp set chehao='京F20480'");
+            start = DateTime.UtcNow.AddSeconds(-1);
+            Dayin("", "2024-03-05 0000002", "0");
+            Assert.Contains("F20480", TestUi.Pdf(start, "F20480"));
         }
 
         [Fact]
@@ -79,6 +85,12 @@ namespace JALBELIO.Tests
             Assert.Equal("京A12345", ((ARLabel)rpt.Sections["detail"].Controls["che"]).Text);
             Assert.Equal("15500", ((ARLabel)rpt.Sections["detail"].Controls["jing"]).Text);
             Assert.Single(rpt.Document.Pages);
+            Assert.Equal(3, Cishu("2024-03-05 0000001"));
+
+            // a missing layout file prints nothing: the user is told and no print is counted
+            main.bangdanfile = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
+            var xiaoxi = TestUi.Tanchuang(() => Dayin("", "2024-03-05 0000001", "3"), DialogResult.OK);
+            Assert.Contains(xiaoxi, m => m.StartsWith("打印失败"));
             Assert.Equal(3, Cishu("2024-03-05 0000001"));
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Data.OleDb;
 using System.Data;
+using System.Windows.Forms;
 using JALBELIO;
 
 namespace ReportLayouts
@@ -1607,9 +1608,7 @@ namespace ReportLayouts
 
 
                         // Any layout name that is not listed ends up here and prints with
-                        // Bangdan933. Unlike every named case, this one does not call bangdaninit
-                        // after Run, so the fallback never gets whatever that call does for the
-                        // named layouts.
+                        // Bangdan933, as the preview shows it.
                         default:
                             // This needs a variable name different from the Bangdan933 case above,
                             // because all sections of one switch share a single declaration space.
@@ -1620,18 +1619,17 @@ namespace ReportLayouts
                                 dbBangdan933_2.DataSource = ds.Tables[0].DefaultView;
                             }
                             dbBangdan933_2.Run();
+                            dbBangdan933_2.bangdaninit();
                             break;
                     }
             }
             else
             {
-                    // Everything on the custom-layout path runs inside this try, and its catch is
-                    // empty. A missing layout file, a layout that cannot bind to emp, a size that
-                    // cannot be parsed or a printer error all stop here without a message. Nothing
-                    // prints in that case, but control still falls through to dayinci below, so
-                    // the count is recorded for a slip that never came out. The built-in path has
-                    // no such try: a failure there propagates to the caller and dayinci is
-                    // skipped.
+                    // Everything on the custom-layout path runs inside this try. A missing layout
+                    // file, a layout that cannot bind to emp, a size that cannot be parsed or a
+                    // printer error is shown to the user and ends dayin before dayinci, so no
+                    // count is recorded for a slip that never came out. The built-in path has no
+                    // such try: a failure there propagates to the caller and dayinci is skipped.
                     try
                     {
                       
@@ -1682,8 +1680,8 @@ namespace ReportLayouts
                             double widthing = double.Parse(width.ToString("f2")) * 100;
                             double hightingh = double.Parse(hight.ToString("f2")) * 100;
                             // A size too large for int makes int.Parse throw. As with every
-                            // failure on this path, the empty catch swallows it and nothing
-                            // prints. Zero and negative sizes are not checked here.
+                            // failure on this path, the catch shows it and nothing prints. Zero
+                            // and negative sizes are not checked here.
                             bangdanPaper.Width = int.Parse(widthing.ToString("f0"));
                             bangdanPaper.Height = int.Parse(hightingh.ToString("f0"));
                            
@@ -1702,7 +1700,7 @@ namespace ReportLayouts
                         rpt = new DataDynamics.ActiveReports.ActiveReport3();
                         // The layout file named by bangdanfile is loaded again on every print, so
                         // changes to the file apply to the next slip. A missing or unreadable file
-                        // throws here, the catch swallows it and nothing prints.
+                        // throws here, the catch shows it and nothing prints.
                         rpt.LoadLayout(Form1denglu.main.bangdanfile);
                         // The custom layout binds to the same whole emp view as the built-in
                         // layouts, so the field names in the layout file must be columns of emp.
@@ -1721,19 +1719,21 @@ namespace ReportLayouts
                         rpt.Document.Printer.DefaultPageSettings.PaperSize = bangdanPaper;
                         // The three arguments turn off the print dialog, the progress dialog and
                         // the separate printing thread. Printing therefore runs on the calling
-                        // thread and never prompts the user. Any error it raises is swallowed by
-                        // the catch below.
+                        // thread and never prompts the user. Any error it raises is shown by the
+                        // catch below.
                         rpt.Document.Print(false, false, false);
                     }
                 
-                catch
-                { }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("打印失败：" + ex.Message);
+                    return;
+                }
             }
 
-            // Both branches reach this call. On the built-in path it runs only if the report code
-            // above did not throw. On the custom path it runs even when printing failed, because
-            // that failure was swallowed. liushuihao and dayincishu are passed through unchanged
-            // and are not used anywhere else in dayin.
+            // Both branches reach this call, each only if its report code above did not fail.
+            // liushuihao and dayincishu are passed through unchanged and are not used anywhere
+            // else in dayin.
             Form1denglu.main.dayinci(liushuihao, dayincishu);
             // Failures while refreshing are swallowed. dayinci has already run by this point, so a
             // failed refresh does not undo the recorded count, but the open screen may keep
