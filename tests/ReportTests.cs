@@ -1,5 +1,5 @@
 // Tickets: printing through yulan.dayin (built-in and custom layout), the print count, the
-// preview's step to the next ticket, and the gross summary's totals. Printing goes to the CUPS PDF printer (.ci/run sets it up).
+// previews' step to the next ticket, and the gross summary's totals. Printing goes to the CUPS PDF printer (.ci/run sets it up).
 using System;
 using System.Data;
 using System.IO;
@@ -114,10 +114,35 @@ namespace JALBELIO.Tests
             Assert.Equal("京B67890", Sql(Form1denglu.shujukulujing, "select chehao from emp"));
             Assert.Single(viewer.Document.Pages);
 
+            // the next ticket has an empty net weight: the user is told, the ticket shown stays
+            Sql(Form1denglu.shujukulujing, "insert into chengzhong(liushuihao,chehao,maozhong,pizhong,jingzhong,maozhongshijian,pizhongshijian,riqi,wancheng) values"
+                + "('2024-03-05 0000003','京C24680',28000,10000,NULL,'2024-03-05 10:00:00','2024-03-05 10:20:00','2024-03-05 10:20:00','1')");
+            var xiaoxi = TestUi.Tanchuang(() => ((Button)typeof(MaopiView).GetField("button4", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view)).PerformClick(), DialogResult.OK);
+            Assert.Contains(xiaoxi, m => m.StartsWith("读取磅单失败"));
+            Assert.Equal("liushui 0000002", main.dangqianliushui);
+            Assert.Equal("京B67890", Sql(Form1denglu.shujukulujing, "select chehao from emp"));
+
             // printing from the preview counts the ticket shown
             ((Button)typeof(MaopiView).GetField("button2", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view)).PerformClick();
             Assert.Equal(1, Cishu("2024-03-05 0000002"));
             Assert.Equal(0, Cishu("2024-03-05 0000001"));
+        }
+
+        [Fact]
+        public void CustomPreviewKeepsTheTicketShownWhenTheNextCannotBeRead()
+        {
+            Form2main main = Main();
+            main.dangqianliushui = "liushui 0000001";
+            Sql(Form1denglu.shujukulujing, "update chengzhong set pizhongshijian=NULL where liushuihao='2024-03-05 0000002'");
+            frmShowAR view = new frmShowAR("2024-03-05 0000001", "0");
+            view.Show();
+            Application.DoEvents();
+
+            var xiaoxi = TestUi.Tanchuang(() => ((Button)typeof(frmShowAR).GetField("button4", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view)).PerformClick(), DialogResult.OK);
+            Assert.Contains(xiaoxi, m => m.StartsWith("读取磅单失败"));
+            Assert.Equal("liushui 0000001", main.dangqianliushui);
+            Assert.Equal("京A12345", Sql(Form1denglu.shujukulujing, "select chehao from emp"));
+            view.Close();
         }
 
         [Fact]

@@ -1400,8 +1400,8 @@ namespace ReportLayouts
         /// Loads the slip whose number contains liushuihaoii from chengzhong. It applies the unit
         /// conversion, the print-count rule and the current label texts from mainState. It then
         /// writes the result over every row of emp and, if that succeeds, records the number in
-        /// mainState.dangqianliushui. Every exception is swallowed, so the caller cannot tell
-        /// whether anything was written.
+        /// mainState.dangqianliushui. A slip that cannot be read is shown to the user and leaves
+        /// emp and the number as they were; other exceptions are swallowed.
         /// </summary>
         private void tianchongemp(string liushuihaoii,string jiajian)
         {
@@ -1423,8 +1423,8 @@ namespace ReportLayouts
                     OleDbDataReader dr1 = myLa1.ExecuteReader();
                     // Each row refills rr field by field. A parse can throw partway through, for
                     // example on an empty time column or a non-numeric weight. The inner catch
-                    // then ends the loop, and rr keeps only the fields set before that point. The
-                    // UPDATE below still runs with them.
+                    // then tells the user and returns before the UPDATE below, so emp keeps the
+                    // slip shown.
                     while (dr1.Read())
                     {
                         // Columns are read by position from select *, so these indices depend on
@@ -1507,8 +1507,6 @@ namespace ReportLayouts
                         // floating-point column. A null or a different type throws into the inner
                         // catch.
                         rr.dayincishu = (dr1.GetDouble(35) + 1).ToString();
-                        this.liushuihao = dr1.GetString(1);
-                        this.dayincishus = dr1.GetDouble(35).ToString();
                         #region 判断打印次数
                         try
                         {
@@ -1623,15 +1621,18 @@ namespace ReportLayouts
                         }
                         catch { }
                         #endregion
-
+                        // Set only once the whole row has been read, so print counts the slip shown.
+                        this.liushuihao = dr1.GetString(1);
+                        this.dayincishus = dr1.GetDouble(35).ToString();
                     
                     }
                     dr1.Close();
                     con1.Close();
                 }
-                catch
+                catch (Exception ex)
                 {
-
+                    MessageBox.Show("读取磅单失败：" + ex.Message);
+                    return;
                 }
                 finally
                 {
@@ -1639,7 +1640,7 @@ namespace ReportLayouts
                 }
                 
                 // The write uses a second connection opened after the read connection is closed.
-                // The UPDATE runs even when the read failed or matched nothing.
+                // When no slip matched, rr.liushuihao stays null and emp is left as it is.
                 OleDbConnection con = new OleDbConnection(Form1denglu.mainState.SQL);
                 try
                 {
@@ -1663,18 +1664,20 @@ namespace ReportLayouts
                     {
                         // feikong turns a null field into an empty string, so every placeholder
                         // receives a value. rr fields that were never assigned are written as
-                        // empty text, for example when no chengzhong row matched.
+                        // empty text.
                         myLa.Parameters.AddWithValue("?", feikong(zhi));
                     }
 
-                    myLa.ExecuteNonQuery();
+                    if (rr.liushuihao != null)
+                        myLa.ExecuteNonQuery();
                     con.Close();
-                    // This line is reached only after the UPDATE succeeds. button3_Click and
-                    // button4_Click split this value on its first space, so the "liushui " prefix
-                    // must keep exactly that form for the next click to step from this number. The
-                    // number is stored even when no chengzhong row matched, so repeated clicks
-                    // walk across gaps in the numbering. If the UPDATE throws, the stored number
-                    // stays put and the next click aims at the same target again.
+                    // This line is reached only after the UPDATE succeeds or, with no slip, is
+                    // skipped. button3_Click and button4_Click split this value on its first
+                    // space, so the "liushui " prefix must keep exactly that form for the next
+                    // click to step from this number. The number is stored even when no
+                    // chengzhong row matched, so repeated clicks walk across gaps in the
+                    // numbering. If the UPDATE throws, the stored number stays put and the next
+                    // click aims at the same target again.
                     Form1denglu.mainState.dangqianliushui = "liushui " + liushuihaoii;
 
                 }
@@ -1697,7 +1700,7 @@ namespace ReportLayouts
             {
                 // This uses the same parsing as button3_Click but adds one, so "liushui 0000123"
                 // becomes "0000124". No upper bound is checked. A number with no matching slip
-                // still runs the UPDATE in tianchongemp and still moves dangqianliushui forward.
+                // leaves emp as it is but still moves dangqianliushui forward.
                 int i = int.Parse(Form1denglu.mainState.dangqianliushui.Substring(kongge(Form1denglu.mainState.dangqianliushui) + 1)) + 1;
                 string hhh = i.ToString().PadLeft(7, '0');
                 this.tianchongemp(hhh, "jia");

@@ -164,8 +164,6 @@ namespace ReportLayouts
 						// Stored print count plus one, e.g. 2 becomes "3", so the printed ticket
 						// already shows this print.
 						rinfo.dayincishu = (sdr.GetDouble(35) + 1).ToString();
-						liushuihao = sdr.GetString(1);
-						dayincishus = sdr.GetDouble(35).ToString();
 
 						rinfo.wancheng = sdr.GetValue(17).ToString();
 						Form1denglu.mainState.taoda = rinfo.wancheng;
@@ -226,10 +224,16 @@ namespace ReportLayouts
 							}
 						} catch {
 						}
+						// Set only once the whole row has been read, so print counts the ticket shown.
+						liushuihao = sdr.GetString(1);
+						dayincishus = sdr.GetDouble(35).ToString();
 					}
 					sdr.Close();
 					conn.Close();
-				} catch {
+				} catch (Exception ex) {
+					// A row that cannot be read leaves emp and the current ticket as they were.
+					MessageBox.Show("读取磅单失败：" + ex.Message);
+					return;
 				} finally {
 					conn.Close();
 				}
@@ -239,7 +243,8 @@ namespace ReportLayouts
 				try {
 					// OLE DB placeholders are positional, so canshu must list its 33 values in the
 					// same order as the 33 "?" in this SET clause. There is no WHERE clause, so
-					// every row in emp gets these values.
+					// every row in emp gets these values. A number with no ticket (rinfo.liushuihao
+					// still null) leaves emp as it is.
 					string sqlmzmaozhong2 = "UPDATE  emp set " + "zhefangxishu=?," + "fangliang=?,"
 						 + "ruchangshijian=?," + "chuchangshijian=?," + "dayincishu=?," + "kgdun=?," + "jinedaxie=?," + "dibuwenzi=?," + "gongsiname=?," + "dianhua=?," + "danweiname=?," + "chehao=?," + "danwei=?," + "pizhong=?," + "pizhongsibang=?," + "pizhongshijian=?," + "riqi=?," + "pinming=?," + "liushuihao=?," + "daxie=?," + "maozhong= ?," + "maozhongshijian=?," + "maozhongsibang=?," + "jingzhong=?," + "shizhong=?," + "feiyong=?," + " feiyong2=?," + "danjia=?," + "bei1=?," + "bei2=?," + "guige=?," + "lingkou=?," + "shijikouliang=? ";
 					string[] canshu = new string[] { rinfo.zhefangxishu, rinfo.fangliang, rinfo.ruchangshijian, rinfo.chuchangshijian, rinfo.dayincishu, Form1denglu.mainState.kgdun, rinfo.jinedaxie, Form1denglu.mainState.dibuwenzi, rinfo.gongsiname, Form1denglu.mainState.dianhua, rinfo.danweiname, rinfo.chehao, rinfo.danwei, rinfo.pizhong, rinfo.pzsb, rinfo.pzsj, rinfo.riqi, rinfo.pinming, rinfo.liushuihao, rinfo.daxie, rinfo.maozhong, rinfo.mzsj, rinfo.mzsb, rinfo.jingzhong, rinfo.shizhong, rinfo.jine, rinfo.yingshoujine, rinfo.danjia, rinfo.bei1, rinfo.bei2, rinfo.guige, rinfo.shurukouliang, rinfo.shijikouliang };
@@ -249,10 +254,11 @@ namespace ReportLayouts
 						// Null fields are written as empty strings.
 						cmd2.Parameters.AddWithValue("?", zhi ?? string.Empty);
 					}
-					cmd2.ExecuteNonQuery();
+					if (rinfo.liushuihao != null)
+						cmd2.ExecuteNonQuery();
 					conn2.Close();
 					// The current ticket moves to this number only after the UPDATE has run
-					// without throwing.
+					// without throwing or, with no ticket, was skipped.
 					Form1denglu.mainState.dangqianliushui = "liushui " + liushuihaoii;
 				} catch {
 				} finally {
