@@ -34,6 +34,7 @@ namespace JALBELIO
             mydc.Fill(newds, "emp");
             MaopiView fv = new MaopiView("yulan", s, newds, liushuihao, dayincishu);
             fv.ShowDialog();
+            fv.Dispose();
         }
         /// <summary>
         /// 自动绑定标签模式

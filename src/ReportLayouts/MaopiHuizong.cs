@@ -198,7 +198,7 @@ namespace ReportLayouts
         }
         public int Flag = 0;
         /// <summary>
-        /// Only designer components are disposed here; report instances held in the fields are not.
+        /// Disposes the designer components and the report instance that Load created.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
@@ -207,6 +207,11 @@ namespace ReportLayouts
                 if (this.components != null)
                 {
                     this.components.Dispose();
+                }
+                foreach (IDisposable rpt in new IDisposable[] { rptpinming, rptdanwei, rptcheliang, bei1huizong, Jpinminghuizong, Apinminghuizong, rptguige, rptdangri, rptjing, rptpi, rptmao, rptyuku, Jingzhonghuizong, Jguigehuizong, Jbei1huizong, chehaohuizong, Jbei2huizong })
+                {
+                    if (rpt != null)
+                        rpt.Dispose();
                 }
             }
             base.Dispose(disposing);

@@ -51,6 +51,7 @@ namespace ReportLayouts
             // liushuihao. ShowDialog blocks the caller until the preview is closed.
             MaopiView frm = new MaopiView(laiyuan,s,ds,liushuihao,dayincishus );   
             frm.ShowDialog();
+            frm.Dispose();
         }
 
          /// <summary>
@@ -64,6 +65,7 @@ namespace ReportLayouts
             // ShowDialog blocks the caller until the window closes.
             frmShowAR frm = new frmShowAR(liushuihao, dayincishus);
             frm.ShowDialog();
+            frm.Dispose();
         }
       
         /// <summary>
