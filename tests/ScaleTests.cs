@@ -42,6 +42,25 @@ namespace JALBELIO.Tests
             return label.Text;
         }
 
+        // sends the frame's bytes ten times a second, at most ci times, until the label shows qiwang; returns its text
+        private static string Fasong(string yibiao, byte[] zhen, Control label, string qiwang, int ci)
+        {
+            using (FileStream fs = new FileStream(yibiao, FileMode.Open, FileAccess.Write))
+            {
+                for (int i = 0; i < ci && label.Text != qiwang; i++)
+                {
+                    fs.Write(zhen, 0, zhen.Length);
+                    fs.Flush();
+                    Thread.Sleep(100);
+                }
+            }
+            return label.Text;
+        }
+
+        // 杭州衡天HT9800系列BCD码: 255, status, then the weight in packed digits, low pair first
+        private static readonly byte[] Bcd123456 = { 0xFF, 0x00, 0x56, 0x34, 0x12 };
+        private static readonly byte[] Bcd654321 = { 0xFF, 0x00, 0x21, 0x43, 0x65 };
+
         private static Control Kongjian(Tongxunshezhi t, string name)
         {
             return t.Controls.Find(name, true)[0];
@@ -71,6 +90,63 @@ namespace JALBELIO.Tests
                 Form1denglu.main.tongxun.guanbi();
                 File.Delete(Tongxunshezhi.shezhiwenjian);
                 Tongxunshezhi.shezhiwenjian = jiu;
+            }
+        }
+
+        [Fact]
+        public void MainWindowKeepsReadingScale1AfterBadFrame()
+        {
+            // one frame with a hex letter in a digit position is dropped; the next frames still show
+            string duankou, yibiao, jiu = Tongxunshezhi.shezhiwenjian;
+            Process socat = Duankou(out duankou, out yibiao);
+            Tongxunshezhi.shezhiwenjian = Path.GetTempFileName();
+            try
+            {
+                File.WriteAllText(Tongxunshezhi.shezhiwenjian, "comboBox1=" + duankou + "\r\ncomboBox2=9600\r\ncomboBox9=杭州衡天HT9800系列BCD码\r\n");
+                TestDb.Fresh();
+                Form1denglu.main = new Form2main("管理员");
+                Control label = Form1denglu.main.tongxun.label7;
+                Assert.Equal("123456", Fasong(yibiao, Bcd123456, label, "123456", 50));
+                Fasong(yibiao, new byte[] { 0xFF, 0x00, 0x56, 0x34, 0x1A }, label, null, 3);
+                Assert.Equal("654321", Fasong(yibiao, Bcd654321, label, "654321", 50));
+            }
+            finally
+            {
+                socat.Kill();
+                Form1denglu.main.tongxun.guanbi();
+                File.Delete(Tongxunshezhi.shezhiwenjian);
+                Tongxunshezhi.shezhiwenjian = jiu;
+            }
+        }
+
+        [Fact]
+        public void SettingsWindowSkipsBadFramesOnBothScales()
+        {
+            // scale 1 上海友声XK3100B2: a frame with FF in its digits is skipped and the last weight stays;
+            // scale 2 BCD: a frame with a hex letter in a digit position is dropped and reading goes on
+            string duankou, yibiao, duankou2, yibiao2;
+            Process socat = Duankou(out duankou, out yibiao);
+            Process socat2 = Duankou(out duankou2, out yibiao2);
+            Tongxunshezhi t = new Tongxunshezhi();
+            try
+            {
+                Kongjian(t, "comboBox1").Text = duankou;
+                Kongjian(t, "comboBox9").Text = "上海友声XK3100B2 ACS天平 TCS台秤全系列";
+                Kongjian(t, "comboBox3").Text = duankou2;
+                Kongjian(t, "comboBox10").Text = "杭州衡天HT9800系列BCD码";
+                t.dakai();
+                Assert.Equal("123456", Fasong(yibiao, Bcd123456, t.label7, "123456", 50));
+                Assert.Equal("123456", Fasong(yibiao, new byte[] { 0xFF, 0x00, 0x56, 0x34, 0xFF }, t.label7, null, 10));
+                Assert.Equal("654321", Fasong(yibiao, Bcd654321, t.label7, "654321", 50));
+                Assert.Equal("123456", Fasong(yibiao2, Bcd123456, t.label28, "123456", 50));
+                Fasong(yibiao2, new byte[] { 0xFF, 0x00, 0x56, 0x34, 0x1A }, t.label28, null, 3);
+                Assert.Equal("654321", Fasong(yibiao2, Bcd654321, t.label28, "654321", 50));
+            }
+            finally
+            {
+                socat.Kill();
+                socat2.Kill();
+                t.guanbi();
             }
         }
 

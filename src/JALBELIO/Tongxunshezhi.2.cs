@@ -13,9 +13,9 @@ namespace JALBELIO
         /// Runs the receive loop for the indicator model named in comboBox9 until bRunning turns
         /// false. Each branch waits for its own start byte, reads a fixed number of bytes after it,
         /// turns them into a hex string with two characters per byte, and picks digit characters
-        /// out of that string by index. Any exception, including a parse failure on one bad frame,
-        /// leaves the loop for good. Only the XK3101 and Keli branches print the checklist and
-        /// close the port when that happens.
+        /// out of that string by index. A frame that fails to parse sets the weight back to "000000"
+        /// and is dropped, and reading goes on (huaizhen). A failure of the port itself leaves the
+        /// loop; only the XK3101 and Keli branches then print the checklist and close the port.
         /// </summary>
         public void work()
         {
@@ -23,6 +23,7 @@ namespace JALBELIO
             #region 杭州衡天HT9800系列BCD码 是/显示
             if (comboBox9.Text.Trim() == "杭州衡天HT9800系列BCD码" || comboBox9.Text.Trim() == "聊城昌信XK3168系列")
             {
+            chongdu:
                 try
                 {
                     while (bRunning)
@@ -83,10 +84,11 @@ namespace JALBELIO
                     }
 
                 }
-                catch { }
+                catch (Exception ex) { if (huaizhen(ex, label7)) { goto chongdu; } }
             }
             else if (comboBox9.Text.Trim() == "聊城华科XK3199系列")
             {
+            chongdu:
                 try
                 {
                     while (bRunning)
@@ -128,7 +130,7 @@ namespace JALBELIO
 
                     }
                 }
-                catch { }
+                catch (Exception ex) { if (huaizhen(ex, label7)) { goto chongdu; } }
 }
             #endregion
 
@@ -136,6 +138,7 @@ namespace JALBELIO
             else if (comboBox9.Text.Trim() == "杭州科利系列XK3138系列"
               )
             {
+            chongdu:
                 try
                 {
                     while (bRunning)
@@ -148,8 +151,8 @@ namespace JALBELIO
                         stemp = sPort.ReadByte();
 
                         // The start byte comes from textBox2 as a decimal number, and ReadByte
-                        // returns 0 to 255. The text is parsed again on every byte, so a
-                        // non-numeric entry ends the loop.
+                        // returns 0 to 255. The text is parsed again on every byte, so while
+                        // the entry is not a number no frame is read and the weight shows "000000".
                         if (stemp == int.Parse(textBox2.Text.Trim()))
                         {
                             // dujiwei sets how many bytes follow the start byte. It must be large
@@ -224,12 +227,13 @@ namespace JALBELIO
 
                     }
                 }
-                catch { }
+                catch (Exception ex) { if (huaizhen(ex, label7)) { goto chongdu; } }
             }
             #endregion
             #region 德国富林泰克(flintec)系列FT-11D
             else if (comboBox9.Text.Trim() == "德国富林泰克(flintec)系列FT-11D")
             {
+            chongdu:
                 try
                 {
                     while (bRunning)
@@ -284,13 +288,14 @@ namespace JALBELIO
 
                     }
                 }
-                catch { }
+                catch (Exception ex) { if (huaizhen(ex, label7)) { goto chongdu; } }
             }
             #endregion
          
             #region 特殊型号
             else if (comboBox9.Text.Trim() == "特殊型号仪表" )
             {
+            chongdu:
                 try
                 {
                     while (bRunning)
@@ -356,12 +361,13 @@ namespace JALBELIO
 
                     }
                 }
-                catch { }
+                catch (Exception ex) { if (huaizhen(ex, label7)) { goto chongdu; } }
             }
             #endregion
             #region 上海秋毫QDI系列
             else if (comboBox9.Text.Trim() == "上海秋毫QDI系列1")
             {
+            chongdu:
                 try
                 {
                     while (bRunning)
@@ -407,12 +413,13 @@ namespace JALBELIO
 
                     }
                 }
-                catch { }
+                catch (Exception ex) { if (huaizhen(ex, label7)) { goto chongdu; } }
             }
             #endregion
             #region 上海秋毫QDI系列2
             else if (comboBox9.Text.Trim() == "上海秋毫QDI系列2")
             {
+            chongdu:
                 try
                 {
                     while (bRunning)
@@ -456,13 +463,14 @@ namespace JALBELIO
 
                     }
                 }
-                catch { }
+                catch (Exception ex) { if (huaizhen(ex, label7)) { goto chongdu; } }
             }
             #endregion
             #region XK310 6位据/显示
 
             else if (comboBox9.Text.Trim() == "XK3101系列")
             {
+            chongdu:
                 try
                 {
                     while (bRunning)
@@ -507,11 +515,12 @@ namespace JALBELIO
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
-                    // Reaching here means ReadByte threw, for example on a read timeout or a
-                    // closed port, or a frame failed to parse. The same checklist is printed in
-                    // both cases.
+                    // A frame that fails to parse, or a read timeout, is dropped and reading goes
+                    // on. The checklist is printed only when the port itself fails, for example
+                    // when it is closed or broken.
+                    if (huaizhen(ex, label7)) { goto chongdu; }
                     richTextBox1.AppendText("没有接收到数据! 可能情况如下 请依次检查！" + "\n");
                     richTextBox1.AppendText("1：波特率 设置是否正确 1200 2400  4800 9600 都要测试一遍" + "\n");
                     richTextBox1.AppendText("2：数据线是否 焊接正确" + "\n");
@@ -541,6 +550,7 @@ namespace JALBELIO
             else if (comboBox9.Text.Trim() == "杭州顶松系列DS822")
             {
 
+            chongdu:
                 try
                 {
                     while (bRunning)
@@ -591,12 +601,13 @@ namespace JALBELIO
 
                     }
                 }
-                catch { }
+                catch (Exception ex) { if (huaizhen(ex, label7)) { goto chongdu; } }
             }
             #endregion
             #region UWA/BSW-HW系列
             else if (comboBox9.Text.Trim() == "UWA-H BSW-H系列")
             {
+            chongdu:
                 try
                 {
                     while (bRunning)
@@ -678,12 +689,13 @@ namespace JALBELIO
 
                     }
                 }
-                catch { }
+                catch (Exception ex) { if (huaizhen(ex, label7)) { goto chongdu; } }
             }
             #endregion
             #region 志美9018 PT650F系列
             else if (comboBox9.Text.Trim() == "志美PT650F")
             {
+            chongdu:
                 try
                 {
                     while (bRunning)
@@ -753,12 +765,13 @@ namespace JALBELIO
 
                     }
                 }
-                catch { }
+                catch (Exception ex) { if (huaizhen(ex, label7)) { goto chongdu; } }
             }
             #endregion
             #region 上海唐衡 上海三积分
             else if (comboBox9.Text.Trim() == "上海唐衡T9901" || comboBox9.Text.Trim() == "上海三积分系列")
             {
+            chongdu:
                 try
                 {
                     while (bRunning)
@@ -832,12 +845,13 @@ namespace JALBELIO
 
                     }
                 }
-                catch { }
+                catch (Exception ex) { if (huaizhen(ex, label7)) { goto chongdu; } }
             }
             #endregion
             #region 上海友声XK3100A2 A3 B3 系列
             else if (comboBox9.Text.Trim() == "上海友声XK3100A2 A3 B3 系列")
             {
+            chongdu:
                 try
                 {
                     while (bRunning)
@@ -900,12 +914,13 @@ namespace JALBELIO
 
                     }
                 }
-                catch { }
+                catch (Exception ex) { if (huaizhen(ex, label7)) { goto chongdu; } }
             }
             #endregion
             #region 上海友声XK3100B2 ACS天平 TCS台秤 D1 D2+
             else if (comboBox9.Text.Trim() == "上海友声XK3100B2 ACS天平 TCS台秤全系列" || comboBox9.Text.Trim() == "上海友声XK3100-D1 D2+ D2+P")
             {
+            chongdu:
                 try
                 {
                     while (bRunning)
@@ -935,20 +950,19 @@ namespace JALBELIO
                             // A first hex character of '6' marks a negative reading.
                             if (cz[0].ToString().Equals("6"))
                             {
-                                // IndexOf returns -1 when there is no match, and "> 0" also skips
-                                // a match at position 0. Only frames with FF after the first
-                                // character are dropped.
-                                if (news.IndexOf("FF") > 0)
+                                // IndexOf returns -1 when there is no match, so any frame with
+                                // FF in its digits, at the start too, is dropped.
+                                if (news.IndexOf("FF") >= 0)
                                 {
                                     continue;
                                 }
                                 // uint.Parse accepts decimal digits only. Any other hex character
-                                // left in news throws and ends the loop.
+                                // left in news throws, and the frame is dropped.
                                 news = "-" + (uint.Parse(news.Trim())).ToString();
                             }
                             else
                             {
-                                if (news.IndexOf("FF") > 0)
+                                if (news.IndexOf("FF") >= 0)
                                 {
                                     continue;
                                 }
@@ -981,12 +995,13 @@ namespace JALBELIO
 
                     }
                 }
-                catch { }
+                catch (Exception ex) { if (huaizhen(ex, label7)) { goto chongdu; } }
             }
             #endregion
             #region 耀华XK3190 A9
             else if ( comboBox9.Text.Trim() == "上海耀华XK3190系列3" || comboBox9.Text.Trim() == "大华XK3199D2 + 系列"|| comboBox9.Text.Trim() == "上海彩信XK315A系列2反序")
             {
+            chongdu:
                 try
                 {
                     while (bRunning)
@@ -1047,13 +1062,14 @@ namespace JALBELIO
 
                     }
                 }
-                catch { }
+                catch (Exception ex) { if (huaizhen(ex, label7)) { goto chongdu; } }
             }
             #endregion
            
             #region 宁波博达-北京瑞迪宇衡XK3180系列
             else if (comboBox9.Text.Trim() == "宁波博达-北京瑞迪宇衡XK3180系列")
             {
+            chongdu:
                 try
                 {
                     while (bRunning)
@@ -1092,12 +1108,13 @@ namespace JALBELIO
 
                     }
                 }
-                catch { }
+                catch (Exception ex) { if (huaizhen(ex, label7)) { goto chongdu; } }
             }
             #endregion
             #region 上海东南衡器XK3188-A9系列 上海东南衡器XK3188-A30系列
             else if (comboBox9.Text.Trim() == "上海东南衡器XK3188-A9系列" || comboBox9.Text.Trim() == "上海东南衡器XK3188-A30系列")
             {
+            chongdu:
                 try
                 {
                     while (bRunning)
@@ -1135,12 +1152,13 @@ namespace JALBELIO
 
                     }
                 }
-                catch { }
+                catch (Exception ex) { if (huaizhen(ex, label7)) { goto chongdu; } }
             }
             #endregion
             #region  宁波柯力D2008 D2009 XK3118 D11系列
             else if (comboBox9.Text.Trim() == "上海耀华XK3190系列1" || comboBox9.Text.Trim() == "上海耀华XK3190系列2" || comboBox9.Text.Trim() == "杭州万博WS-822" || comboBox9.Text.Trim() == "宁波柯力D2008 D2009 XK3118 D11 D12 D13系列" || comboBox9.Text.Trim() == "福州科杰XK3198 ORMT-J2000系列")
             {
+            chongdu:
                 try
                 {
 
@@ -1215,8 +1233,9 @@ namespace JALBELIO
                     }
 
                 }
-                catch
+                catch (Exception ex)
                 {
+                    if (huaizhen(ex, label7)) { goto chongdu; }
                     richTextBox1.AppendText("没有接收到数据! 可能情况如下 请依次检查！" + "\n");
                     richTextBox1.AppendText("1：波特率 设置是否正确 1200 2400  4800 9600 都要测试一遍" + "\n");
                     richTextBox1.AppendText("2：数据线是否 焊接正确" + "\n");
@@ -1243,6 +1262,7 @@ namespace JALBELIO
             #region  北京能克XK319A系列
             else if (comboBox9.Text.Trim() == "北京能克XK319A系列")
             {
+            chongdu:
                 try
                 {
                     while (bRunning)
@@ -1276,12 +1296,13 @@ namespace JALBELIO
                         }
                     }
                 }
-                catch { }
+                catch (Exception ex) { if (huaizhen(ex, label7)) { goto chongdu; } }
             }
             #endregion
             #region 四方XK3196系列
             else if (comboBox9.Text.Trim() == "四方XK3196系列")
             {
+            chongdu:
                 try
                 {
                     while (bRunning)
@@ -1321,12 +1342,13 @@ namespace JALBELIO
 
                     }
                 }
-                catch { }
+                catch (Exception ex) { if (huaizhen(ex, label7)) { goto chongdu; } }
             }
             #endregion
             #region 上海彩信XK315 A6 系列
             else if (comboBox9.Text.Trim() == "上海彩信XK315 A6 系列")
             {
+            chongdu:
                 try
                 {
                     while (bRunning)
@@ -1360,12 +1382,13 @@ namespace JALBELIO
 
                     }
                 }
-                catch { }
+                catch (Exception ex) { if (huaizhen(ex, label7)) { goto chongdu; } }
             }
             #endregion
             #region 上海彩信XK315A系列1正序
             else if (comboBox9.Text.Trim() == "上海彩信XK315A系列1正序")
             {
+            chongdu:
                 try
                 {
                     while (bRunning)
@@ -1411,12 +1434,13 @@ namespace JALBELIO
 
                     }
                 }
-                catch { }
+                catch (Exception ex) { if (huaizhen(ex, label7)) { goto chongdu; } }
             }
             #endregion
             #region 常州托利多XK3127 T800 8142-07A 系列
             else if (comboBox9.Text.Trim() == "常州托利多XK3127系列T800系列8142-07A" || comboBox9.Text.Trim() == "南方称重8142-07")
             {
+            chongdu:
                 try
                 {
                     while (bRunning)
@@ -1447,12 +1471,13 @@ namespace JALBELIO
 
                     }
                 }
-                catch { }
+                catch (Exception ex) { if (huaizhen(ex, label7)) { goto chongdu; } }
             }
             #endregion
             #region 常州托利多XK3130系列
             else if (comboBox9.Text.Trim() == "常州托利多XK3130系列")
             {
+            chongdu:
                 try
                 {
                     while (bRunning)
@@ -1484,12 +1509,13 @@ namespace JALBELIO
 
                     }
                 }
-                catch { }
+                catch (Exception ex) { if (huaizhen(ex, label7)) { goto chongdu; } }
             }
             #endregion
             #region 常州托利多8142系列
             else if (comboBox9.Text.Trim() == "常州托利多8142系列")
             {
+            chongdu:
                 try
                 {
                     while (bRunning)
@@ -1518,12 +1544,13 @@ namespace JALBELIO
 
                     }
                 }
-                catch { }
+                catch (Exception ex) { if (huaizhen(ex, label7)) { goto chongdu; } }
             }
             #endregion
             #region 宁波柯力D2002系列
             else if (comboBox9.Text.Trim() == "宁波柯力D2002系列" || comboBox9.Text.Trim() == "上海东南衡器XK3188-T3系列")
             {
+            chongdu:
                 try
                 {
 
@@ -1567,12 +1594,13 @@ namespace JALBELIO
 
                         
                 }
-                catch { }
+                catch (Exception ex) { if (huaizhen(ex, label7)) { goto chongdu; } }
             }
             #endregion
             #region 济南金钟3102系列
             else if ( comboBox9.Text.Trim() == "济南金钟3102系列")
             {
+            chongdu:
                 try
                 {
                     while (bRunning)
@@ -1612,13 +1640,14 @@ namespace JALBELIO
 
                     }
                 }
-                catch { }
+                catch (Exception ex) { if (huaizhen(ex, label7)) { goto chongdu; } }
             }
             #endregion
 
             #region UMC555江苏赛摩系列
             else if (comboBox9.Text.Trim() == "UMC555江苏赛摩系列")
             {
+            chongdu:
                 try
                 {
                     while (bRunning)
@@ -1654,12 +1683,13 @@ namespace JALBELIO
 
                     }
                 }
-                catch { }
+                catch (Exception ex) { if (huaizhen(ex, label7)) { goto chongdu; } }
             }
             #endregion
             #region 杭州衡天HT9800系列1
             else if (comboBox9.Text.Trim() == "杭州衡天HT9800系列1" )
             {
+            chongdu:
                 try
                 {
                     while (bRunning)
@@ -1699,12 +1729,13 @@ namespace JALBELIO
                     }
 
                 }
-                catch { }
+                catch (Exception ex) { if (huaizhen(ex, label7)) { goto chongdu; } }
             }
             #endregion
             #region  杭州科利系列XK3110
             else if (comboBox9.Text.Trim() == "杭州科利系列XK3110")
             {
+            chongdu:
                 try
                 {
                     while (bRunning)
@@ -1745,13 +1776,14 @@ namespace JALBELIO
 
                     }
                 }
-                catch { }
+                catch (Exception ex) { if (huaizhen(ex, label7)) { goto chongdu; } }
             }
             #endregion
 
             #region 正鼎联邦DK3230系列
             else if (comboBox9.Text.Trim() == "正鼎联邦DK3230系列")
             {
+            chongdu:
                 try
                 {
                     while (bRunning)
@@ -1781,13 +1813,14 @@ namespace JALBELIO
 
                     }
                 }
-                catch { }
+                catch (Exception ex) { if (huaizhen(ex, label7)) { goto chongdu; } }
             }
             #endregion
 
             #region 久宝田KS－C100200210系列
             else if (comboBox9.Text.Trim() == "久宝田KS－C100200210系列")
             {
+            chongdu:
                 try
                 {
                     while (bRunning)
@@ -1854,7 +1887,7 @@ namespace JALBELIO
                     }
                 }
 
-                catch { }
+                catch (Exception ex) { if (huaizhen(ex, label7)) { goto chongdu; } }
 }
             #endregion
 

@@ -163,6 +163,17 @@ namespace JALBELIO
             }
         }
 
+        /// <summary>
+        /// 读数循环出了异常：重量显示回到 "000000"，旧重量不再当作当前重量（称重时按无数据处理）。
+        /// 一帧数据解不出（字节不是数字、位数不够、设置项不是数字）或读超时返回 true：丢掉这一帧接着读；
+        /// 串口本身读不了（已关闭、出错）返回 false：读数停止
+        /// </summary>
+        static bool huaizhen(Exception ex, Control zhongliang)
+        {
+            zhongliang.Text = "000000";
+            return !(ex is IOException || ex is InvalidOperationException);
+        }
+
         public class Xianshi : Label
         {
             public override string Text
@@ -199,8 +210,9 @@ namespace JALBELIO
         /// the model name selected in comboBox10. Each received byte is written as two hex
         /// characters, so in the joined string byte k sits at indices 2k and 2k+1. For a byte
         /// between 30 and 39 hex, the odd index holds its decimal digit, and most branches collect
-        /// the weight from those odd indices. Any exception (read, index or parse) ends the loop
-        /// silently through the empty catch, and the label keeps its last value.
+        /// the weight from those odd indices. A frame that fails to decode (index or parse) sets
+        /// the label back to "000000" and is dropped, and reading goes on; a failure of the port
+        /// itself ends the loop (huaizhen).
         /// </summary>
         public void work2()
         {
@@ -209,6 +221,7 @@ namespace JALBELIO
             // first.
             if (comboBox10.Text.Trim() == "杭州衡天HT9800系列BCD码" || comboBox10.Text.Trim() == "聊城昌信XK3168系列")
             {
+            chongdu:
                 try
                 {
                     while (bRunning2)
@@ -270,12 +283,14 @@ namespace JALBELIO
 
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    if (huaizhen(ex, label28)) { goto chongdu; }
                 }
             }
             else if (comboBox10.Text.Trim() == "聊城华科XK3199系列")
             {
+            chongdu:
                 try
                 {
                     while (bRunning2)
@@ -317,12 +332,14 @@ namespace JALBELIO
 
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    if (huaizhen(ex, label28)) { goto chongdu; }
                 }
             }
             else if (comboBox10.Text.Trim() == "杭州科利系列XK3138系列") 
             {
+            chongdu:
                 try
                 {
                     while (bRunning2)
@@ -331,7 +348,7 @@ namespace JALBELIO
 
                         // Configurable frame: the start byte value comes from textBox12, and the
                         // number of bytes read after it comes from dujiwei2. A non-numeric entry
-                        // throws here, and the catch ends the loop.
+                        // throws here, and the catch drops the frame with the weight at "000000".
                         if (sPort2.ReadByte() == int.Parse(textBox12.Text.Trim()))
                         {
                             for (int j = 0; j < int.Parse(dujiwei2.Trim()); j++)
@@ -411,13 +428,15 @@ namespace JALBELIO
 
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    if (huaizhen(ex, label28)) { goto chongdu; }
                 }
             }
             #region 上海秋毫QDI系列 6位
             else if (comboBox10.Text.Trim() == "上海秋毫QDI系列1")
             {
+            chongdu:
                 try
                 {
                     while (bRunning2)
@@ -462,8 +481,9 @@ namespace JALBELIO
 
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    if (huaizhen(ex, label28)) { goto chongdu; }
                 }
             }
             #endregion
@@ -471,6 +491,7 @@ namespace JALBELIO
             #region 上海秋毫QDI系列 6位
             else if (comboBox10.Text.Trim() == "上海秋毫QDI系列2")
             {
+            chongdu:
                 try
                 {
                     while (bRunning2)
@@ -513,8 +534,9 @@ namespace JALBELIO
 
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    if (huaizhen(ex, label28)) { goto chongdu; }
                 }
             }
             #endregion
@@ -522,6 +544,7 @@ namespace JALBELIO
             #region XK3101系列 6位
             else if (comboBox10.Text.Trim() == "XK3101系列")
             {
+            chongdu:
                 try
                 {
                     while (bRunning2)
@@ -563,8 +586,9 @@ namespace JALBELIO
 
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    if (huaizhen(ex, label28)) { goto chongdu; }
                 }
             }
             #endregion
@@ -572,6 +596,7 @@ namespace JALBELIO
             #region 杭州顶松系列DS822
             else if (comboBox10.Text.Trim() == "杭州顶松系列DS822")
             {
+            chongdu:
                 try
                 {
                     while (bRunning2)
@@ -630,8 +655,9 @@ namespace JALBELIO
 
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    if (huaizhen(ex, label28)) { goto chongdu; }
                 }
             }
             #endregion
@@ -639,6 +665,7 @@ namespace JALBELIO
             #region UWA-H BSW-H系列
             else if (comboBox10.Text.Trim() == "UWA-H BSW-H系列")
             {
+            chongdu:
                 try
                 {
                     while (bRunning2)
@@ -686,14 +713,16 @@ namespace JALBELIO
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    if (huaizhen(ex, label28)) { goto chongdu; }
                 }
             }
             #endregion
             #region
             else if (comboBox10.Text.Trim() == "志美PT650F")
             {
+            chongdu:
                 try
                 {
                     while (bRunning2)
@@ -737,8 +766,9 @@ namespace JALBELIO
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    if (huaizhen(ex, label28)) { goto chongdu; }
                 }
             }
             #endregion
@@ -746,6 +776,7 @@ namespace JALBELIO
             #region 上海唐衡T9901|上海三积分系列
             else if (comboBox10.Text.Trim() == "上海唐衡T9901" || comboBox10.Text.Trim() == "上海三积分系列")
             {
+            chongdu:
                 try
                 {
                     while (bRunning2)
@@ -801,8 +832,9 @@ namespace JALBELIO
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    if (huaizhen(ex, label28)) { goto chongdu; }
                 }
             }
             #endregion
@@ -810,6 +842,7 @@ namespace JALBELIO
             #region 上海友声XK3100A2 A3 B3 系列
             else if (comboBox10.Text.Trim() == "上海友声XK3100A2 A3 B3 系列")
             {
+            chongdu:
                 try
                 {
 
@@ -853,8 +886,9 @@ namespace JALBELIO
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    if (huaizhen(ex, label28)) { goto chongdu; }
                 }
             }
             #endregion
@@ -862,6 +896,7 @@ namespace JALBELIO
             #region 上海友声XK3100B2 ACS天平 TCS台秤全系列
             else if (comboBox10.Text.Trim() == "上海友声XK3100B2 ACS天平 TCS台秤全系列" || comboBox10.Text.Trim() == "上海友声XK3100-D1 D2+ D2+P" )
             {
+            chongdu:
                 try
                 {
                     while (bRunning2)
@@ -903,8 +938,9 @@ namespace JALBELIO
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    if (huaizhen(ex, label28)) { goto chongdu; }
                 }
             }
             #endregion
@@ -912,6 +948,7 @@ namespace JALBELIO
             #region 上海耀华XK3190系列3|大华XK3199D2 +系列|上海彩信XK315A系列2反序
             else if (comboBox10.Text.Trim() == "上海耀华XK3190系列3" || comboBox10.Text.Trim() == "大华XK3199D2 + 系列" || comboBox10.Text.Trim() == "上海彩信XK315A系列2反序")
             {
+            chongdu:
                 try
                 {
                     while (bRunning2)
@@ -955,8 +992,9 @@ namespace JALBELIO
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    if (huaizhen(ex, label28)) { goto chongdu; }
                 }
             }
             #endregion
@@ -964,6 +1002,7 @@ namespace JALBELIO
             #region  7位 宁波博达-北京瑞迪宇衡XK3180系列
             else if (comboBox10.Text.Trim() == "宁波博达-北京瑞迪宇衡XK3180系列")
             {
+            chongdu:
                 try
                 {
 
@@ -1006,8 +1045,9 @@ namespace JALBELIO
 
 
 
-                catch
+                catch (Exception ex)
                 {
+                    if (huaizhen(ex, label28)) { goto chongdu; }
                 }
             }
             #endregion
@@ -1015,6 +1055,7 @@ namespace JALBELIO
             #region  7位 上海东南 - XK3188 系列
             else if (comboBox10.Text.Trim() == "上海东南衡器XK3188-A9系列" || comboBox10.Text.Trim() == "上海东南衡器XK3188-A30系列")
             {
+            chongdu:
                 try
                 {
 
@@ -1069,8 +1110,9 @@ namespace JALBELIO
 
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    if (huaizhen(ex, label28)) { goto chongdu; }
                 }
             }
             #endregion
@@ -1078,6 +1120,7 @@ namespace JALBELIO
             #region  7位 上海耀华 - 杭州万博 - 福州科杰 - XK3190系列
             else if (comboBox10.Text.Trim() == "上海耀华XK3190系列1" || comboBox10.Text.Trim() == "上海耀华XK3190系列2" || comboBox10.Text.Trim() == "杭州万博WS-822" || comboBox10.Text.Trim() == "宁波柯力D2008 D2009 XK3118 D11 D12 D13系列" || comboBox10.Text.Trim() == "福州科杰XK3198 ORMT-J2000系列")
             {
+            chongdu:
                 try
                 {
 
@@ -1146,8 +1189,9 @@ namespace JALBELIO
 
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    if (huaizhen(ex, label28)) { goto chongdu; }
                 }
             }
             #endregion
@@ -1155,6 +1199,7 @@ namespace JALBELIO
             #region 7位 北京能克XK319A系列
             else if (comboBox10.Text.Trim() == "北京能克XK319A系列")
             {
+            chongdu:
                 try
                 {
                     while (bRunning2)
@@ -1194,8 +1239,9 @@ namespace JALBELIO
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    if (huaizhen(ex, label28)) { goto chongdu; }
                 }
             }
             #endregion
@@ -1203,6 +1249,7 @@ namespace JALBELIO
             #region 7位 四方XK3196系列
             else if (comboBox10.Text.Trim() == "四方XK3196系列")
             {
+            chongdu:
                 try
                 {
 
@@ -1247,8 +1294,9 @@ namespace JALBELIO
 
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    if (huaizhen(ex, label28)) { goto chongdu; }
                 }
             }
             #endregion
@@ -1256,6 +1304,7 @@ namespace JALBELIO
             #region 7位 上海彩信XK315 A6 系列
             else if (comboBox10.Text.Trim() == "上海彩信XK315 A6 系列")
             {
+            chongdu:
                 try
                 {
                     while (bRunning2)
@@ -1311,14 +1360,16 @@ namespace JALBELIO
 
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    if (huaizhen(ex, label28)) { goto chongdu; }
                 }
             }
             #endregion
             #region 7位 江苏赛摩系列UMC555
             else if (comboBox10.Text.Trim() == "UMC555江苏赛摩系列")
             {
+            chongdu:
                 try
                 {
                     while (bRunning2)
@@ -1357,8 +1408,9 @@ namespace JALBELIO
                     }
 
                 }
-                catch
+                catch (Exception ex)
                 {
+                    if (huaizhen(ex, label28)) { goto chongdu; }
                 }
             }
             #endregion
@@ -1366,6 +1418,7 @@ namespace JALBELIO
             #region 上海彩信XK315A系列1正序
             else if (comboBox10.Text.Trim() == "上海彩信XK315A系列1正序")
             {
+            chongdu:
                 try
                 {
                     while (bRunning2)
@@ -1421,8 +1474,9 @@ namespace JALBELIO
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    if (huaizhen(ex, label28)) { goto chongdu; }
                 }
             }
             #endregion
@@ -1430,6 +1484,7 @@ namespace JALBELIO
             #region XK3100B2 8-10数据不稳定 常州托利多XK3127系列T800系列 常州托利多8142-07A 南方称重8142-07
             else if (comboBox10.Text.Trim() == "常州托利多XK3127系列T800系列8142-07A" || comboBox10.Text.Trim() == "南方称重8142-07")
             {
+            chongdu:
                 try
                 {
                     while (bRunning2)
@@ -1479,8 +1534,9 @@ namespace JALBELIO
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    if (huaizhen(ex, label28)) { goto chongdu; }
                 }
             }
             #endregion
@@ -1488,6 +1544,7 @@ namespace JALBELIO
             #region 常州托利多XK3130系列
             else if (comboBox10.Text.Trim() == "常州托利多XK3130系列")
             {
+            chongdu:
                 try
                 {
                     while (bRunning2)
@@ -1535,8 +1592,9 @@ namespace JALBELIO
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    if (huaizhen(ex, label28)) { goto chongdu; }
                 }
             }
             #endregion
@@ -1544,6 +1602,7 @@ namespace JALBELIO
             #region 常州托利多8142系列
             else if (comboBox10.Text.Trim() == "常州托利多8142系列")
             {
+            chongdu:
                 try
                 {
                     while (bRunning2)
@@ -1590,8 +1649,9 @@ namespace JALBELIO
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    if (huaizhen(ex, label28)) { goto chongdu; }
                 }
             }
             #endregion
@@ -1599,6 +1659,7 @@ namespace JALBELIO
             #region 7位 宁波柯力D2002系列|上海东南衡器XK3188-T3系列
             else if (comboBox10.Text.Trim() == "宁波柯力D2002系列" || comboBox10.Text.Trim() == "上海东南衡器XK3188-T3系列")
             {
+            chongdu:
                 try
                 {
                     while (bRunning2)
@@ -1659,8 +1720,9 @@ namespace JALBELIO
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    if (huaizhen(ex, label28)) { goto chongdu; }
                 }
             }
             #endregion
@@ -1668,6 +1730,7 @@ namespace JALBELIO
 
             else if (comboBox10.Text.Trim() == "济南金钟3102系列")
             {
+            chongdu:
                 try
                 {
                     while (bRunning2)
@@ -1723,8 +1786,9 @@ namespace JALBELIO
 
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    if (huaizhen(ex, label28)) { goto chongdu; }
                 }
             }
             #endregion
@@ -1732,6 +1796,7 @@ namespace JALBELIO
             #region
             else if (comboBox10.Text.Trim() == "杭州衡天HT9800系列1")
             {
+            chongdu:
                 try
                 {
                     while (bRunning2)
@@ -1773,8 +1838,9 @@ namespace JALBELIO
 
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    if (huaizhen(ex, label28)) { goto chongdu; }
                 }
             }
             #endregion
@@ -1782,6 +1848,7 @@ namespace JALBELIO
             #region 杭州科利系列XK3110
             else if (comboBox10.Text.Trim() == "杭州科利系列XK3110")
             {
+            chongdu:
                 try
                 {
                     while (bRunning2)
@@ -1822,8 +1889,9 @@ namespace JALBELIO
 
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    if (huaizhen(ex, label28)) { goto chongdu; }
                 }
             }
             #endregion
@@ -1831,6 +1899,7 @@ namespace JALBELIO
             #region 特殊型号
             else if (comboBox10.Text.Trim() == "特殊型号仪表") //特殊型号仪表
             {
+            chongdu:
                 try
                 {
                     while (bRunning2)
@@ -1901,8 +1970,9 @@ namespace JALBELIO
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    if (huaizhen(ex, label28)) { goto chongdu; }
                 }
             }
             #endregion
@@ -1910,6 +1980,7 @@ namespace JALBELIO
             #region 常州正鼎联邦DK3230系列
             else if (comboBox10.Text.Trim() == "正鼎联邦DK3230系列")
             {
+            chongdu:
                 try
                 {
                     while (bRunning2)
@@ -1957,8 +2028,9 @@ namespace JALBELIO
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    if (huaizhen(ex, label28)) { goto chongdu; }
                 }
             }
             #endregion
@@ -1966,6 +2038,7 @@ namespace JALBELIO
             #region 久宝田仪表
             else if (comboBox10.Text.Trim() == "久宝田KS－C100200210系列")
             {
+            chongdu:
                 try
                 {
                     while (bRunning2)
@@ -2035,8 +2108,9 @@ namespace JALBELIO
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    if (huaizhen(ex, label28)) { goto chongdu; }
                 }
             }
             #endregion
@@ -2045,6 +2119,7 @@ namespace JALBELIO
 
             else if (comboBox10.Text.Trim() == "德国富林泰克(flintec)系列FT-11D")
             {
+            chongdu:
                 try
                 {
                     while (bRunning2)
@@ -2088,8 +2163,9 @@ namespace JALBELIO
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    if (huaizhen(ex, label28)) { goto chongdu; }
                 }
             }
             #endregion
