@@ -151,6 +151,39 @@ namespace JALBELIO.Tests
         }
 
         [Fact]
+        public void SettingsWindowReopenedWhileIndicatorSilentKeepsReading()
+        {
+            // 打开串口 three times while the indicator sends nothing; then the indicator starts sending
+            string duankou, yibiao;
+            Process socat = Duankou(out duankou, out yibiao);
+            Tongxunshezhi t = new Tongxunshezhi();
+            try
+            {
+                Kongjian(t, "comboBox1").Text = duankou;
+                Kongjian(t, "comboBox9").Text = "上海耀华XK3190系列1";
+                for (int i = 0; i < 3; i++)
+                {
+                    t.dakai();
+                    Thread.Sleep(1200);
+                }
+                byte[] zhen = Encoding.ASCII.GetBytes("\x02+0246801" + "12\x03");
+                Assert.Equal("2468.0", Fasong(yibiao, zhen, t.label7, "2468.0", 50));
+                // one reader only: every frame shows the weight, none is split between two threads
+                StringBuilder xianshi = new StringBuilder();
+                for (int i = 0; i < 20; i++)
+                {
+                    xianshi.Append(Fasong(yibiao, zhen, t.label7, null, 1) + " ");
+                }
+                Assert.Equal(new StringBuilder().Insert(0, "2468.0 ", 20).ToString(), xianshi.ToString());
+            }
+            finally
+            {
+                socat.Kill();
+                t.guanbi();
+            }
+        }
+
+        [Fact]
         public void SettingsWindowDecodesNegativeDecimalOnScale2()
         {
             // 上海耀华XK3190系列3: '=' then the digits lowest first with the point, and '-' for a negative weight

@@ -87,6 +87,9 @@ namespace JALBELIO
             {
                 port.PortName = chuankou.Text.Trim();
                 port.BaudRate = int.Parse(botelv.Text);
+                // 仪表不发数据时读数也每半秒超时一次（重量回到 "000000"），guanbi 才等得到线程停下，
+                // 重新打开后不会有两个线程读同一个串口
+                port.ReadTimeout = 500;
                 port.Open();
                 port.DiscardInBuffer();
             }
