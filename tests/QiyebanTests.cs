@@ -307,5 +307,33 @@ namespace JALBELIO.Tests
             Assert.Contains(TestUi.Tanchuang(() => pi = Dakai("pz", "苏A12345"), DialogResult.OK), s => s.StartsWith("读取车型金额失败"));
             pi.Close();
         }
+
+        [Fact]
+        public void AnEmptyRequiredFieldStopsTheSave()
+        {
+            Zhujiemian("管理员", "pinmingbixu='1', baocunguanbi='1', qiyongyucunkuan='1', kaiqishoufei='1', bilishoufei=2, kgdunshoufei='吨'");
+            Zhixing("INSERT INTO yucunkuan(danwei,yukuan,biaozhi) values('甲厂',500,'1')");
+            Chengzhong(" 30000", "000000");
+            Qiyeban mao = Dakai("mz", "苏A12345");
+            Shezhi(mao, "comboBox3", "甲厂");
+            Diaoyong(mao, "button4_Click", null, EventArgs.Empty);
+            // a first weighing without the required 品名: no success shown, the form stays open
+            List<string> tishi = TestUi.Tanchuang(() => Diaoyong(mao, "button5_Click", null, EventArgs.Empty), DialogResult.OK);
+            Assert.Contains("请选择品名！", tishi);
+            Assert.DoesNotContain("保存成功!", tishi);
+            Assert.False(mao.IsDisposed);
+            Shezhi(mao, "comboBox2", "煤");
+            TestUi.Tanchuang(() => Diaoyong(mao, "button5_Click", null, EventArgs.Empty), DialogResult.OK);
+
+            // completing it without 品名: the unit's deposit is not charged
+            Chengzhong(" 12000", "000000");
+            Qiyeban pi = Dakai("pz", "苏A12345");
+            Diaoyong(pi, "button4_Click", null, EventArgs.Empty);
+            Shezhi(pi, "comboBox2", "");
+            tishi = TestUi.Tanchuang(() => Diaoyong(pi, "button5_Click", null, EventArgs.Empty), DialogResult.OK);
+            Assert.Contains("请填写品名！", tishi);
+            Assert.Equal(500.0, Convert.ToDouble(Hang("select yukuan from yucunkuan where danwei=?", "甲厂")[0]));
+            pi.Close();
+        }
     }
 }

@@ -24,26 +24,32 @@ namespace JALBELIO
                     if ((this.comboBox2.Text.Trim().Length == 0) && Form1denglu.main.pinmingbixu.Equals("1"))
                     {
                         MessageBox.Show("请填写" + Form1denglu.main.pinmingname + "！");
+                        return;
                     }
                     else if ((Form1denglu.main.bixushoufei == "1") && ((this.textBox9.Text.Trim().Length == 0) || (double.Parse(this.textBox9.Text.Trim()) <= 0.0)) && ((Form1denglu.main.kaiqishoufei != "0") || (Form1denglu.main.qiyongdanjia != "0")))
                     {
                         MessageBox.Show("启用了强制收费！但" + Form1denglu.main.bangfeiname + " 为0 不允许保存", "保存失败！");
+                        return;
                     }
                     else if ((this.comboBox3.Text.Trim().Length == 0) && (Form1denglu.main.danweibixu == "1"))
                     {
                         MessageBox.Show("请填写" + Form1denglu.main.danweiname + "！");
+                        return;
                     }
                     else if (((Form1denglu.main.qiyongguige == "1") && (this.comboBox4.Text.Trim().Length == 0)) && (Form1denglu.main.guigebixu == "1"))
                     {
                         MessageBox.Show("请填写" + Form1denglu.main.guigename + "！");
+                        return;
                     }
                     else if (((Form1denglu.main.qiyongbei1 == "1") && (this.comboBox5.Text.Trim().Length == 0)) && (Form1denglu.main.bei1bixu == "1"))
                     {
                         MessageBox.Show("请填写" + Form1denglu.main.bei1name + "！");
+                        return;
                     }
                     else if (((Form1denglu.main.qiyongbei2 == "1") && (this.comboBox6.Text.Trim().Length == 0)) && ((Form1denglu.main.bei2bixu == "1") && (Form1denglu.main.qiyongzhuanyonghao == "0")))
                     {
                         MessageBox.Show("请填写" + Form1denglu.main.bei2name + "！");
+                        return;
                     }
                     else
                     {
@@ -357,22 +363,27 @@ namespace JALBELIO
                             if ((this.comboBox2.Text.Trim().Length == 0) && Form1denglu.main.pinmingbixu.Equals("1"))
                             {
                                 MessageBox.Show("请选择" + Form1denglu.main.pinmingname + "！");
+                                return;
                             }
                             else if ((this.comboBox3.Text.Trim().Length == 0) && (Form1denglu.main.danweibixu == "1"))
                             {
                                 MessageBox.Show("请选择" + Form1denglu.main.danweiname + "！");
+                                return;
                             }
                             else if ((this.comboBox4.Text.Trim().Length == 0) && (Form1denglu.main.guigebixu == "1"))
                             {
                                 MessageBox.Show("请填写" + Form1denglu.main.guigename + "！");
+                                return;
                             }
                             else if ((this.comboBox5.Text.Trim().Length == 0) && (Form1denglu.main.bei1bixu == "1"))
                             {
                                 MessageBox.Show("请填写" + Form1denglu.main.bei1name + "！");
+                                return;
                             }
                             else if (((this.comboBox6.Text.Trim().Length == 0) && (Form1denglu.main.bei2bixu == "1")) && (Form1denglu.main.qiyongzhuanyonghao == "0"))
                             {
                                 MessageBox.Show("请填写" + Form1denglu.main.bei2name + "！");
+                                return;
                             }
                             else
                             {
@@ -577,10 +588,15 @@ namespace JALBELIO
                                                 connection5.Close();
                                             }
                                         }
+                                        else
+                                        {
+                                            return;
+                                        }
                                     }
                                     else
                                     {
                                         MessageBox.Show("该车号已经过了" + Form1denglu.main.maozhongname + "！！！ 不允许替换！");
+                                        return;
                                     }
                                     // taoda "0" is set for the gross side; the tare side below
                                     // sets "2".
@@ -798,11 +814,11 @@ namespace JALBELIO
                                 else
                                 {
                                     // When the operator declines, the buttons are reset and
-                                    // nothing is saved. The ticket table is still updated further
-                                    // down.
+                                    // nothing is saved.
                                     this.button5.BackColor = Color.Transparent;
                                     this.button6.BackColor = Color.Transparent;
                                     this.button6.Enabled = false;
+                                    return;
                                 }
                             }
                             else if (Form1denglu.main.name == "管理员")
@@ -951,11 +967,13 @@ namespace JALBELIO
                                     this.button5.BackColor = Color.Transparent;
                                     this.button6.BackColor = Color.Transparent;
                                     this.button6.Enabled = false;
+                                    return;
                                 }
                             }
                             else
                             {
                                 MessageBox.Show("该车号已经过了" + Form1denglu.main.pizhongname + "！不允许替换！");
+                                return;
                             }
                             double num5 = this.dayincishu + 1.0;
                             // Tare-side ticket: gross and net show as '0' and maozhongshijian as a
