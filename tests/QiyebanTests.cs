@@ -335,5 +335,64 @@ namespace JALBELIO.Tests
             Assert.Equal(500.0, Convert.ToDouble(Hang("select yukuan from yucunkuan where danwei=?", "甲厂")[0]));
             pi.Close();
         }
+
+        [Fact]
+        public void AFailedCompletionIsReported()
+        {
+            Zhujiemian("管理员", "kaiqishoufei='1', bilishoufei=2, kgdunshoufei='吨', duoci='1'");
+            Chengzhong(" 30000", "000000");
+            Qiyeban mao = Dakai("mz", "苏A12345");
+            Diaoyong(mao, "button4_Click", null, EventArgs.Empty);
+            Diaoyong(mao, "button5_Click", null, EventArgs.Empty);
+            mao.Close();
+
+            Chengzhong(" 12000", "000000");
+            Qiyeban pi = Dakai("pz", "苏A12345");
+            Diaoyong(pi, "button4_Click", null, EventArgs.Empty);
+            // a fee that is no number
+            Shezhi(pi, "textBox9", "3o");
+            List<string> tishi = TestUi.Tanchuang(() => Diaoyong(pi, "button5_Click", null, EventArgs.Empty), DialogResult.OK);
+            Assert.Contains(tishi, s => s.StartsWith("保存失败："));
+            // the database file missing: nothing advances, the record stays open
+            Shezhi(pi, "textBox9", "36");
+            string shujuku = Form1denglu.shujukulujing;
+            System.IO.File.Move(shujuku, shujuku + ".bak");
+            try { tishi = TestUi.Tanchuang(() => Diaoyong(pi, "button5_Click", null, EventArgs.Empty), DialogResult.OK); }
+            finally { System.IO.File.Move(shujuku + ".bak", shujuku); }
+            Assert.Contains(tishi, s => s.StartsWith("保存失败："));
+            Assert.False(((Button)Ziduan(pi, "button6")).Enabled);
+            Assert.Equal("0", Hang("select wancheng from chengzhong where chehao=?", "苏A12345")[0]);
+            // the serial counter empty: the extra record for the next weighing is refused
+            Zhixing("UPDATE gongsi set zuida=NULL");
+            ((CheckBox)Ziduan(pi, "checkBox2")).Checked = true;
+            tishi = TestUi.Tanchuang(() => Diaoyong(pi, "button5_Click", null, EventArgs.Empty), DialogResult.OK);
+            Assert.Contains(tishi, s => s.StartsWith("保存失败："));
+            Assert.DoesNotContain(tishi, s => s.StartsWith("保存成功"));
+            Assert.Equal("1", Hang("select wancheng from chengzhong where chehao=?", "苏A12345")[0]);
+            pi.Close();
+        }
+
+        [Fact]
+        public void AFailedStoredTareCompletionIsReported()
+        {
+            Zhujiemian("管理员", "kgdun='吨', gongshikouzhong='相加', qiyonglingkou='1'");
+            Chengzhong(" 12", "000000");
+            Qiyeban pi = Dakai("pz", "苏A12345");
+            Diaoyong(pi, "button4_Click", null, EventArgs.Empty);
+            ((CheckBox)Ziduan(pi, "checkBox1")).Checked = true;
+            TestUi.Tanchuang(() => Diaoyong(pi, "button5_Click", null, EventArgs.Empty), DialogResult.OK,
+                f => { foreach (Control c in f.Controls) if (c.Text == "确 定") ((Button)c).PerformClick(); });
+            pi.Close();
+
+            Chengzhong(" 30", "000000");
+            Qiyeban mao = Dakai("mz", "苏A12345");
+            Diaoyong(mao, "button4_Click", null, EventArgs.Empty);
+            // a deduction that is no number
+            Shezhi(mao, "textBox5", "o.5");
+            List<string> tishi = TestUi.Tanchuang(() => Diaoyong(mao, "button5_Click", null, EventArgs.Empty), DialogResult.OK);
+            Assert.Contains(tishi, s => s.StartsWith("保存失败："));
+            Assert.False(((Button)Ziduan(mao, "button6")).Enabled);
+            mao.Close();
+        }
     }
 }

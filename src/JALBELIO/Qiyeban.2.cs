@@ -97,7 +97,7 @@ namespace JALBELIO
                                 // are stored as they are. In "吨" mode the weights are multiplied
                                 // by 1000, so 12.5 is stored as 12500. Any other kgdun value
                                 // leaves cmdText empty, and the execute below throws into the
-                                // empty catch, so nothing is saved.
+                                // catch, so nothing is saved.
                                 if (Form1denglu.main.kgdun == "kg")
                                 {
                                     // wancheng is written as the literal '1', meaning completed.
@@ -131,14 +131,14 @@ namespace JALBELIO
                                     }
                                 }
                                 connection.Open();
-                                // Any failure here is swallowed. The method then still goes on to
-                                // fill the ticket table and move the buttons as if the row were
-                                // saved.
+                                // A failure here is reported in the catch and the save stops.
                                 chuangjianmingling(cmdText, connection, canshu).ExecuteNonQuery();
                                 connection.Close();
                             }
-                            catch
+                            catch (Exception ex)
                             {
+                                MessageBox.Show("保存失败：" + ex.Message);
+                                return;
                             }
                             finally
                             {
@@ -185,8 +185,10 @@ namespace JALBELIO
                                 command2.ExecuteNonQuery();
                                 connection2.Close();
                             }
-                            catch
+                            catch (Exception ex)
                             {
+                                MessageBox.Show("保存失败：" + ex.Message);
+                                return;
                             }
                             finally
                             {
@@ -265,8 +267,7 @@ namespace JALBELIO
                             connection3.Close();
                         }
                         // After a successful path, the weighing buttons are disabled and focus
-                        // moves to button6. The same button changes are made even when the
-                        // database write was silently swallowed.
+                        // moves to button6.
                         this.button4.Enabled = false;
                         this.button5.Enabled = false;
                         this.button4.BackColor = Color.Transparent;
@@ -579,8 +580,10 @@ namespace JALBELIO
                                                     this.button6.Enabled = false;
                                                 }
                                             }
-                                            catch
+                                            catch (Exception ex)
                                             {
+                                                MessageBox.Show("保存失败：" + ex.Message);
+                                                return;
                                             }
                                             finally
                                             {
@@ -663,8 +666,10 @@ namespace JALBELIO
                                     // gross, "pi" for tare.
                                     Form1denglu.main.maopibangfei = "mao";
                                 }
-                                catch
+                                catch (Exception ex)
                                 {
+                                    MessageBox.Show("保存失败：" + ex.Message);
+                                    return;
                                 }
                                 finally
                                 {
@@ -730,10 +735,17 @@ namespace JALBELIO
                                         }
                                     }
                                     OleDbConnection connection8 = new OleDbConnection(Form1denglu.main.SQL);
-                                    OleDbCommand command6 = chuangjianmingling(cmdText, connection8, canshu);
-                                    connection8.Open();
-                                    command6.ExecuteNonQuery();
-                                    connection8.Close();
+                                    try
+                                    {
+                                        OleDbCommand command6 = chuangjianmingling(cmdText, connection8, canshu);
+                                        connection8.Open();
+                                        command6.ExecuteNonQuery();
+                                        connection8.Close();
+                                    }
+                                    finally
+                                    {
+                                        connection8.Close();
+                                    }
                                     this.button4.Enabled = false;
                                     this.button5.Enabled = false;
                                     this.button4.BackColor = Color.Transparent;
@@ -787,10 +799,17 @@ namespace JALBELIO
                                         }
                                     }
                                     OleDbConnection connection9 = new OleDbConnection(Form1denglu.main.SQL);
-                                    OleDbCommand command7 = chuangjianmingling(cmdText, connection9, canshu);
-                                    connection9.Open();
-                                    command7.ExecuteNonQuery();
-                                    connection9.Close();
+                                    try
+                                    {
+                                        OleDbCommand command7 = chuangjianmingling(cmdText, connection9, canshu);
+                                        connection9.Open();
+                                        command7.ExecuteNonQuery();
+                                        connection9.Close();
+                                    }
+                                    finally
+                                    {
+                                        connection9.Close();
+                                    }
                                     this.button4.Enabled = false;
                                     this.button5.Enabled = false;
                                     this.button4.BackColor = Color.Transparent;
@@ -950,7 +969,11 @@ namespace JALBELIO
                                                 catch { }
                                             }
                                         }
-                                        catch { }
+                                        catch (Exception ex)
+                                        {
+                                            MessageBox.Show("保存失败：" + ex.Message);
+                                            return;
+                                        }
                                         finally
                                         {
                                             connection11.Close();
@@ -1038,8 +1061,10 @@ namespace JALBELIO
                             Form1denglu.main.chakantupian(this.liushuihaol.Text, "pi");
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show("保存失败：" + ex.Message);
+                        return;
                     }
                     finally
                     {
@@ -1243,7 +1268,7 @@ namespace JALBELIO
                                         // Reads the shared serial counter from gongsi and
                                         // increments it. The (int) cast needs zuida to come back
                                         // as a 32-bit integer; any other type throws, and the
-                                        // catch leaves str35 empty. The range is 0 to 9999998:
+                                        // catch reports it. The range is 0 to 9999998:
                                         // 9999997 + 1 gives 9999998, which is kept, and 9999998 +
                                         // 1 gives 9999999, which wraps to 0.
                                         num8 = ((int)command15.ExecuteScalar()) + 1;
@@ -1264,13 +1289,14 @@ namespace JALBELIO
                                         // The serial number is today's date in "yyyy-MM-dd " form,
                                         // with the trailing space, followed by the counter padded
                                         // to 7 digits. A counter of 42 gives "0000042" after the
-                                        // space. If any step above throws, str35 keeps its empty
-                                        // value and the insert below is made with an empty
-                                        // liushuihao.
+                                        // space. If any step above throws, the catch reports it and
+                                        // nothing is inserted.
                                         str35 = DateTime.Now.ToString("yyyy-MM-dd ") + num8.ToString().PadLeft(7, '0');
                                     }
-                                    catch
+                                    catch (Exception ex)
                                     {
+                                        MessageBox.Show("保存失败：" + ex.Message);
+                                        return;
                                     }
                                     finally
                                     {
@@ -1321,15 +1347,15 @@ namespace JALBELIO
                                         command17.ExecuteNonQuery();
                                         connection20.Close();
                                     }
-                                    catch
+                                    catch (Exception ex)
                                     {
+                                        MessageBox.Show("保存失败：" + ex.Message);
+                                        return;
                                     }
                                     finally
                                     {
                                         connection20.Close();
                                     }
-                                    // This message is shown even when the insert above failed,
-                                    // since that failure is caught silently.
                                     MessageBox.Show("保存成功! 同时把本次" + Form1denglu.main.maozhongname + ":" + this.label21.Text.Trim() + " 存为下次称重用的" + Form1denglu.main.pizhongname, "保存成功!同时保存两条数据!");
                                     // checkBox2 is cleared and disabled whichever answer the
                                     // dialog gave. The option has to be re-enabled elsewhere
@@ -1378,12 +1404,14 @@ namespace JALBELIO
                                     OleDbCommand command19 = new OleDbCommand(str41, connection22);
                                     command19.ExecuteNonQuery();
                                     connection22.Close();
-                                    // Left empty when the counter step fails; the insert below
-                                    // then runs with an empty liushuihao.
+                                    // A failed counter step is reported in the catch and nothing is
+                                    // inserted.
                                     str40 = DateTime.Now.ToString("yyyy-MM-dd ") + num9.ToString().PadLeft(7, '0');
                                 }
-                                catch
+                                catch (Exception ex)
                                 {
+                                    MessageBox.Show("保存失败：" + ex.Message);
+                                    return;
                                 }
                                 finally
                                 {
@@ -1429,8 +1457,10 @@ namespace JALBELIO
                                     command20.ExecuteNonQuery();
                                     connection23.Close();
                                 }
-                                catch
+                                catch (Exception ex)
                                 {
+                                    MessageBox.Show("保存失败：" + ex.Message);
+                                    return;
                                 }
                                 finally
                                 {
@@ -1456,8 +1486,9 @@ namespace JALBELIO
                 this.checkBox1.Checked = false;
                 this.checkBox1.Enabled = false;
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("保存失败：" + ex.Message);
             }
         }
 
