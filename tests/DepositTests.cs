@@ -1,5 +1,6 @@
 // Prepaid deposits: the deposit window (Yucunkuan) taking a deposit, and one unit's details
-// (Cunkuanmingxi): the administrator's deletion through its own handler, and the totals.
+// (Cunkuanmingxi): the administrator's deletion through its own handler (stopping when the remaining
+// balance cannot be read), and the totals.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -123,6 +124,27 @@ namespace JALBELIO.Tests
             Assert.Equal("100 元", Get<Label>(mingxi, "label16").Text);
             Assert.Equal(new[] { "100|100" }, Rows(mingxi, 2, 3));
             Assert.Equal(new[] { "单位A|100", "单位B|500" }, Rows(yu, 0, 1));
+            mingxi.Close();
+            yu.Close();
+        }
+
+        [Fact]
+        public void DeleteStopsWhenTheRemainingBalanceCannotBeRead()
+        {
+            Form2main main = Main("管理员");
+            // the older deposit of 单位A, the one left after the delete, has no balance stored
+            Sql("update yucunkuan set yukuan=NULL where danwei='单位A' and bencicunkuan=100");
+            Yucunkuan yu = new Yucunkuan();
+            main.yu = yu;
+            yu.Show();
+            Cunkuanmingxi mingxi = new Cunkuanmingxi("单位A");
+            mingxi.Show();
+            DataGridView grid = Get<DataGridView>(mingxi, "dgvInfo");
+            grid.CurrentCell = grid[0, 0];
+            List<string> wenzi = TestUi.Tanchuang(() => mingxi.GetType().GetMethod("toolStripButton3_Click", Si).Invoke(mingxi, new object[] { null, EventArgs.Empty }), DialogResult.Yes);
+            Assert.Equal(2, wenzi.Count);
+            Assert.StartsWith("删除失败：", wenzi[1]);
+            Assert.Equal(300.0, Sql("select yukuan from danwei where danweiname='单位A'"));
             mingxi.Close();
             yu.Close();
         }

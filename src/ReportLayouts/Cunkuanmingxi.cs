@@ -246,7 +246,7 @@ namespace ReportLayouts
             DataTable dtTemp = dtInfo.Clone();
 
             // The last page ends at nMax, so for 45 rows page 3 covers rows 40 to 44.
-            if (pageCurrent == pageCount)
+            if (pageCurrent >= pageCount)
             {
                 nEnd = nMax;
             }
@@ -377,8 +377,8 @@ namespace ReportLayouts
                         // top 1 yields at most one row, the newest by cunkuanriqi.
                         while (sdr.Read())
                         {
-                            // GetDouble needs yukuan stored as a double. If it throws, bh is still
-                            // 0 and the else branch zeroes the unit's balance.
+                            // GetDouble needs yukuan stored as a double. If it throws, the delete
+                            // stops here with its message and the unit's balance is left as it was.
                             last = sdr.GetDouble(0);
                             bh = int .Parse (sdr.GetValue(1).ToString());
                         }
@@ -389,9 +389,10 @@ namespace ReportLayouts
                     catch
                     {
                         label16.Text = "0";
+                        throw;
                     }
-                    // bh stays 0 when no row is left or the read fails, so a positive 编号 is what
-                    // signals that a remaining deposit exists.
+                    // bh stays 0 when no row is left, so a positive 编号 is what signals that a
+                    // remaining deposit exists.
                     if (bh > 0)
                     {
                          try
@@ -446,8 +447,10 @@ namespace ReportLayouts
                     Form1denglu.mainState.yu.data();
                     MessageBox.Show("删除成功!");
                 }
-                catch
-                { }                 
+                catch (Exception ex)
+                {
+                    MessageBox.Show("删除失败：" + ex.Message);
+                }                 
             }
         }
 
