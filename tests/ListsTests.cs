@@ -1,7 +1,10 @@
 // The record lists: voiding a ticket from the gross log and from today's net list (with and
-// without the prepaid refund), the reprint limit, editing a record from the list, and the gross log's purge window.
+// without the prepaid refund), a void or print that fails stopping with its message, the reprint limit,
+// editing a record from the list, and the gross log's purge window.
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Mono.Data.Sqlite;
@@ -65,6 +68,61 @@ namespace JALBELIO.Tests
             f.Close();
         }
 
+        // Clicks the void button while a timer answers every message box Yes; while the first one (the
+        // confirmation) is open the database file is moved away, and it is put back afterwards.
+        private static List<string> ZuofeiMeiyouShujuku(Button button1)
+        {
+            string lujing = Form1denglu.shujukulujing;
+            List<string> wenzi = new List<string>();
+            Timer t = new Timer();
+            t.Interval = 100;
+            t.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    if (wenzi.Count == 0)
+                        File.Move(lujing, lujing + ".weg");
+                    wenzi.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
+                    f.DialogResult = DialogResult.Yes;
+                }
+            };
+            t.Start();
+            try { button1.PerformClick(); }
+            finally
+            {
+                t.Stop();
+                t.Dispose();
+                if (File.Exists(lujing + ".weg"))
+                    File.Move(lujing + ".weg", lujing);
+            }
+            return wenzi;
+        }
+
+        [Fact]
+        public void GrossLogRefundVoidStopsWhenTheBalanceOrTheVoidFails()
+        {
+            Form2main main = Main();
+            main.qiyongyucunkuan = "1";
+            main.zongzhongshoufei = "1";
+            Bangdan("2024-03-05 0000001", "甲公司", 30, "0", 0);
+            // a prepaid customer whose balance is not stored in danwei
+            Sql("insert into danwei(danweiname,yukuan) values('甲公司',NULL)");
+            Sql("insert into yucunkuan(danwei,yukuan,biaozhi) values('甲公司',200,'1')");
+            GrossWeightLogForm f = new GrossWeightLogForm("管理员", "mz", 0, "", "", "qiye");
+            f.Show();
+            Button button1 = Control<Button>(f, "button1");
+            List<string> wenzi = TestUi.Tanchuang(() => button1.PerformClick(), DialogResult.Yes);
+            Assert.StartsWith("作废失败：", Assert.Single(wenzi));
+            Assert.Equal(200.0, Convert.ToDouble(Sql("select yukuan from yucunkuan where danwei='甲公司'")));
+            // the balance readable, the database gone while the confirmation is open
+            Sql("update danwei set yukuan=200");
+            wenzi = ZuofeiMeiyouShujuku(button1);
+            Assert.Equal(2, wenzi.Count);
+            Assert.StartsWith("作废失败：", wenzi[1]);
+            Assert.Equal("0", Sql("select wancheng from chengzhong where liushuihao='2024-03-05 0000001'"));
+            f.Close();
+        }
+
         [Fact]
         public void GrossLogFromTheWeighingFormKeepsTheDaysOfDeltime()
         {
@@ -100,6 +158,52 @@ namespace JALBELIO.Tests
             Assert.Equal(230.0, Convert.ToDouble(Sql("select yukuan from yucunkuan where danwei='甲公司'")));
             Assert.Equal(0, dgv.Rows.Count);
             f.Close();
+        }
+
+        [Fact]
+        public void NetListRefundVoidStopsWhenTheBalanceOrTheVoidFails()
+        {
+            Form2main main = Main();
+            main.qiyongyucunkuan = "1";
+            Bangdan("2024-03-05 0000001", "甲公司", 30, "1", 0);
+            // a prepaid customer whose balance is not stored in danwei
+            Sql("insert into danwei(danweiname,yukuan) values('甲公司',NULL)");
+            Sql("insert into yucunkuan(danwei,yukuan,biaozhi) values('甲公司',200,'1')");
+            Jingzhong f = new Jingzhong("管理员", "", "qiye");
+            f.Show();
+            Button button1 = Control<Button>(f, "button1");
+            List<string> wenzi = TestUi.Tanchuang(() => button1.PerformClick(), DialogResult.Yes);
+            Assert.StartsWith("作废失败：", Assert.Single(wenzi));
+            Assert.Equal(200.0, Convert.ToDouble(Sql("select yukuan from yucunkuan where danwei='甲公司'")));
+            // the balance readable, the database gone while the confirmation is open
+            Sql("update danwei set yukuan=200");
+            wenzi = ZuofeiMeiyouShujuku(button1);
+            Assert.Equal(2, wenzi.Count);
+            Assert.StartsWith("作废失败：", wenzi[1]);
+            Assert.Equal("1", Sql("select wancheng from chengzhong where liushuihao='2024-03-05 0000001'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void PrintStopsWhenTheSelectedTicketCannotBeRead()
+        {
+            Main();
+            // an open gross record and a finished weighing, each with an empty (NULL) text field
+            Bangdan("2024-03-05 0000001", "甲公司", 0, "0", 0);
+            Bangdan("2024-03-05 0000002", "甲公司", 0, "1", 0);
+            Sql("update chengzhong set maozhongsibang=NULL");
+            GrossWeightLogForm g = new GrossWeightLogForm("管理员", "mz", 0, "", "", "qiye");
+            g.Show();
+            List<string> wenzi = TestUi.Tanchuang(() => Control<Button>(g, "button3").PerformClick(), DialogResult.OK);
+            Assert.StartsWith("读取磅单失败：", Assert.Single(wenzi));
+            g.Close();
+            Jingzhong j = new Jingzhong("管理员", "", "qiye");
+            j.Show();
+            wenzi = TestUi.Tanchuang(() => Control<Button>(j, "button3").PerformClick(), DialogResult.OK);
+            Assert.StartsWith("读取磅单失败：", Assert.Single(wenzi));
+            // neither ticket was printed with the previous ticket's data, nor counted
+            Assert.Equal(0.0, Convert.ToDouble(Sql("select sum(erpdouble) from chengzhong")));
+            j.Close();
         }
 
         [Fact]

@@ -358,8 +358,11 @@ public GrossWeightLogForm(string name,string maopi,int  kk,string gongsiname,str
                                     odr.Close();
                                     conDB.Close();
                                 }
-                                catch
-                                { }
+                                catch (Exception ex)
+                                {
+                                    MessageBox.Show("作废失败：" + ex.Message);
+                                    return;
+                                }
                                 finally
                                 {
                                     conDB.Close();
@@ -388,8 +391,10 @@ public GrossWeightLogForm(string name,string maopi,int  kk,string gongsiname,str
                                                 odcmd.ExecuteNonQuery();
                                                 conDB1.Close();
                                             }
-                                            catch
+                                            catch (Exception ex)
                                             {
+                                                MessageBox.Show("作废失败：" + ex.Message);
+                                                return;
                                             }
                                             finally
                                             {
@@ -413,8 +418,10 @@ public GrossWeightLogForm(string name,string maopi,int  kk,string gongsiname,str
                                                 odcmd.ExecuteNonQuery();
                                                 conDB2yucun.Close();
                                             }
-                                            catch
+                                            catch (Exception ex)
                                             {
+                                                MessageBox.Show("作废失败：" + ex.Message);
+                                                return;
                                             }
                                             finally
                                             {
@@ -437,8 +444,10 @@ public GrossWeightLogForm(string name,string maopi,int  kk,string gongsiname,str
                                                 odcmd.ExecuteNonQuery();
                                                 conDB2danwei.Close();
                                             }
-                                            catch
+                                            catch (Exception ex)
                                             {
+                                                MessageBox.Show("作废失败：" + ex.Message);
+                                                return;
                                             }
                                             finally
                                             {
@@ -952,7 +961,7 @@ ReloadData();
                         t.liushuihao = odr.GetString(1);
                         // Keeps the text from the first space on, the space included, so "A 123"
                         // becomes " 123". With no space the index is -1 and Substring throws,
-                        // which ends the read and skips the emp update.
+                        // which ends the read, skips the emp update and stops the print.
                         t.liushuihao = t.liushuihao.Substring(kongge(t.liushuihao));
                         t.chehao =odr.GetString(2);
                         t.pinming =odr.GetString(3);
@@ -1111,8 +1120,10 @@ ReloadData();
                     conDB1.Close();
                 }
 
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show("读取磅单失败：" + ex.Message);
+                    throw;
                 }
                 finally
                 {
@@ -1122,7 +1133,7 @@ ReloadData();
 
             }
             catch
-            { }
+            { throw; }
         }
 
         private void yulanl()

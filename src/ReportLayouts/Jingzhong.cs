@@ -147,7 +147,14 @@ namespace ReportLayouts
                 // Clearing first keeps a reload after printing or voiding from appending a second
                 // copy of the rows.
                 ds.Clear();
-                da.Fill(ds, "chengzhong");
+                try
+                {
+                    da.Fill(ds, "chengzhong");
+                }
+                finally
+                {
+                    conn.Close();
+                }
                 // dtInfo holds the whole day; InitDataSet and LoadData page through it.
                 dtInfo = ds.Tables[0];
                 conn.Close();
@@ -600,8 +607,9 @@ namespace ReportLayouts
                                     conn.Open();
                                     OleDbDataReader myReader = myCommand.ExecuteReader();
                                     // If several danwei rows share the name, the last one read
-                                    // sets yuken1. If none is found or the read fails, yuken1
-                                    // stays 0 and the new balance is computed from zero.
+                                    // sets yuken1. If none is found, yuken1 stays 0 and the new
+                                    // balance is computed from zero; if the read fails, the void
+                                    // stops with its message.
                                     while (myReader.Read())
                                     {
                                         yuken1 = myReader.GetDouble(0);
@@ -609,8 +617,10 @@ namespace ReportLayouts
                                     myReader.Close();
                                     conn.Close();
                                 }
-                                catch (Exception)
+                                catch (Exception ex)
                                 {
+                                    MessageBox.Show("作废失败：" + ex.Message);
+                                    return;
                                 }
                                 finally
                                 {
@@ -625,10 +635,10 @@ namespace ReportLayouts
                                     if (MessageBox.Show("作废后将把本次收费" + dgvInfo[9, dgvInfo.CurrentCell.RowIndex].Value.ToString() + "元 退回到余款中! 作废后余款为:" + yuken.ToString() + "元  您确定要作废么?", "本次收费:" + dgvInfo[9, dgvInfo.CurrentCell.RowIndex].Value.ToString() + "元  " + dgvInfo[5, dgvInfo.CurrentCell.RowIndex].Value.ToString() + " 当前余款:" + yuken1.ToString() + "元", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Exclamation) == System.Windows.Forms.DialogResult.Yes)
                                     {
                                         // The three updates run on separate connections with no
-                                        // transaction, and each swallows its own error, so a
-                                        // failure in one leaves the earlier ones applied. The
-                                        // order is: mark the ticket void, then yucunkuan rows with
-                                        // biaozhi '1', then danwei.
+                                        // transaction, and each stops the void with its message on
+                                        // its own error, so a failure in one leaves the earlier
+                                        // ones applied. The order is: mark the ticket void, then
+                                        // yucunkuan rows with biaozhi '1', then danwei.
                                         OleDbConnection conngx1 = new OleDbConnection(Form1denglu.mainState.SQL);
                                         try
                                         {
@@ -639,8 +649,10 @@ namespace ReportLayouts
                                             myCommand3.ExecuteNonQuery();
                                             conngx1.Close();
                                         }
-                                        catch (Exception)
+                                        catch (Exception ex)
                                         {
+                                            MessageBox.Show("作废失败：" + ex.Message);
+                                            return;
                                         }
                                         finally
                                         {
@@ -657,8 +669,10 @@ namespace ReportLayouts
                                             myCommandkk.ExecuteNonQuery();
                                             conngx.Close();
                                         }
-                                        catch (Exception)
+                                        catch (Exception ex)
                                         {
+                                            MessageBox.Show("作废失败：" + ex.Message);
+                                            return;
                                         }
                                         finally
                                         {
@@ -675,8 +689,10 @@ namespace ReportLayouts
                                             myCommandkk2.ExecuteNonQuery();
                                             conngx2.Close();
                                         }
-                                        catch (Exception)
+                                        catch (Exception ex)
                                         {
+                                            MessageBox.Show("作废失败：" + ex.Message);
+                                            return;
                                         }
                                         finally
                                         {
@@ -834,7 +850,7 @@ namespace ReportLayouts
                     // kongge gives the index of the first space, and Substring keeps that space
                     // and everything after it, e.g. "AB 0012" becomes " 0012". A serial number
                     // with no space gives -1, Substring throws, and the catch ends tianchong
-                    // before emp is updated.
+                    // before emp is updated and stops the print.
                     t.liushuihao = t.liushuihao.Substring(kongge(t.liushuihao));
                     t.chehao = myReader1.GetString(2);
                     t.pinming = myReader1.GetString(3);
@@ -997,8 +1013,10 @@ namespace ReportLayouts
                 myCommand.ExecuteNonQuery();
                 conn2.Close();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show("读取磅单失败：" + ex.Message);
+                throw;
             }
             finally
             {
