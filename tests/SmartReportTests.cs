@@ -120,5 +120,19 @@ namespace JALBELIO.Tests
             Assert.Single(Export(b));
             b.Close();
         }
+
+        [Fact]
+        public void QueryAndExportTellWhenTheDatabaseIsGone()
+        {
+            Main().zhixingshuzu();
+            Baobiaozhineng b = new Baobiaozhineng();
+            b.Show();
+            TestUi.Tanchuang(() => Click(b, "toolStripButton1_Click"), DialogResult.OK, f => Tiaojian(f, "A123"));
+            // the database file gone: the next query and the export each show their error
+            File.Delete(Form1denglu.shujukulujing);
+            Assert.Single(TestUi.Tanchuang(() => Click(b, "toolStripButton1_Click"), DialogResult.OK, f => Tiaojian(f, "A123")));
+            Assert.StartsWith("导出失败：", Assert.Single(TestUi.Tanchuang(() => Click(b, "toolStripButton5_Click"), DialogResult.OK)));
+            b.Close();
+        }
     }
 }

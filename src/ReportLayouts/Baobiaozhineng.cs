@@ -92,8 +92,8 @@ namespace ReportLayouts
 
         /// <summary>
         /// Fills the data set from sssql and shows it in the layout that matches the column count.
-        /// Every exception is swallowed here. A bad query or a failed connection leaves the viewer
-        /// unchanged and shows no message.
+        /// A bad query or a failed connection is shown in a message box and leaves the viewer
+        /// unchanged.
         /// </summary>
         private void data(string sssql)
         {
@@ -188,7 +188,10 @@ namespace ReportLayouts
                 }
                
             }
-            catch { }
+            catch (Exception ea)
+            {
+                MessageBox.Show(ea.ToString());
+            }
 
         }
         
@@ -339,18 +342,27 @@ namespace ReportLayouts
                     // second get the same name, and SaveAs replaces the earlier file.
                     string stt2 = "智能明细表" + System.DateTime.Now.ToString("yy.MM.dd.HH.mm.ss") + ".xls";
                     ExportExcel(myDataSet1.Tables[0], stt2);
-                    // SaveAs failures are swallowed inside ExportExcel, so the workbook is opened
+                    // SaveAs failures are reported inside ExportExcel, so the workbook is opened
                     // only if the file actually exists.
                     if (System.IO.File.Exists(string.Format("{0}\\{1}", daochulujing, stt2)))
                     {
-                        System.Diagnostics.Process.Start(string.Format("{0}\\{1}", daochulujing, stt2));
+                        // The file is written by now: failing to open it (no program for .xls
+                        // files) is no export failure and shows nothing.
+                        try
+                        {
+                            System.Diagnostics.Process.Start(string.Format("{0}\\{1}", daochulujing, stt2));
+                        }
+                        catch { }
                     }
 
                     myConn.Close();
                 }
 
             }
-            catch { }
+            catch (Exception ea)
+            {
+                MessageBox.Show("导出失败：" + ea.Message);
+            }
         }
 
         /// <summary>
@@ -446,8 +458,10 @@ namespace ReportLayouts
                 oWB.SaveAs(string.Format("{0}\\{1}", daochulujing, strExcelFileName), obj, null, null, false, false,
                           Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange, ConflictOption.OverwriteChanges, null, null, null, null); 
             }
-            catch
-            { }
+            catch (Exception ea)
+            {
+                MessageBox.Show("导出失败：" + ea.Message);
+            }
             finally
             {
                 // Runs even if SaveAs throws, so the workbook is closed without a second save and
