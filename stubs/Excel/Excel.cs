@@ -15,6 +15,8 @@ namespace Microsoft.Office.Interop.Excel
 
     public enum XlSaveAsAccessMode { xlNoChange = 1 }
 
+    public enum XlSaveConflictResolution { xlLocalSessionChanges = 2 }
+
     public class Application
     {
         public bool Visible;
