@@ -380,83 +380,83 @@ namespace ReportLayouts
             Microsoft.Office.Interop.Excel.Worksheet oWS = (Microsoft.Office.Interop.Excel.Worksheet)oWB.ActiveSheet;
             oWS.Visible = XlSheetVisibility.xlSheetVisible;
 
-            int row = 1, col = 0;
-            //第一行打印标头的文字
-            foreach (System.Data.DataColumn column in ds.Columns)
+            try
             {
-                col = col + 1;
-                excel.Cells[1, col] = column.ColumnName;
-            }
-            //从第二行打印数据列表
-            
-                    
-            foreach (System.Data.DataRow r in ds.Rows)
-            {
-                row = row + 1;
-                col = 0;
+                int row = 1, col = 0;
+                //第一行打印标头的文字
                 foreach (System.Data.DataColumn column in ds.Columns)
                 {
                     col = col + 1;
-                    excel.Cells[row, col] = r[column.ColumnName].ToString();
+                    excel.Cells[1, col] = column.ColumnName;
                 }
+                //从第二行打印数据列表
+            
+                    
+                foreach (System.Data.DataRow r in ds.Rows)
+                {
+                    row = row + 1;
+                    col = 0;
+                    foreach (System.Data.DataColumn column in ds.Columns)
+                    {
+                        col = col + 1;
+                        excel.Cells[row, col] = r[column.ColumnName].ToString();
+                    }
 
-            }
-            // Widths and centering are set for columns A to X only (24 columns). Any columns after
-            // X keep Excel's defaults.
-            excel.Columns["A", Type.Missing].ColumnWidth = 19;
-            excel.Columns["B", Type.Missing].ColumnWidth = 12;
-            excel.Columns["C", Type.Missing].ColumnWidth = 15;
-            excel.Columns["D", Type.Missing].ColumnWidth = 15;
-            excel.Columns["E", Type.Missing].ColumnWidth = 15;
-            excel.Columns["F", Type.Missing].ColumnWidth = 12;
-            excel.Columns["G", Type.Missing].ColumnWidth = 12;
-            excel.Columns["H", Type.Missing].ColumnWidth = 12;
-            excel.Columns["I", Type.Missing].ColumnWidth = 15;
-            excel.Columns["J", Type.Missing].ColumnWidth = 15;
-            excel.Columns["K", Type.Missing].ColumnWidth = 15;
-            excel.Columns["L", Type.Missing].ColumnWidth = 15;
-            excel.Columns["M", Type.Missing].ColumnWidth = 15;
-            excel.Columns["N", Type.Missing].ColumnWidth = 15;
-            excel.Columns["O", Type.Missing].ColumnWidth = 15;
-            excel.Columns["P", Type.Missing].ColumnWidth = 15;
-            excel.Columns["Q", Type.Missing].ColumnWidth = 15;
-            excel.Columns["R", Type.Missing].ColumnWidth = 15;
-            excel.Columns["S", Type.Missing].ColumnWidth = 15;
-            excel.Columns["T", Type.Missing].ColumnWidth = 15;
-            excel.Columns["U", Type.Missing].ColumnWidth = 15;
-            excel.Columns["V", Type.Missing].ColumnWidth = 15;
-            excel.Columns["W", Type.Missing].ColumnWidth = 15;
-            excel.Columns["X", Type.Missing].ColumnWidth = 15;
-            //水平居中
-            excel.Columns["A", Type.Missing].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
-            excel.Columns["B", Type.Missing].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
-            excel.Columns["C", Type.Missing].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
-            excel.Columns["D", Type.Missing].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
-            excel.Columns["E", Type.Missing].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
-            excel.Columns["F", Type.Missing].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
-            excel.Columns["G", Type.Missing].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
-            excel.Columns["H", Type.Missing].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
-            excel.Columns["I", Type.Missing].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
-            excel.Columns["J", Type.Missing].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
-            excel.Columns["K", Type.Missing].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
-            excel.Columns["L", Type.Missing].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
-            excel.Columns["M", Type.Missing].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
-            excel.Columns["N", Type.Missing].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
-            excel.Columns["O", Type.Missing].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
-            excel.Columns["P", Type.Missing].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
-            excel.Columns["Q", Type.Missing].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
-            excel.Columns["R", Type.Missing].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
-            excel.Columns["S", Type.Missing].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
-            excel.Columns["T", Type.Missing].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
-            excel.Columns["U", Type.Missing].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
-            excel.Columns["V", Type.Missing].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
-            excel.Columns["W", Type.Missing].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
-            excel.Columns["X", Type.Missing].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
+                }
+                // Widths and centering are set for columns A to X only (24 columns). Any columns after
+                // X keep Excel's defaults.
+                excel.Columns["A", Type.Missing].ColumnWidth = 19;
+                excel.Columns["B", Type.Missing].ColumnWidth = 12;
+                excel.Columns["C", Type.Missing].ColumnWidth = 15;
+                excel.Columns["D", Type.Missing].ColumnWidth = 15;
+                excel.Columns["E", Type.Missing].ColumnWidth = 15;
+                excel.Columns["F", Type.Missing].ColumnWidth = 12;
+                excel.Columns["G", Type.Missing].ColumnWidth = 12;
+                excel.Columns["H", Type.Missing].ColumnWidth = 12;
+                excel.Columns["I", Type.Missing].ColumnWidth = 15;
+                excel.Columns["J", Type.Missing].ColumnWidth = 15;
+                excel.Columns["K", Type.Missing].ColumnWidth = 15;
+                excel.Columns["L", Type.Missing].ColumnWidth = 15;
+                excel.Columns["M", Type.Missing].ColumnWidth = 15;
+                excel.Columns["N", Type.Missing].ColumnWidth = 15;
+                excel.Columns["O", Type.Missing].ColumnWidth = 15;
+                excel.Columns["P", Type.Missing].ColumnWidth = 15;
+                excel.Columns["Q", Type.Missing].ColumnWidth = 15;
+                excel.Columns["R", Type.Missing].ColumnWidth = 15;
+                excel.Columns["S", Type.Missing].ColumnWidth = 15;
+                excel.Columns["T", Type.Missing].ColumnWidth = 15;
+                excel.Columns["U", Type.Missing].ColumnWidth = 15;
+                excel.Columns["V", Type.Missing].ColumnWidth = 15;
+                excel.Columns["W", Type.Missing].ColumnWidth = 15;
+                excel.Columns["X", Type.Missing].ColumnWidth = 15;
+                //水平居中
+                excel.Columns["A", Type.Missing].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
+                excel.Columns["B", Type.Missing].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
+                excel.Columns["C", Type.Missing].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
+                excel.Columns["D", Type.Missing].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
+                excel.Columns["E", Type.Missing].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
+                excel.Columns["F", Type.Missing].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
+                excel.Columns["G", Type.Missing].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
+                excel.Columns["H", Type.Missing].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
+                excel.Columns["I", Type.Missing].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
+                excel.Columns["J", Type.Missing].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
+                excel.Columns["K", Type.Missing].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
+                excel.Columns["L", Type.Missing].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
+                excel.Columns["M", Type.Missing].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
+                excel.Columns["N", Type.Missing].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
+                excel.Columns["O", Type.Missing].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
+                excel.Columns["P", Type.Missing].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
+                excel.Columns["Q", Type.Missing].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
+                excel.Columns["R", Type.Missing].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
+                excel.Columns["S", Type.Missing].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
+                excel.Columns["T", Type.Missing].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
+                excel.Columns["U", Type.Missing].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
+                excel.Columns["V", Type.Missing].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
+                excel.Columns["W", Type.Missing].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
+                excel.Columns["X", Type.Missing].HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
 
-            try
-            {
                 oWB.SaveAs(string.Format("{0}\\{1}", daochulujing, strExcelFileName), obj, null, null, false, false,
-                          Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange, ConflictOption.OverwriteChanges, null, null, null, null); 
+                          Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange, Microsoft.Office.Interop.Excel.XlSaveConflictResolution.xlLocalSessionChanges, null, null, null, null); 
             }
             catch (Exception ea)
             {
@@ -464,8 +464,8 @@ namespace ReportLayouts
             }
             finally
             {
-                // Runs even if SaveAs throws, so the workbook is closed without a second save and
-                // the Excel instance is quit in every case.
+                // Runs even if filling the cells or SaveAs throws, so the workbook is closed
+                // without a second save and the Excel instance is quit in every case.
                 oWB.Close(false, obj, obj);
                 excel.Quit();
             }
