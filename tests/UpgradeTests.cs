@@ -95,6 +95,20 @@ namespace JALBELIO.Tests
         }
 
         [Fact]
+        public void UpgradeStopsWhenAnOldRowCannotBeCopied()
+        {
+            // a shift never logged out: the current duty log is already emptied when its row fails
+            string jiu = Jiu();
+            Sql(jiu, "update denglurizhi set tuichuriqi=NULL");
+            string xian = TestDb.Fresh();
+            List<string> wenzi = Shengji(jiu);
+            Assert.Single(wenzi);
+            Assert.StartsWith("值班记录升级失败：", wenzi[0]);
+            // the upgrade ends there: the later tables are not copied
+            Assert.Equal("0|0", Sql(xian, "select (select count(*) from yucunkuan)||'|'||(select count(*) from chengzhong)"));
+        }
+
+        [Fact]
         public void UpgradeRefusesAPathThatIsNotADatabase()
         {
             string wenben = Path.Combine(Path.GetTempPath(), "jalbelio-test-" + Guid.NewGuid().ToString("N") + ".mdb");

@@ -9,9 +9,10 @@ namespace ReportLayouts
 {
 	/// <summary>
 	/// Upgrade form that copies each table from the chosen old Access file into the current
-	/// database. Every section opens its own connections and has its own empty catch, so a failed
-	/// section is skipped silently and the rest still run. Sections that copy rows empty the
-	/// current table first.
+	/// database. Every section opens its own connections and has its own catch, so a section that
+	/// fails before it changes the current table is skipped silently and the rest still run.
+	/// Sections that copy rows empty the current table first; a failure after that is shown and
+	/// ends the upgrade.
 	/// </summary>
 	public class Banbenshengji : ImeForm
 	{
@@ -309,6 +310,9 @@ namespace ReportLayouts
 			if(textBox1.Text.Trim().Length>0 && textBox1.Text.Trim().Contains("mdb"))
 			{
 				string  newbanben="000"; 
+				// The old-file connection of a section that has emptied its current table and not yet
+				// copied all the old rows; a failure then closes it, is shown and ends the upgrade.
+				OleDbConnection jiuku=null;
 				try
 				{//读取旧备份文件版本号，看是哪一个版本开始的
 					string OleDbConn1_conn;
@@ -354,23 +358,33 @@ namespace ReportLayouts
 						string sql2="";
 						// The old table is opened and read before this delete. A missing or
 						// unreadable old danwei therefore throws first, and the current rows are
-						// kept. Any failure ends only this section; the catch moves on to the next
-						// one.
+						// kept and the catch moves on to the next section. A failure after the
+						// delete is shown and ends the upgrade.
 						mycmdx.ExecuteNonQuery();
+						jiuku=mycon;
 						while(dr.Read())
 						{
 							sql2="INSERT INTO danwei(danweiname,danweileibie,yukuan)values(?,?,?)";
 							OleDbCommand  mycmd2=new OleDbCommand (sql2,mycon2);
 							// select * is read by ordinal. Ordinal 0 is not copied, and ordinals 1
 							// to 3 must be text, text and a Double. Otherwise GetString or
-							// GetDouble throws and the section stops at that row.
+							// GetDouble throws and the upgrade stops at that row.
 							AddParameters(mycmd2, dr.GetString (1), dr.GetString (2), dr.GetDouble (3));
 							mycmd2.ExecuteNonQuery();
 						}
 						mycon.Close();
 						mycon2.Close();
+						jiuku=null;
 					}
-					catch{}
+					catch(Exception ex)
+					{
+						if(jiuku!=null)
+						{
+							jiuku.Close();
+							MessageBox.Show("单位记录升级失败："+ex.Message);
+							return;
+						}
+					}
 
 					// Below 9.91 the old guige has no jine to copy, so jine is written as '0'.
 					// From 9.91 ordinal 3 is copied as a Double.
@@ -392,6 +406,7 @@ namespace ReportLayouts
 							mycon2.Open();
 							string sql2 = "";
 							mycmdx.ExecuteNonQuery();
+							jiuku=mycon;
 							while (dr.Read())
 							{
 								sql2 = "INSERT INTO guige(name,leibie,jine)values(?,?,'0')";
@@ -402,8 +417,17 @@ namespace ReportLayouts
 
 							mycon.Close();
 							mycon2.Close();
+							jiuku=null;
 						}
-						catch { }
+						catch(Exception ex)
+						{
+							if(jiuku!=null)
+							{
+								jiuku.Close();
+								MessageBox.Show("规格记录升级失败："+ex.Message);
+								return;
+							}
+						}
 					}
 					else
 					{
@@ -423,6 +447,7 @@ namespace ReportLayouts
 							mycon2.Open();
 							string sql2 = "";
 							mycmdx.ExecuteNonQuery();
+							jiuku=mycon;
 							while (dr.Read())
 							{
 								sql2 = "INSERT INTO guige(name,leibie,jine)values(?,?,?)";
@@ -433,8 +458,17 @@ namespace ReportLayouts
 
 							mycon.Close();
 							mycon2.Close();
+							jiuku=null;
 						}
-						catch { }
+						catch(Exception ex)
+						{
+							if(jiuku!=null)
+							{
+								jiuku.Close();
+								MessageBox.Show("规格记录升级失败："+ex.Message);
+								return;
+							}
+						}
 					}
 					//------------------备注
 					try
@@ -453,6 +487,7 @@ namespace ReportLayouts
 						mycon2.Open();
 						string sql2 = "";
 						mycmdx.ExecuteNonQuery();
+						jiuku=mycon;
 						while (dr.Read())
 						{
 							sql2 = "INSERT INTO bei1(name,leibie)values(?,?)";
@@ -462,8 +497,17 @@ namespace ReportLayouts
 						}
 						mycon.Close();
 						mycon2.Close();
+						jiuku=null;
 					}
-					catch{}
+					catch(Exception ex)
+					{
+						if(jiuku!=null)
+						{
+							jiuku.Close();
+							MessageBox.Show("备注记录升级失败："+ex.Message);
+							return;
+						}
+					}
 
 					//-------------备注2
 					try
@@ -482,6 +526,7 @@ namespace ReportLayouts
 						mycon2.Open();
 						string sql2 = "";
 						mycmdx.ExecuteNonQuery();
+						jiuku=mycon;
 						while (dr.Read())
 						{
 							sql2 = "INSERT INTO bei2(bei2name,bei2leibie)values(?,?)";
@@ -491,8 +536,17 @@ namespace ReportLayouts
 						}
 						mycon.Close();
 						mycon2.Close();
+						jiuku=null;
 					}
-					catch{}
+					catch(Exception ex)
+					{
+						if(jiuku!=null)
+						{
+							jiuku.Close();
+							MessageBox.Show("备注2记录升级失败："+ex.Message);
+							return;
+						}
+					}
 					// Up to and including 9.86 the old pinming has no koulv, so koulv is written
 					// as '0'. Later versions copy ordinal 4.
 					if (double.Parse(newbanben.Trim()) <= 9.86)
@@ -513,6 +567,7 @@ namespace ReportLayouts
 							mycon2.Open();
 							string sql2 = "";
 							mycmdx.ExecuteNonQuery();
+							jiuku=mycon;
 							while (dr.Read())
 							{
 								sql2 = "INSERT INTO pinming(pinmingname,pinmingleibie,pinmingdanjia,koulv)values(?,?,?,'0')";
@@ -522,8 +577,17 @@ namespace ReportLayouts
 							}
 							mycon.Close();
 							mycon2.Close();
+							jiuku=null;
 						}
-						catch { }
+						catch(Exception ex)
+						{
+							if(jiuku!=null)
+							{
+								jiuku.Close();
+								MessageBox.Show("品名记录升级失败："+ex.Message);
+								return;
+							}
+						}
 					}
 					else
 					{
@@ -543,6 +607,7 @@ namespace ReportLayouts
 							mycon2.Open();
 							string sql2 = "";
 							mycmdx.ExecuteNonQuery();
+							jiuku=mycon;
 							while (dr.Read())
 							{
 								sql2 = "INSERT INTO pinming(pinmingname,pinmingleibie,pinmingdanjia,koulv)values(?,?,?,?)";
@@ -552,8 +617,17 @@ namespace ReportLayouts
 							}
 							mycon.Close();
 							mycon2.Close();
+							jiuku=null;
 						}
-						catch { }
+						catch(Exception ex)
+						{
+							if(jiuku!=null)
+							{
+								jiuku.Close();
+								MessageBox.Show("品名记录升级失败："+ex.Message);
+								return;
+							}
+						}
 					}
 					//------------------pass表数据迁移。
 					try
@@ -579,6 +653,7 @@ namespace ReportLayouts
 						mycon2.Open();
 						string sql2 = "";
 						mycmdx.ExecuteNonQuery();
+						jiuku=mycon;
 						while (dr.Read())
 						{
 							sql2 = "INSERT INTO pass(name,pass,shanchu,xiugai,zonghe,tongxun,beifen,bangdan,lingkou,yucun)values(?,?,?,?,?,?,?,?,?,?)";
@@ -588,8 +663,17 @@ namespace ReportLayouts
 						}
 						mycon.Close();
 						mycon2.Close();
+						jiuku=null;
 					}
-					catch{}
+					catch(Exception ex)
+					{
+						if(jiuku!=null)
+						{
+							jiuku.Close();
+							MessageBox.Show("用户记录升级失败："+ex.Message);
+							return;
+						}
+					}
 
 					//---------------把旧版本管理员权限全开
 					try
@@ -873,6 +957,7 @@ namespace ReportLayouts
 							mycon2.Open();
 							string sql2="";
 							mycmdx.ExecuteNonQuery();
+							jiuku=mycon;
 					
 							while(dr.Read())
 							{
@@ -880,14 +965,23 @@ namespace ReportLayouts
 								OleDbCommand  mycmd2=new OleDbCommand  (sql2, mycon2);
 								// Types by ordinal: name is text, the next two are dates, three
 								// Doubles follow, then three texts, and qita is a Double. Any
-								// other stored type throws and ends the section at that row.
+								// other stored type throws and ends the upgrade at that row.
 								AddParameters(mycmd2, dr.GetString (0), dr.GetDateTime (1), dr.GetDateTime (2), dr.GetDouble (3), dr.GetDouble (4), dr.GetDouble (5), dr.GetString (6), dr.GetString (7), dr.GetString (8), dr.GetDouble (9));
 								mycmd2.ExecuteNonQuery();
 							}
 							mycon.Close();
 							mycon2.Close();
+							jiuku=null;
 						}
-						catch{}
+						catch(Exception ex)
+						{
+							if(jiuku!=null)
+							{
+								jiuku.Close();
+								MessageBox.Show("值班记录升级失败："+ex.Message);
+								return;
+							}
+						}
 					}
 
 
@@ -908,20 +1002,30 @@ namespace ReportLayouts
 						mycon2.Open();
 						string sql2="";
 						mycmdx.ExecuteNonQuery();
+						jiuku=mycon;
 					
 						while(dr.Read())
 						{
 							sql2="INSERT INTO yucunkuan(danwei,yukuan,bencicunkuan,shangciyue,tixing,cunkuanriqi,caozuoyuan,beizhu,biaozhi)values(?,?,?,?,?,?,?,?,?)";
 							OleDbCommand  mycmd2=new OleDbCommand  (sql2, mycon2);
 							// Types by ordinal: danwei is text, four Doubles follow, then a date
-							// and three texts. A mismatch or null throws and ends the section.
+							// and three texts. A mismatch or null throws and ends the upgrade.
 							AddParameters(mycmd2, dr.GetString (0), dr.GetDouble (1), dr.GetDouble (2), dr.GetDouble (3), dr.GetDouble (4), dr.GetDateTime (5), dr.GetString (6), dr.GetString (7), dr.GetString (8));
 							mycmd2.ExecuteNonQuery();
 						}
 						mycon.Close();
 						mycon2.Close();
+						jiuku=null;
 					}
-					catch{}
+					catch(Exception ex)
+					{
+						if(jiuku!=null)
+						{
+							jiuku.Close();
+							MessageBox.Show("预存记录升级失败："+ex.Message);
+							return;
+						}
+					}
 
 					// Black-box records and the liushuihao table are copied only when checkBox2 is
 					// ticked; otherwise the current rows stay.
@@ -947,6 +1051,7 @@ namespace ReportLayouts
 							mycon2.Open ();
 							sqlx="";
 							mycmdx.ExecuteNonQuery();
+							jiuku=mycon;
 							while(dr.Read())
 							{
 								sqlx="INSERT INTO chengzhong1(liushuihao,zhongliang,chengzhongshijian,zhuangtai,chenghao,sibang,beiyong1)values(?,?,?,?,?,?,?)";
@@ -956,8 +1061,17 @@ namespace ReportLayouts
 							}
 							mycon.Close();
 							mycon2.Close();
+							jiuku=null;
 						}
-						catch{}
+						catch(Exception ex)
+						{
+							if(jiuku!=null)
+							{
+								jiuku.Close();
+								MessageBox.Show("黑匣子记录升级失败："+ex.Message);
+								return;
+							}
+						}
 
 						//-------------旧黑匣子数据chengzhong2
 						try
@@ -977,6 +1091,7 @@ namespace ReportLayouts
 
 							sqlx="";
 							mycmdx.ExecuteNonQuery();
+							jiuku=mycon;
 							while(dr.Read())
 							{
 								sqlx="INSERT INTO chengzhong2(liushuihao,zhongliang,chengzhongshijian,zhuangtai,chenghao,sibang,beiyong1)values(?,?,?,?,?,?,?)";
@@ -987,8 +1102,17 @@ namespace ReportLayouts
 							}
 							mycon.Close();
 							mycon2.Close();
+							jiuku=null;
 						}
-						catch{}
+						catch(Exception ex)
+						{
+							if(jiuku!=null)
+							{
+								jiuku.Close();
+								MessageBox.Show("黑匣子记录升级失败："+ex.Message);
+								return;
+							}
+						}
 
 
 						try
@@ -1119,6 +1243,7 @@ namespace ReportLayouts
 								mycon2.Open();
 								string sql2="";
 								mycmdx.ExecuteNonQuery();
+								jiuku=mycon;
 					
 								while(dr.Read())
 								{
@@ -1165,6 +1290,7 @@ namespace ReportLayouts
 								}
 								mycon.Close();
 								mycon2.Close();
+								jiuku=null;
 							}
 							catch
 							{
@@ -1173,7 +1299,11 @@ namespace ReportLayouts
 								// the old-file UPDATE and empties the current chengzhong again, so
 								// rows inserted by the failed pass are dropped before this
 								// narrower column list is copied. jishu is not reset, so the bar
-								// carries on from where the first pass stopped.
+								// carries on from where the first pass stopped. The first pass's
+								// old-file connection is closed first: its open reader would keep
+								// the old file locked against that UPDATE.
+								if(jiuku!=null)
+									jiuku.Close();
 								try
 								{
 									string OleDbConn2_conn;
@@ -1201,6 +1331,7 @@ namespace ReportLayouts
 									mycon2.Open();
 									string sql2="";
 									mycmdx.ExecuteNonQuery();
+									jiuku=mycon;
 					
 									while(dr.Read())
 									{
@@ -1233,7 +1364,13 @@ namespace ReportLayouts
 									mycon.Close();
 									mycon2.Close();
 								}
-								catch{}
+								catch(Exception ex)
+								{
+									if(jiuku!=null)
+										jiuku.Close();
+									MessageBox.Show("过磅记录升级失败："+ex.Message);
+									return;
+								}
 							}
 						}
 						else
@@ -1331,6 +1468,7 @@ namespace ReportLayouts
 						mycon2.Open();
 						string sql2="";
 						mycmdx.ExecuteNonQuery();
+						jiuku=mycon;
 						while(dr.Read())
 						{
 							// The older danwei has no yukuan to copy, so yukuan is written as '0'.
@@ -1342,8 +1480,17 @@ namespace ReportLayouts
 						mycon.Close();
 						mycon2.Close();
 						MessageBox.Show("单位记录升级成功！");
+						jiuku=null;
 					}
-					catch{}
+					catch(Exception ex)
+					{
+						if(jiuku!=null)
+						{
+							jiuku.Close();
+							MessageBox.Show("单位记录升级失败："+ex.Message);
+							return;
+						}
+					}
 
 					try//规格
 					{
@@ -1361,6 +1508,7 @@ namespace ReportLayouts
 						mycon2.Open();
 						string sql2 = "";
 						mycmdx.ExecuteNonQuery();
+						jiuku=mycon;
 						while (dr.Read())
 						{
 							// The older guige insert writes only name and leibie; jine is not set
@@ -1373,8 +1521,17 @@ namespace ReportLayouts
 
 						mycon.Close();
 						mycon2.Close();
+						jiuku=null;
 					}
-					catch { }
+					catch(Exception ex)
+					{
+						if(jiuku!=null)
+						{
+							jiuku.Close();
+							MessageBox.Show("规格记录升级失败："+ex.Message);
+							return;
+						}
+					}
 
 					//------------------备注
 					try
@@ -1395,6 +1552,7 @@ namespace ReportLayouts
 						mycon2.Open();
 						string sql2 = "";
 						mycmdx.ExecuteNonQuery();
+						jiuku=mycon;
 						while (dr.Read())
 						{
 							sql2 = "INSERT INTO bei1(name,leibie)values(?,?)";
@@ -1404,8 +1562,17 @@ namespace ReportLayouts
 						}
 						mycon.Close();
 						mycon2.Close();
+						jiuku=null;
 					}
-					catch{}
+					catch(Exception ex)
+					{
+						if(jiuku!=null)
+						{
+							jiuku.Close();
+							MessageBox.Show("备注记录升级失败："+ex.Message);
+							return;
+						}
+					}
 
 					//-------------备注2
 					try
@@ -1426,6 +1593,7 @@ namespace ReportLayouts
 						mycon2.Open();
 						string sql2 = "";
 						mycmdx.ExecuteNonQuery();
+						jiuku=mycon;
 						while (dr.Read())
 						{
 							sql2 = "INSERT INTO bei2(bei2name,bei2leibie)values(?,?)";
@@ -1435,8 +1603,17 @@ namespace ReportLayouts
 						}
 						mycon.Close();
 						mycon2.Close();
+						jiuku=null;
 					}
-					catch{}
+					catch(Exception ex)
+					{
+						if(jiuku!=null)
+						{
+							jiuku.Close();
+							MessageBox.Show("备注2记录升级失败："+ex.Message);
+							return;
+						}
+					}
 
 					if(checkBox2.Checked)
 					{
@@ -1457,6 +1634,7 @@ namespace ReportLayouts
 							mycon2.Open ();
 							sqlx="";
 							mycmdx.ExecuteNonQuery();
+							jiuku=mycon;
 							while(dr.Read())
 							{
 								sqlx="INSERT INTO chengzhong1(liushuihao,zhongliang,chengzhongshijian,zhuangtai,chenghao,sibang,beiyong1)values(?,?,?,?,?,?,?)";
@@ -1466,8 +1644,17 @@ namespace ReportLayouts
 							}
 							mycon.Close();
 							mycon2.Close();
+							jiuku=null;
 						}
-						catch{}
+						catch(Exception ex)
+						{
+							if(jiuku!=null)
+							{
+								jiuku.Close();
+								MessageBox.Show("黑匣子记录升级失败："+ex.Message);
+								return;
+							}
+						}
 
 						//-------------旧黑匣子数据chengzhong2
 						try
@@ -1487,6 +1674,7 @@ namespace ReportLayouts
 
 							sqlx="";
 							mycmdx.ExecuteNonQuery();
+							jiuku=mycon;
 							while(dr.Read())
 							{
 								sqlx="INSERT INTO chengzhong2(liushuihao,zhongliang,chengzhongshijian,zhuangtai,chenghao,sibang,beiyong1)values(?,?,?,?,?,?,?)";
@@ -1497,8 +1685,17 @@ namespace ReportLayouts
 							}
 							mycon.Close();
 							mycon2.Close();
+							jiuku=null;
 						}
-						catch{}
+						catch(Exception ex)
+						{
+							if(jiuku!=null)
+							{
+								jiuku.Close();
+								MessageBox.Show("黑匣子记录升级失败："+ex.Message);
+								return;
+							}
+						}
 
 
 						try
@@ -1548,6 +1745,7 @@ namespace ReportLayouts
 						mycon2.Open();
 						string sql2="";
 						mycmdx.ExecuteNonQuery();
+						jiuku=mycon;
 						while(dr.Read())
 						{
 							sql2="INSERT INTO pinming(pinmingname,pinmingleibie,pinmingdanjia,koulv)values(?,?,'0','0')";
@@ -1558,8 +1756,17 @@ namespace ReportLayouts
 						mycon.Close();
 						mycon2.Close();
 						MessageBox.Show("品名记录升级成功！");
+						jiuku=null;
 					}
-					catch{}
+					catch(Exception ex)
+					{
+						if(jiuku!=null)
+						{
+							jiuku.Close();
+							MessageBox.Show("品名记录升级失败："+ex.Message);
+							return;
+						}
+					}
 
 					//------------------pass表数据迁移。
 					try
@@ -1578,6 +1785,7 @@ namespace ReportLayouts
 						mycon2.Open();
 						string sql2 = "";
 						mycmdx.ExecuteNonQuery();
+						jiuku=mycon;
 						while (dr.Read())
 						{
 							sql2 = "INSERT INTO pass(name,pass,shanchu,xiugai,zonghe,tongxun,beifen,bangdan,lingkou,yucun)values(?,?,?,?,?,?,?,?,?,?)";
@@ -1587,8 +1795,17 @@ namespace ReportLayouts
 						}
 						mycon.Close();
 						mycon2.Close();
+						jiuku=null;
 					}
-					catch{}
+					catch(Exception ex)
+					{
+						if(jiuku!=null)
+						{
+							jiuku.Close();
+							MessageBox.Show("用户记录升级失败："+ex.Message);
+							return;
+						}
+					}
 
 					//---------------把旧版本管理员权限全开
 					try
@@ -1740,6 +1957,7 @@ namespace ReportLayouts
 							mycon2.Open();
 							string sql2="";
 							mycmdx.ExecuteNonQuery();
+							jiuku=mycon;
 					
 							while(dr.Read())
 							{
@@ -1792,7 +2010,7 @@ namespace ReportLayouts
 						}
 						// In this branch the record copy above has no inner try. An exception
 						// there goes to the outer catch, which skips both the success message and
-						// this restart.
+						// this restart, and shows the error once the current chengzhong was emptied.
 						try
 						{
 							Form1denglu .mainState .bRunning =false;
@@ -1810,7 +2028,14 @@ namespace ReportLayouts
 							Form1denglu .mainState .bRunning2 =false;
 						}
 					}
-					catch{}
+					catch(Exception ex)
+					{
+						if(jiuku!=null)
+						{
+							jiuku.Close();
+							MessageBox.Show("过磅记录升级失败："+ex.Message);
+						}
+					}
 				}
 			}
 			else
