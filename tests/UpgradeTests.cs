@@ -95,6 +95,32 @@ namespace JALBELIO.Tests
         }
 
         [Fact]
+        public void UpgradeCopiesTheActualDeductionOfOldRecords()
+        {
+            // a record without the later columns (zhenghao empty): the full copy fails on it and
+            // the narrower copy brings the records; deduction 20 entered, 10 actual
+            string jiu = Jiu();
+            Sql(jiu, "update chengzhong set zhenghao=NULL, zhongliang='0.5', lingkou='20', shijikouliang=10 where chehao='京A12345'");
+            string xian = TestDb.Fresh();
+            Assert.Empty(Shengji(jiu));
+            Assert.Equal("京A12345:10:20,京B67890:0:0,华东建材:0:0", Sql(xian,
+                "select group_concat(chehao||':'||printf('%g',shijikouliang)||':'||lingkou) from (select * from chengzhong order by id)"));
+
+            // a database before 9.57 (old column names)
+            jiu = Path.Combine(Path.GetTempPath(), "jalbelio-test-" + Guid.NewGuid().ToString("N") + ".mdb");
+            Sql(jiu, "create table gongsi(banbenhao text); insert into gongsi values('9.50');"
+                + "create table chengzhong(id integer primary key, liushuihao text, chehao text, cailiao text, danwei text, maozhong double, pizhong double,"
+                + " jingzhong double, maozhongsibang text, pizhongsibang text, maozhongshijian datetime, pizhongshijian datetime, dangqianriqi datetime,"
+                + " daxie text, cailiaoleibie text, danweileibie text, feiyong double, wancheng text, zhongliang text, lingkou1 text, shijikouliang double,"
+                + " lingkou2 text, shizhong double, beiyong1 text, beiyong2 text, feiyong2 double, beizhu text, guige text);"
+                + "insert into chengzhong values(1, '2012-03-05 0000011', '苏E11111', '河沙', '老客户', 30000, 10000, 20000, '老司磅', '老司磅', '2012-03-05 08:00:00',"
+                + " '2012-03-05 08:30:00', '2012-03-05 08:30:00', '', '砂石', '客户', 15, '1', '0.5', '', 10, '20', 19990, '30', '', 599.7, '', '')");
+            xian = TestDb.Fresh();
+            Assert.Equal(new List<string> { "过磅记录升级成功！ 升级完毕! 重新登陆程序！" }, Shengji(jiu));
+            Assert.Equal("苏E11111:河沙:10:20:19990", Sql(xian, "select chehao||':'||pinming||':'||printf('%g',shijikouliang)||':'||lingkou||':'||printf('%g',shizhong) from chengzhong"));
+        }
+
+        [Fact]
         public void UpgradeStopsWhenAnOldRowCannotBeCopied()
         {
             // a shift never logged out: the current duty log is already emptied when its row fails

@@ -1343,7 +1343,7 @@ namespace ReportLayouts
 												+"zhefangxishu,fangliang,feiyong,wancheng,zhongliang,lingkoupinming,shijikouliang,lingkou,shizhong,danjia,bei1,feiyong2,bei2,guige"
 												+")values(?,?,?,?,?,?,?,?,?,?,?,?,?,'0','0',?,?,?,?,?,?,?,?,?,?,?,?)";
 											values=new object[]{dr.GetString (1),dr.GetString (2),dr.GetString (3),dr.GetString (4),dr.GetDouble (5),dr.GetDouble (6),dr.GetDouble (7),dr.GetString (8),dr.GetString (9),dr.GetDateTime (10),dr.GetDateTime (11),dr.GetDateTime (12),dr.GetString (13),
-												dr.GetDouble (16),dr.GetString (17),dr.GetValue (18).ToString (),dr.GetValue (19).ToString (),double.Parse(dr.GetString (21)),dr.GetString (21),
+												dr.GetDouble (16),dr.GetString (17),dr.GetValue (18).ToString (),dr.GetValue (19).ToString (),dr.GetDouble (20),dr.GetString (21),
 												dr.GetDouble (22),dr.GetString (23),dr.GetString (24),dr.GetDouble (25),dr.GetValue (26).ToString (),dr.GetValue (27).ToString ()};
 										}
 										else
@@ -1353,7 +1353,7 @@ namespace ReportLayouts
 												+")values(?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?)";
 											values=new object[]{dr.GetString (1),dr.GetString (2),dr.GetString (3),dr.GetString (4),dr.GetDouble (5),dr.GetDouble (6),dr.GetDouble (7),dr.GetString (8),dr.GetString (9),dr.GetDateTime (10),dr.GetDateTime (11),dr.GetDateTime (12),dr.GetString (13),
 												dr.GetString (14),dr.GetString (15),
-												dr.GetDouble (16),dr.GetString (17),dr.GetValue (18).ToString (),dr.GetValue (19).ToString (),double.Parse(dr.GetString (21)),dr.GetString (21),
+												dr.GetDouble (16),dr.GetString (17),dr.GetValue (18).ToString (),dr.GetValue (19).ToString (),dr.GetDouble (20),dr.GetString (21),
 												dr.GetDouble (22),dr.GetString (23),dr.GetString (24),dr.GetDouble (25),dr.GetValue (26).ToString (),dr.GetValue (27).ToString ()};
 										}
 										progressBar1.Value=Math.Min(jishu,progressBar1.Maximum);
@@ -1967,14 +1967,13 @@ namespace ReportLayouts
 								OleDbCommand  mycmd2=new OleDbCommand  (sql2, mycon2);
 								// In this old layout cailiao feeds pinming, dangqianriqi feeds
 								// riqi, lingkou1 feeds lingkoupinming, beiyong1 feeds danjia,
-								// beiyong2 feeds bei1 and beizhu feeds bei2. Ordinal 21 (lingkou2)
-								// is parsed with double.Parse for shijikouliang and also copied as
-								// text into lingkou, so a non-numeric lingkou2 throws and ends the
-								// copy.
+								// beiyong2 feeds bei1 and beizhu feeds bei2. shijikouliang is
+								// copied from ordinal 20 and lingkou2 (ordinal 21) as text into
+								// lingkou.
 								AddParameters(mycmd2, dr.GetString (1), dr.GetString (2), dr.GetString (3), dr.GetString (4), dr.GetDouble (5), dr.GetDouble (6), dr.GetDouble (7), dr.GetString (8), dr.GetString (9), dr.GetDateTime (10), dr.GetDateTime (11), dr.GetDateTime (12), dr.GetString (13),
 									dr.GetDouble (16), dr.GetString (17),
 									dr.GetValue (18).ToString (), dr.GetValue (19).ToString (),
-									double.Parse(dr.GetString (21)), dr.GetString (21),
+									dr.GetDouble (20), dr.GetString (21),
 									dr.GetDouble (22), dr.GetString (23), dr.GetString (24), dr.GetDouble (25),
 									dr.GetValue (26).ToString (), dr.GetValue (27).ToString ());
 								mycmd2.ExecuteNonQuery();
