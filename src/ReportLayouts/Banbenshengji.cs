@@ -283,10 +283,8 @@ namespace ReportLayouts
                 {
                     openFileDialog1.InitialDirectory = "d:\\称重软件数据库备份\\";
                 }
-                // The dialog result is not checked. After Cancel, FileName keeps its initial
-                // value, which still replaces the text box.
-                openFileDialog1.ShowDialog();
-			  
+                // After Cancel the text box keeps the path it had.
+                if(openFileDialog1.ShowDialog()==DialogResult.OK)
 			 textBox1.Text= openFileDialog1.FileName ;
 			}
 			catch{}
