@@ -376,12 +376,8 @@ namespace ReportLayouts
 					}
 					catch(Exception ex)
 					{
-						if(jiuku!=null)
-						{
-							jiuku.Close();
-							MessageBox.Show("单位记录升级失败："+ex.Message);
+						if(shengjishibai(jiuku,"单位",ex))
 							return;
-						}
 					}
 
 					// Below 9.91 the old guige has no jine to copy, so jine is written as '0'.
@@ -419,12 +415,8 @@ namespace ReportLayouts
 						}
 						catch(Exception ex)
 						{
-							if(jiuku!=null)
-							{
-								jiuku.Close();
-								MessageBox.Show("规格记录升级失败："+ex.Message);
+							if(shengjishibai(jiuku,"规格",ex))
 								return;
-							}
 						}
 					}
 					else
@@ -460,12 +452,8 @@ namespace ReportLayouts
 						}
 						catch(Exception ex)
 						{
-							if(jiuku!=null)
-							{
-								jiuku.Close();
-								MessageBox.Show("规格记录升级失败："+ex.Message);
+							if(shengjishibai(jiuku,"规格",ex))
 								return;
-							}
 						}
 					}
 					//------------------备注
@@ -499,12 +487,8 @@ namespace ReportLayouts
 					}
 					catch(Exception ex)
 					{
-						if(jiuku!=null)
-						{
-							jiuku.Close();
-							MessageBox.Show("备注记录升级失败："+ex.Message);
+						if(shengjishibai(jiuku,"备注",ex))
 							return;
-						}
 					}
 
 					//-------------备注2
@@ -538,12 +522,8 @@ namespace ReportLayouts
 					}
 					catch(Exception ex)
 					{
-						if(jiuku!=null)
-						{
-							jiuku.Close();
-							MessageBox.Show("备注2记录升级失败："+ex.Message);
+						if(shengjishibai(jiuku,"备注2",ex))
 							return;
-						}
 					}
 					// Up to and including 9.86 the old pinming has no koulv, so koulv is written
 					// as '0'. Later versions copy ordinal 4.
@@ -579,12 +559,8 @@ namespace ReportLayouts
 						}
 						catch(Exception ex)
 						{
-							if(jiuku!=null)
-							{
-								jiuku.Close();
-								MessageBox.Show("品名记录升级失败："+ex.Message);
+							if(shengjishibai(jiuku,"品名",ex))
 								return;
-							}
 						}
 					}
 					else
@@ -619,12 +595,8 @@ namespace ReportLayouts
 						}
 						catch(Exception ex)
 						{
-							if(jiuku!=null)
-							{
-								jiuku.Close();
-								MessageBox.Show("品名记录升级失败："+ex.Message);
+							if(shengjishibai(jiuku,"品名",ex))
 								return;
-							}
 						}
 					}
 					//------------------pass表数据迁移。
@@ -665,12 +637,8 @@ namespace ReportLayouts
 					}
 					catch(Exception ex)
 					{
-						if(jiuku!=null)
-						{
-							jiuku.Close();
-							MessageBox.Show("用户记录升级失败："+ex.Message);
+						if(shengjishibai(jiuku,"用户",ex))
 							return;
-						}
 					}
 
 					//---------------把旧版本管理员权限全开
@@ -973,12 +941,8 @@ namespace ReportLayouts
 						}
 						catch(Exception ex)
 						{
-							if(jiuku!=null)
-							{
-								jiuku.Close();
-								MessageBox.Show("值班记录升级失败："+ex.Message);
+							if(shengjishibai(jiuku,"值班",ex))
 								return;
-							}
 						}
 					}
 
@@ -1017,12 +981,8 @@ namespace ReportLayouts
 					}
 					catch(Exception ex)
 					{
-						if(jiuku!=null)
-						{
-							jiuku.Close();
-							MessageBox.Show("预存记录升级失败："+ex.Message);
+						if(shengjishibai(jiuku,"预存",ex))
 							return;
-						}
 					}
 
 					// Black-box records and the liushuihao table are copied only when checkBox2 is
@@ -1063,12 +1023,8 @@ namespace ReportLayouts
 						}
 						catch(Exception ex)
 						{
-							if(jiuku!=null)
-							{
-								jiuku.Close();
-								MessageBox.Show("黑匣子记录升级失败："+ex.Message);
+							if(shengjishibai(jiuku,"黑匣子",ex))
 								return;
-							}
 						}
 
 						//-------------旧黑匣子数据chengzhong2
@@ -1104,12 +1060,8 @@ namespace ReportLayouts
 						}
 						catch(Exception ex)
 						{
-							if(jiuku!=null)
-							{
-								jiuku.Close();
-								MessageBox.Show("黑匣子记录升级失败："+ex.Message);
+							if(shengjishibai(jiuku,"黑匣子",ex))
 								return;
-							}
 						}
 
 
@@ -1482,12 +1434,8 @@ namespace ReportLayouts
 					}
 					catch(Exception ex)
 					{
-						if(jiuku!=null)
-						{
-							jiuku.Close();
-							MessageBox.Show("单位记录升级失败："+ex.Message);
+						if(shengjishibai(jiuku,"单位",ex))
 							return;
-						}
 					}
 
 					try//规格
@@ -1523,12 +1471,8 @@ namespace ReportLayouts
 					}
 					catch(Exception ex)
 					{
-						if(jiuku!=null)
-						{
-							jiuku.Close();
-							MessageBox.Show("规格记录升级失败："+ex.Message);
+						if(shengjishibai(jiuku,"规格",ex))
 							return;
-						}
 					}
 
 					//------------------备注
@@ -1564,12 +1508,8 @@ namespace ReportLayouts
 					}
 					catch(Exception ex)
 					{
-						if(jiuku!=null)
-						{
-							jiuku.Close();
-							MessageBox.Show("备注记录升级失败："+ex.Message);
+						if(shengjishibai(jiuku,"备注",ex))
 							return;
-						}
 					}
 
 					//-------------备注2
@@ -1605,12 +1545,8 @@ namespace ReportLayouts
 					}
 					catch(Exception ex)
 					{
-						if(jiuku!=null)
-						{
-							jiuku.Close();
-							MessageBox.Show("备注2记录升级失败："+ex.Message);
+						if(shengjishibai(jiuku,"备注2",ex))
 							return;
-						}
 					}
 
 					if(checkBox2.Checked)
@@ -1646,12 +1582,8 @@ namespace ReportLayouts
 						}
 						catch(Exception ex)
 						{
-							if(jiuku!=null)
-							{
-								jiuku.Close();
-								MessageBox.Show("黑匣子记录升级失败："+ex.Message);
+							if(shengjishibai(jiuku,"黑匣子",ex))
 								return;
-							}
 						}
 
 						//-------------旧黑匣子数据chengzhong2
@@ -1687,12 +1619,8 @@ namespace ReportLayouts
 						}
 						catch(Exception ex)
 						{
-							if(jiuku!=null)
-							{
-								jiuku.Close();
-								MessageBox.Show("黑匣子记录升级失败："+ex.Message);
+							if(shengjishibai(jiuku,"黑匣子",ex))
 								return;
-							}
 						}
 
 
@@ -1758,12 +1686,8 @@ namespace ReportLayouts
 					}
 					catch(Exception ex)
 					{
-						if(jiuku!=null)
-						{
-							jiuku.Close();
-							MessageBox.Show("品名记录升级失败："+ex.Message);
+						if(shengjishibai(jiuku,"品名",ex))
 							return;
-						}
 					}
 
 					//------------------pass表数据迁移。
@@ -1797,12 +1721,8 @@ namespace ReportLayouts
 					}
 					catch(Exception ex)
 					{
-						if(jiuku!=null)
-						{
-							jiuku.Close();
-							MessageBox.Show("用户记录升级失败："+ex.Message);
+						if(shengjishibai(jiuku,"用户",ex))
 							return;
-						}
 					}
 
 					//---------------把旧版本管理员权限全开
@@ -2027,16 +1947,26 @@ namespace ReportLayouts
 					}
 					catch(Exception ex)
 					{
-						if(jiuku!=null)
-						{
-							jiuku.Close();
-							MessageBox.Show("过磅记录升级失败："+ex.Message);
-						}
+						shengjishibai(jiuku,"过磅",ex);
 					}
 				}
 			}
 			else
 				MessageBox.Show("请选择正确旧版本数据库备份！");
+		}
+
+		/// <summary>
+		/// A section's catch. jiuku is the section's old-file connection once it has emptied its
+		/// current table (else null): then the old file is released, the failure shown and true
+		/// returned, and the upgrade ends; a failure before that is skipped silently.
+		/// </summary>
+		private static bool shengjishibai(OleDbConnection jiuku, string jilu, Exception ex)
+		{
+			if(jiuku==null)
+				return false;
+			jiuku.Close();
+			MessageBox.Show(jilu+"记录升级失败："+ex.Message);
+			return true;
 		}
 
 		/// <summary>
