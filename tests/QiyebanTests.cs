@@ -72,6 +72,28 @@ namespace JALBELIO.Tests
             return q;
         }
 
+        // a gross of 30000 weighed and saved for 苏A12345, then its tare form opened at 12000 and weighed
+        private static Qiyeban MaozhongHouPizhong()
+        {
+            Chengzhong(" 30000", "000000");
+            Qiyeban mao = Dakai("mz", "苏A12345");
+            Diaoyong(mao, "button4_Click", null, EventArgs.Empty);
+            Diaoyong(mao, "button5_Click", null, EventArgs.Empty);
+            mao.Close();
+            Chengzhong(" 12000", "000000");
+            Qiyeban pi = Dakai("pz", "苏A12345");
+            Diaoyong(pi, "button4_Click", null, EventArgs.Empty);
+            return pi;
+        }
+
+        // the 确 定 button of the dialog that confirms a pre-stored tare
+        private static void Queding(Form f)
+        {
+            foreach (Control c in f.Controls)
+                if (c.Text == "确 定")
+                    ((Button)c).PerformClick();
+        }
+
         private static object[] Hang(string sql, string chehao)
         {
             OleDbConnection conn = new OleDbConnection(TestDb.SQL);
@@ -239,15 +261,8 @@ namespace JALBELIO.Tests
         public void DeductionQuantityEmptyOrWithoutType()
         {
             Zhujiemian("管理员", "qiyonglingkou='1', kaiqishoufei='1', bilishoufei=2, kgdunshoufei='吨'");
-            Chengzhong(" 30000", "000000");
-            Qiyeban mao = Dakai("mz", "苏A12345");
-            Diaoyong(mao, "button4_Click", null, EventArgs.Empty);
-            Diaoyong(mao, "button5_Click", null, EventArgs.Empty);
-            mao.Close();
-
             // the quantity box emptied by a click: no deduction, capitals and fee of the net
-            Chengzhong(" 12000", "000000");
-            Qiyeban pi = Dakai("pz", "苏A12345");
+            Qiyeban pi = MaozhongHouPizhong();
             Diaoyong(pi, "textBox5_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
             Diaoyong(pi, "button4_Click", null, EventArgs.Empty);
             Assert.Equal("0", Wenzi(pi, "textBox5"));
@@ -270,7 +285,6 @@ namespace JALBELIO.Tests
             Zhixing("INSERT INTO chengzhong(liushuihao,chehao,pizhong,wancheng) VALUES ('预存 2','苏A33333',6500,'3')");
             Chengzhong(" 6800", "000000");
             string ku = Form1denglu.shujukulujing;
-            Action<Form> queding = f => { foreach (Control c in f.Controls) if (c.Text == "确 定") ((Button)c).PerformClick(); };
             Func<string, Action<Form>, List<string>> yucun = (chehao, queren) =>
             {
                 Qiyeban q = Dakai("pz", chehao);
@@ -281,11 +295,11 @@ namespace JALBELIO.Tests
                 return tishi;
             };
             // no serial counter to count on
-            Assert.Contains(yucun("苏A11111", queding), s => s.StartsWith("保存失败"));
+            Assert.Contains(yucun("苏A11111", Queding), s => s.StartsWith("保存失败"));
             // a pre-stored tare with no weight
-            Assert.Contains(yucun("苏A22222", queding), s => s.StartsWith("保存失败"));
+            Assert.Contains(yucun("苏A22222", Queding), s => s.StartsWith("保存失败"));
             // the database gone while the operator confirms the new tare
-            Assert.Contains(yucun("苏A33333", f => { System.IO.File.Move(ku, ku + ".weg"); queding(f); }), s => s.StartsWith("保存失败"));
+            Assert.Contains(yucun("苏A33333", f => { System.IO.File.Move(ku, ku + ".weg"); Queding(f); }), s => s.StartsWith("保存失败"));
             System.IO.File.Move(ku + ".weg", ku);
             Assert.Equal(6500.0, Convert.ToDouble(Hang("select pizhong from chengzhong where chehao=?", "苏A33333")[0]));
         }
@@ -340,15 +354,7 @@ namespace JALBELIO.Tests
         public void AFailedCompletionIsReported()
         {
             Zhujiemian("管理员", "kaiqishoufei='1', bilishoufei=2, kgdunshoufei='吨', duoci='1'");
-            Chengzhong(" 30000", "000000");
-            Qiyeban mao = Dakai("mz", "苏A12345");
-            Diaoyong(mao, "button4_Click", null, EventArgs.Empty);
-            Diaoyong(mao, "button5_Click", null, EventArgs.Empty);
-            mao.Close();
-
-            Chengzhong(" 12000", "000000");
-            Qiyeban pi = Dakai("pz", "苏A12345");
-            Diaoyong(pi, "button4_Click", null, EventArgs.Empty);
+            Qiyeban pi = MaozhongHouPizhong();
             // a fee that is no number
             Shezhi(pi, "textBox9", "3o");
             List<string> tishi = TestUi.Tanchuang(() => Diaoyong(pi, "button5_Click", null, EventArgs.Empty), DialogResult.OK);
@@ -380,8 +386,7 @@ namespace JALBELIO.Tests
             Qiyeban pi = Dakai("pz", "苏A12345");
             Diaoyong(pi, "button4_Click", null, EventArgs.Empty);
             ((CheckBox)Ziduan(pi, "checkBox1")).Checked = true;
-            TestUi.Tanchuang(() => Diaoyong(pi, "button5_Click", null, EventArgs.Empty), DialogResult.OK,
-                f => { foreach (Control c in f.Controls) if (c.Text == "确 定") ((Button)c).PerformClick(); });
+            TestUi.Tanchuang(() => Diaoyong(pi, "button5_Click", null, EventArgs.Empty), DialogResult.OK, Queding);
             pi.Close();
 
             Chengzhong(" 30", "000000");
