@@ -11,12 +11,19 @@ namespace System.Data.OleDb
     {
         private string sql;
         private OleDbConnection conn;
+        private OleDbTransaction transaction;
 
         public OleDbCommand(string cmdText, OleDbConnection connection)
         {
             this.sql = cmdText;
             this.conn = connection;
             this.Parameters = new OleDbParameterCollection();
+        }
+
+        public OleDbCommand(string cmdText, OleDbConnection connection, OleDbTransaction transaction)
+            : this(cmdText, connection)
+        {
+            this.transaction = transaction;
         }
 
         public OleDbParameterCollection Parameters { get; private set; }
@@ -60,6 +67,8 @@ namespace System.Data.OleDb
                 throw new InvalidOperationException(fangfa + " requires an open and available Connection. The connection's current state is closed.");
             int shu;
             SqliteCommand c = new SqliteCommand(JetSql.Fanyi(this.sql, out shu), this.conn.sqlite);
+            if (this.transaction != null)
+                c.Transaction = this.transaction.sqlite;
             if (this.Parameters.liebiao.Count < shu)
                 throw new SqliteException("No value given for one or more required parameters.");
             for (int i = 0; i < shu; i++)

@@ -47,6 +47,15 @@ namespace System.Data.OleDb
             this.sqlite = c;
         }
 
+        /// <summary>
+        /// A local transaction on this connection: what its commands do stays only if Commit is called;
+        /// Close without Commit rolls it back.
+        /// </summary>
+        public OleDbTransaction BeginTransaction()
+        {
+            return new OleDbTransaction(this.sqlite.BeginTransaction());
+        }
+
         public void Close()
         {
             foreach (OleDbDataReader dr in this.duqu.ToArray())
@@ -81,6 +90,21 @@ namespace System.Data.OleDb
                 }
             }
             throw new ArgumentException("The connection string names no Data Source.");
+        }
+    }
+
+    public class OleDbTransaction
+    {
+        internal SqliteTransaction sqlite;
+
+        internal OleDbTransaction(SqliteTransaction sqlite)
+        {
+            this.sqlite = sqlite;
+        }
+
+        public void Commit()
+        {
+            this.sqlite.Commit();
         }
     }
 }
