@@ -120,6 +120,12 @@ namespace JALBELIO.Tests
             Assert.Equal(2, wenzi.Count);
             Assert.StartsWith("作废失败：", wenzi[1]);
             Assert.Equal("0", Sql("select wancheng from chengzhong where liushuihao='2024-03-05 0000001'"));
+            // the last update (danwei) fails: neither the void nor the yucunkuan refund stays
+            Sql("create trigger suoding before update on danwei begin select raise(abort,'database is locked'); end");
+            wenzi = TestUi.Tanchuang(() => button1.PerformClick(), DialogResult.Yes);
+            Assert.StartsWith("作废失败：", wenzi[1]);
+            Assert.Equal("0", Sql("select wancheng from chengzhong where liushuihao='2024-03-05 0000001'"));
+            Assert.Equal(200.0, Convert.ToDouble(Sql("select yukuan from yucunkuan where danwei='甲公司'")));
             f.Close();
         }
 
@@ -181,6 +187,12 @@ namespace JALBELIO.Tests
             Assert.Equal(2, wenzi.Count);
             Assert.StartsWith("作废失败：", wenzi[1]);
             Assert.Equal("1", Sql("select wancheng from chengzhong where liushuihao='2024-03-05 0000001'"));
+            // the last update (danwei) fails: neither the void nor the yucunkuan refund stays
+            Sql("create trigger suoding before update on danwei begin select raise(abort,'database is locked'); end");
+            wenzi = TestUi.Tanchuang(() => button1.PerformClick(), DialogResult.Yes);
+            Assert.StartsWith("作废失败：", wenzi[1]);
+            Assert.Equal("1", Sql("select wancheng from chengzhong where liushuihao='2024-03-05 0000001'"));
+            Assert.Equal(200.0, Convert.ToDouble(Sql("select yukuan from yucunkuan where danwei='甲公司'")));
             f.Close();
         }
 

@@ -379,70 +379,42 @@ public GrossWeightLogForm(string name,string maopi,int  kk,string gongsiname,str
                                            + " 当前余款:" + yukuanye.ToString() + "元", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                                         {
                                              //如果选择'是'，则将此数据作废
+                                            // The void and the two balance updates run in one
+                                            // transaction: if one fails, the void stops with its
+                                            // message and none of them stays.
                                             OleDbConnection conDB1 = new OleDbConnection(Form1denglu.mainState.SQL);
                                              try
                                             {
+                                                conDB1.Open();
+                                                OleDbTransaction shiwu = conDB1.BeginTransaction();
                                                 // The void comes first; wancheng '4' drops the row
                                                 // from the wancheng='0' list.
                                                 String sql = "UPDATE chengzhong set wancheng='4' where liushuihao=? ";
-                                                OleDbCommand odcmd = new OleDbCommand(sql, conDB1);
+                                                OleDbCommand odcmd = new OleDbCommand(sql, conDB1, shiwu);
                                                 odcmd.Parameters.AddWithValue("?", dgvInfo[0,dgvInfo.CurrentCell.RowIndex].Value.ToString());
-                                                conDB1.Open();
                                                 odcmd.ExecuteNonQuery();
-                                                conDB1.Close();
-                                            }
-                                            catch (Exception ex)
-                                            {
-                                                MessageBox.Show("作废失败：" + ex.Message);
-                                                return;
-                                            }
-                                            finally
-                                            {
-                                                conDB1.Close();
-                                            }
-
 
                                             //余款金额加上当前作废磅单金额
-                                            OleDbConnection conDB2yucun = new OleDbConnection(Form1denglu.mainState.SQL);
-                                            try
-                                            {
-
                                                 // The refund is written as an absolute balance, kk,
                                                 // not as an increment, and only into rows with
                                                 // biaozhi '1'.
-                                                String sql = "UPDATE yucunkuan set yukuan = ? where danwei=? and biaozhi= '1'";
-                                                OleDbCommand odcmd = new OleDbCommand(sql, conDB2yucun);
+                                                sql = "UPDATE yucunkuan set yukuan = ? where danwei=? and biaozhi= '1'";
+                                                odcmd = new OleDbCommand(sql, conDB1, shiwu);
                                                 odcmd.Parameters.AddWithValue("?", kk.ToString());
                                                 odcmd.Parameters.AddWithValue("?", dgvInfo[4, dgvInfo.CurrentCell.RowIndex].Value.ToString());
-                                                conDB2yucun.Open();
                                                 odcmd.ExecuteNonQuery();
-                                                conDB2yucun.Close();
-                                            }
-                                            catch (Exception ex)
-                                            {
-                                                MessageBox.Show("作废失败：" + ex.Message);
-                                                return;
-                                            }
-                                            finally
-                                            {
-                                                conDB2yucun.Close();
-                                            }
 
                                             //余款金额加上当前作废磅单金额
-                                            OleDbConnection conDB2danwei = new OleDbConnection(Form1denglu.mainState.SQL);
-                                            try
-                                            {
-
                                                 // danwei.yukuan receives the same kk as yucunkuan;
                                                 // the next refund reads its starting balance from
                                                 // danwei.
-                                                String sql = "UPDATE danwei set yukuan = ? where danweiname=?";
-                                                OleDbCommand odcmd = new OleDbCommand(sql, conDB2danwei);
+                                                sql = "UPDATE danwei set yukuan = ? where danweiname=?";
+                                                odcmd = new OleDbCommand(sql, conDB1, shiwu);
                                                 odcmd.Parameters.AddWithValue("?", kk.ToString());
                                                 odcmd.Parameters.AddWithValue("?", dgvInfo[4, dgvInfo.CurrentCell.RowIndex].Value.ToString());
-                                                conDB2danwei.Open();
                                                 odcmd.ExecuteNonQuery();
-                                                conDB2danwei.Close();
+                                                shiwu.Commit();
+                                                conDB1.Close();
                                             }
                                             catch (Exception ex)
                                             {
@@ -451,7 +423,7 @@ public GrossWeightLogForm(string name,string maopi,int  kk,string gongsiname,str
                                             }
                                             finally
                                             {
-                                                conDB2danwei.Close();
+                                                conDB1.Close();
                                             }
                                             //刷新
                                             ReloadData();

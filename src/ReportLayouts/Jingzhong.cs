@@ -634,60 +634,31 @@ namespace ReportLayouts
                                 {
                                     if (MessageBox.Show("作废后将把本次收费" + dgvInfo[9, dgvInfo.CurrentCell.RowIndex].Value.ToString() + "元 退回到余款中! 作废后余款为:" + yuken.ToString() + "元  您确定要作废么?", "本次收费:" + dgvInfo[9, dgvInfo.CurrentCell.RowIndex].Value.ToString() + "元  " + dgvInfo[5, dgvInfo.CurrentCell.RowIndex].Value.ToString() + " 当前余款:" + yuken1.ToString() + "元", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Exclamation) == System.Windows.Forms.DialogResult.Yes)
                                     {
-                                        // The three updates run on separate connections with no
-                                        // transaction, and each stops the void with its message on
-                                        // its own error, so a failure in one leaves the earlier
-                                        // ones applied. The order is: mark the ticket void, then
-                                        // yucunkuan rows with biaozhi '1', then danwei.
+                                        // The three updates run in one transaction: if one fails,
+                                        // the void stops with its message and none of them stays.
+                                        // The order is: mark the ticket void, then yucunkuan rows
+                                        // with biaozhi '1', then danwei.
                                         OleDbConnection conngx1 = new OleDbConnection(Form1denglu.mainState.SQL);
                                         try
                                         {
-                                            string yhq = "UPDATE chengzhong set wancheng='4' where liushuihao=? ";
-                                            OleDbCommand myCommand3 = new OleDbCommand(yhq, conngx1);
-                                            myCommand3.Parameters.AddWithValue("?", dgvInfo[1, dgvInfo.CurrentCell.RowIndex].Value.ToString());
                                             conngx1.Open();
+                                            OleDbTransaction shiwu = conngx1.BeginTransaction();
+                                            string yhq = "UPDATE chengzhong set wancheng='4' where liushuihao=? ";
+                                            OleDbCommand myCommand3 = new OleDbCommand(yhq, conngx1, shiwu);
+                                            myCommand3.Parameters.AddWithValue("?", dgvInfo[1, dgvInfo.CurrentCell.RowIndex].Value.ToString());
                                             myCommand3.ExecuteNonQuery();
-                                            conngx1.Close();
-                                        }
-                                        catch (Exception ex)
-                                        {
-                                            MessageBox.Show("作废失败：" + ex.Message);
-                                            return;
-                                        }
-                                        finally
-                                        {
-                                            conngx1.Close();
-                                        }
-                                        OleDbConnection conngx = new OleDbConnection(Form1denglu.mainState.SQL);
-                                        try
-                                        {
                                             string yhqkkk = "UPDATE yucunkuan set yukuan = ? where danwei=?" + " and biaozhi= '1'";
-                                            OleDbCommand myCommandkk = new OleDbCommand(yhqkkk, conngx);
+                                            OleDbCommand myCommandkk = new OleDbCommand(yhqkkk, conngx1, shiwu);
                                             myCommandkk.Parameters.AddWithValue("?", yuken.ToString());
                                             myCommandkk.Parameters.AddWithValue("?", dgvInfo[5, dgvInfo.CurrentCell.RowIndex].Value.ToString());
-                                            conngx.Open();
                                             myCommandkk.ExecuteNonQuery();
-                                            conngx.Close();
-                                        }
-                                        catch (Exception ex)
-                                        {
-                                            MessageBox.Show("作废失败：" + ex.Message);
-                                            return;
-                                        }
-                                        finally
-                                        {
-                                            conngx.Close();
-                                        }
-                                        OleDbConnection conngx2 = new OleDbConnection(Form1denglu.mainState.SQL);
-                                        try
-                                        {
                                             string yhqkkk2 = "UPDATE danwei set yukuan = ? where danweiname=?";
-                                            OleDbCommand myCommandkk2 = new OleDbCommand(yhqkkk2, conngx2);
+                                            OleDbCommand myCommandkk2 = new OleDbCommand(yhqkkk2, conngx1, shiwu);
                                             myCommandkk2.Parameters.AddWithValue("?", yuken.ToString());
                                             myCommandkk2.Parameters.AddWithValue("?", dgvInfo[5, dgvInfo.CurrentCell.RowIndex].Value.ToString());
-                                            conngx2.Open();
                                             myCommandkk2.ExecuteNonQuery();
-                                            conngx2.Close();
+                                            shiwu.Commit();
+                                            conngx1.Close();
                                         }
                                         catch (Exception ex)
                                         {
@@ -696,7 +667,7 @@ namespace ReportLayouts
                                         }
                                         finally
                                         {
-                                            conngx2.Close();
+                                            conngx1.Close();
                                         }
                                         // wancheng '4' no longer matches the wancheng='1' filter,
                                         // so the voided row drops out on reload.
