@@ -407,7 +407,7 @@ namespace ReportLayouts
                             conn1.Close();
                         }
                         catch
-                        { }
+                        { throw; }
                          try
                         {
                             //修改余额
@@ -422,7 +422,7 @@ namespace ReportLayouts
                             conn1.Close();
                         }
                         catch
-                        { }
+                        { throw; }
                     }
                     else
                     {  
@@ -438,7 +438,7 @@ namespace ReportLayouts
                             conn1.Close();
                         }
                         catch
-                        { }
+                        { throw; }
                     }
                 		 
                     // The reload comes after the balance updates so the labels show the
