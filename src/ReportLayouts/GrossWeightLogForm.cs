@@ -94,6 +94,7 @@ public GrossWeightLogForm(string name,string maopi,int  kk,string gongsiname,str
             dbCmd.Fill(aa,"chengzhong"); 
                 MaopiHuizong huizong = new MaopiHuizong("Maozhonghuizong", aa);
                 huizong.ShowDialog();               
+                huizong.Dispose();
             }
             else
             {

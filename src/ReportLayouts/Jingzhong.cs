@@ -74,6 +74,7 @@ namespace ReportLayouts
 
                         MaopiHuizong mph = new MaopiHuizong("Dangrijingzhonghuizong", mydataset);
                         mph.ShowDialog();
+                        mph.Dispose();
                     }
                     else
                     {
