@@ -98,17 +98,17 @@ namespace JALBELIO.Tests
             return wenzi;
         }
 
-        [Fact]
-        public void GrossLogRefundVoidStopsWhenTheBalanceOrTheVoidFails()
+        // A prepaid ticket (wancheng as the list shows it) whose refund void fails three ways: the balance
+        // cannot be read, the database is gone while the confirmation is open, the last update (danwei)
+        // fails. Each stops with 作废失败 and leaves the ticket and the balances as they were.
+        private static void RefundVoidFails(Func<Form> list, string wancheng)
         {
-            Form2main main = Main();
-            main.qiyongyucunkuan = "1";
-            main.zongzhongshoufei = "1";
-            Bangdan("2024-03-05 0000001", "甲公司", 30, "0", 0);
+            Form1denglu.main.qiyongyucunkuan = "1";
+            Bangdan("2024-03-05 0000001", "甲公司", 30, wancheng, 0);
             // a prepaid customer whose balance is not stored in danwei
             Sql("insert into danwei(danweiname,yukuan) values('甲公司',NULL)");
             Sql("insert into yucunkuan(danwei,yukuan,biaozhi) values('甲公司',200,'1')");
-            GrossWeightLogForm f = new GrossWeightLogForm("管理员", "mz", 0, "", "", "qiye");
+            Form f = list();
             f.Show();
             Button button1 = Control<Button>(f, "button1");
             List<string> wenzi = TestUi.Tanchuang(() => button1.PerformClick(), DialogResult.Yes);
@@ -119,14 +119,21 @@ namespace JALBELIO.Tests
             wenzi = ZuofeiMeiyouShujuku(button1);
             Assert.Equal(2, wenzi.Count);
             Assert.StartsWith("作废失败：", wenzi[1]);
-            Assert.Equal("0", Sql("select wancheng from chengzhong where liushuihao='2024-03-05 0000001'"));
+            Assert.Equal(wancheng, Sql("select wancheng from chengzhong where liushuihao='2024-03-05 0000001'"));
             // the last update (danwei) fails: neither the void nor the yucunkuan refund stays
             Sql("create trigger suoding before update on danwei begin select raise(abort,'database is locked'); end");
             wenzi = TestUi.Tanchuang(() => button1.PerformClick(), DialogResult.Yes);
             Assert.StartsWith("作废失败：", wenzi[1]);
-            Assert.Equal("0", Sql("select wancheng from chengzhong where liushuihao='2024-03-05 0000001'"));
+            Assert.Equal(wancheng, Sql("select wancheng from chengzhong where liushuihao='2024-03-05 0000001'"));
             Assert.Equal(200.0, Convert.ToDouble(Sql("select yukuan from yucunkuan where danwei='甲公司'")));
             f.Close();
+        }
+
+        [Fact]
+        public void GrossLogRefundVoidStopsWhenTheBalanceOrTheVoidFails()
+        {
+            Main().zongzhongshoufei = "1";
+            RefundVoidFails(() => new GrossWeightLogForm("管理员", "mz", 0, "", "", "qiye"), "0");
         }
 
         [Fact]
@@ -169,31 +176,8 @@ namespace JALBELIO.Tests
         [Fact]
         public void NetListRefundVoidStopsWhenTheBalanceOrTheVoidFails()
         {
-            Form2main main = Main();
-            main.qiyongyucunkuan = "1";
-            Bangdan("2024-03-05 0000001", "甲公司", 30, "1", 0);
-            // a prepaid customer whose balance is not stored in danwei
-            Sql("insert into danwei(danweiname,yukuan) values('甲公司',NULL)");
-            Sql("insert into yucunkuan(danwei,yukuan,biaozhi) values('甲公司',200,'1')");
-            Jingzhong f = new Jingzhong("管理员", "", "qiye");
-            f.Show();
-            Button button1 = Control<Button>(f, "button1");
-            List<string> wenzi = TestUi.Tanchuang(() => button1.PerformClick(), DialogResult.Yes);
-            Assert.StartsWith("作废失败：", Assert.Single(wenzi));
-            Assert.Equal(200.0, Convert.ToDouble(Sql("select yukuan from yucunkuan where danwei='甲公司'")));
-            // the balance readable, the database gone while the confirmation is open
-            Sql("update danwei set yukuan=200");
-            wenzi = ZuofeiMeiyouShujuku(button1);
-            Assert.Equal(2, wenzi.Count);
-            Assert.StartsWith("作废失败：", wenzi[1]);
-            Assert.Equal("1", Sql("select wancheng from chengzhong where liushuihao='2024-03-05 0000001'"));
-            // the last update (danwei) fails: neither the void nor the yucunkuan refund stays
-            Sql("create trigger suoding before update on danwei begin select raise(abort,'database is locked'); end");
-            wenzi = TestUi.Tanchuang(() => button1.PerformClick(), DialogResult.Yes);
-            Assert.StartsWith("作废失败：", wenzi[1]);
-            Assert.Equal("1", Sql("select wancheng from chengzhong where liushuihao='2024-03-05 0000001'"));
-            Assert.Equal(200.0, Convert.ToDouble(Sql("select yukuan from yucunkuan where danwei='甲公司'")));
-            f.Close();
+            Main();
+            RefundVoidFails(() => new Jingzhong("管理员", "", "qiye"), "1");
         }
 
         [Fact]
