@@ -87,7 +87,7 @@ namespace JALBELIO.Tests
                     Click(f, "button3_Click");
                 Click(f, "button5_Click");
             });
-            Assert.Equal(new[] { "流水号", "车号", "品名", "单位", "毛重", "皮重", "净重" }, Form1denglu.mainState.jinzu);
+            Assert.Equal(new[] { "流水号", "车号", "品名", "单位", "毛重", "皮重", "净重" }, Form1denglu.main.jinzu);
             using (SqliteConnection c = new SqliteConnection("Data Source=" + Form1denglu.shujukulujing))
             {
                 c.Open();

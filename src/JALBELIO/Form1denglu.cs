@@ -11,11 +11,6 @@ namespace JALBELIO
     public class Form1denglu : ImeForm
     {
         public static Form2main main;
-        public static Form2main mainState
-        {
-            get { return main; }
-            set { main = value; }
-        }
         public static string shujukulujing = Application.StartupPath + "\\data\\db1.mdb";
 
         private Label label1;

@@ -348,7 +348,7 @@ namespace ReportLayouts
 						OleDbCommand  mycmd=new OleDbCommand  (mysql,  mycon);
 						mycon.Open();
 						OleDbDataReader dr=mycmd.ExecuteReader();
-						OleDbConnection mycon2=new OleDbConnection (Form1denglu.mainState .SQL);
+						OleDbConnection mycon2=new OleDbConnection (Form1denglu.main .SQL);
 						string sqlx="delete from danwei";
 						OleDbCommand  mycmdx=new OleDbCommand (sqlx,mycon2);
 					
@@ -393,7 +393,7 @@ namespace ReportLayouts
 							OleDbCommand mycmd = new OleDbCommand(mysql, mycon);
 							mycon.Open();
 							OleDbDataReader dr = mycmd.ExecuteReader();
-							OleDbConnection mycon2 = new OleDbConnection(Form1denglu.mainState.SQL);
+							OleDbConnection mycon2 = new OleDbConnection(Form1denglu.main.SQL);
 							string sqlx = "delete from guige";
 							OleDbCommand mycmdx = new OleDbCommand(sqlx, mycon2);
 
@@ -430,7 +430,7 @@ namespace ReportLayouts
 							OleDbCommand mycmd = new OleDbCommand(mysql, mycon);
 							mycon.Open();
 							OleDbDataReader dr = mycmd.ExecuteReader();
-							OleDbConnection mycon2 = new OleDbConnection(Form1denglu.mainState.SQL);
+							OleDbConnection mycon2 = new OleDbConnection(Form1denglu.main.SQL);
 							string sqlx = "delete from guige";
 							OleDbCommand mycmdx = new OleDbCommand(sqlx, mycon2);
 
@@ -466,7 +466,7 @@ namespace ReportLayouts
 						OleDbCommand mycmd = new OleDbCommand(mysql, mycon);
 						mycon.Open();
 						OleDbDataReader dr = mycmd.ExecuteReader();
-						OleDbConnection mycon2 = new OleDbConnection(Form1denglu.mainState.SQL);
+						OleDbConnection mycon2 = new OleDbConnection(Form1denglu.main.SQL);
 						string sqlx = "delete from bei1";
 						OleDbCommand mycmdx = new OleDbCommand(sqlx, mycon2);
 
@@ -501,7 +501,7 @@ namespace ReportLayouts
 						OleDbCommand mycmd = new OleDbCommand(mysql, mycon);
 						mycon.Open();
 						OleDbDataReader dr = mycmd.ExecuteReader();
-						OleDbConnection mycon2 = new OleDbConnection(Form1denglu.mainState.SQL);
+						OleDbConnection mycon2 = new OleDbConnection(Form1denglu.main.SQL);
 						string sqlx = "delete from bei2";
 						OleDbCommand mycmdx = new OleDbCommand(sqlx, mycon2);
 
@@ -539,7 +539,7 @@ namespace ReportLayouts
 							mycon.Open();
 							OleDbDataReader dr = mycmd.ExecuteReader();
 							string sqlx = "delete from pinming";
-							OleDbConnection mycon2 = new OleDbConnection(Form1denglu.mainState.SQL);
+							OleDbConnection mycon2 = new OleDbConnection(Form1denglu.main.SQL);
 							OleDbCommand mycmdx = new OleDbCommand(sqlx, mycon2);
 
 							mycon2.Open();
@@ -575,7 +575,7 @@ namespace ReportLayouts
 							mycon.Open();
 							OleDbDataReader dr = mycmd.ExecuteReader();
 							string sqlx = "delete from pinming";
-							OleDbConnection mycon2 = new OleDbConnection(Form1denglu.mainState.SQL);
+							OleDbConnection mycon2 = new OleDbConnection(Form1denglu.main.SQL);
 							OleDbCommand mycmdx = new OleDbCommand(sqlx, mycon2);
 
 							mycon2.Open();
@@ -617,7 +617,7 @@ namespace ReportLayouts
 						if (double.Parse(newbanben.Trim()) <= 9.93)
 							sqlxx += "where name <> '[财务]'";
 						string sqlx = sqlxx;
-						OleDbConnection mycon2 = new OleDbConnection(Form1denglu.mainState.SQL);
+						OleDbConnection mycon2 = new OleDbConnection(Form1denglu.main.SQL);
 						OleDbCommand mycmdx = new OleDbCommand(sqlx, mycon2);
 
 						mycon2.Open();
@@ -648,7 +648,7 @@ namespace ReportLayouts
 						// The insert carries only ten flags; this sets all twelve listed flags to
 						// '1', including shoufei, shezhi, chaxun and baobiao. If there is no such
 						// row, nothing changes.
-						OleDbConnection mycon2=new OleDbConnection (Form1denglu.mainState .SQL);
+						OleDbConnection mycon2=new OleDbConnection (Form1denglu.main .SQL);
 						mycon2.Open();
 						string sqlx="UPDATE  pass set shoufei='1',shezhi='1',chaxun='1',baobiao='1',yucun='1',lingkou='1',bangdan='1',beifen='1',zonghe='1',tongxun='1',xiugai='1',shanchu='1' where name='管理员' ";
 						OleDbCommand  mycmdx=new OleDbCommand (sqlx,mycon2);
@@ -671,7 +671,7 @@ namespace ReportLayouts
 						// than the old: an old zuida of 1234 is written as 1235. When checkBox3 is
 						// unchecked, a later step overwrites it with '0'.
 						int liushuihao= (int)mycmd. ExecuteScalar()+1;
-						OleDbConnection mycon2=new OleDbConnection (Form1denglu.mainState .SQL);
+						OleDbConnection mycon2=new OleDbConnection (Form1denglu.main .SQL);
 						string sqlx="UPDATE  gongsi set  zuida='"+liushuihao+"' ";
 						OleDbCommand  mycmdx=new OleDbCommand (sqlx,mycon2);
 						mycon2.Open();
@@ -689,7 +689,7 @@ namespace ReportLayouts
 						OleDbConnection mycon=new OleDbConnection (OleDbConn1_conn);
 						OleDbCommand  mycmd=new OleDbCommand  (mysql,  mycon);
 						mycon.Open();
-						OleDbConnection mycon2=new OleDbConnection (Form1denglu.mainState .SQL);
+						OleDbConnection mycon2=new OleDbConnection (Form1denglu.main .SQL);
 						mycon2.Open();
 						OleDbDataReader dr=mycmd.ExecuteReader();
 						string sqlx="";
@@ -732,7 +732,7 @@ namespace ReportLayouts
 						OleDbConnection mycon=new OleDbConnection (OleDbConn1_conn);
 						OleDbCommand  mycmd=new OleDbCommand  (mysql,  mycon);
 						mycon.Open();
-						OleDbConnection mycon2=new OleDbConnection (Form1denglu.mainState .SQL);
+						OleDbConnection mycon2=new OleDbConnection (Form1denglu.main .SQL);
 						mycon2.Open();
 						OleDbDataReader  dr=mycmd.ExecuteReader();
 						string sqlx="";
@@ -759,7 +759,7 @@ namespace ReportLayouts
 						OleDbConnection mycon=new OleDbConnection (OleDbConn1_conn);
 						OleDbCommand  mycmd=new OleDbCommand  (mysql,  mycon);
 						mycon.Open();
-						OleDbConnection mycon2=new OleDbConnection (Form1denglu.mainState .SQL);
+						OleDbConnection mycon2=new OleDbConnection (Form1denglu.main .SQL);
 						mycon2.Open();
 						OleDbDataReader  dr=mycmd.ExecuteReader();
 						string sqlx="";
@@ -798,7 +798,7 @@ namespace ReportLayouts
 						OleDbConnection mycon=new OleDbConnection (OleDbConn1_conn);
 						OleDbCommand  mycmd=new OleDbCommand  (mysql,  mycon);
 						mycon.Open();
-						OleDbConnection mycon2=new OleDbConnection (Form1denglu.mainState .SQL);
+						OleDbConnection mycon2=new OleDbConnection (Form1denglu.main .SQL);
 						mycon2.Open();
 						OleDbDataReader  dr=mycmd.ExecuteReader();
 						string sqlx="";
@@ -831,7 +831,7 @@ namespace ReportLayouts
 							OleDbConnection mycon=new OleDbConnection (OleDbConn1_conn);
 							OleDbCommand  mycmd=new OleDbCommand  (mysql,  mycon);
 							mycon.Open();
-							OleDbConnection mycon2=new OleDbConnection (Form1denglu.mainState .SQL);
+							OleDbConnection mycon2=new OleDbConnection (Form1denglu.main .SQL);
 							mycon2.Open();
 							OleDbDataReader  dr=mycmd.ExecuteReader();
 							string sqlx="";
@@ -863,7 +863,7 @@ namespace ReportLayouts
 							OleDbConnection mycon=new OleDbConnection (OleDbConn1_conn);
 							OleDbCommand  mycmd=new OleDbCommand  (mysql,  mycon);
 							mycon.Open();
-							OleDbConnection mycon2=new OleDbConnection (Form1denglu.mainState .SQL);
+							OleDbConnection mycon2=new OleDbConnection (Form1denglu.main .SQL);
 							mycon2.Open();
 							OleDbDataReader  dr=mycmd.ExecuteReader();
 							string sqlx="";
@@ -893,7 +893,7 @@ namespace ReportLayouts
 				
 						// Unlike zuida, pici is copied without adding one.
 						int pici= (int)mycmd. ExecuteScalar();
-						OleDbConnection mycon2=new OleDbConnection (Form1denglu.mainState .SQL);
+						OleDbConnection mycon2=new OleDbConnection (Form1denglu.main .SQL);
 						string sqlx="UPDATE  gongsi set  pici='"+pici+"' ";
 						OleDbCommand  mycmdx=new OleDbCommand (sqlx,mycon2);
 						mycon2.Open();
@@ -917,7 +917,7 @@ namespace ReportLayouts
 							mycon.Open();
 							OleDbDataReader dr=mycmd.ExecuteReader();
 							string sqlx="delete from denglurizhi";
-							OleDbConnection mycon2=new OleDbConnection (Form1denglu.mainState .SQL);
+							OleDbConnection mycon2=new OleDbConnection (Form1denglu.main .SQL);
 							OleDbCommand  mycmdx=new OleDbCommand (sqlx,mycon2);
 					
 							mycon2.Open();
@@ -958,7 +958,7 @@ namespace ReportLayouts
 						mycon.Open();
 						OleDbDataReader dr=mycmd.ExecuteReader();
 						string sqlx="delete from yucunkuan";
-						OleDbConnection mycon2=new OleDbConnection (Form1denglu.mainState .SQL);
+						OleDbConnection mycon2=new OleDbConnection (Form1denglu.main .SQL);
 						OleDbCommand  mycmdx=new OleDbCommand (sqlx,mycon2);
 					
 						mycon2.Open();
@@ -1003,7 +1003,7 @@ namespace ReportLayouts
 							mycon.Open();
 							OleDbDataReader dr=mycmd.ExecuteReader();
 							string sqlx="delete from chengzhong1";
-							OleDbConnection mycon2=new OleDbConnection (Form1denglu.mainState .SQL);
+							OleDbConnection mycon2=new OleDbConnection (Form1denglu.main .SQL);
 							OleDbCommand  mycmdx=new OleDbCommand  (sqlx,  mycon2);
 					
 							mycon2.Open ();
@@ -1038,7 +1038,7 @@ namespace ReportLayouts
 							mycon.Open();
 							OleDbDataReader dr=mycmd.ExecuteReader();
 							string sqlx="delete from chengzhong2";
-							OleDbConnection mycon2=new OleDbConnection (Form1denglu.mainState .SQL);
+							OleDbConnection mycon2=new OleDbConnection (Form1denglu.main .SQL);
 							OleDbCommand  mycmdx=new OleDbCommand  (sqlx,  mycon2);
 					
 							mycon2.Open ();
@@ -1073,7 +1073,7 @@ namespace ReportLayouts
 							OleDbConnection mycon=new OleDbConnection (OleDbConn1_conn);
 							OleDbCommand  mycmd=new OleDbCommand (mysql,  mycon);
 							mycon.Open();
-							OleDbConnection mycon2=new OleDbConnection (Form1denglu.mainState .SQL);
+							OleDbConnection mycon2=new OleDbConnection (Form1denglu.main .SQL);
 							mycon2.Open();
 
 							OleDbDataReader  dr=mycmd.ExecuteReader();
@@ -1105,7 +1105,7 @@ namespace ReportLayouts
 						OleDbConnection mycon=new OleDbConnection (OleDbConn1_conn);
 						OleDbCommand  mycmd=new OleDbCommand  (mysql,  mycon);
 						mycon.Open();
-						OleDbConnection mycon2=new OleDbConnection (Form1denglu.mainState .SQL);
+						OleDbConnection mycon2=new OleDbConnection (Form1denglu.main .SQL);
 						mycon2.Open();
 						OleDbDataReader  dr=mycmd.ExecuteReader();
 						string sqlx="";
@@ -1186,7 +1186,7 @@ namespace ReportLayouts
 								OleDbCommand  mycmd=new OleDbCommand  (mysql,  mycon);
 								mycon.Open();
 								OleDbDataReader dr=mycmd.ExecuteReader();
-								OleDbConnection mycon2=new OleDbConnection (Form1denglu.mainState .SQL);
+								OleDbConnection mycon2=new OleDbConnection (Form1denglu.main .SQL);
 								string sqlx="delete from chengzhong";
 								OleDbCommand  mycmdx=new OleDbCommand (sqlx,mycon2);
 					
@@ -1274,7 +1274,7 @@ namespace ReportLayouts
 									OleDbCommand  mycmd=new OleDbCommand  (mysql,  mycon);
 									mycon.Open();
 									OleDbDataReader dr=mycmd.ExecuteReader();
-									OleDbConnection mycon2=new OleDbConnection (Form1denglu.mainState .SQL);
+									OleDbConnection mycon2=new OleDbConnection (Form1denglu.main .SQL);
 									string sqlx="delete from chengzhong";
 									OleDbCommand  mycmdx=new OleDbCommand (sqlx,mycon2);
 					
@@ -1339,7 +1339,7 @@ namespace ReportLayouts
 								// runs after the zuida copy, so the '0' replaces the copied value.
 								int oldZuida= (int)mycmd. ExecuteScalar();
 						
-								OleDbConnection mycon2=new OleDbConnection (Form1denglu.mainState .SQL);
+								OleDbConnection mycon2=new OleDbConnection (Form1denglu.main .SQL);
 								string sqlx="UPDATE  gongsi set  zuida='0' ";
 								OleDbCommand  mycmdx=new OleDbCommand (sqlx,mycon2);
 								mycon2.Open();
@@ -1353,8 +1353,8 @@ namespace ReportLayouts
 						{
 							// Both flags are cleared before Application.Restart and again in the
 							// catch, so they end up false whether or not the restart throws.
-							Form1denglu .mainState .bRunning =false;
-							Form1denglu .mainState .bRunning2 =false;
+							Form1denglu .main .bRunning =false;
+							Form1denglu .main .bRunning2 =false;
 							System.Windows.Forms.Application.Restart();
 							Form1denglu denglu =new Form1denglu ();
 							denglu.ShowDialog();
@@ -1364,8 +1364,8 @@ namespace ReportLayouts
 						}
 						catch
 						{
-							Form1denglu .mainState .bRunning =false;
-							Form1denglu .mainState .bRunning2 =false;
+							Form1denglu .main .bRunning =false;
+							Form1denglu .main .bRunning2 =false;
 						}
 					}
 					catch{}
@@ -1381,7 +1381,7 @@ namespace ReportLayouts
 						OleDbConnection mycon=new OleDbConnection (OleDbConn1_conn);
 						OleDbCommand  mycmd=new OleDbCommand  (mysql,  mycon);
 						mycon.Open();
-						OleDbConnection mycon2=new OleDbConnection (Form1denglu.mainState .SQL);
+						OleDbConnection mycon2=new OleDbConnection (Form1denglu.main .SQL);
 						mycon2.Open();
 						OleDbDataReader  dr=mycmd.ExecuteReader();
 						string sqlx="";
@@ -1411,7 +1411,7 @@ namespace ReportLayouts
 						OleDbCommand  mycmd=new OleDbCommand  (mysql,  mycon);
 						mycon.Open();
 						OleDbDataReader dr=mycmd.ExecuteReader();
-						OleDbConnection mycon2=new OleDbConnection (Form1denglu.mainState .SQL);
+						OleDbConnection mycon2=new OleDbConnection (Form1denglu.main .SQL);
 						string sqlx="delete from danwei";
 						OleDbCommand  mycmdx=new OleDbCommand (sqlx,mycon2);
 					
@@ -1447,7 +1447,7 @@ namespace ReportLayouts
 						OleDbCommand mycmd = new OleDbCommand(mysql, mycon);
 						mycon.Open();
 						OleDbDataReader dr = mycmd.ExecuteReader();
-						OleDbConnection mycon2 = new OleDbConnection(Form1denglu.mainState.SQL);
+						OleDbConnection mycon2 = new OleDbConnection(Form1denglu.main.SQL);
 						string sqlx = "delete from guige";
 						OleDbCommand mycmdx = new OleDbCommand(sqlx, mycon2);
 
@@ -1487,7 +1487,7 @@ namespace ReportLayouts
 						OleDbCommand mycmd = new OleDbCommand(mysql, mycon);
 						mycon.Open();
 						OleDbDataReader dr = mycmd.ExecuteReader();
-						OleDbConnection mycon2 = new OleDbConnection(Form1denglu.mainState.SQL);
+						OleDbConnection mycon2 = new OleDbConnection(Form1denglu.main.SQL);
 						string sqlx = "delete from bei1";
 						OleDbCommand mycmdx = new OleDbCommand(sqlx, mycon2);
 
@@ -1524,7 +1524,7 @@ namespace ReportLayouts
 						OleDbCommand mycmd = new OleDbCommand(mysql, mycon);
 						mycon.Open();
 						OleDbDataReader dr = mycmd.ExecuteReader();
-						OleDbConnection mycon2 = new OleDbConnection(Form1denglu.mainState.SQL);
+						OleDbConnection mycon2 = new OleDbConnection(Form1denglu.main.SQL);
 						string sqlx = "delete from bei2";
 						OleDbCommand mycmdx = new OleDbCommand(sqlx, mycon2);
 
@@ -1562,7 +1562,7 @@ namespace ReportLayouts
 							mycon.Open();
 							OleDbDataReader dr=mycmd.ExecuteReader();
 							string sqlx="delete from chengzhong1";
-							OleDbConnection mycon2=new OleDbConnection (Form1denglu.mainState .SQL);
+							OleDbConnection mycon2=new OleDbConnection (Form1denglu.main .SQL);
 							OleDbCommand  mycmdx=new OleDbCommand  (sqlx,  mycon2);
 					
 							mycon2.Open ();
@@ -1597,7 +1597,7 @@ namespace ReportLayouts
 							mycon.Open();
 							OleDbDataReader dr=mycmd.ExecuteReader();
 							string sqlx="delete from chengzhong2";
-							OleDbConnection mycon2=new OleDbConnection (Form1denglu.mainState .SQL);
+							OleDbConnection mycon2=new OleDbConnection (Form1denglu.main .SQL);
 							OleDbCommand  mycmdx=new OleDbCommand  (sqlx,  mycon2);
 					
 							mycon2.Open ();
@@ -1632,7 +1632,7 @@ namespace ReportLayouts
 							OleDbConnection mycon=new OleDbConnection (OleDbConn1_conn);
 							OleDbCommand  mycmd=new OleDbCommand (mysql,  mycon);
 							mycon.Open();
-							OleDbConnection mycon2=new OleDbConnection (Form1denglu.mainState .SQL);
+							OleDbConnection mycon2=new OleDbConnection (Form1denglu.main .SQL);
 							mycon2.Open();
 
 							OleDbDataReader  dr=mycmd.ExecuteReader();
@@ -1665,7 +1665,7 @@ namespace ReportLayouts
 						mycon.Open();
 						OleDbDataReader dr=mycmd.ExecuteReader();
 						string sqlx="delete from pinming";
-						OleDbConnection mycon2=new OleDbConnection (Form1denglu.mainState .SQL);
+						OleDbConnection mycon2=new OleDbConnection (Form1denglu.main .SQL);
 						OleDbCommand  mycmdx=new OleDbCommand (sqlx,mycon2);
 					
 						mycon2.Open();
@@ -1701,7 +1701,7 @@ namespace ReportLayouts
 						mycon.Open();
 						OleDbDataReader dr = mycmd.ExecuteReader();
 						string sqlx = "delete from pass";
-						OleDbConnection mycon2 = new OleDbConnection(Form1denglu.mainState.SQL);
+						OleDbConnection mycon2 = new OleDbConnection(Form1denglu.main.SQL);
 						OleDbCommand mycmdx = new OleDbCommand(sqlx, mycon2);
 
 						mycon2.Open();
@@ -1728,7 +1728,7 @@ namespace ReportLayouts
 					//---------------把旧版本管理员权限全开
 					try
 					{
-						OleDbConnection mycon2=new OleDbConnection (Form1denglu.mainState .SQL);
+						OleDbConnection mycon2=new OleDbConnection (Form1denglu.main .SQL);
 						mycon2.Open();
 						string sqlx="UPDATE  pass set shoufei='1',shezhi='1',chaxun='1',baobiao='1',yucun='1',lingkou='1',bangdan='1',beifen='1',zonghe='1',tongxun='1',xiugai='1',shanchu='1' where name='管理员' ";
 						OleDbCommand  mycmdx=new OleDbCommand (sqlx,mycon2);
@@ -1747,7 +1747,7 @@ namespace ReportLayouts
 						mycon.Open();
 				
 						int liushuihao= (int)mycmd. ExecuteScalar()+1;
-						OleDbConnection mycon2=new OleDbConnection (Form1denglu.mainState .SQL);
+						OleDbConnection mycon2=new OleDbConnection (Form1denglu.main .SQL);
 						string sqlx="UPDATE  gongsi set  zuida='"+liushuihao+"' ";
 						OleDbCommand  mycmdx=new OleDbCommand (sqlx,mycon2);
 						mycon2.Open();
@@ -1766,7 +1766,7 @@ namespace ReportLayouts
 						OleDbConnection mycon=new OleDbConnection (OleDbConn1_conn);
 						OleDbCommand  mycmd=new OleDbCommand  (mysql,  mycon);
 						mycon.Open();
-						OleDbConnection mycon2=new OleDbConnection (Form1denglu.mainState .SQL);
+						OleDbConnection mycon2=new OleDbConnection (Form1denglu.main .SQL);
 						mycon2.Open();
 						OleDbDataReader dr=mycmd.ExecuteReader();
 						string sqlx="";
@@ -1805,7 +1805,7 @@ namespace ReportLayouts
 						OleDbConnection mycon=new OleDbConnection (OleDbConn1_conn);
 						OleDbCommand  mycmd=new OleDbCommand  (mysql,  mycon);
 						mycon.Open();
-						OleDbConnection mycon2=new OleDbConnection (Form1denglu.mainState .SQL);
+						OleDbConnection mycon2=new OleDbConnection (Form1denglu.main .SQL);
 						mycon2.Open();
 						OleDbDataReader  dr=mycmd.ExecuteReader();
 						string sqlx="";
@@ -1836,7 +1836,7 @@ namespace ReportLayouts
 						mycon.Open();
 				
 						int pici= (int)mycmd. ExecuteScalar();
-						OleDbConnection mycon2=new OleDbConnection (Form1denglu.mainState .SQL);
+						OleDbConnection mycon2=new OleDbConnection (Form1denglu.main .SQL);
 						string sqlx="UPDATE  gongsi set  pici='"+pici+"' ";
 						OleDbCommand  mycmdx=new OleDbCommand (sqlx,mycon2);
 						mycon2.Open();
@@ -1868,7 +1868,7 @@ namespace ReportLayouts
 							OleDbCommand  mycmd=new OleDbCommand  (mysql,  mycon);
 							mycon.Open();
 							OleDbDataReader dr=mycmd.ExecuteReader();
-							OleDbConnection mycon2=new OleDbConnection (Form1denglu.mainState .SQL);
+							OleDbConnection mycon2=new OleDbConnection (Form1denglu.main .SQL);
 							string sqlx="delete from chengzhong";
 							OleDbCommand  mycmdx=new OleDbCommand (sqlx,mycon2);
 					
@@ -1915,7 +1915,7 @@ namespace ReportLayouts
 								// reset to '0'.
 								int oldZuida= (int)mycmd. ExecuteScalar();
 						
-								OleDbConnection mycon2=new OleDbConnection (Form1denglu.mainState .SQL);
+								OleDbConnection mycon2=new OleDbConnection (Form1denglu.main .SQL);
 								string sqlx="UPDATE  gongsi set  zuida='0' ";
 								OleDbCommand  mycmdx=new OleDbCommand (sqlx,mycon2);
 								mycon2.Open();
@@ -1930,8 +1930,8 @@ namespace ReportLayouts
 						// this restart, and shows the error once the current chengzhong was emptied.
 						try
 						{
-							Form1denglu .mainState .bRunning =false;
-							Form1denglu .mainState .bRunning2 =false;
+							Form1denglu .main .bRunning =false;
+							Form1denglu .main .bRunning2 =false;
 							System.Windows.Forms.Application.Restart();
 							Form1denglu denglu =new Form1denglu ();
 							denglu.ShowDialog();
@@ -1941,8 +1941,8 @@ namespace ReportLayouts
 						}
 						catch
 						{
-							Form1denglu .mainState .bRunning =false;
-							Form1denglu .mainState .bRunning2 =false;
+							Form1denglu .main .bRunning =false;
+							Form1denglu .main .bRunning2 =false;
 						}
 					}
 					catch(Exception ex)

@@ -58,7 +58,7 @@ namespace ReportLayouts
             {
                 // Failing to load the icon or the main state is ignored so the form still opens.
                 this.Icon = new Icon(System.Windows.Forms.Application.StartupPath + "\\ico\\apple.ico");
-                Form1denglu.mainState.zhixingshuzu();
+                Form1denglu.main.zhixingshuzu();
                 
             }
             catch { }
@@ -100,14 +100,14 @@ namespace ReportLayouts
             try
             {
                 DataSet ds = new DataSet();
-                OleDbDataAdapter myConn = new OleDbDataAdapter(sssql, Form1denglu.mainState.SQL);
+                OleDbDataAdapter myConn = new OleDbDataAdapter(sssql, Form1denglu.main.SQL);
                 myConn.Fill(ds, "sssql");
                
                 
                 // The report layout is picked by the configured column count, from 5 to 11. Any
                 // other count matches no branch, so the viewer keeps whatever document it already
                 // shows.
-                if (Form1denglu.mainState.jinzu.Length == 5)
+                if (Form1denglu.main.jinzu.Length == 5)
                 {
                     ReportFiveFields callclock = new ReportFiveFields();
 
@@ -120,7 +120,7 @@ namespace ReportLayouts
                     callclock.Run(true);
                     viewer1.Document = callclock.Document;
                 }
-                else if (Form1denglu.mainState.jinzu.Length == 6)
+                else if (Form1denglu.main.jinzu.Length == 6)
                 {
                     ReportSixFields callclock = new ReportSixFields();
 
@@ -131,7 +131,7 @@ namespace ReportLayouts
                     callclock.Run(true);
                     viewer1.Document = callclock.Document;
                 }
-                else if (Form1denglu.mainState.jinzu.Length == 7)
+                else if (Form1denglu.main.jinzu.Length == 7)
                 {
                     ReportSevenFields callclock = new ReportSevenFields();
 
@@ -142,7 +142,7 @@ namespace ReportLayouts
                     callclock.Run(true);
                     viewer1.Document = callclock.Document;
                 }
-                else if (Form1denglu.mainState.jinzu.Length == 8)
+                else if (Form1denglu.main.jinzu.Length == 8)
                 {
                     ReportEightFields callclock = new ReportEightFields();
 
@@ -153,7 +153,7 @@ namespace ReportLayouts
                     callclock.Run(true);
                     viewer1.Document = callclock.Document;
                 }
-                else if (Form1denglu.mainState.jinzu.Length == 9)
+                else if (Form1denglu.main.jinzu.Length == 9)
                 {
                     ReportNineFields callclock = new ReportNineFields();
 
@@ -164,7 +164,7 @@ namespace ReportLayouts
                     callclock.Run(true);
                     viewer1.Document = callclock.Document;
                 }
-                else if (Form1denglu.mainState.jinzu.Length == 10)
+                else if (Form1denglu.main.jinzu.Length == 10)
                 {
                     ReportTenFields callclock = new ReportTenFields();
 
@@ -175,7 +175,7 @@ namespace ReportLayouts
                     callclock.Run(true);
                     viewer1.Document = callclock.Document;
                 }
-                else if (Form1denglu.mainState.jinzu.Length == 11)
+                else if (Form1denglu.main.jinzu.Length == 11)
                 {
                     ReportElevenFields callclock = new ReportElevenFields();
 
@@ -281,42 +281,42 @@ namespace ReportLayouts
 
                     sssqq = sssqq.Replace("wancheng as 状态,", "").Replace("siji,zhenghao,jinedaxie,erpdate,erpdouble", "");
 
-                    if (Form1denglu.mainState.qiyongfangliang == "0")
+                    if (Form1denglu.main.qiyongfangliang == "0")
                     {
                         // The aliases come from the configured display names. They must be the
                         // same names used when the query was built, or the column is not removed.
-                        sssqq = sssqq.Replace(",zhefangxishu as " + Form1denglu.mainState.fangliangxishuname + ",fangliang as " + Form1denglu.mainState.fangliangname + "", "");
+                        sssqq = sssqq.Replace(",zhefangxishu as " + Form1denglu.main.fangliangxishuname + ",fangliang as " + Form1denglu.main.fangliangname + "", "");
                     }
-                    if (Form1denglu.mainState.qiyongbei2 == "0")
+                    if (Form1denglu.main.qiyongbei2 == "0")
                     {
-                        sssqq = sssqq.Replace(", bei2 as " + Form1denglu.mainState.bei2name + "", "");
+                        sssqq = sssqq.Replace(", bei2 as " + Form1denglu.main.bei2name + "", "");
                     }
-                    if (Form1denglu.mainState.qiyongbei1 == "0")
+                    if (Form1denglu.main.qiyongbei1 == "0")
                     {
-                        sssqq = sssqq.Replace(",bei1 as " + Form1denglu.mainState.bei1name + "", "");
+                        sssqq = sssqq.Replace(",bei1 as " + Form1denglu.main.bei1name + "", "");
                     }
-                    if (Form1denglu.mainState.qiyongguige == "0")
+                    if (Form1denglu.main.qiyongguige == "0")
                     {
-                        sssqq = sssqq.Replace(",guige as " + Form1denglu.mainState.guigename + "", "");
+                        sssqq = sssqq.Replace(",guige as " + Form1denglu.main.guigename + "", "");
                     }
-                    if (Form1denglu.mainState.qiyonglingkou == "0")
+                    if (Form1denglu.main.qiyonglingkou == "0")
                     {
                         // The three variants cover the forms of this column block, with and
                         // without the /1000 scaling. At most one is expected to match a given
                         // query.
-                        sssqq = sssqq.Replace(", zhongliang as 单件重量,lingkoupinming as 另扣名称,shijikouliang/1000 as " + Form1denglu.mainState.kouliangname + ",lingkou as 输入扣量,shizhong/1000 as " + Form1denglu.mainState.shizhongname + "", "");
-                        sssqq = sssqq.Replace(", zhongliang as 单件重量,lingkoupinming as 另扣名称,shijikouliang as " + Form1denglu.mainState.kouliangname + ",lingkou as 输入扣量,shizhong as " + Form1denglu.mainState.shizhongname + "", "");
-                        sssqq = sssqq.Replace(", zhongliang as 单件重量,lingkoupinming as 另扣名称,shijikouliang/1000 as " + Form1denglu.mainState.kouliangname + ",lingkou/1000 as 输入扣量,shizhong/1000 as " + Form1denglu.mainState.shizhongname + "", "");
+                        sssqq = sssqq.Replace(", zhongliang as 单件重量,lingkoupinming as 另扣名称,shijikouliang/1000 as " + Form1denglu.main.kouliangname + ",lingkou as 输入扣量,shizhong/1000 as " + Form1denglu.main.shizhongname + "", "");
+                        sssqq = sssqq.Replace(", zhongliang as 单件重量,lingkoupinming as 另扣名称,shijikouliang as " + Form1denglu.main.kouliangname + ",lingkou as 输入扣量,shizhong as " + Form1denglu.main.shizhongname + "", "");
+                        sssqq = sssqq.Replace(", zhongliang as 单件重量,lingkoupinming as 另扣名称,shijikouliang/1000 as " + Form1denglu.main.kouliangname + ",lingkou/1000 as 输入扣量,shizhong/1000 as " + Form1denglu.main.shizhongname + "", "");
                     }
                     // Price and fee columns are dropped only when both the price option and the
                     // charging option are off. If either is on, all three columns stay.
-                    if (Form1denglu.mainState.qiyongdanjia == "0" && Form1denglu.mainState.kaiqishoufei == "0")
+                    if (Form1denglu.main.qiyongdanjia == "0" && Form1denglu.main.kaiqishoufei == "0")
                     {
-                        sssqq = sssqq.Replace(",danjia as " + Form1denglu.mainState.danjianame + "", "");
-                        sssqq = sssqq.Replace(",feiyong as " + Form1denglu.mainState.bangfeiname + "", "");
+                        sssqq = sssqq.Replace(",danjia as " + Form1denglu.main.danjianame + "", "");
+                        sssqq = sssqq.Replace(",feiyong as " + Form1denglu.main.bangfeiname + "", "");
                         sssqq = sssqq.Replace(",feiyong2 as 应收金额", "");
                     }
-                    OleDbConnection myConn = new OleDbConnection(Form1denglu.mainState.SQL);
+                    OleDbConnection myConn = new OleDbConnection(Form1denglu.main.SQL);
                     // The Replace removes every occurrence of the text "id," in the query, not
                     // only a leading id column.
                     OleDbDataAdapter myCommand = new OleDbDataAdapter(sssqq.Replace("id,", ""), myConn);

@@ -47,7 +47,7 @@ namespace ReportLayouts
         /// </summary>
         public static string liebiao()
         {
-            Form2main m = Form1denglu.mainState;
+            Form2main m = Form1denglu.main;
             return "select id,liushuihao as 流水号,chehao as " + m.chehaoname + ",pinming as " + m.pinmingname + ",danwei as " + m.danweiname
                 + ",maozhong as " + m.maozhongname + ",pizhong as " + m.pizhongname + ",jingzhong as " + m.jingzhongname
                 + ",maozhongsibang as " + m.maozhongsibangname + ",pizhongsibang as " + m.pizhongsibangname
@@ -65,7 +65,7 @@ namespace ReportLayouts
                 this.Icon = new Icon(Application.StartupPath + "\\ico\\apple.ico");
             }
             catch { }
-            Form2main m = Form1denglu.mainState;
+            Form2main m = Form1denglu.main;
             comboBox1.Items.AddRange(new object[] { "全部", "流水号", m.chehaoname, m.pinmingname, m.danweiname, m.guigename, m.bei1name, m.bei2name });
             comboBox1.SelectedIndex = 0;
         }

@@ -83,7 +83,7 @@ namespace ReportLayouts
             this.Text = "[" + danwei + "]      全部存款明细";
             // Only a user named 管理员 sees the delete button. The click handler itself does not
             // check the role.
-            if (Form1denglu.mainState.name == "管理员")
+            if (Form1denglu.main.name == "管理员")
             {
                 toolStripButton3.Visible = true;
             }
@@ -109,7 +109,7 @@ namespace ReportLayouts
             sql = "select cunkuanriqi,danwei,yukuan,bencicunkuan,caozuoyuan,beizhu,tixing,编号 from yucunkuan where danwei=? order by cunkuanriqi desc";
             try
             {
-                OleDbConnection conn = new OleDbConnection(Form1denglu.mainState.SQL);
+                OleDbConnection conn = new OleDbConnection(Form1denglu.main.SQL);
                 OleDbDataAdapter da = new OleDbDataAdapter(sql, conn);//创建适配器 
                 // OleDb parameters bind by position, not by name. This filters by the form's
                 // danwei field, while sss only decides the early return.
@@ -146,7 +146,7 @@ namespace ReportLayouts
 
             try
             {
-                OleDbConnection conn = new OleDbConnection(Form1denglu.mainState.SQL);
+                OleDbConnection conn = new OleDbConnection(Form1denglu.main.SQL);
                 conn.Open();
                 sql = "select count(*) from yucunkuan where danwei=?"; 
                 OleDbCommand cmd = new OleDbCommand(sql, conn);
@@ -160,7 +160,7 @@ namespace ReportLayouts
             }
             try
             {
-                OleDbConnection conn = new OleDbConnection(Form1denglu.mainState.SQL);
+                OleDbConnection conn = new OleDbConnection(Form1denglu.main.SQL);
                 conn.Open();
                 sql = "select sum(bencicunkuan) from yucunkuan where danwei=?";
                 OleDbCommand cmd = new OleDbCommand(sql, conn);
@@ -179,7 +179,7 @@ namespace ReportLayouts
                 // The row flagged biaozhi='1' holds the current balance. With several flagged rows
                 // the last one read wins, and with none the label keeps its previous text.
                 sql = "select yukuan from yucunkuan where danwei=? and biaozhi= '1' ";
-                OleDbConnection conn = new OleDbConnection(Form1denglu.mainState.SQL);
+                OleDbConnection conn = new OleDbConnection(Form1denglu.main.SQL);
                 conn.Open();
                 OleDbCommand comm = new OleDbCommand(sql, conn);
                 comm.Parameters.AddWithValue("@danwei", danwei);
@@ -197,12 +197,12 @@ namespace ReportLayouts
             }
             try
             {
-                OleDbConnection conn = new OleDbConnection(Form1denglu.mainState.SQL);
+                OleDbConnection conn = new OleDbConnection(Form1denglu.main.SQL);
                 conn.Open();
                 sql = "";
                 // With jingzhongshoufei "1" only weighings with wancheng '1' are charged;
                 // otherwise every weighing except wancheng 4 counts.
-                if (Form1denglu.mainState.jingzhongshoufei == "1")
+                if (Form1denglu.main.jingzhongshoufei == "1")
                 {
                     sql = "select sum(feiyong) from chengzhong where danwei=? and wancheng ='1'";
                 }
@@ -356,7 +356,7 @@ namespace ReportLayouts
                 try
                 {
                     string del = "DELETE FROM yucunkuan where  编号 = ?  ";
-                    OleDbConnection conn = new OleDbConnection(Form1denglu.mainState.SQL);
+                    OleDbConnection conn = new OleDbConnection(Form1denglu.main.SQL);
                     OleDbCommand cmd = new OleDbCommand(del, conn);
                     // Column 7 is the hidden 编号 from the select list, read from the current page's
                     // row, so the select column order must not change.
@@ -369,7 +369,7 @@ namespace ReportLayouts
                     try
                     {
                         string sql = "select top 1 yukuan,编号 from yucunkuan where danwei=? order by cunkuanriqi desc  ";
-                        OleDbConnection conn1 = new OleDbConnection(Form1denglu.mainState.SQL);
+                        OleDbConnection conn1 = new OleDbConnection(Form1denglu.main.SQL);
                         conn1.Open();
                         OleDbCommand comm = new OleDbCommand(sql, conn1);
                         comm.Parameters.AddWithValue("@danwei", danwei);
@@ -399,7 +399,7 @@ namespace ReportLayouts
                         {
                             string update = "UPDATE  yucunkuan set biaozhi='1'  where 编号=? ";
 
-                            OleDbConnection conn1 = new OleDbConnection(Form1denglu.mainState.SQL);
+                            OleDbConnection conn1 = new OleDbConnection(Form1denglu.main.SQL);
                             OleDbCommand cmd1 = new OleDbCommand(update, conn1);
                             cmd1.Parameters.AddWithValue("@bianhao", bh);
                             conn1.Open();
@@ -413,7 +413,7 @@ namespace ReportLayouts
                             //修改余额
                             string sql1 = "UPDATE  danwei set yukuan=?   where danweiname =? ";
 
-                            OleDbConnection conn1 = new OleDbConnection(Form1denglu.mainState.SQL);
+                            OleDbConnection conn1 = new OleDbConnection(Form1denglu.main.SQL);
                             OleDbCommand cmd1 = new OleDbCommand(sql1, conn1);
                             cmd1.Parameters.AddWithValue("@yukuan", last);
                             cmd1.Parameters.AddWithValue("@danwei", danwei);
@@ -430,7 +430,7 @@ namespace ReportLayouts
                         {
                             string sql1 = "UPDATE  danwei set yukuan= 0 where danweiname =? ";
 
-                            OleDbConnection conn1 = new OleDbConnection(Form1denglu.mainState.SQL);
+                            OleDbConnection conn1 = new OleDbConnection(Form1denglu.main.SQL);
                             OleDbCommand cmd1 = new OleDbCommand(sql1, conn1);
                             cmd1.Parameters.AddWithValue("@danwei", danwei);
                             conn1.Open();
@@ -444,7 +444,7 @@ namespace ReportLayouts
                     // The reload comes after the balance updates so the labels show the
                     // recalculated balance.
                     this.LoadDeposits(danwei);   
-                    Form1denglu.mainState.yu.data();
+                    Form1denglu.main.yu.data();
                     MessageBox.Show("删除成功!");
                 }
                 catch (Exception ex)

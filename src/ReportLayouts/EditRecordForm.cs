@@ -39,7 +39,7 @@ namespace ReportLayouts
             this.Text = "修改磅单 " + liushuihao;
             try
             {
-                OleDbDataAdapter da = new OleDbDataAdapter("select * from chengzhong where liushuihao=? ", Form1denglu.mainState.SQL);
+                OleDbDataAdapter da = new OleDbDataAdapter("select * from chengzhong where liushuihao=? ", Form1denglu.main.SQL);
                 da.SelectCommand.Parameters.AddWithValue("?", liushuihao);
                 da.Fill(dt);
             }
@@ -100,7 +100,7 @@ namespace ReportLayouts
                 return;
             }
             values.Add(liushuihao);
-            OleDbConnection conDB = new OleDbConnection(Form1denglu.mainState.SQL);
+            OleDbConnection conDB = new OleDbConnection(Form1denglu.main.SQL);
             try
             {
                 OleDbCommand odcmd = new OleDbCommand("UPDATE chengzhong set " + sql + " where liushuihao=? ", conDB);
@@ -111,7 +111,7 @@ namespace ReportLayouts
                 conDB.Open();
                 odcmd.ExecuteNonQuery();
                 conDB.Close();
-                Form1denglu.mainState.data();
+                Form1denglu.main.data();
                 MessageBox.Show("修改成功!");
                 DialogResult = DialogResult.OK;
             }

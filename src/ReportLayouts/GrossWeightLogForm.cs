@@ -81,16 +81,16 @@ public GrossWeightLogForm(string name,string maopi,int  kk,string gongsiname,str
             {
             string sql="";
             System.Data.DataSet aa=new System.Data.DataSet();
-             if (Form1denglu.mainState.kgdun == "kg")
+             if (Form1denglu.main.kgdun == "kg")
              {
                 sql = "select liushuihao,maozhongshijian,chehao,pinming,danwei,maozhong,maozhongsibang,feiyong,guige from chengzhong where wancheng='0'";
              }
-             else if (Form1denglu.mainState.kgdun == "吨")
+             else if (Form1denglu.main.kgdun == "吨")
              {
                  // The alias keeps the column name maozhong in both units.
                  sql = "select liushuihao,maozhongshijian,chehao,pinming,danwei,maozhong/1000 as maozhong,maozhongsibang,feiyong,guige from chengzhong where wancheng='0'";
              }
-            OleDbDataAdapter dbCmd=new OleDbDataAdapter(sql, Form1denglu.mainState.SQL);
+            OleDbDataAdapter dbCmd=new OleDbDataAdapter(sql, Form1denglu.main.SQL);
             dbCmd.Fill(aa,"chengzhong"); 
                 MaopiHuizong huizong = new MaopiHuizong("Maozhonghuizong", aa);
                 huizong.ShowDialog();               
@@ -114,20 +114,20 @@ public GrossWeightLogForm(string name,string maopi,int  kk,string gongsiname,str
         {
             try
             {
-                OleDbConnection conDB = new OleDbConnection(Form1denglu.mainState.SQL);
+                OleDbConnection conDB = new OleDbConnection(Form1denglu.main.SQL);
                 try
                 {
                     conDB.Open();
 
                     // The purge runs on every reload unless beijingshezhi is "√". ReloadData is
                     // called after load, after a void or a print, and on the switch to 当日毛重.
-                    if (Form1denglu.mainState.beijingshezhi != "√")//如果不是兼容模式
+                    if (Form1denglu.main.beijingshezhi != "√")//如果不是兼容模式
                     { 
                     string sql = "";
                     // While fee charging is on (kaiqishoufei not "0" and zongzhongshoufei "1"),
                     // stale rows are kept and flagged wancheng='1'; otherwise they are deleted.
                     // Either way they leave the wancheng='0' list.
-                    if (!Form1denglu.mainState.kaiqishoufei.Equals("0") && Form1denglu.mainState.zongzhongshoufei == "1")
+                    if (!Form1denglu.main.kaiqishoufei.Equals("0") && Form1denglu.main.zongzhongshoufei == "1")
                     {
                         // The cutoff is today shifted by qingchu days, date part only. With
                         // qingchu = -3 the cutoff is the date three days back.
@@ -162,72 +162,72 @@ public GrossWeightLogForm(string name,string maopi,int  kk,string gongsiname,str
                 // danwei, 7 feiyong, 12 the print count.
                 dgvInfo.Columns[0].HeaderText = "流水号";
                 dgvInfo.Columns[0].Width= 160;
-                dgvInfo.Columns[1].HeaderText = Form1denglu.mainState.maoshijianname;
+                dgvInfo.Columns[1].HeaderText = Form1denglu.main.maoshijianname;
                 dgvInfo.Columns[1].Width = 140;
-                dgvInfo.Columns[2].HeaderText = Form1denglu.mainState.chehaoname.Trim().Replace(":", "");
+                dgvInfo.Columns[2].HeaderText = Form1denglu.main.chehaoname.Trim().Replace(":", "");
                 dgvInfo.Columns[2].Width = 110;
-                dgvInfo.Columns[3].HeaderText = Form1denglu.mainState.pinmingname.Trim().Replace(":", "");
+                dgvInfo.Columns[3].HeaderText = Form1denglu.main.pinmingname.Trim().Replace(":", "");
                 dgvInfo.Columns[3].Width =130;
-                dgvInfo.Columns[4].HeaderText = Form1denglu.mainState.danweiname.Trim().Replace(":", "");
+                dgvInfo.Columns[4].HeaderText = Form1denglu.main.danweiname.Trim().Replace(":", "");
                 dgvInfo.Columns[4].Width = 170;
                 dgvInfo.Columns[5].Width = 125;
-                if (Form1denglu.mainState.kgdun == "kg")
+                if (Form1denglu.main.kgdun == "kg")
                 {
-                    dgvInfo.Columns[5].HeaderText = Form1denglu.mainState.maozhongname.Trim().Replace(":", "") + ":kg";
+                    dgvInfo.Columns[5].HeaderText = Form1denglu.main.maozhongname.Trim().Replace(":", "") + ":kg";
                 }
-                else if (Form1denglu.mainState.kgdun == "吨")
+                else if (Form1denglu.main.kgdun == "吨")
                 {
-                    dgvInfo.Columns[5].HeaderText = Form1denglu.mainState.maozhongname.Trim().Replace(":", "") + ":吨";
+                    dgvInfo.Columns[5].HeaderText = Form1denglu.main.maozhongname.Trim().Replace(":", "") + ":吨";
 
                 } 
-                dgvInfo.Columns[6].HeaderText = Form1denglu.mainState.maozhongsibangname;
+                dgvInfo.Columns[6].HeaderText = Form1denglu.main.maozhongsibangname;
 
-                if (Form1denglu.mainState.kaiqishoufei != "0" || Form1denglu.mainState.qiyongdanjia.Equals("1"))
+                if (Form1denglu.main.kaiqishoufei != "0" || Form1denglu.main.qiyongdanjia.Equals("1"))
                 {
-                    dgvInfo.Columns[7].HeaderText =Form1denglu.mainState.bangfeiname.Trim().Replace(":", "");
+                    dgvInfo.Columns[7].HeaderText =Form1denglu.main.bangfeiname.Trim().Replace(":", "");
                     dgvInfo.Columns[7].Width = 100;
                 }
                 else
                 {
                     dgvInfo.Columns[7].Visible = false;
                 }
-                if (Form1denglu.mainState.qiyongdanjia == "1" && Form1denglu.mainState.zhijiedanjia != "1")
+                if (Form1denglu.main.qiyongdanjia == "1" && Form1denglu.main.zhijiedanjia != "1")
                 {
-                    dgvInfo.Columns[8].HeaderText = Form1denglu.mainState.danjianame;
+                    dgvInfo.Columns[8].HeaderText = Form1denglu.main.danjianame;
                     dgvInfo.Columns[8].Width = 150;
                 }
                 else
                 {
                     dgvInfo.Columns[8].Visible = false;
                 }
-                if (Form1denglu.mainState.qiyongbei1 == "1")
+                if (Form1denglu.main.qiyongbei1 == "1")
                 {
-                    dgvInfo.Columns[9].HeaderText = Form1denglu.mainState.bei1name;
+                    dgvInfo.Columns[9].HeaderText = Form1denglu.main.bei1name;
                     dgvInfo.Columns[9].Width = 150;
                 }
                 else
                 {
                     dgvInfo.Columns[9].Visible = false;
                 }
-                if (Form1denglu.mainState.qiyongbei2 == "1")
+                if (Form1denglu.main.qiyongbei2 == "1")
                 {
-                    dgvInfo.Columns[10].HeaderText =Form1denglu.mainState.bei2name;
+                    dgvInfo.Columns[10].HeaderText =Form1denglu.main.bei2name;
                     dgvInfo.Columns[10].Width = 180;
                 }
                 else
                 {
                     dgvInfo.Columns[10].Visible = false;
                 } 
-                if (Form1denglu.mainState.qiyongguige == "1")
+                if (Form1denglu.main.qiyongguige == "1")
                 {
-                    dgvInfo.Columns[11].HeaderText = Form1denglu.mainState.guigename;
+                    dgvInfo.Columns[11].HeaderText = Form1denglu.main.guigename;
                     dgvInfo.Columns[11].Width = 160;
                 }
                 else
                 {
                     dgvInfo.Columns[11].Visible = false; 
                 }
-                if (Form1denglu.mainState.xianshicishu == "1")
+                if (Form1denglu.main.xianshicishu == "1")
                 {
                     dgvInfo.Columns[12].HeaderText = "打印次数";
                     dgvInfo.Columns[12].Width = 100; 
@@ -236,11 +236,11 @@ public GrossWeightLogForm(string name,string maopi,int  kk,string gongsiname,str
                 {
                     dgvInfo.Columns[12].Visible = false; 
                 }
-                    if (Form1denglu.mainState.qiyongfangliang == "1")
+                    if (Form1denglu.main.qiyongfangliang == "1")
                     {
-                        dgvInfo.Columns[13].HeaderText = Form1denglu.mainState.fangliangxishuname;
+                        dgvInfo.Columns[13].HeaderText = Form1denglu.main.fangliangxishuname;
                         dgvInfo.Columns[13].Width = 100;
-                        dgvInfo.Columns[14].HeaderText = Form1denglu.mainState.fangliangname;
+                        dgvInfo.Columns[14].HeaderText = Form1denglu.main.fangliangname;
                         dgvInfo.Columns[14].Width = 100;
                     }
                     else
@@ -309,13 +309,13 @@ public GrossWeightLogForm(string name,string maopi,int  kk,string gongsiname,str
                         // zongzhongshoufei "1", a fee above 0 in column 7, and at least one
                         // yucunkuan row for the danwei in column 4. Every other case falls through
                         // to the plain void in zuofei.
-                        if (Form1denglu.mainState.qiyongyucunkuan=="1"&&Form1denglu.mainState.zongzhongshoufei=="1")
+                        if (Form1denglu.main.qiyongyucunkuan=="1"&&Form1denglu.main.zongzhongshoufei=="1")
                         {
                            ///这个有费用才进行预存款作废处理,无费用的,直接按取消处理 
                             if (double.Parse(dgvInfo[7, dgvInfo.CurrentCell.RowIndex].Value.ToString()) > 0)
                             {
                                   ////判断是否是预存款客户
-                                OleDbConnection conDB2 = new OleDbConnection(Form1denglu.mainState.SQL);
+                                OleDbConnection conDB2 = new OleDbConnection(Form1denglu.main.SQL);
                                 // danweiname receives the row count. If the lookup fails it stays
                                 // "0" and the plain void runs.
                                 string danweiname ="0";
@@ -340,7 +340,7 @@ public GrossWeightLogForm(string name,string maopi,int  kk,string gongsiname,str
                                 if (double.Parse(danweiname) > 0)
                                 { 
                                     double yukuanye = 0;
-                                    OleDbConnection conDB = new OleDbConnection(Form1denglu.mainState.SQL);
+                                    OleDbConnection conDB = new OleDbConnection(Form1denglu.main.SQL);
                                     ///取出当前磅单打印前的金额;
                                 try
                                 {
@@ -383,7 +383,7 @@ public GrossWeightLogForm(string name,string maopi,int  kk,string gongsiname,str
                                             // The void and the two balance updates run in one
                                             // transaction: if one fails, the void stops with its
                                             // message and none of them stays.
-                                            OleDbConnection conDB1 = new OleDbConnection(Form1denglu.mainState.SQL);
+                                            OleDbConnection conDB1 = new OleDbConnection(Form1denglu.main.SQL);
                                              try
                                             {
                                                 conDB1.Open();
@@ -429,7 +429,7 @@ public GrossWeightLogForm(string name,string maopi,int  kk,string gongsiname,str
                                             //刷新
                                             ReloadData();
                                             //刷新主界面
-                                            Form1denglu.mainState.data();   
+                                            Form1denglu.main.data();   
                                             MessageBox.Show("作废成功 本次收费已经归还到了余款中! 客户余款为:" + kk.ToString() + "元"); 
                                         }
 
@@ -472,7 +472,7 @@ public GrossWeightLogForm(string name,string maopi,int  kk,string gongsiname,str
                 try
                 {
                     
-                    OleDbConnection conDB = new OleDbConnection(Form1denglu.mainState.SQL);
+                    OleDbConnection conDB = new OleDbConnection(Form1denglu.main.SQL);
                      
                     try
                     {
@@ -492,7 +492,7 @@ public GrossWeightLogForm(string name,string maopi,int  kk,string gongsiname,str
                 odcmd.ExecuteNonQuery();
                 conDB.Close();
                 ReloadData();
-                Form1denglu.mainState.data();
+                Form1denglu.main.data();
                 
                 MessageBox.Show("作废成功!");
                     
@@ -549,18 +549,18 @@ public GrossWeightLogForm(string name,string maopi,int  kk,string gongsiname,str
                         {
                             // The limit applies only when xianshicishu is "1" and the user is not
                             // "管理员". Everyone else prints without a check.
-                            if (Form1denglu.mainState.xianshicishu == "1" && Form1denglu.mainState.name != "管理员" )
+                            if (Form1denglu.main.xianshicishu == "1" && Form1denglu.main.name != "管理员" )
                             {
                                 // Column 12 holds the count shown under "打印次数". A count at or
                                 // above bei11 blocks the print: with bei11 = 2, a ticket printed
                                 // twice is refused and one printed once is allowed.
-                                if (int.Parse(dgvInfo[12, dgvInfo.CurrentCell.RowIndex].Value.ToString().Trim()) >= int.Parse(Form1denglu.mainState.bei11))
+                                if (int.Parse(dgvInfo[12, dgvInfo.CurrentCell.RowIndex].Value.ToString().Trim()) >= int.Parse(Form1denglu.main.bei11))
                                 {
                                     MessageBox.Show("该磅单已打印 [ " + dgvInfo[12, dgvInfo.CurrentCell.RowIndex].Value.ToString().Trim() + " ] 次！ 继续打印将超过打印次数限制！", "警告！如执意要重复打印　必须用［管理员］操作！");
                                 }
                                 else
                                 {
-                                     if (Form1denglu.mainState.qiyongxp == "1")
+                                     if (Form1denglu.main.qiyongxp == "1")
                                             {
                                                 yulan2.dayin(dgvInfo[0, dgvInfo.CurrentCell.RowIndex].Value.ToString().Trim(), dgvInfo[12, dgvInfo.CurrentCell.RowIndex].Value.ToString().Trim());
                                                 // Rereading the list after a print also reruns the
@@ -570,7 +570,7 @@ public GrossWeightLogForm(string name,string maopi,int  kk,string gongsiname,str
                                             }
                                             else
                                             {
-                                                yulan.dayin(Form1denglu.mainState.morenbangdan, dgvInfo[0, dgvInfo.CurrentCell.RowIndex].Value.ToString().Trim(), dgvInfo[12, dgvInfo.CurrentCell.RowIndex].Value.ToString().Trim());
+                                                yulan.dayin(Form1denglu.main.morenbangdan, dgvInfo[0, dgvInfo.CurrentCell.RowIndex].Value.ToString().Trim(), dgvInfo[12, dgvInfo.CurrentCell.RowIndex].Value.ToString().Trim());
                                                 
                                                 ReloadData();
                                             }
@@ -578,14 +578,14 @@ public GrossWeightLogForm(string name,string maopi,int  kk,string gongsiname,str
                                 }
                             else
                             {
-                                if (Form1denglu.mainState.qiyongxp == "1")
+                                if (Form1denglu.main.qiyongxp == "1")
                                 { 
                                         yulan2.dayin(dgvInfo[0, dgvInfo.CurrentCell.RowIndex].Value.ToString().Trim(), dgvInfo[12, dgvInfo.CurrentCell.RowIndex].Value.ToString().Trim());
                                         ReloadData();
                                 }
                                 else
                                 {
-                                    yulan.dayin(Form1denglu.mainState.morenbangdan, dgvInfo[0, dgvInfo.CurrentCell.RowIndex].Value.ToString().Trim(), dgvInfo[12, dgvInfo.CurrentCell.RowIndex].Value.ToString().Trim());
+                                    yulan.dayin(Form1denglu.main.morenbangdan, dgvInfo[0, dgvInfo.CurrentCell.RowIndex].Value.ToString().Trim(), dgvInfo[12, dgvInfo.CurrentCell.RowIndex].Value.ToString().Trim());
                                     
                                     ReloadData();
                                   }
@@ -626,21 +626,21 @@ public GrossWeightLogForm(string name,string maopi,int  kk,string gongsiname,str
             // set.
             if (laizi == "qiye")
             {
-                Form1denglu.mainState.qiyebanflgmaozhong = true;
+                Form1denglu.main.qiyebanflgmaozhong = true;
             }
             else  if (laizi == "biaozhun")
             {
-                Form1denglu.mainState.maopizflgmaozhong = true;
+                Form1denglu.main.maopizflgmaozhong = true;
             }
             else
             {
-                Form1denglu.mainState.Shougongluflgmaozhong = true;
+                Form1denglu.main.Shougongluflgmaozhong = true;
             }
             
             
             
             // Both print buttons are disabled only when yunxdayin is "1" and the user is "[财务]".
-            if(Form1denglu.mainState.yunxdayin=="1" && Form1denglu.mainState.name=="[财务]")
+            if(Form1denglu.main.yunxdayin=="1" && Form1denglu.main.name=="[财务]")
             {
                 button2.Enabled=false;
                 button3.Enabled=false; 
@@ -650,12 +650,12 @@ public GrossWeightLogForm(string name,string maopi,int  kk,string gongsiname,str
                 button2.Enabled=true;
                 button3.Enabled=true; 
             }
-this.Text = Form1denglu.mainState.maozhongname.Replace(":","")+"记录";
+this.Text = Form1denglu.main.maozhongname.Replace(":","")+"记录";
             // Load runs after the constructor, so this text overwrites the blank that the
             // constructor gave label1 for "mz".
-            if (Form1denglu.mainState.beijingshezhi != "√")
+            if (Form1denglu.main.beijingshezhi != "√")
             {
-                if (!Form1denglu.mainState.kaiqishoufei.Equals("0") && Form1denglu.mainState.zongzhongshoufei == "1")
+                if (!Form1denglu.main.kaiqishoufei.Equals("0") && Form1denglu.main.zongzhongshoufei == "1")
                 {
                     label1.Text = "自动把" + qingchu.ToString() + "天内不来除皮的车辆，填充完整.避免再调用";
                 }
@@ -666,7 +666,7 @@ this.Text = Form1denglu.mainState.maozhongname.Replace(":","")+"记录";
                 
             } 
 
-    if(Form1denglu.mainState.shanchu.Equals("1"))
+    if(Form1denglu.main.shanchu.Equals("1"))
     {
     button1.Visible=true;
      删除ToolStripMenuItem.Visible=true;
@@ -677,7 +677,7 @@ this.Text = Form1denglu.mainState.maozhongname.Replace(":","")+"记录";
      删除ToolStripMenuItem.Visible=false;
     }
 
-    if(Form1denglu.mainState.xiugai=="1")
+    if(Form1denglu.main.xiugai=="1")
     {
 
     修改磅单ToolStripMenuItem.Visible=true;
@@ -687,7 +687,7 @@ this.Text = Form1denglu.mainState.maozhongname.Replace(":","")+"记录";
 
     修改磅单ToolStripMenuItem.Visible=false;
     }
-    if(Form1denglu.mainState.shipin=="1")
+    if(Form1denglu.main.shipin=="1")
     {
 
     查询ToolStripMenuItem.Visible = true;
@@ -699,12 +699,12 @@ this.Text = Form1denglu.mainState.maozhongname.Replace(":","")+"记录";
     }  
             
 // Must be set together with tableName11 before ReloadData. Its single value binds to bianhao=?.
-queryParams = new object[] { Form1denglu.mainState.chenghaoid };
-if(Form1denglu.mainState.kgdun=="kg")
+queryParams = new object[] { Form1denglu.main.chenghaoid };
+if(Form1denglu.main.kgdun=="kg")
              {  
 tableName11="select  liushuihao,maozhongshijian,chehao,pinming,danwei,maozhong,maozhongsibang,feiyong,danjia,bei1,bei2,guige,erpdouble,zhefangxishu,fangliang from chengzhong  where bianhao=? and wancheng='0' order by maozhongshijian desc";
     }
-    else if(Form1denglu.mainState.kgdun=="吨")
+    else if(Form1denglu.main.kgdun=="吨")
     {
     
 // maozhong/1000 has no alias here. The grid takes columns by position, and its header text is set
@@ -890,12 +890,12 @@ ReloadData();
             // The day query has no placeholder, so the parameter list is emptied. It also drops
             // the bianhao filter used after load.
             queryParams = new object[0];
-            if (Form1denglu.mainState.kgdun == "kg")
+            if (Form1denglu.main.kgdun == "kg")
             {
                 // Matches rows whose maozhongshijian text contains today's date in yy-MM-dd form.
                 tableName11 = "select  liushuihao,maozhongshijian,chehao,pinming,danwei,maozhong,maozhongsibang,feiyong,danjia,bei1,bei2,guige,erpdouble,zhefangxishu,fangliang from chengzhong  where maozhongshijian like '%" + System.DateTime.Now.ToString("yy-MM-dd") + "%' and  wancheng='0' order by maozhongshijian desc";
             }
-            else if (Form1denglu.mainState.kgdun == "吨")
+            else if (Form1denglu.main.kgdun == "吨")
             {
                 tableName11 = "select  liushuihao,maozhongshijian,chehao,pinming,danwei,maozhong/1000,maozhongsibang,feiyong,danjia,bei1,bei2,guige,erpdouble,zhefangxishu,fangliang from chengzhong  where maozhongshijian like '%" + System.DateTime.Now.ToString("yy-MM-dd") + "%' and  wancheng='0' order by maozhongshijian desc";
             }
@@ -912,8 +912,8 @@ ReloadData();
         {
             try
             {  
-                OleDbConnection conDB = new OleDbConnection(Form1denglu.mainState.SQL);
-                                        OleDbConnection conDB1 = new OleDbConnection(Form1denglu.mainState.SQL);
+                OleDbConnection conDB = new OleDbConnection(Form1denglu.main.SQL);
+                                        OleDbConnection conDB1 = new OleDbConnection(Form1denglu.main.SQL);
                 try
                 {
                     dgvInfo.CurrentCell = dgvInfo[0, dgvInfo.CurrentCell.RowIndex];
@@ -939,14 +939,14 @@ ReloadData();
                         t.chehao =odr.GetString(2);
                         t.pinming =odr.GetString(3);
                         t.danwei =odr.GetString(4); 
-						if(Form1denglu.mainState.kgdun=="kg")
+						if(Form1denglu.main.kgdun=="kg")
                         {
                         t.maozhong =odr.GetValue(5).ToString();
                         t.pizhong = odr.GetValue(6).ToString();
                               
                     t.jingzhong=odr.GetValue(7).ToString();
 						}
-						else if(Form1denglu.mainState.kgdun=="吨")
+						else if(Form1denglu.main.kgdun=="吨")
                         {
                         // Ton mode divides by 1000, so 35200 becomes "35.2". GetDouble requires
                         // the column to be stored as a double.
@@ -965,21 +965,21 @@ ReloadData();
                          t.zhefangxishu=odr.GetValue(14).ToString();
                         t.fangliang=odr.GetValue(15).ToString();
                         t.jine=odr.GetValue(16).ToString();
-                        t.taitou=Form1denglu.mainState.dianhua;
+                        t.taitou=Form1denglu.main.dianhua;
                         t.zhongliang=odr.GetValue(18).ToString();
                         t.lingkoupinming=odr.GetValue(19).ToString();
-						if(Form1denglu.mainState.kgdun=="kg")
+						if(Form1denglu.main.kgdun=="kg")
 						{
                         t.shijikouliang = odr.GetValue(20).ToString();
                         t.shurukouliang = odr.GetValue(21).ToString();
                         t.shizhong = odr.GetValue(22).ToString();
 						}
-						else if(Form1denglu.mainState.kgdun=="吨")
+						else if(Form1denglu.main.kgdun=="吨")
 						{
                         t.shijikouliang = Convert.ToString(double.Parse(odr.GetValue(20).ToString()) / 1000);
                         // shurukouliang is divided only when gongshikouzhong is "相加"; otherwise it
                         // is kept as stored, even in ton mode.
-                        if (Form1denglu.mainState.gongshikouzhong.Trim()== "相加")
+                        if (Form1denglu.main.gongshikouzhong.Trim()== "相加")
                         {
                             t.shurukouliang = Convert.ToString(double.Parse(odr.GetValue(21).ToString()) / 1000);
                         }
@@ -1000,14 +1000,14 @@ ReloadData();
                          t.dayincishu=(odr.GetDouble(35)+1).ToString();
                          t.wancheng=odr.GetValue(17).ToString();
 
-                        Form1denglu.mainState.taoda = t.wancheng;
+                        Form1denglu.main.taoda = t.wancheng;
                         // The amount in words read at ordinal 13 is replaced by one built from the
                         // weight that fits wancheng. '1' uses jingzhong, or shizhong when
                         // qiyonglingkou is not "0". '0' uses maozhong, and any other value uses
                         // pizhong. In ton mode the ton figures are passed.
                         if (t.wancheng == "1")
                         {
-                            if (Form1denglu.mainState.qiyonglingkou == "0")
+                            if (Form1denglu.main.qiyonglingkou == "0")
                             {
                             t.daxie = Daxie.daxie(double.Parse(t.jingzhong));
                             }
@@ -1024,25 +1024,25 @@ ReloadData();
                         {
                             t.daxie = Daxie.daxie(double.Parse(t.pizhong));
                         }
-                        t.gongsiname = Form1denglu.mainState.gongsiname;
-                        t.guigename = Form1denglu.mainState.guigename;
-                        t.bei2name=Form1denglu.mainState.bei2name;
-                        t.chehaoname = Form1denglu.mainState.chehaoname;
-                        t.pinmingname = Form1denglu.mainState.pinmingname;
-                        t.danweiname = Form1denglu.mainState.danweiname;
-                        t.maozhongsibangname = Form1denglu.mainState.maozhongsibangname;
-                        t.pizhongsibangname = Form1denglu.mainState.pizhongsibangname;
-                        t.maozhongname = Form1denglu.mainState.maozhongname;
-                        t.pizhongname = Form1denglu.mainState.pizhongname;
-                        t.jingzhongname = Form1denglu.mainState.jingzhongname;
-                        t.shizhongname = Form1denglu.mainState.shizhongname;
-                        t.bangfeiname = Form1denglu.mainState.bangfeiname;
-                        t.mingchengname = Form1denglu.mainState.mingchengname;
-                        t.kouliangname = Form1denglu.mainState.kouliangname;
-                        t.danjianame = Form1denglu.mainState.danjianame;
-                        t.bei1name = Form1denglu.mainState.bei1name;
-                        t.kgdun = Form1denglu.mainState.kgdun;
-						t.dibuwenzi=Form1denglu.mainState.dibuwenzi;
+                        t.gongsiname = Form1denglu.main.gongsiname;
+                        t.guigename = Form1denglu.main.guigename;
+                        t.bei2name=Form1denglu.main.bei2name;
+                        t.chehaoname = Form1denglu.main.chehaoname;
+                        t.pinmingname = Form1denglu.main.pinmingname;
+                        t.danweiname = Form1denglu.main.danweiname;
+                        t.maozhongsibangname = Form1denglu.main.maozhongsibangname;
+                        t.pizhongsibangname = Form1denglu.main.pizhongsibangname;
+                        t.maozhongname = Form1denglu.main.maozhongname;
+                        t.pizhongname = Form1denglu.main.pizhongname;
+                        t.jingzhongname = Form1denglu.main.jingzhongname;
+                        t.shizhongname = Form1denglu.main.shizhongname;
+                        t.bangfeiname = Form1denglu.main.bangfeiname;
+                        t.mingchengname = Form1denglu.main.mingchengname;
+                        t.kouliangname = Form1denglu.main.kouliangname;
+                        t.danjianame = Form1denglu.main.danjianame;
+                        t.bei1name = Form1denglu.main.bei1name;
+                        t.kgdun = Form1denglu.main.kgdun;
+						t.dibuwenzi=Form1denglu.main.dibuwenzi;
 
                         #region 把毛重时间和皮重时间整理一下.
                         //把毛重时间和皮重时间整理一下.
@@ -1079,7 +1079,7 @@ ReloadData();
                     // list exactly. There are 38 placeholders and 38 values. feiyong takes t.jine,
                     // feiyong2 takes t.yingshoujine and lingkou takes t.shurukouliang.
                     String sql111 = "UPDATE  emp set zhefangxishu=?,fangliang=?,ruchangshijian=?,chuchangshijian=?,dayincishu=?,kgdun=?,bangfeiname=?,guigename=?,bei2name=?,bei1name=?,pinmingname=?,jinedaxie=?,dibuwenzi=?,gongsiname=?,dianhua=?,danweiname=?,chehao=?,danwei=?,pizhong=?,pizhongsibang=?,pizhongshijian=?,riqi=?,pinming=?,liushuihao=?,daxie=?,maozhong=?,maozhongshijian=?,maozhongsibang=?,jingzhong=?,shizhong=?,feiyong=?, feiyong2=?,danjia=?,bei1=?,bei2=?,guige=?,lingkou=?,shijikouliang=? ";
-                    string[] values = { t.zhefangxishu, t.fangliang, t.ruchangshijian, t.chuchangshijian, t.dayincishu, Form1denglu.mainState.kgdun, t.bangfeiname, t.guigename, t.bei2name, t.bei1name, t.pinmingname, t.jinedaxie, Form1denglu.mainState.dibuwenzi, t.gongsiname, Form1denglu.mainState.dianhua, t.danweiname, t.chehao, t.danwei, t.pizhong, t.pzsb, t.pzsj, t.riqi, t.pinming, t.liushuihao, t.daxie, t.maozhong, t.mzsj, t.mzsb, t.jingzhong, t.shizhong, t.jine, t.yingshoujine, t.danjia, t.bei1, t.bei2, t.guige, t.shurukouliang, t.shijikouliang };
+                    string[] values = { t.zhefangxishu, t.fangliang, t.ruchangshijian, t.chuchangshijian, t.dayincishu, Form1denglu.main.kgdun, t.bangfeiname, t.guigename, t.bei2name, t.bei1name, t.pinmingname, t.jinedaxie, Form1denglu.main.dibuwenzi, t.gongsiname, Form1denglu.main.dianhua, t.danweiname, t.chehao, t.danwei, t.pizhong, t.pzsb, t.pzsj, t.riqi, t.pinming, t.liushuihao, t.daxie, t.maozhong, t.mzsj, t.mzsb, t.jingzhong, t.shizhong, t.jine, t.yingshoujine, t.danjia, t.bei1, t.bei2, t.guige, t.shurukouliang, t.shijikouliang };
                     conDB1.Open();
                     OleDbCommand odcmd1 = new OleDbCommand(sql111, conDB1);
                     foreach (string value in values)
@@ -1116,13 +1116,13 @@ ReloadData();
                     if (dgvInfo.Rows.Count != 0)
                     {
                         tianchong();
-                        Form1denglu.mainState.dangqianliushui = dgvInfo[0, dgvInfo.CurrentCell.RowIndex].Value.ToString();
+                        Form1denglu.main.dangqianliushui = dgvInfo[0, dgvInfo.CurrentCell.RowIndex].Value.ToString();
 
-                        // The choice reads bangdangeshi from mainState, not the bangdangeshi field
+                        // The choice reads bangdangeshi from Form1denglu.main, not the bangdangeshi field
                         // passed to the constructor.
-                        if (Form1denglu.mainState.bangdangeshi.Equals("不使用自定义磅单"))
+                        if (Form1denglu.main.bangdangeshi.Equals("不使用自定义磅单"))
                         {
-                            yulan.yulan1("yulan", Form1denglu.mainState.morenbangdan, dgvInfo[0, dgvInfo.CurrentCell.RowIndex].Value.ToString(), dgvInfo[12, dgvInfo.CurrentCell.RowIndex].Value.ToString());
+                            yulan.yulan1("yulan", Form1denglu.main.morenbangdan, dgvInfo[0, dgvInfo.CurrentCell.RowIndex].Value.ToString(), dgvInfo[12, dgvInfo.CurrentCell.RowIndex].Value.ToString());
                         }
 
                         else
@@ -1145,10 +1145,10 @@ ReloadData();
             try
             {
 
-                // The liushuihao is stored in mainState as well as passed to the photo form.
-                Form1denglu.mainState.dangqianliushui = dgvInfo[0, dgvInfo.CurrentCell.RowIndex].Value.ToString();
+                // The liushuihao is stored in Form1denglu.main as well as passed to the photo form.
+                Form1denglu.main.dangqianliushui = dgvInfo[0, dgvInfo.CurrentCell.RowIndex].Value.ToString();
 
-                CapturePhotoForm d = new CapturePhotoForm(Form1denglu.mainState.dangqianliushui);
+                CapturePhotoForm d = new CapturePhotoForm(Form1denglu.main.dangqianliushui);
                 d.ShowDialog();
             }
             catch
@@ -1163,9 +1163,9 @@ ReloadData();
 
         private void GrossWeightLogForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            Form1denglu.mainState.maopizflgmaozhong = false;
-            Form1denglu.mainState.Shougongluflgmaozhong = false;
-            Form1denglu.mainState.qiyebanflgmaozhong = false;
+            Form1denglu.main.maopizflgmaozhong = false;
+            Form1denglu.main.Shougongluflgmaozhong = false;
+            Form1denglu.main.qiyebanflgmaozhong = false;
 
 
         }

@@ -17,13 +17,13 @@ namespace ReportLayouts
     public class Jingzhong : ImeForm
     {
         /// <summary>
-        /// The name and company fields are read from Form1denglu.mainState; laizi is kept for
+        /// The name and company fields are read from Form1denglu.main; laizi is kept for
         /// Jingzhong_Load.
         /// </summary>
         public Jingzhong(string name, string gsname, string laizi)
         {
-            this.name = Form1denglu.mainState.name;
-            this.gongsiname = Form1denglu.mainState.gongsiname;
+            this.name = Form1denglu.main.name;
+            this.gongsiname = Form1denglu.main.gongsiname;
             this.laizi = laizi;
             InitializeComponent();
         }
@@ -32,7 +32,7 @@ namespace ReportLayouts
         DataSet ds = new DataSet();
         DataTable dtInfo = new DataTable();
 
-        string bangdangeshis = Form1denglu.mainState.bangdangeshi;
+        string bangdangeshis = Form1denglu.main.bangdangeshi;
 
         /// <summary>
         /// Builds the daily summary from its own query, not from the grid, so it covers every
@@ -56,11 +56,11 @@ namespace ReportLayouts
 
                         // If kgdun is neither "kg" nor "吨", sss stays empty, the adapter throws
                         // inside the try, and nothing is shown.
-                        if (Form1denglu.mainState.kgdun == "kg")
+                        if (Form1denglu.main.kgdun == "kg")
                         {
                             sss = "select chehao,pinming,danwei,maozhong,pizhong,jingzhong,riqi from chengzhong where riqi like '%" + System.DateTime.Now.ToString("yy-MM-dd") + "%'" + " and wancheng='1' ";
                         }
-                        else if (Form1denglu.mainState.kgdun == "吨")
+                        else if (Form1denglu.main.kgdun == "吨")
                         {
                             // The aliases keep the names maozhong, pizhong and jingzhong after
                             // division by 1000, so the report reads the same fields in both units.
@@ -68,7 +68,7 @@ namespace ReportLayouts
 
                         }
 
-                        OleDbDataAdapter myDataAdapter = new OleDbDataAdapter(sss, Form1denglu.mainState.SQL); ;
+                        OleDbDataAdapter myDataAdapter = new OleDbDataAdapter(sss, Form1denglu.main.SQL); ;
 
                         myDataAdapter.Fill(mydataset, "chengzhong");
 
@@ -124,16 +124,16 @@ namespace ReportLayouts
                 // riqi is matched as text with like '%yy-MM-dd%' on the current date, so a value
                 // stored with a four-digit year still matches because it contains the two-digit
                 // form.
-                if (Form1denglu.mainState.kgdun == "kg")
+                if (Form1denglu.main.kgdun == "kg")
                 {
                     tableName = "select distinct id,liushuihao,riqi,chehao,pinming,danwei,maozhong,pizhong,jingzhong,feiyong,feiyong2,lingkoupinming,zhongliang,lingkou,shijikouliang,shizhong ,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,daxie,danjia,bei1,bei2,guige,erpdouble,zhefangxishu,fangliang from chengzhong where riqi like '%" + System.DateTime.Now.ToString("yy-MM-dd") + "%'" + " and wancheng='1' ";
                 }
-                else if (Form1denglu.mainState.kgdun == "吨")
+                else if (Form1denglu.main.kgdun == "吨")
                 {
                     // In ton mode every weight column is divided by 1000, e.g. 25340 becomes
                     // 25.34. When gongshikouzhong is "%" the lingkou column is left unscaled;
                     // otherwise it is scaled like the weights.
-                    if (Form1denglu.mainState.gongshikouzhong.Trim().Equals("%"))
+                    if (Form1denglu.main.gongshikouzhong.Trim().Equals("%"))
                     {
                         tableName = "select distinct id,liushuihao,riqi,chehao,pinming,danwei,maozhong/1000,pizhong/1000,jingzhong/1000,feiyong,feiyong2,lingkoupinming,zhongliang,lingkou,shijikouliang/1000,shizhong/1000,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,daxie,danjia,bei1,bei2,guige,erpdouble,zhefangxishu,fangliang from chengzhong where riqi like '%" + System.DateTime.Now.ToString("yy-MM-dd") + "%'" + " and wancheng='1' ";
                     }
@@ -142,7 +142,7 @@ namespace ReportLayouts
                         tableName = "select distinct id,liushuihao,riqi,chehao,pinming,danwei,maozhong/1000,pizhong/1000,jingzhong/1000,feiyong,feiyong2,lingkoupinming,zhongliang,lingkou/1000,shijikouliang/1000,shizhong/1000,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,daxie,danjia,bei1,bei2,guige,erpdouble,zhefangxishu,fangliang from chengzhong where riqi like '%" + System.DateTime.Now.ToString("yy-MM-dd") + "%'" + " and wancheng='1' ";
                     }
                 }
-                OleDbConnection conn = new OleDbConnection(Form1denglu.mainState.SQL);
+                OleDbConnection conn = new OleDbConnection(Form1denglu.main.SQL);
                 conn.Open();
                 OleDbDataAdapter da = new OleDbDataAdapter(tableName, conn);
                 // Clearing first keeps a reload after printing or voiding from appending a second
@@ -170,21 +170,21 @@ namespace ReportLayouts
                 dgvInfo.Columns[1].Width = 160;
                 dgvInfo.Columns[2].HeaderText = "日期";
                 dgvInfo.Columns[2].Width = 140;
-                dgvInfo.Columns[3].HeaderText = Form1denglu.mainState.chehaoname.Trim().Replace(":", "");
+                dgvInfo.Columns[3].HeaderText = Form1denglu.main.chehaoname.Trim().Replace(":", "");
                 dgvInfo.Columns[3].Width = 110;
-                dgvInfo.Columns[4].HeaderText = Form1denglu.mainState.pinmingname.Trim().Replace(":", "");
+                dgvInfo.Columns[4].HeaderText = Form1denglu.main.pinmingname.Trim().Replace(":", "");
                 dgvInfo.Columns[4].Width = 140;
-                dgvInfo.Columns[5].HeaderText = Form1denglu.mainState.danweiname.Trim().Replace(":", "");
+                dgvInfo.Columns[5].HeaderText = Form1denglu.main.danweiname.Trim().Replace(":", "");
                 dgvInfo.Columns[5].Width = 170;
                 // Widths follow the longest of the gross, tare and net captions: over 3 characters
                 // gives 120, over 2 gives 110, otherwise 100.
-                if (Form1denglu.mainState.maozhongname.Trim().Length > 3 || Form1denglu.mainState.pizhongname.Trim().Length > 3 || Form1denglu.mainState.jingzhongname.Trim().Length > 3)
+                if (Form1denglu.main.maozhongname.Trim().Length > 3 || Form1denglu.main.pizhongname.Trim().Length > 3 || Form1denglu.main.jingzhongname.Trim().Length > 3)
                 {
                     dgvInfo.Columns[6].Width = 120;
                     dgvInfo.Columns[7].Width = 120;
                     dgvInfo.Columns[8].Width = 120;
                 }
-                else if (Form1denglu.mainState.maozhongname.Trim().Length > 2 || Form1denglu.mainState.pizhongname.Trim().Length > 2 || Form1denglu.mainState.jingzhongname.Trim().Length > 2)
+                else if (Form1denglu.main.maozhongname.Trim().Length > 2 || Form1denglu.main.pizhongname.Trim().Length > 2 || Form1denglu.main.jingzhongname.Trim().Length > 2)
                 {
                     dgvInfo.Columns[6].Width = 110;
                     dgvInfo.Columns[7].Width = 110;
@@ -197,25 +197,25 @@ namespace ReportLayouts
                     dgvInfo.Columns[8].Width = 100;
                 }
 
-                if (Form1denglu.mainState.kgdun == "kg")
+                if (Form1denglu.main.kgdun == "kg")
                 {
-                    dgvInfo.Columns[6].HeaderText = Form1denglu.mainState.maozhongname.Trim().Replace(":", "") + ":kg";
-                    dgvInfo.Columns[7].HeaderText = Form1denglu.mainState.pizhongname.Trim().Replace(":", "") + ":kg";
-                    dgvInfo.Columns[8].HeaderText = Form1denglu.mainState.jingzhongname.Trim().Replace(":", "") + ":kg";
+                    dgvInfo.Columns[6].HeaderText = Form1denglu.main.maozhongname.Trim().Replace(":", "") + ":kg";
+                    dgvInfo.Columns[7].HeaderText = Form1denglu.main.pizhongname.Trim().Replace(":", "") + ":kg";
+                    dgvInfo.Columns[8].HeaderText = Form1denglu.main.jingzhongname.Trim().Replace(":", "") + ":kg";
                 }
-                else if (Form1denglu.mainState.kgdun == "吨")
+                else if (Form1denglu.main.kgdun == "吨")
                 {
-                    dgvInfo.Columns[6].HeaderText = Form1denglu.mainState.maozhongname.Trim().Replace(":", "") + ":吨";
-                    dgvInfo.Columns[7].HeaderText = Form1denglu.mainState.pizhongname.Trim().Replace(":", "") + ":吨";
-                    dgvInfo.Columns[8].HeaderText = Form1denglu.mainState.jingzhongname.Trim().Replace(":", "") + ":吨";
+                    dgvInfo.Columns[6].HeaderText = Form1denglu.main.maozhongname.Trim().Replace(":", "") + ":吨";
+                    dgvInfo.Columns[7].HeaderText = Form1denglu.main.pizhongname.Trim().Replace(":", "") + ":吨";
+                    dgvInfo.Columns[8].HeaderText = Form1denglu.main.jingzhongname.Trim().Replace(":", "") + ":吨";
                 }
 
                 // The fee column shows when charging is on (kaiqishoufei not "0") or unit price is
                 // on. feiyong2 at index 10 is hidden either way.
-                if (Form1denglu.mainState.kaiqishoufei != "0" || Form1denglu.mainState.qiyongdanjia.Equals("1"))
+                if (Form1denglu.main.kaiqishoufei != "0" || Form1denglu.main.qiyongdanjia.Equals("1"))
                 {
                     dgvInfo.Columns[9].Width = 110;
-                    dgvInfo.Columns[9].HeaderText = Form1denglu.mainState.bangfeiname + ":元";
+                    dgvInfo.Columns[9].HeaderText = Form1denglu.main.bangfeiname + ":元";
                     dgvInfo.Columns[10].Visible = false;
                 }
                 else
@@ -225,19 +225,19 @@ namespace ReportLayouts
 
                 }
                 dgvInfo.Columns[15].Width = 120;
-                if (Form1denglu.mainState.qiyonglingkou == "1")
+                if (Form1denglu.main.qiyonglingkou == "1")
                 {
-                    dgvInfo.Columns[11].HeaderText = Form1denglu.mainState.mingchengname.Trim().Replace(":", "");
+                    dgvInfo.Columns[11].HeaderText = Form1denglu.main.mingchengname.Trim().Replace(":", "");
                     dgvInfo.Columns[12].HeaderText = "单件重量";
-                    dgvInfo.Columns[13].HeaderText = Form1denglu.mainState.kouliangname.Trim().Replace(":", "");
+                    dgvInfo.Columns[13].HeaderText = Form1denglu.main.kouliangname.Trim().Replace(":", "");
                     dgvInfo.Columns[14].HeaderText = "扣量总和";
-                    if (Form1denglu.mainState.kgdun == "kg")
+                    if (Form1denglu.main.kgdun == "kg")
                     {
-                        dgvInfo.Columns[15].HeaderText = Form1denglu.mainState.shizhongname.Trim().Replace(":", "") + ":kg";
+                        dgvInfo.Columns[15].HeaderText = Form1denglu.main.shizhongname.Trim().Replace(":", "") + ":kg";
                     }
-                    else if (Form1denglu.mainState.kgdun == "吨")
+                    else if (Form1denglu.main.kgdun == "吨")
                     {
-                        dgvInfo.Columns[15].HeaderText = Form1denglu.mainState.shizhongname.Trim().Replace(":", "") + ":吨";
+                        dgvInfo.Columns[15].HeaderText = Form1denglu.main.shizhongname.Trim().Replace(":", "") + ":吨";
                     }
                 }
                 else
@@ -248,46 +248,46 @@ namespace ReportLayouts
                     dgvInfo.Columns[14].Visible = false;
                     dgvInfo.Columns[15].Visible = false;
                 }
-                dgvInfo.Columns[16].HeaderText = Form1denglu.mainState.maozhongname + "司磅";
+                dgvInfo.Columns[16].HeaderText = Form1denglu.main.maozhongname + "司磅";
                 dgvInfo.Columns[16].Width = 110;
-                dgvInfo.Columns[17].HeaderText = Form1denglu.mainState.pizhongname + "司磅";
+                dgvInfo.Columns[17].HeaderText = Form1denglu.main.pizhongname + "司磅";
                 dgvInfo.Columns[17].Width = 110;
-                dgvInfo.Columns[18].HeaderText = Form1denglu.mainState.maozhongname + "时间";
+                dgvInfo.Columns[18].HeaderText = Form1denglu.main.maozhongname + "时间";
                 dgvInfo.Columns[18].Width = 130;
-                dgvInfo.Columns[19].HeaderText = Form1denglu.mainState.pizhongname + "时间";
+                dgvInfo.Columns[19].HeaderText = Form1denglu.main.pizhongname + "时间";
                 dgvInfo.Columns[19].Width = 130;
                 dgvInfo.Columns[20].HeaderText = "大写";
                 dgvInfo.Columns[20].Width = 170;
-                if (Form1denglu.mainState.qiyongdanjia == "1" && Form1denglu.mainState.zhijiedanjia != "1")
+                if (Form1denglu.main.qiyongdanjia == "1" && Form1denglu.main.zhijiedanjia != "1")
                 {
-                    dgvInfo.Columns[21].HeaderText = Form1denglu.mainState.danjianame;
+                    dgvInfo.Columns[21].HeaderText = Form1denglu.main.danjianame;
                     dgvInfo.Columns[21].Width = 170;
                 }
                 else
                 {
                     dgvInfo.Columns[21].Visible = false;
                 }
-                if (Form1denglu.mainState.qiyongbei1 == "1")
+                if (Form1denglu.main.qiyongbei1 == "1")
                 {
-                    dgvInfo.Columns[22].HeaderText = Form1denglu.mainState.bei1name;
+                    dgvInfo.Columns[22].HeaderText = Form1denglu.main.bei1name;
                     dgvInfo.Columns[22].Width = 170;
                 }
                 else
                 {
                     dgvInfo.Columns[22].Visible = false;
                 }
-                if (Form1denglu.mainState.qiyongbei2 == "1")
+                if (Form1denglu.main.qiyongbei2 == "1")
                 {
-                    dgvInfo.Columns[23].HeaderText = Form1denglu.mainState.bei2name;
+                    dgvInfo.Columns[23].HeaderText = Form1denglu.main.bei2name;
                     dgvInfo.Columns[23].Width = 200;
                 }
                 else
                 {
                     dgvInfo.Columns[23].Visible = false;
                 }
-                if (Form1denglu.mainState.qiyongguige == "1")
+                if (Form1denglu.main.qiyongguige == "1")
                 {
-                    dgvInfo.Columns[24].HeaderText = Form1denglu.mainState.guigename;
+                    dgvInfo.Columns[24].HeaderText = Form1denglu.main.guigename;
                     dgvInfo.Columns[24].Width = 120;
                 }
                 else
@@ -296,7 +296,7 @@ namespace ReportLayouts
                 }
                 // Index 25 is erpdouble, shown as the print count. dayin and yulanl read the count
                 // from this column even when it is hidden.
-                if (Form1denglu.mainState.xianshicishu == "1")
+                if (Form1denglu.main.xianshicishu == "1")
                 {
                     dgvInfo.Columns[25].HeaderText = "打印次数";
                     dgvInfo.Columns[25].Width = 100;
@@ -305,11 +305,11 @@ namespace ReportLayouts
                 {
                     dgvInfo.Columns[25].Visible = false;
                 }
-                if (Form1denglu.mainState.qiyongfangliang == "1")
+                if (Form1denglu.main.qiyongfangliang == "1")
                 {
-                    dgvInfo.Columns[26].HeaderText = Form1denglu.mainState.fangliangxishuname;
+                    dgvInfo.Columns[26].HeaderText = Form1denglu.main.fangliangxishuname;
                     dgvInfo.Columns[26].Width = 100;
-                    dgvInfo.Columns[27].HeaderText = Form1denglu.mainState.fangliangname;
+                    dgvInfo.Columns[27].HeaderText = Form1denglu.main.fangliangname;
                     dgvInfo.Columns[27].Width = 100;
                 }
                 else
@@ -417,17 +417,17 @@ namespace ReportLayouts
                         tianchong();
                         try
                         {
-                            if (Form1denglu.mainState.xianshicishu == "1" && Form1denglu.mainState.name != "管理员")
+                            if (Form1denglu.main.xianshicishu == "1" && Form1denglu.main.name != "管理员")
                             {
                                 // The test is >=, so with bei11 = 3 a ticket printed 3 times is
                                 // refused, and one printed 2 times may print once more.
-                                if (int.Parse(dgvInfo[25, dgvInfo.CurrentCell.RowIndex].Value.ToString().Trim()) >= int.Parse(Form1denglu.mainState.bei11))
+                                if (int.Parse(dgvInfo[25, dgvInfo.CurrentCell.RowIndex].Value.ToString().Trim()) >= int.Parse(Form1denglu.main.bei11))
                                 {
                                     MessageBox.Show("该磅单已打印 [ " + dgvInfo[25, dgvInfo.CurrentCell.RowIndex].Value.ToString().Trim() + " ] 次！ 继续打印将超过打印次数限制！", "警告！如执意要重复打印　必须用［管理员］操作！");
                                 }
                                 else
                                 {
-                                    yulan.dayin(Form1denglu.mainState.morenbangdan, dgvInfo[1, dgvInfo.CurrentCell.RowIndex].Value.ToString().Trim(), dgvInfo[25, dgvInfo.CurrentCell.RowIndex].Value.ToString().Trim());
+                                    yulan.dayin(Form1denglu.main.morenbangdan, dgvInfo[1, dgvInfo.CurrentCell.RowIndex].Value.ToString().Trim(), dgvInfo[25, dgvInfo.CurrentCell.RowIndex].Value.ToString().Trim());
                                     // Reloading refreshes the count column from the database and
                                     // also returns the list to page 1.
                                     data();
@@ -435,7 +435,7 @@ namespace ReportLayouts
                             }
                             else
                             {
-                                yulan.dayin(Form1denglu.mainState.morenbangdan, dgvInfo[1, dgvInfo.CurrentCell.RowIndex].Value.ToString().Trim(), dgvInfo[25, dgvInfo.CurrentCell.RowIndex].Value.ToString().Trim());
+                                yulan.dayin(Form1denglu.main.morenbangdan, dgvInfo[1, dgvInfo.CurrentCell.RowIndex].Value.ToString().Trim(), dgvInfo[25, dgvInfo.CurrentCell.RowIndex].Value.ToString().Trim());
                                 data();
                             }
                         }
@@ -455,7 +455,7 @@ namespace ReportLayouts
             //删除180天以前的车辆信息记录
             try
             {
-                OleDbConnection conn = new OleDbConnection(Form1denglu.mainState.SQL);
+                OleDbConnection conn = new OleDbConnection(Form1denglu.main.SQL);
                 try
                 {
                     // Runs every time the screen opens and removes vehicle info dated 180 days
@@ -482,22 +482,22 @@ namespace ReportLayouts
             // for any other value. Jingzhong_FormClosing clears all three.
             if (laizi == "qiye")
             {
-                Form1denglu.mainState.qiyebanflgjingzhong = true;
+                Form1denglu.main.qiyebanflgjingzhong = true;
             }
             else if (laizi == "biaozhun")
             {
-                Form1denglu.mainState.maopizflgjingzhong = true;
+                Form1denglu.main.maopizflgjingzhong = true;
             }
             else
             {
-                Form1denglu.mainState.Shougongluflgjingzhong = true;
+                Form1denglu.main.Shougongluflgjingzhong = true;
             }
 
-            this.Text = "当日" + Form1denglu.mainState.jingzhongname.Trim().Replace(":", "");
+            this.Text = "当日" + Form1denglu.main.jingzhongname.Trim().Replace(":", "");
 
             #region 权限控制
             // Each action is shown only when its permission flag is exactly "1".
-            if (Form1denglu.mainState.shanchu.Equals("1"))
+            if (Form1denglu.main.shanchu.Equals("1"))
             {
                 button1.Visible = true;
                 删除ToolStripMenuItem.Visible = true;
@@ -507,7 +507,7 @@ namespace ReportLayouts
                 button1.Visible = false;
                 删除ToolStripMenuItem.Visible = false;
             }
-            if (Form1denglu.mainState.xiugai == "1")
+            if (Form1denglu.main.xiugai == "1")
             {
                 修改磅单ToolStripMenuItem.Visible = true;
             }
@@ -515,7 +515,7 @@ namespace ReportLayouts
             {
                 修改磅单ToolStripMenuItem.Visible = false;
             }
-            if (Form1denglu.mainState.shipin == "1")
+            if (Form1denglu.main.shipin == "1")
             {
                 查询ToolStripMenuItem.Visible = true;
             }
@@ -572,12 +572,12 @@ namespace ReportLayouts
                         dgvInfo.CurrentCell = dgvInfo[1, 0];
                     }
 
-                    if (Form1denglu.mainState.qiyongyucunkuan == "1")
+                    if (Form1denglu.main.qiyongyucunkuan == "1")
                     {
                         if (Double.Parse(dgvInfo[9, dgvInfo.CurrentCell.RowIndex].Value.ToString()) > 0)
                         {
                             string leixi = "0";
-                            OleDbConnection conn1 = new OleDbConnection(Form1denglu.mainState.SQL);
+                            OleDbConnection conn1 = new OleDbConnection(Form1denglu.main.SQL);
                             try
                             {
                                 conn1.Open();
@@ -599,7 +599,7 @@ namespace ReportLayouts
                             if (Double.Parse(leixi) > 0)
                             {
                                 double yuken1 = 0;
-                                OleDbConnection conn = new OleDbConnection(Form1denglu.mainState.SQL);
+                                OleDbConnection conn = new OleDbConnection(Form1denglu.main.SQL);
                                 try
                                 {
                                     string zhihxz = "select yukuan from danwei where danweiname=? ";
@@ -639,7 +639,7 @@ namespace ReportLayouts
                                         // the void stops with its message and none of them stays.
                                         // The order is: mark the ticket void, then yucunkuan rows
                                         // with biaozhi '1', then danwei.
-                                        OleDbConnection conngx1 = new OleDbConnection(Form1denglu.mainState.SQL);
+                                        OleDbConnection conngx1 = new OleDbConnection(Form1denglu.main.SQL);
                                         try
                                         {
                                             conngx1.Open();
@@ -673,7 +673,7 @@ namespace ReportLayouts
                                         // wancheng '4' no longer matches the wancheng='1' filter,
                                         // so the voided row drops out on reload.
                                         data();
-                                        Form1denglu.mainState.data();
+                                        Form1denglu.main.data();
                                         MessageBox.Show("作废成功 本次收费已经归还到了余款中! 客户余款为:" + yuken.ToString() + "元");
                                     }
                                 }
@@ -718,7 +718,7 @@ namespace ReportLayouts
         {
             if (MessageBox.Show("您确定要作废本条记录吗？", "管理员可以彻底删除或恢复本记录", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Exclamation) == System.Windows.Forms.DialogResult.Yes)
             {
-                OleDbConnection conn3 = new OleDbConnection(Form1denglu.mainState.SQL);
+                OleDbConnection conn3 = new OleDbConnection(Form1denglu.main.SQL);
                 try
                 {
                     if (dgvInfo.Rows.Count != 0)
@@ -729,9 +729,9 @@ namespace ReportLayouts
                         conn3.Open();
                         myCommand3.ExecuteNonQuery();
                         conn3.Close();
-                        // Reloads this list, then calls Form1denglu.mainState.data() as well.
+                        // Reloads this list, then calls Form1denglu.main.data() as well.
                         this.data();
-                        Form1denglu.mainState.data();
+                        Form1denglu.main.data();
                         MessageBox.Show("作废成功!");
                     }
                 }
@@ -775,8 +775,8 @@ namespace ReportLayouts
         {
             try
             {
-                Form1denglu.mainState.dangqianliushui = dgvInfo[1, dgvInfo.CurrentCell.RowIndex].Value.ToString();
-                CapturePhotoForm zhuapai = new CapturePhotoForm(Form1denglu.mainState.dangqianliushui);
+                Form1denglu.main.dangqianliushui = dgvInfo[1, dgvInfo.CurrentCell.RowIndex].Value.ToString();
+                CapturePhotoForm zhuapai = new CapturePhotoForm(Form1denglu.main.dangqianliushui);
                 zhuapai.ShowDialog();
             }
             catch (Exception)
@@ -795,8 +795,8 @@ namespace ReportLayouts
         }
         private void tianchong()
         {
-            OleDbConnection conn = new OleDbConnection(Form1denglu.mainState.SQL);
-            OleDbConnection conn2 = new OleDbConnection(Form1denglu.mainState.SQL);
+            OleDbConnection conn = new OleDbConnection(Form1denglu.main.SQL);
+            OleDbConnection conn2 = new OleDbConnection(Form1denglu.main.SQL);
             try
             {
                 // With a single row, that row is made current explicitly. The current cell is then
@@ -827,13 +827,13 @@ namespace ReportLayouts
                     t.chehao = myReader1.GetString(2);
                     t.pinming = myReader1.GetString(3);
                     t.danwei = myReader1.GetString(4);
-                    if (Form1denglu.mainState.kgdun == "kg")
+                    if (Form1denglu.main.kgdun == "kg")
                     {
                         t.maozhong = myReader1.GetValue(5).ToString();
                         t.pizhong = myReader1.GetValue(6).ToString();
                         t.jingzhong = myReader1.GetValue(7).ToString();
                     }
-                    else if (Form1denglu.mainState.kgdun == "吨")
+                    else if (Form1denglu.main.kgdun == "吨")
                     {
                         // GetDouble needs these columns to hold a double. In ton mode 25340
                         // becomes "25.34"; in kg mode the stored value is copied as text.
@@ -850,23 +850,23 @@ namespace ReportLayouts
                     t.zhefangxishu = myReader1.GetValue(14).ToString();
                     t.fangliang = myReader1.GetValue(15).ToString();
                     t.jine = myReader1.GetValue(16).ToString();
-                    t.taitou = Form1denglu.mainState.dianhua;
+                    t.taitou = Form1denglu.main.dianhua;
                     t.zhongliang = myReader1.GetValue(18).ToString();
                     t.lingkoupinming = myReader1.GetValue(19).ToString();
 
-                    if (Form1denglu.mainState.kgdun == "kg")
+                    if (Form1denglu.main.kgdun == "kg")
                     {
                         t.shijikouliang = myReader1.GetValue(20).ToString();
                         t.shurukouliang = myReader1.GetValue(21).ToString();
                         t.shizhong = myReader1.GetValue(22).ToString();
                     }
-                    else if (Form1denglu.mainState.kgdun == "吨")
+                    else if (Form1denglu.main.kgdun == "吨")
                     {
                         t.shijikouliang = (double.Parse(myReader1.GetValue(20).ToString()) / 1000).ToString();
                         // The entered deduction is scaled to tons only when gongshikouzhong is
                         // "相加"; otherwise it is copied unchanged. data() decides the grid's
                         // scaling of the same lingkou column on whether gongshikouzhong is "%".
-                        if (Form1denglu.mainState.gongshikouzhong.Trim() == "相加")
+                        if (Form1denglu.main.gongshikouzhong.Trim() == "相加")
                         {
                             t.shurukouliang = (double.Parse(myReader1.GetValue(21).ToString()) / 1000).ToString();
                         }
@@ -886,14 +886,14 @@ namespace ReportLayouts
                     // the printing about to happen: a stored 2 gives "3".
                     t.dayincishu = (myReader1.GetDouble(35) + 1).ToString();
                     t.wancheng = myReader1.GetValue(17).ToString();
-                    // mainState.taoda receives this record's wancheng.
-                    Form1denglu.mainState.taoda = t.wancheng;
+                    // Form1denglu.main.taoda receives this record's wancheng.
+                    Form1denglu.main.taoda = t.wancheng;
                     // wancheng picks which weight t.daxie is rebuilt from. "1" uses net weight, or
                     // shizhong when qiyonglingkou is anything but "0". "0" uses gross, and any
                     // other value uses tare. This replaces the value read from column 13.
                     if (t.wancheng == "1")
                     {
-                        if (Form1denglu.mainState.qiyonglingkou == "0")
+                        if (Form1denglu.main.qiyonglingkou == "0")
                         {
                             t.daxie = Daxie.daxie(double.Parse(t.jingzhong));
                         }
@@ -910,9 +910,9 @@ namespace ReportLayouts
                     {
                         t.daxie = Daxie.daxie(Double.Parse(t.pizhong));
                     }
-                    t.gongsiname = Form1denglu.mainState.gongsiname;
-                    t.danweiname = Form1denglu.mainState.danweiname;
-                    t.dibuwenzi = Form1denglu.mainState.dibuwenzi;
+                    t.gongsiname = Form1denglu.main.gongsiname;
+                    t.danweiname = Form1denglu.main.danweiname;
+                    t.dibuwenzi = Form1denglu.main.dibuwenzi;
                     try
                     {
                         DateTime mzsj1 = DateTime.Parse(t.mzsj);
@@ -966,13 +966,13 @@ namespace ReportLayouts
                 // Inserting a SET column without inserting its value at the same index shifts
                 // every later value into the wrong column.
                 object[] values = new object[] {
-                    t.ruchangshijian, t.chuchangshijian, Form1denglu.mainState.kgdun, t.jinedaxie, Form1denglu.mainState.dibuwenzi, t.gongsiname, Form1denglu.mainState.dianhua, t.danweiname,
+                    t.ruchangshijian, t.chuchangshijian, Form1denglu.main.kgdun, t.jinedaxie, Form1denglu.main.dibuwenzi, t.gongsiname, Form1denglu.main.dianhua, t.danweiname,
                     t.chehao, t.danwei, t.pizhong, t.pzsb, t.pzsj, t.riqi, t.pinming, t.liushuihao, t.daxie, t.maozhong, t.mzsj, t.mzsb, t.jingzhong, t.shizhong,
                     t.jine, t.yingshoujine, t.danjia, t.bei1, t.bei2, t.guige, t.shurukouliang, t.shijikouliang, t.lingkoupinming,
-                    t.zhefangxishu, t.fangliang, Form1denglu.mainState.chehaoname, t.dayincishu, Form1denglu.mainState.pinmingname, Form1denglu.mainState.danjianame,
-                    Form1denglu.mainState.bei1name, Form1denglu.mainState.maozhongsibangname, Form1denglu.mainState.pizhongsibangname, Form1denglu.mainState.maozhongname,
-                    Form1denglu.mainState.pizhongname, Form1denglu.mainState.jingzhongname, Form1denglu.mainState.shizhongname, Form1denglu.mainState.bangfeiname,
-                    Form1denglu.mainState.bei2name, Form1denglu.mainState.guigename, Form1denglu.mainState.mingchengname };
+                    t.zhefangxishu, t.fangliang, Form1denglu.main.chehaoname, t.dayincishu, Form1denglu.main.pinmingname, Form1denglu.main.danjianame,
+                    Form1denglu.main.bei1name, Form1denglu.main.maozhongsibangname, Form1denglu.main.pizhongsibangname, Form1denglu.main.maozhongname,
+                    Form1denglu.main.pizhongname, Form1denglu.main.jingzhongname, Form1denglu.main.shizhongname, Form1denglu.main.bangfeiname,
+                    Form1denglu.main.bei2name, Form1denglu.main.guigename, Form1denglu.main.mingchengname };
                 conn2.Open();
                 OleDbCommand myCommand = new OleDbCommand(sql, conn2);
                 foreach (object value in values)
@@ -1008,10 +1008,10 @@ namespace ReportLayouts
                 if (dgvInfo.Rows.Count != 0)
                 {
                     tianchong();
-                    Form1denglu.mainState.dangqianliushui = dgvInfo[1, dgvInfo.CurrentCell.RowIndex].Value.ToString();
-                    if (Form1denglu.mainState.bangdangeshi.Equals("不使用自定义磅单"))
+                    Form1denglu.main.dangqianliushui = dgvInfo[1, dgvInfo.CurrentCell.RowIndex].Value.ToString();
+                    if (Form1denglu.main.bangdangeshi.Equals("不使用自定义磅单"))
                     {
-                        yulan.yulan1("yulan", Form1denglu.mainState.morenbangdan, dgvInfo[1, dgvInfo.CurrentCell.RowIndex].Value.ToString(), dgvInfo[25, dgvInfo.CurrentCell.RowIndex].Value.ToString());
+                        yulan.yulan1("yulan", Form1denglu.main.morenbangdan, dgvInfo[1, dgvInfo.CurrentCell.RowIndex].Value.ToString(), dgvInfo[25, dgvInfo.CurrentCell.RowIndex].Value.ToString());
                     }
                     else
                     {
@@ -1034,9 +1034,9 @@ namespace ReportLayouts
         /// </summary>
         private void Jingzhong_FormClosing(object sender, FormClosingEventArgs e)
         {
-            Form1denglu.mainState.maopizflgjingzhong = false;
-            Form1denglu.mainState.Shougongluflgjingzhong = false;
-            Form1denglu.mainState.qiyebanflgjingzhong = false;
+            Form1denglu.main.maopizflgjingzhong = false;
+            Form1denglu.main.Shougongluflgjingzhong = false;
+            Form1denglu.main.qiyebanflgjingzhong = false;
         }
         #endregion
 

@@ -128,7 +128,7 @@ namespace ReportLayouts
     /// </summary>
     public class ZhinengReport : PlainReport
     {
-        public ZhinengReport() { this.lies = JALBELIO.Form1denglu.mainState.jinzu; }
+        public ZhinengReport() { this.lies = JALBELIO.Form1denglu.main.jinzu; }
     }
     public class ReportEightFields : ZhinengReport { }
     public class ReportElevenFields : ZhinengReport { }

@@ -82,9 +82,9 @@ namespace ReportLayouts
                 // stored count >= bei11 blocks printing, for example bei11 = 3 with a count of 3.
                 // A null or non-numeric count or limit throws into the empty catch. button2 then
                 // stays as the designer set it, enabled, and the title stays "打印预览".
-                if (Form1denglu.mainState.xianshicishu == "1"&&Form1denglu.mainState.name!="管理员")
+                if (Form1denglu.main.xianshicishu == "1"&&Form1denglu.main.name!="管理员")
                 {
-                    if (int.Parse(dayincishus) >= int.Parse(Form1denglu.mainState.bei11))
+                    if (int.Parse(dayincishus) >= int.Parse(Form1denglu.main.bei11))
                     {
                         this.button2.Enabled = false;
                         this.Text = "警告！该磅单已打印 [ " + dayincishus + " ] 次！继续打印将超过设定打印次数！如执意要重复打印　必须用［管理员］操作";
@@ -1341,7 +1341,7 @@ namespace ReportLayouts
             // In every mode except "bangdan", the default template morenbangdan is printed rather
             // than r_file. liushuihao and dayincishus are passed along with it. Those two fields
             // follow previous/next navigation (tianchongemp), so the ticket shown is the one counted.
-            yulan.dayin(Form1denglu.mainState.morenbangdan,this.liushuihao,this.dayincishus);
+            yulan.dayin(Form1denglu.main.morenbangdan,this.liushuihao,this.dayincishus);
             this.Close();
         }
         /// <summary>
@@ -1362,7 +1362,7 @@ namespace ReportLayouts
                 // "0000122". With no space, kongge returns -1, and the +1 makes this parse the
                 // whole string, which throws unless it is all digits. Any exception in this
                 // handler is swallowed, and the preview stays as it was.
-                int i = int.Parse(Form1denglu.mainState.dangqianliushui.Substring(kongge(Form1denglu.mainState.dangqianliushui) + 1)) - 1;
+                int i = int.Parse(Form1denglu.main.dangqianliushui.Substring(kongge(Form1denglu.main.dangqianliushui) + 1)) - 1;
                 // PadLeft only widens. 12345678 stays eight digits, and stepping back from 0 gives
                 // -1, which pads to "00000-1".
                 string hhh = i.ToString().PadLeft(7, '0');
@@ -1375,11 +1375,11 @@ namespace ReportLayouts
                 DataSet ds = new DataSet();
                 // After a successful UPDATE every row of emp holds the same slip. tianchong binds
                 // Tables[0], which is the "emp" table filled here.
-                OleDbDataAdapter da = new OleDbDataAdapter("select * from emp", Form1denglu.mainState.SQL);
+                OleDbDataAdapter da = new OleDbDataAdapter("select * from emp", Form1denglu.main.SQL);
                 da.Fill(ds, "emp");
                 // Navigated slips always render in the default template, whatever template the
                 // form was opened with.
-                this.r_file = Form1denglu.mainState.morenbangdan;
+                this.r_file = Form1denglu.main.morenbangdan;
                 this.ds = ds;
                 this.tianchong();
   
@@ -1398,9 +1398,9 @@ namespace ReportLayouts
 
         /// <summary>
         /// Loads the slip whose number contains liushuihaoii from chengzhong. It applies the unit
-        /// conversion, the print-count rule and the current label texts from mainState. It then
+        /// conversion, the print-count rule and the current label texts from Form1denglu.main. It then
         /// writes the result over every row of emp and, if that succeeds, records the number in
-        /// mainState.dangqianliushui. A slip that cannot be read is shown to the user and leaves
+        /// Form1denglu.main.dangqianliushui. A slip that cannot be read is shown to the user and leaves
         /// emp and the number as they were; other exceptions are swallowed.
         /// </summary>
         private void tianchongemp(string liushuihaoii,string jiajian)
@@ -1409,7 +1409,7 @@ namespace ReportLayouts
             {
 
                 ReportInfo rr = new ReportInfo();
-                OleDbConnection con1 = new OleDbConnection(Form1denglu.mainState.SQL);
+                OleDbConnection con1 = new OleDbConnection(Form1denglu.main.SQL);
                 try
                 {
                     // The LIKE pattern has % on both sides, so it matches any liushuihao that
@@ -1442,13 +1442,13 @@ namespace ReportLayouts
                         // In "kg" mode the weights are copied as stored text. In "吨" mode they are
                         // divided by 1000, so 12340 becomes "12.34". With any other kgdun value,
                         // maozhong, pizhong and jingzhong are not assigned here.
-                        if (Form1denglu.mainState.kgdun == "kg")
+                        if (Form1denglu.main.kgdun == "kg")
                         {
                             rr.maozhong = dr1.GetValue(5).ToString();
                             rr.pizhong = dr1.GetValue(6).ToString();
                             rr.jingzhong = dr1.GetValue(7).ToString();
                         }
-                        else if (Form1denglu.mainState.kgdun == "吨")
+                        else if (Form1denglu.main.kgdun == "吨")
                         {
                             // GetDouble requires the weight columns to be stored as double. The kg
                             // branch above accepts any column type because it only calls ToString.
@@ -1470,13 +1470,13 @@ namespace ReportLayouts
                         rr.jine = dr1.GetValue(16).ToString();
                         rr.zhongliang = dr1.GetValue(18).ToString();
                         rr.lingkoupinming = dr1.GetValue(19).ToString();
-                        if (Form1denglu.mainState.kgdun == "kg")
+                        if (Form1denglu.main.kgdun == "kg")
                         {
                             rr.shijikouliang = dr1.GetValue(20).ToString();
                             rr.shurukouliang = dr1.GetValue(21).ToString();
                             rr.shizhong = dr1.GetValue(22).ToString();
                         }
-                        else if (Form1denglu.mainState.kgdun == "吨")
+                        else if (Form1denglu.main.kgdun == "吨")
                         {
                             // Unlike the weight columns, this value goes through double.Parse of
                             // its text, so any numeric column type works. A null column gives an
@@ -1485,7 +1485,7 @@ namespace ReportLayouts
                             // The entered deduction is converted to 吨 only when gongshikouzhong is
                             // "相加". In every other mode the stored value is copied unchanged, so
                             // 500 stays "500" rather than "0.5".
-                            if (Form1denglu.mainState.gongshikouzhong.Trim() == "相加")
+                            if (Form1denglu.main.gongshikouzhong.Trim() == "相加")
                             {
                                 rr.shurukouliang = (double.Parse(dr1.GetValue(21).ToString()) / 1000).ToString();
                             }
@@ -1514,7 +1514,7 @@ namespace ReportLayouts
                             // button2 then keeps whatever state the previous slip or the
                             // constructor left. The block runs once per matching row, so the last
                             // row read decides.
-                            if (Form1denglu.mainState.xianshicishu == "1"&&Form1denglu.mainState.name!="管理员")
+                            if (Form1denglu.main.xianshicishu == "1"&&Form1denglu.main.name!="管理员")
                             {
                                 // This uses a strict > on the upcoming count, which agrees with
                                 // the constructor's >= on the stored count. With bei11 = 3, a
@@ -1522,7 +1522,7 @@ namespace ReportLayouts
                                 // count of 2 gives 3 > 3, which is false, so printing stays
                                 // allowed. A non-numeric bei11 throws and is swallowed, and
                                 // button2 and the title keep their previous state.
-                                if (int.Parse(rr.dayincishu) > int.Parse(Form1denglu.mainState.bei11))
+                                if (int.Parse(rr.dayincishu) > int.Parse(Form1denglu.main.bei11))
                                 {
                                     this.button2.Enabled = false;
                                     this.Text = "警告！该磅单即将进行第 [ " + rr.dayincishu + " ] 次　打印！　超过设定打印次数！！！　 如执意要重复打印　必须用［管理员］操作";
@@ -1533,7 +1533,7 @@ namespace ReportLayouts
                                     // Within the limit, a second rule applies that the constructor
                                     // does not apply. When yunxdayin is "1" and the user name is
                                     // "[财务]", printing stays disabled.
-                                    if (Form1denglu.mainState.yunxdayin == "1" && Form1denglu.mainState.name == "[财务]")
+                                    if (Form1denglu.main.yunxdayin == "1" && Form1denglu.main.name == "[财务]")
                                     {
                                         this.button2.Enabled = false;
                                     }
@@ -1547,10 +1547,10 @@ namespace ReportLayouts
                         catch { }
                         #endregion
                         // wancheng is read after the print-count check, so a failure earlier in
-                        // the row leaves it and mainState.taoda unchanged. taoda is shared state
+                        // the row leaves it and Form1denglu.main.taoda unchanged. taoda is shared state
                         // and ends up holding the status of the last row read.
                         rr.wancheng = dr1.GetValue(17).ToString();
-                        Form1denglu.mainState.taoda = rr.wancheng;
+                        Form1denglu.main.taoda = rr.wancheng;
                         // daxie is recomputed here from a weight and replaces the column 13 value
                         // read above. The weight used depends on the status. In 吨 mode it is the
                         // divided value, for example 12.34 rather than 12340. double.Parse throws
@@ -1559,7 +1559,7 @@ namespace ReportLayouts
                         {
                             // When qiyonglingkou is "0" the net weight is used. Any other value
                             // uses shizhong, which is the weight after deduction.
-                            if (Form1denglu.mainState.qiyonglingkou == "0"/*不启用零扣*/)
+                            if (Form1denglu.main.qiyonglingkou == "0"/*不启用零扣*/)
                             {
                                 rr.daxie = Daxie.daxie(double.Parse(rr.jingzhong));
                             }
@@ -1578,26 +1578,26 @@ namespace ReportLayouts
                         }
                         // Header and label texts come from the current settings, not from the
                         // stored slip, so a reprint shows the names configured now.
-                        rr.gongsiname = Form1denglu.mainState.gongsiname;//公司名称
-                        rr.taitou = Form1denglu.mainState.dianhua;//页头
-                        rr.chehaoname = Form1denglu.mainState.chehaoname;
-                        rr.pinmingname = Form1denglu.mainState.pinmingname;
-                        rr.danweiname = Form1denglu.mainState.danweiname;
-                        rr.maozhongsibangname = Form1denglu.mainState.maozhongsibangname;
-                        rr.pizhongsibangname = Form1denglu.mainState.pizhongsibangname;
-                        rr.maozhongname = Form1denglu.mainState.maozhongname;
-                        rr.pizhongname = Form1denglu.mainState.pizhongname;
-                        rr.jingzhongname = Form1denglu.mainState.jingzhongname;
-                        rr.shizhongname = Form1denglu.mainState.shizhongname;
-                        rr.bangfeiname = Form1denglu.mainState.bangfeiname;
-                        rr.mingchengname = Form1denglu.mainState.mingchengname;
-                        rr.kouliangname = Form1denglu.mainState.kouliangname;
-                        rr.danjianame = Form1denglu.mainState.danjianame;
-                        rr.bei1name = Form1denglu.mainState.bei1name;
-                        rr.kgdun = Form1denglu.mainState.kgdun;
-                        rr.guigename = Form1denglu.mainState.guigename;
-                        rr.bei2name = Form1denglu.mainState.bei2name;
-                        rr.dibuwenzi = Form1denglu.mainState.dibuwenzi;
+                        rr.gongsiname = Form1denglu.main.gongsiname;//公司名称
+                        rr.taitou = Form1denglu.main.dianhua;//页头
+                        rr.chehaoname = Form1denglu.main.chehaoname;
+                        rr.pinmingname = Form1denglu.main.pinmingname;
+                        rr.danweiname = Form1denglu.main.danweiname;
+                        rr.maozhongsibangname = Form1denglu.main.maozhongsibangname;
+                        rr.pizhongsibangname = Form1denglu.main.pizhongsibangname;
+                        rr.maozhongname = Form1denglu.main.maozhongname;
+                        rr.pizhongname = Form1denglu.main.pizhongname;
+                        rr.jingzhongname = Form1denglu.main.jingzhongname;
+                        rr.shizhongname = Form1denglu.main.shizhongname;
+                        rr.bangfeiname = Form1denglu.main.bangfeiname;
+                        rr.mingchengname = Form1denglu.main.mingchengname;
+                        rr.kouliangname = Form1denglu.main.kouliangname;
+                        rr.danjianame = Form1denglu.main.danjianame;
+                        rr.bei1name = Form1denglu.main.bei1name;
+                        rr.kgdun = Form1denglu.main.kgdun;
+                        rr.guigename = Form1denglu.main.guigename;
+                        rr.bei2name = Form1denglu.main.bei2name;
+                        rr.dibuwenzi = Form1denglu.main.dibuwenzi;
                         #region 判断入厂时间大还是出厂时间大
                         try
                         {
@@ -1641,7 +1641,7 @@ namespace ReportLayouts
                 
                 // The write uses a second connection opened after the read connection is closed.
                 // When no slip matched, rr.liushuihao stays null and emp is left as it is.
-                OleDbConnection con = new OleDbConnection(Form1denglu.mainState.SQL);
+                OleDbConnection con = new OleDbConnection(Form1denglu.main.SQL);
                 try
                 {
                     // This statement has no WHERE clause, so every row in emp is overwritten with
@@ -1656,10 +1656,10 @@ namespace ReportLayouts
                     // Each position lines up with the SET list above. jine goes to feiyong,
                     // yingshoujine goes to feiyong2 and shurukouliang goes to lingkou. pzsb and
                     // mzsb go to the pizhongsibang and maozhongsibang columns. kgdun, dibuwenzi
-                    // and dianhua come straight from mainState rather than from rr. Inserting a
+                    // and dianhua come straight from Form1denglu.main rather than from rr. Inserting a
                     // column in one list but not the other shifts every later value into the wrong
                     // column, and no error is raised.
-                    string[] canshu = new string[] { rr.zhefangxishu, rr.fangliang, rr.ruchangshijian, rr.chuchangshijian, rr.dayincishu, Form1denglu.mainState.kgdun, rr.jinedaxie, Form1denglu.mainState.dibuwenzi, rr.gongsiname, Form1denglu.mainState.dianhua, rr.danweiname, rr.chehao, rr.danwei, rr.pizhong, rr.pzsb, rr.pzsj, rr.riqi, rr.pinming, rr.liushuihao, rr.daxie, rr.maozhong, rr.mzsj, rr.mzsb, rr.jingzhong, rr.shizhong, rr.jine, rr.yingshoujine, rr.danjia, rr.bei1, rr.bei2, rr.guige, rr.shurukouliang, rr.shijikouliang };
+                    string[] canshu = new string[] { rr.zhefangxishu, rr.fangliang, rr.ruchangshijian, rr.chuchangshijian, rr.dayincishu, Form1denglu.main.kgdun, rr.jinedaxie, Form1denglu.main.dibuwenzi, rr.gongsiname, Form1denglu.main.dianhua, rr.danweiname, rr.chehao, rr.danwei, rr.pizhong, rr.pzsb, rr.pzsj, rr.riqi, rr.pinming, rr.liushuihao, rr.daxie, rr.maozhong, rr.mzsj, rr.mzsb, rr.jingzhong, rr.shizhong, rr.jine, rr.yingshoujine, rr.danjia, rr.bei1, rr.bei2, rr.guige, rr.shurukouliang, rr.shijikouliang };
                     foreach (string zhi in canshu)
                     {
                         // feikong turns a null field into an empty string, so every placeholder
@@ -1678,7 +1678,7 @@ namespace ReportLayouts
                     // chengzhong row matched, so repeated clicks walk across gaps in the
                     // numbering. If the UPDATE throws, the stored number stays put and the next
                     // click aims at the same target again.
-                    Form1denglu.mainState.dangqianliushui = "liushui " + liushuihaoii;
+                    Form1denglu.main.dangqianliushui = "liushui " + liushuihaoii;
 
                 }
                 catch { }
@@ -1701,15 +1701,15 @@ namespace ReportLayouts
                 // This uses the same parsing as button3_Click but adds one, so "liushui 0000123"
                 // becomes "0000124". No upper bound is checked. A number with no matching slip
                 // leaves emp as it is but still moves dangqianliushui forward.
-                int i = int.Parse(Form1denglu.mainState.dangqianliushui.Substring(kongge(Form1denglu.mainState.dangqianliushui) + 1)) + 1;
+                int i = int.Parse(Form1denglu.main.dangqianliushui.Substring(kongge(Form1denglu.main.dangqianliushui) + 1)) + 1;
                 string hhh = i.ToString().PadLeft(7, '0');
                 this.tianchongemp(hhh, "jia");
                 // This local shadows the ds field; the assignment below uses this.ds for that
                 // reason.
                 DataSet ds = new DataSet();
-                OleDbDataAdapter da = new OleDbDataAdapter("select * from emp", Form1denglu.mainState.SQL);
+                OleDbDataAdapter da = new OleDbDataAdapter("select * from emp", Form1denglu.main.SQL);
                 da.Fill(ds, "emp");
-                this.r_file = Form1denglu.mainState.morenbangdan;
+                this.r_file = Form1denglu.main.morenbangdan;
                 this.ds = ds;
                 this.tianchong();
 

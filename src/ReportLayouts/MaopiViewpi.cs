@@ -342,9 +342,9 @@ namespace ReportLayouts
         private void tianchong()
         { 
           // The sql string is executed as given. The connection string comes from
-          // Form1denglu.mainState.SQL. The adapter opens and closes the connection itself around
+          // Form1denglu.main.SQL. The adapter opens and closes the connection itself around
           // Fill.
-          System.Data.OleDb.OleDbDataAdapter dad= new System.Data.OleDb.OleDbDataAdapter(sql, Form1denglu.mainState.SQL);
+          System.Data.OleDb.OleDbDataAdapter dad= new System.Data.OleDb.OleDbDataAdapter(sql, Form1denglu.main.SQL);
           // Even a query that returns no rows still creates the "chengzhong" table with its
           // columns. Tables[0] therefore exists, and the report renders with no detail rows. A
           // failed query or connection throws out of Load, because nothing here catches it.

@@ -58,7 +58,7 @@ namespace ReportLayouts
                     ziduanname.Add(s.Substring(i + 4).Trim());
                 }
             }
-            foreach (string s in Form1denglu.mainState.jinzu)
+            foreach (string s in Form1denglu.main.jinzu)
             {
                 if (ziduanname.Contains(s))
                 {
@@ -136,7 +136,7 @@ namespace ReportLayouts
             }
             try
             {
-                OleDbConnection conn = new OleDbConnection(Form1denglu.mainState.SQL);
+                OleDbConnection conn = new OleDbConnection(Form1denglu.main.SQL);
                 OleDbCommand cmd = new OleDbCommand("UPDATE Color set zhinengziduannames=?,zhinenghanzimings=?,zhinengshijiziduans=?", conn);
                 cmd.Parameters.AddWithValue("@zhinengziduannames", shiji);
                 cmd.Parameters.AddWithValue("@zhinenghanzimings", names);
@@ -144,7 +144,7 @@ namespace ReportLayouts
                 conn.Open();
                 cmd.ExecuteNonQuery();
                 conn.Close();
-                Form1denglu.mainState.zhixingshuzu();
+                Form1denglu.main.zhixingshuzu();
                 jieguo = "123";
                 this.DialogResult = DialogResult.OK;
             }

@@ -49,7 +49,7 @@ namespace JALBELIO
                 // vehicle type.
                 if (comboBox4.Text.Trim() == "代*磅*收*费")
                 {
-                    textBox4.Text = Form1denglu.mainState.bilishoufei.ToString();
+                    textBox4.Text = Form1denglu.main.bilishoufei.ToString();
                     chexingjine = 0;
                     chexingjianse = false;
                     try
@@ -68,11 +68,11 @@ namespace JALBELIO
                     catch
                     { }
                 }
-                else if (Form1denglu.mainState.qiyongchexing == "1")
+                else if (Form1denglu.main.qiyongchexing == "1")
                 {
                     if (liushuihaol.Text.Length > 0)
                     {
-                        System.Data.OleDb.OleDbConnection Conn = new System.Data.OleDb.OleDbConnection(Form1denglu.mainState.SQL);
+                        System.Data.OleDb.OleDbConnection Conn = new System.Data.OleDb.OleDbConnection(Form1denglu.main.SQL);
                         try
                         {
                             string Cmdtxt = "select jine from guige where name=? ";
@@ -91,7 +91,7 @@ namespace JALBELIO
                             Conn.Close();
                             if (comboBox4.Text.Trim() == "代*磅*收*费")
                             {
-                                textBox4.Text = Form1denglu.mainState.bilishoufei.ToString();
+                                textBox4.Text = Form1denglu.main.bilishoufei.ToString();
                                 chexingjine = 0;
                                 chexingjianse = false;
                                 try
@@ -153,7 +153,7 @@ namespace JALBELIO
         {
             // The tooltip is set only when this setting is "1"; otherwise any tooltip set earlier
             // stays.
-            if (Form1denglu.mainState.qiyongzhuanyonghao == "1")
+            if (Form1denglu.main.qiyongzhuanyonghao == "1")
             {
                 toolTip2.SetToolTip(this.label41, "结算 内容仅 [财务] 用户 可以操作！");
             }
@@ -259,13 +259,13 @@ namespace JALBELIO
         {
             // The checkbox label shows which weight carries over, so the tooltip wording follows
             // that direction.
-            if (checkBox2.Text == "作为下次" + Form1denglu.mainState.pizhongname + "")
+            if (checkBox2.Text == "作为下次" + Form1denglu.main.pizhongname + "")
             {
-                toolTip3.SetToolTip(this.checkBox2, "保存" + Form1denglu.mainState.jingzhongname + "的同时\u3000将本次" + Form1denglu.mainState.maozhongname + "做为下次" + Form1denglu.mainState.pizhongname + "");
+                toolTip3.SetToolTip(this.checkBox2, "保存" + Form1denglu.main.jingzhongname + "的同时\u3000将本次" + Form1denglu.main.maozhongname + "做为下次" + Form1denglu.main.pizhongname + "");
             }
             else
             {
-                toolTip3.SetToolTip(this.checkBox2, "保存" + Form1denglu.mainState.jingzhongname + "的同时\u3000将本次" + Form1denglu.mainState.pizhongname + "做为下次" + Form1denglu.mainState.maozhongname + "");
+                toolTip3.SetToolTip(this.checkBox2, "保存" + Form1denglu.main.jingzhongname + "的同时\u3000将本次" + Form1denglu.main.pizhongname + "做为下次" + Form1denglu.main.maozhongname + "");
             }
         }
 

@@ -67,21 +67,21 @@ namespace ReportLayouts
 			this.InitializeComponent();
 			checked
 			{
-				base.Document.Printer.PrinterName = Form1denglu.mainState.xpdayinji;
+				base.Document.Printer.PrinterName = Form1denglu.main.xpdayinji;
 				// Sizes are in hundredths of an inch, so the page is 3.00 by 2.62 inches.
 				PaperSize value = new PaperSize("Custom Paper Size", 300, 262);
 				base.PageSettings.PaperKind = PaperKind.Custom;
 				base.Document.Printer.PaperSize = value;
 				// Runs after InitializeComponent so it replaces the designer's "maozhong" binding;
 				// 999 selects the tare field, any other value the gross field.
-				if (Form1denglu.mainState.bei66 == 999)
+				if (Form1denglu.main.bei66 == 999)
 				{
-					this.label24.Text = Form1denglu.mainState.pizhongname;
+					this.label24.Text = Form1denglu.main.pizhongname;
 					((ARControl)this.label25).DataField = "pizhong";
 				}
 				else
 				{
-					this.label24.Text = Form1denglu.mainState.maozhongname;
+					this.label24.Text = Form1denglu.main.maozhongname;
 					((ARControl)this.label25).DataField = "maozhong";
 				}
 			}
@@ -96,13 +96,13 @@ namespace ReportLayouts
 		{
 			checked
 			{
-				this.label42.Text = Form1denglu.mainState.gongsiname;
-				this.label30.Text = Form1denglu.mainState.pinmingname;
-				this.label5.Text = Form1denglu.mainState.taitou;
+				this.label42.Text = Form1denglu.main.gongsiname;
+				this.label30.Text = Form1denglu.main.pinmingname;
+				this.label5.Text = Form1denglu.main.taitou;
 				// Parse throws a FormatException if the bound riqi text is not a readable date.
 				this.label34.Text = DateTime.Parse(this.label34.Text).ToString("MM月dd日 HH:mm");
 				// Appends the unit to the weight already filled from its data field.
-				this.label25.Text = this.label25.Text + Form1denglu.mainState.kgdun;
+				this.label25.Text = this.label25.Text + Form1denglu.main.kgdun;
 			}
 		}
 

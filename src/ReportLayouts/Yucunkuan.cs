@@ -37,8 +37,8 @@ namespace ReportLayouts
                 this.Icon = new Icon(Application.StartupPath + "\\ico\\apple.ico");
             }
             catch { }
-            for (int a = 0; a < Form1denglu.mainState.danweizu.Length - 1; a++)
-            { comboBox1.Items.Add(Form1denglu.mainState.danweizu[a].Trim()); }
+            for (int a = 0; a < Form1denglu.main.danweizu.Length - 1; a++)
+            { comboBox1.Items.Add(Form1denglu.main.danweizu[a].Trim()); }
             data();
         }
 
@@ -49,7 +49,7 @@ namespace ReportLayouts
         {
             try
             {
-                OleDbConnection conn = new OleDbConnection(Form1denglu.mainState.SQL);
+                OleDbConnection conn = new OleDbConnection(Form1denglu.main.SQL);
                 OleDbDataAdapter da = new OleDbDataAdapter("select danwei,yukuan,cunkuanriqi from yucunkuan where biaozhi='1' order by danwei", conn);
                 DataTable dt = new DataTable();
                 da.Fill(dt);
@@ -78,7 +78,7 @@ namespace ReportLayouts
                 MessageBox.Show("请输入存款单位和存款金额(数字)!");
                 return;
             }
-            OleDbConnection conn = new OleDbConnection(Form1denglu.mainState.SQL);
+            OleDbConnection conn = new OleDbConnection(Form1denglu.main.SQL);
             try
             {
                 conn.Open();
@@ -91,7 +91,7 @@ namespace ReportLayouts
                 cmd.Parameters.AddWithValue("@danwei", danwei);
                 cmd.ExecuteNonQuery();
                 cmd = new OleDbCommand("insert into yucunkuan(cunkuanriqi,danwei,bencicunkuan,shangciyue,yukuan,caozuoyuan,beizhu,biaozhi) values(?,?,?,?,?,?,?,'1')", conn);
-                foreach (object zhi in new object[] { DateTime.Now, danwei, cunkuan, shangciyue, yukuan, Form1denglu.mainState.name, textBox2.Text.Trim() })
+                foreach (object zhi in new object[] { DateTime.Now, danwei, cunkuan, shangciyue, yukuan, Form1denglu.main.name, textBox2.Text.Trim() })
                 {
                     cmd.Parameters.AddWithValue("?", zhi);
                 }

@@ -30,8 +30,8 @@ namespace ReportLayouts
 			// Any failure here leaves the viewer on its empty designer document.
 			try {
                 rpt = new DataDynamics.ActiveReports.ActiveReport3();
-                rpt.LoadLayout(Form1denglu.mainState.bangdanfile);
-				da = new System.Data.OleDb.OleDbDataAdapter("select * from emp", Form1denglu.mainState.SQL);
+                rpt.LoadLayout(Form1denglu.main.bangdanfile);
+				da = new System.Data.OleDb.OleDbDataAdapter("select * from emp", Form1denglu.main.SQL);
 				da.Fill(ds, "emp");
 				rpt.DataSource = ds.Tables[0].DefaultView;
 				rpt.Run(true);
@@ -55,7 +55,7 @@ namespace ReportLayouts
 		{
 			// Uses the ticket number and count of the ticket shown; stepping with the arrow
 			// buttons moves these fields with it (tianchongemp).
-			yulan.dayin(Form1denglu.mainState.morenbangdan , liushuihao , dayincishus);
+			yulan.dayin(Form1denglu.main.morenbangdan , liushuihao , dayincishus);
 		}
 		/// <summary>
 		/// Index of the first space, or -1 when there is none.
@@ -75,7 +75,7 @@ namespace ReportLayouts
 				// Takes the digits after the first space of dangqianliushui and adds one, e.g.
 				// "liushui 0000123" gives 124, padded to "0000124". With no space, kongge gives
 				// -1, the whole string reaches int.Parse, and the catch leaves the view unchanged.
-				int outlsh = int.Parse(Form1denglu.mainState.dangqianliushui.Substring( kongge(Form1denglu.mainState.dangqianliushui )+ 1)) + 1;
+				int outlsh = int.Parse(Form1denglu.main.dangqianliushui.Substring( kongge(Form1denglu.main.dangqianliushui )+ 1)) + 1;
 				string lsh = outlsh.ToString().PadLeft(7, '0');
 
 				tianchongemp(lsh, "jia");
@@ -84,8 +84,8 @@ namespace ReportLayouts
 				ds.Clear();
 				try {
                     rpt = new DataDynamics.ActiveReports.ActiveReport3();
-                    rpt.LoadLayout(Form1denglu.mainState.bangdanfile);
-					da = new System.Data.OleDb.OleDbDataAdapter("select * from emp", Form1denglu.mainState.SQL);
+                    rpt.LoadLayout(Form1denglu.main.bangdanfile);
+					da = new System.Data.OleDb.OleDbDataAdapter("select * from emp", Form1denglu.main.SQL);
 					da.Fill(ds, "emp");
 					rpt.DataSource = ds.Tables[0].DefaultView;
 					rpt.Run(true);
@@ -100,7 +100,7 @@ namespace ReportLayouts
 		{
 			try {
 				ReportInfo rinfo = new ReportInfo();
-				System.Data.OleDb.OleDbConnection conn = new System.Data.OleDb.OleDbConnection(Form1denglu.mainState.SQL);
+				System.Data.OleDb.OleDbConnection conn = new System.Data.OleDb.OleDbConnection(Form1denglu.main.SQL);
 				string sqlmzmaozhong;
 				try {
 					sqlmzmaozhong = "select * from chengzhong where liushuihao like ? ";//用like 
@@ -117,11 +117,11 @@ namespace ReportLayouts
 						rinfo.chehao = sdr.GetString(2);
 						rinfo.pinming = sdr.GetString(3);
 						rinfo.danwei = sdr.GetString(4);
-						if (Form1denglu.mainState.kgdun == "kg") {
+						if (Form1denglu.main.kgdun == "kg") {
 							rinfo.maozhong = sdr.GetValue(5).ToString();
 							rinfo.pizhong = sdr.GetValue(6).ToString();
 							rinfo.jingzhong = sdr.GetValue(7).ToString();
-						} else if (Form1denglu.mainState.kgdun == "吨") {
+						} else if (Form1denglu.main.kgdun == "吨") {
 							// In 吨 mode weights are divided by 1000, e.g. 12500 becomes "12.5".
 							// GetDouble needs the column to hold a double.
 							rinfo.maozhong = (sdr.GetDouble(5) / 1000).ToString();
@@ -139,15 +139,15 @@ namespace ReportLayouts
 						rinfo.jine = sdr.GetValue(16).ToString();
 						rinfo.zhongliang = sdr.GetValue(18).ToString();
 						rinfo.lingkoupinming = sdr.GetValue(19).ToString();
-						if (Form1denglu.mainState.kgdun == "kg") {
+						if (Form1denglu.main.kgdun == "kg") {
 							rinfo.shijikouliang = sdr.GetValue(20).ToString();
 							rinfo.shurukouliang = sdr.GetValue(21).ToString();
 							rinfo.shizhong = sdr.GetValue(22).ToString();
-						} else if (Form1denglu.mainState.kgdun == "吨") {
+						} else if (Form1denglu.main.kgdun == "吨") {
 							rinfo.shijikouliang = (double.Parse(sdr.GetValue(20).ToString()) / 1000).ToString();
 							// Input deduction is converted to tonnes only when gongshikouzhong is
 							// "相加"; otherwise it is kept as stored.
-							if (Form1denglu.mainState.gongshikouzhong.Trim() == "相加") {
+							if (Form1denglu.main.gongshikouzhong.Trim() == "相加") {
 								rinfo.shurukouliang = (double.Parse(sdr.GetValue(21).ToString()) / 1000).ToString();
 							} else {
 								rinfo.shurukouliang = sdr.GetValue(21).ToString();
@@ -166,13 +166,13 @@ namespace ReportLayouts
 						rinfo.dayincishu = (sdr.GetDouble(35) + 1).ToString();
 
 						rinfo.wancheng = sdr.GetValue(17).ToString();
-						Form1denglu.mainState.taoda = rinfo.wancheng;
+						Form1denglu.main.taoda = rinfo.wancheng;
 
 						// Picks which weight is spelled out by Daxie. "1" uses the net weight, or
 						// shizhong when qiyonglingkou is not "0". "0" uses the gross weight, and
 						// any other value uses tare. In 吨 mode these are already converted.
 						if (rinfo.wancheng == "1") {//完整称重
-							if (Form1denglu.mainState.qiyonglingkou == "0") {
+							if (Form1denglu.main.qiyonglingkou == "0") {
 								rinfo.daxie = Daxie.daxie(double.Parse(rinfo.jingzhong));
 							} else {
 								rinfo.daxie = Daxie.daxie(double.Parse(rinfo.shizhong));
@@ -184,32 +184,32 @@ namespace ReportLayouts
 							rinfo.daxie = Daxie.daxie(double.Parse(rinfo.pizhong));
 						}
 
-						rinfo.gongsiname = Form1denglu.mainState.gongsiname;
+						rinfo.gongsiname = Form1denglu.main.gongsiname;
 
-						rinfo.taitou = Form1denglu.mainState.dianhua;
+						rinfo.taitou = Form1denglu.main.dianhua;
 
-						rinfo.chehaoname = Form1denglu.mainState.chehaoname;
+						rinfo.chehaoname = Form1denglu.main.chehaoname;
 
-						rinfo.pinmingname = Form1denglu.mainState.pinmingname;
+						rinfo.pinmingname = Form1denglu.main.pinmingname;
 
-						rinfo.danweiname = Form1denglu.mainState.danweiname;
+						rinfo.danweiname = Form1denglu.main.danweiname;
 
-						rinfo.maozhongsibangname = Form1denglu.mainState.maozhongsibangname;
+						rinfo.maozhongsibangname = Form1denglu.main.maozhongsibangname;
 
-						rinfo.pizhongsibangname = Form1denglu.mainState.pizhongsibangname;
-						rinfo.maozhongname = Form1denglu.mainState.maozhongname;
-						rinfo.pizhongname = Form1denglu.mainState.pizhongname;
-						rinfo.jingzhongname = Form1denglu.mainState.jingzhongname;
-						rinfo.shizhongname = Form1denglu.mainState.shizhongname;
-						rinfo.bangfeiname = Form1denglu.mainState.bangfeiname;
-						rinfo.mingchengname = Form1denglu.mainState.mingchengname;
-						rinfo.kouliangname = Form1denglu.mainState.kouliangname;
-						rinfo.danjianame = Form1denglu.mainState.danjianame;
-						rinfo.bei1name = Form1denglu.mainState.bei1name;
-						rinfo.kgdun = Form1denglu.mainState.kgdun;
-						rinfo.guigename = Form1denglu.mainState.guigename;
-						rinfo.bei2name = Form1denglu.mainState.bei2name;
-						rinfo.dibuwenzi = Form1denglu.mainState.dibuwenzi;
+						rinfo.pizhongsibangname = Form1denglu.main.pizhongsibangname;
+						rinfo.maozhongname = Form1denglu.main.maozhongname;
+						rinfo.pizhongname = Form1denglu.main.pizhongname;
+						rinfo.jingzhongname = Form1denglu.main.jingzhongname;
+						rinfo.shizhongname = Form1denglu.main.shizhongname;
+						rinfo.bangfeiname = Form1denglu.main.bangfeiname;
+						rinfo.mingchengname = Form1denglu.main.mingchengname;
+						rinfo.kouliangname = Form1denglu.main.kouliangname;
+						rinfo.danjianame = Form1denglu.main.danjianame;
+						rinfo.bei1name = Form1denglu.main.bei1name;
+						rinfo.kgdun = Form1denglu.main.kgdun;
+						rinfo.guigename = Form1denglu.main.guigename;
+						rinfo.bei2name = Form1denglu.main.bei2name;
+						rinfo.dibuwenzi = Form1denglu.main.dibuwenzi;
 						try {
 							DateTime mz = DateTime.Parse(rinfo.mzsj);
 							DateTime pz = DateTime.Parse(rinfo.pzsj);
@@ -239,7 +239,7 @@ namespace ReportLayouts
 				}
 
 				#region 修改打印次数和每次打印进行修改的内容
-				System.Data.OleDb.OleDbConnection conn2 = new System.Data.OleDb.OleDbConnection(Form1denglu.mainState.SQL);
+				System.Data.OleDb.OleDbConnection conn2 = new System.Data.OleDb.OleDbConnection(Form1denglu.main.SQL);
 				try {
 					// OLE DB placeholders are positional, so canshu must list its 33 values in the
 					// same order as the 33 "?" in this SET clause. There is no WHERE clause, so
@@ -247,7 +247,7 @@ namespace ReportLayouts
 					// still null) leaves emp as it is.
 					string sqlmzmaozhong2 = "UPDATE  emp set " + "zhefangxishu=?," + "fangliang=?,"
 						 + "ruchangshijian=?," + "chuchangshijian=?," + "dayincishu=?," + "kgdun=?," + "jinedaxie=?," + "dibuwenzi=?," + "gongsiname=?," + "dianhua=?," + "danweiname=?," + "chehao=?," + "danwei=?," + "pizhong=?," + "pizhongsibang=?," + "pizhongshijian=?," + "riqi=?," + "pinming=?," + "liushuihao=?," + "daxie=?," + "maozhong= ?," + "maozhongshijian=?," + "maozhongsibang=?," + "jingzhong=?," + "shizhong=?," + "feiyong=?," + " feiyong2=?," + "danjia=?," + "bei1=?," + "bei2=?," + "guige=?," + "lingkou=?," + "shijikouliang=? ";
-					string[] canshu = new string[] { rinfo.zhefangxishu, rinfo.fangliang, rinfo.ruchangshijian, rinfo.chuchangshijian, rinfo.dayincishu, Form1denglu.mainState.kgdun, rinfo.jinedaxie, Form1denglu.mainState.dibuwenzi, rinfo.gongsiname, Form1denglu.mainState.dianhua, rinfo.danweiname, rinfo.chehao, rinfo.danwei, rinfo.pizhong, rinfo.pzsb, rinfo.pzsj, rinfo.riqi, rinfo.pinming, rinfo.liushuihao, rinfo.daxie, rinfo.maozhong, rinfo.mzsj, rinfo.mzsb, rinfo.jingzhong, rinfo.shizhong, rinfo.jine, rinfo.yingshoujine, rinfo.danjia, rinfo.bei1, rinfo.bei2, rinfo.guige, rinfo.shurukouliang, rinfo.shijikouliang };
+					string[] canshu = new string[] { rinfo.zhefangxishu, rinfo.fangliang, rinfo.ruchangshijian, rinfo.chuchangshijian, rinfo.dayincishu, Form1denglu.main.kgdun, rinfo.jinedaxie, Form1denglu.main.dibuwenzi, rinfo.gongsiname, Form1denglu.main.dianhua, rinfo.danweiname, rinfo.chehao, rinfo.danwei, rinfo.pizhong, rinfo.pzsb, rinfo.pzsj, rinfo.riqi, rinfo.pinming, rinfo.liushuihao, rinfo.daxie, rinfo.maozhong, rinfo.mzsj, rinfo.mzsb, rinfo.jingzhong, rinfo.shizhong, rinfo.jine, rinfo.yingshoujine, rinfo.danjia, rinfo.bei1, rinfo.bei2, rinfo.guige, rinfo.shurukouliang, rinfo.shijikouliang };
 					conn2.Open();
 					System.Data.OleDb.OleDbCommand cmd2 = new System.Data.OleDb.OleDbCommand(sqlmzmaozhong2, conn2);
 					foreach (string zhi in canshu) {
@@ -259,7 +259,7 @@ namespace ReportLayouts
 					conn2.Close();
 					// The current ticket moves to this number only after the UPDATE has run
 					// without throwing or, with no ticket, was skipped.
-					Form1denglu.mainState.dangqianliushui = "liushui " + liushuihaoii;
+					Form1denglu.main.dangqianliushui = "liushui " + liushuihaoii;
 				} catch {
 				} finally {
 					conn2.Close();
@@ -273,14 +273,14 @@ namespace ReportLayouts
 		private void button3_Click(object sender, EventArgs e)
 		{
 			try {
-				int outlsh = int.Parse(Form1denglu.mainState.dangqianliushui.Substring(kongge(Form1denglu.mainState.dangqianliushui)+ 1)) - 1;
+				int outlsh = int.Parse(Form1denglu.main.dangqianliushui.Substring(kongge(Form1denglu.main.dangqianliushui)+ 1)) - 1;
 				string lsh = outlsh.ToString().PadLeft(7, '0');
 				tianchongemp(lsh, "jian");
 				ds.Clear();
 				try {
                     rpt = new DataDynamics.ActiveReports.ActiveReport3();
-                    rpt.LoadLayout(Form1denglu.mainState.bangdanfile);
-					da = new System.Data.OleDb.OleDbDataAdapter("select * from emp", Form1denglu.mainState.SQL);
+                    rpt.LoadLayout(Form1denglu.main.bangdanfile);
+					da = new System.Data.OleDb.OleDbDataAdapter("select * from emp", Form1denglu.main.SQL);
 					da.Fill(ds, "emp");
 					rpt.DataSource = ds.Tables[0].DefaultView;
 					rpt.Run(true);
