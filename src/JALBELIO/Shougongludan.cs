@@ -194,8 +194,8 @@ namespace JALBELIO
                             double dayincishu1;
                             dayincishu1 = dayincishu + 1d;
 
-                            string insertsql;
-                            insertsql = "UPDATE  emp set zhefangxishu=" + emp(textBox32.Text.Trim())
+                            string empsql;
+                            empsql = "UPDATE  emp set zhefangxishu=" + emp(textBox32.Text.Trim())
                                             + ",fangliang=" + emp(textBox34.Text.Trim()) + ",dayincishu="
                                             + emp(dayincishu1) + ",kgdun=" + emp(Form1denglu.main.kgdun) + ",jinedaxie="
                                             + emp(JinDaxie.ConvertSum(textBox13.Text.Trim())) + ",liushuihao="
@@ -224,12 +224,12 @@ namespace JALBELIO
                                 riqisj2 = DateTime.Parse(dateTimePicker2.Text + " " + dateTimePicker3.Text);
                                 if (riqisj1 > riqisj2)
                                 {
-                                    insertsql = insertsql + ",ruchangshijian=" + emp(dateTimePicker2.Text + " "
+                                    empsql = empsql + ",ruchangshijian=" + emp(dateTimePicker2.Text + " "
                                       + dateTimePicker3.Text) + ",chuchangshijian=" + emp(dateTimePicker1.Text + " " + dateTimePicker5.Text);
                                 }
                                 else
                                 {
-                                    insertsql = insertsql + ",ruchangshijian=" + emp(dateTimePicker1.Text + " "
+                                    empsql = empsql + ",ruchangshijian=" + emp(dateTimePicker1.Text + " "
                                       + dateTimePicker5.Text) + ",chuchangshijian=" + emp(dateTimePicker2.Text + " " + dateTimePicker3.Text);
                                 }
 
@@ -239,13 +239,13 @@ namespace JALBELIO
 
                             }
 
-                            insertsql = insertsql + ",pinmingname=" + emp(textBox15.Text) + ",danweiname=" + emp(textBox16.Text)
+                            empsql = empsql + ",pinmingname=" + emp(textBox15.Text) + ",danweiname=" + emp(textBox16.Text)
                                     + ",maozhongsibangname=" + emp(textBox28.Text) + ",pizhongsibangname=" + emp(textBox27.Text)
                                     + ",maozhongname=" + emp(textBox18.Text) + ",pizhongname=" + emp(textBox19.Text)
                                     + ",jingzhongname=" + emp(textBox20.Text)
                                     + ",shizhongname=" + emp(textBox24.Text) + ",bangfeiname="
                                     + emp(textBox26.Text) + ",kouliangname=" + emp(textBox25.Text) + " ";
-                            insertsql = insertsql + ",bei1name=" + emp(textBox23.Text)
+                            empsql = empsql + ",bei1name=" + emp(textBox23.Text)
                                     + ",danjianame=" + emp(Form1denglu.main.danjianame)
                                     + ",danjia=" + emp(textBox10.Text)
                                     + ",bei1=" + emp(comboBox7.Text) + ",guige=" + emp(comboBox6.Text.Trim())
@@ -257,7 +257,7 @@ namespace JALBELIO
                                                  + " ,feiyong=" + cz(double.Parse(textBox13.Text.Trim()))
                                                  + ",feiyong2=" + cz(double.Parse(label21.Text.ToString().Trim()));
 
-                                insertsql = insertsql + " ,feiyong="
+                                empsql = empsql + " ,feiyong="
                                                  + emp(double.Parse(textBox13.Text.Trim())) + ",feiyong2=" + emp(double.Parse(label21.Text.ToString().Trim()));
                             }
                             else
@@ -265,7 +265,7 @@ namespace JALBELIO
                                 liushuihaoxiugai = liushuihaoxiugai
                                                  + ",feiyong='0',feiyong2='0'";
 
-                                insertsql = insertsql + ",feiyong='0',feiyong2='0'";
+                                empsql = empsql + ",feiyong='0',feiyong2='0'";
                             }
                             if (maopibb == "mao")
                             {
@@ -302,7 +302,7 @@ namespace JALBELIO
                             try
                             {
                                 conte2.Open();
-                                OleDbCommand comm2 = new OleDbCommand(insertsql, conte2);
+                                OleDbCommand comm2 = new OleDbCommand(empsql, conte2);
                                 foreach (object zhi in empcanshu) comm2.Parameters.AddWithValue("?", zhi);
                                 comm2.ExecuteNonQuery();
                                 conte2.Close();
@@ -328,14 +328,14 @@ namespace JALBELIO
                     else if (textBox6.Text.Trim().Length > 0 && double.Parse(textBox6.Text.Trim()) > 0d)
                     {
                         chanshengliushuihao();
-                        string cc;
-                        string mypar = "";
-                        mypar = "INSERT INTO chengzhong(liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,wancheng,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,danjia,bei1,feiyong2,guige,bei2,jinedaxie,zhenghao,fahuoyuan,zhuangtai)values( ";
+                        string empsql;
+                        string czsql = "";
+                        czsql = "INSERT INTO chengzhong(liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,wancheng,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,danjia,bei1,feiyong2,guige,bei2,jinedaxie,zhenghao,fahuoyuan,zhuangtai)values( ";
                         if (textBox8.Text.Trim().Length > 0 && double.Parse(textBox8.Text.Trim()) > 0d)
                         {
                             if (Form1denglu.main.kgdun == "kg")
                             {
-                                mypar = mypar + cz(liushuihaol.Text.Trim()) + "," + cz(chehao.Trim()) + "," + cz(comboBox4.Text.Trim()) + ","
+                                czsql = czsql + cz(liushuihaol.Text.Trim()) + "," + cz(chehao.Trim()) + "," + cz(comboBox4.Text.Trim()) + ","
                                 + cz(comboBox5.Text.Trim()) + "," + cz(double.Parse(textBox6.Text.Trim())) + "," + cz(double.Parse(textBox7.Text.Trim())) + "," + cz(double.Parse(textBox8.Text.Trim())) + "," + cz(comboBox1.Text.Trim()) + "," + cz(comboBox2.Text.Trim()) + ","
                                 + cz(dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim())
                                 + "," + cz(dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim()) + "," + cz(riqi.ToString("yyyy-MM-dd HH:mm:ss")) + "," + cz(label25.Text.Trim()) + "," + cz(textBox32.Text.Trim()) + "," + cz(textBox34.Text.Trim()) + "," + cz(double.Parse(textBox13.Text.Trim())) + ",'1'," + cz(zhongliang) + "," + cz(shijikouliang) + "," + cz(comboBox3.Text.Trim()) + "," + cz(textBox5.Text.Trim()) 
@@ -345,14 +345,14 @@ namespace JALBELIO
                             {
                                 if (Form1denglu.main.gongshikouzhong == "%")
                                 {
-                                    mypar = mypar + cz(liushuihaol.Text.Trim()) + "," + cz(chehao.Trim()) + "," + cz(comboBox4.Text.Trim()) + ","
+                                    czsql = czsql + cz(liushuihaol.Text.Trim()) + "," + cz(chehao.Trim()) + "," + cz(comboBox4.Text.Trim()) + ","
                                        + cz(comboBox5.Text.Trim()) + "," + cz(double.Parse(textBox6.Text.Trim()) * 1000d) + "," + cz(double.Parse(textBox7.Text.Trim()) * 1000d) + "," + cz(double.Parse(textBox8.Text.Trim()) * 1000d) + "," + cz(comboBox1.Text.Trim()) + "," + cz(comboBox2.Text.Trim()) + ","
                                        + cz(dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim()) + "," + cz(dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim()) + "," + cz(riqi.ToString("yyyy-MM-dd HH:mm:ss")) + "," + cz(label25.Text.Trim()) + "," + cz(textBox32.Text.Trim()) + "," + cz(textBox34.Text.Trim()) + "," + cz(double.Parse(textBox13.Text.Trim())) + ",'1'," + cz(zhongliang) + "," + cz((double.Parse(shijikouliang.Trim()) * 1000d).ToString()) + "," + cz(comboBox3.Text.Trim()) + "," + cz(textBox5.Text.Trim())
                                        + "," + cz(double.Parse(textBox9.Text.Trim()) * 1000d);
                                 }
                                 else if (Form1denglu.main.gongshikouzhong == "相乘")
                                 {
-                                    mypar = mypar + cz(liushuihaol.Text.Trim()) + "," + cz(chehao.Trim()) + "," + cz(comboBox4.Text.Trim()) + ","
+                                    czsql = czsql + cz(liushuihaol.Text.Trim()) + "," + cz(chehao.Trim()) + "," + cz(comboBox4.Text.Trim()) + ","
                                        + cz(comboBox5.Text.Trim()) + "," + cz(double.Parse(textBox6.Text.Trim()) * 1000d) + "," + cz(double.Parse(textBox7.Text.Trim()) * 1000d) + "," + cz(double.Parse(textBox8.Text.Trim()) * 1000d) + "," + cz(comboBox1.Text.Trim()) + "," + cz(comboBox2.Text.Trim()) + ","
                                        + cz(dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim())
                                        + "," + cz(dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim()) + "," + cz(riqi.ToString("yyyy-MM-dd HH:mm:ss")) + "," + cz(label25.Text.Trim()) + "," + cz(textBox32.Text.Trim()) + "," + cz(textBox34.Text.Trim()) + "," + cz(double.Parse(textBox13.Text.Trim())) + ",'1'," + cz(zhongliang) + "," + cz((double.Parse(shijikouliang.Trim()) * 1000d).ToString()) + "," + cz(comboBox3.Text.Trim()) + "," + cz(textBox5.Text.Trim())
@@ -360,7 +360,7 @@ namespace JALBELIO
                                 }
                                 else//运算符式就是相加
                                 {
-                                    mypar = mypar + cz(liushuihaol.Text.Trim()) + "," + cz(chehao.Trim()) + "," + cz(comboBox4.Text.Trim()) + ","
+                                    czsql = czsql + cz(liushuihaol.Text.Trim()) + "," + cz(chehao.Trim()) + "," + cz(comboBox4.Text.Trim()) + ","
                                        + cz(comboBox5.Text.Trim()) + "," + cz(double.Parse(textBox6.Text.Trim()) * 1000d) + "," + cz(double.Parse(textBox7.Text.Trim()) * 1000d) + "," + cz(double.Parse(textBox8.Text.Trim()) * 1000d) + "," + cz(comboBox1.Text.Trim()) + "," + cz(comboBox2.Text.Trim()) + ","
                                        + cz(dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim())
                                        + "," + cz(dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim()) + "," + cz(riqi.ToString("yyyy-MM-dd HH:mm:ss")) + "," + cz(label25.Text.Trim())
@@ -371,7 +371,7 @@ namespace JALBELIO
                             double dayincishu4;
                             dayincishu4 = dayincishu + 1d;
 
-                            cc = "UPDATE  emp set zhefangxishu=" + emp(textBox32.Text.Trim())
+                            empsql = "UPDATE  emp set zhefangxishu=" + emp(textBox32.Text.Trim())
                                         + ",fangliang=" + emp(textBox34.Text.Trim()) + ",dayincishu="
                                         + emp(dayincishu4) + ",kgdun=" + emp(Form1denglu.main.kgdun) + ",jinedaxie="
                                         + emp(JinDaxie.ConvertSum(textBox13.Text.Trim())) + ",liushuihao="
@@ -404,12 +404,12 @@ namespace JALBELIO
                                 riqisj2 = DateTime.Parse(dateTimePicker2.Text + " " + dateTimePicker3.Text);
                                 if (riqisj1 > riqisj2)
                                 {
-                                    cc = cc + ",ruchangshijian=" + emp(dateTimePicker2.Text + " "
+                                    empsql = empsql + ",ruchangshijian=" + emp(dateTimePicker2.Text + " "
                                       + dateTimePicker3.Text) + ",chuchangshijian=" + emp(dateTimePicker1.Text + " " + dateTimePicker5.Text);
                                 }
                                 else
                                 {
-                                    cc = cc + ",ruchangshijian=" + emp(dateTimePicker1.Text + " "
+                                    empsql = empsql + ",ruchangshijian=" + emp(dateTimePicker1.Text + " "
                                       + dateTimePicker5.Text) + ",chuchangshijian=" + emp(dateTimePicker2.Text + " " + dateTimePicker3.Text);
                                 }
 
@@ -421,8 +421,8 @@ namespace JALBELIO
 
                             if (Form1denglu.main.kaiqishoufei != "0" || Form1denglu.main.qiyongdanjia == "1")
                             {
-                                cc = cc + ",feiyong2=" + emp(double.Parse(label21.Text.Trim()));
-                                mypar = mypar + "," + cz(textBox10.Text)
+                                empsql = empsql + ",feiyong2=" + emp(double.Parse(label21.Text.Trim()));
+                                czsql = czsql + "," + cz(textBox10.Text)
                                 + "," + cz(comboBox7.Text) + ","
                                 + cz(double.Parse(label21.Text.Trim())) + ","
                                 + cz(comboBox6.Text.Trim()) + ","
@@ -434,8 +434,8 @@ namespace JALBELIO
                             }
                             else
                             {
-                                cc = cc + ",feiyong2='0'";
-                                mypar = mypar + "," + cz(textBox10.Text) + ","
+                                empsql = empsql + ",feiyong2='0'";
+                                czsql = czsql + "," + cz(textBox10.Text) + ","
                                 + cz(comboBox7.Text)
                                 + ",'0'," +
                                 cz(comboBox6.Text.Trim()) + ","
@@ -449,7 +449,7 @@ namespace JALBELIO
                         {
                             if (Form1denglu.main.kgdun == "kg")
                             {
-                                mypar = mypar + cz(liushuihaol.Text.Trim()) + "," + cz(chehao.Trim()) + "," + cz(comboBox4.Text.Trim()) + ","
+                                czsql = czsql + cz(liushuihaol.Text.Trim()) + "," + cz(chehao.Trim()) + "," + cz(comboBox4.Text.Trim()) + ","
                                 + cz(comboBox5.Text.Trim()) + "," + cz(double.Parse(textBox6.Text.Trim())) + ",'0','0',"
                                 + cz(comboBox1.Text.Trim()) + ",' ',"
                                 + cz(dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim())
@@ -461,7 +461,7 @@ namespace JALBELIO
                             {
                                 if (Form1denglu.main.gongshikouzhong == "%")
                                 {
-                                    mypar = mypar + cz(liushuihaol.Text.Trim()) + "," + cz(chehao.Trim()) + "," + cz(comboBox4.Text.Trim()) + ","
+                                    czsql = czsql + cz(liushuihaol.Text.Trim()) + "," + cz(chehao.Trim()) + "," + cz(comboBox4.Text.Trim()) + ","
                                        + cz(comboBox5.Text.Trim()) + "," + cz(double.Parse(textBox6.Text.Trim()) * 1000d) + ",'0','0',"
                                        + cz(comboBox1.Text.Trim()) + ",' ',"
                                        + cz(dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim())
@@ -471,7 +471,7 @@ namespace JALBELIO
                                 }
                                 else if (Form1denglu.main.gongshikouzhong == "相乘")
                                 {
-                                    mypar = mypar + cz(liushuihaol.Text.Trim()) + "," + cz(chehao.Trim()) + "," + cz(comboBox4.Text.Trim()) + ","
+                                    czsql = czsql + cz(liushuihaol.Text.Trim()) + "," + cz(chehao.Trim()) + "," + cz(comboBox4.Text.Trim()) + ","
                                        + cz(comboBox5.Text.Trim()) + "," + cz(double.Parse(textBox6.Text.Trim()) * 1000d) + ",'0','0',"
                                        + cz(comboBox1.Text.Trim()) + ",' ',"
                                        + cz(dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim())
@@ -481,7 +481,7 @@ namespace JALBELIO
                                 }
                                 else
                                 {
-                                    mypar = mypar + cz(liushuihaol.Text.Trim()) + "," + cz(chehao.Trim()) + "," + cz(comboBox4.Text.Trim()) + ","
+                                    czsql = czsql + cz(liushuihaol.Text.Trim()) + "," + cz(chehao.Trim()) + "," + cz(comboBox4.Text.Trim()) + ","
                                        + cz(comboBox5.Text.Trim()) + "," + cz(double.Parse(textBox6.Text.Trim()) * 1000d) + ",'0','0',"
                                        + cz(comboBox1.Text.Trim()) + ",' ',"
                                        + cz(dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim())
@@ -493,7 +493,7 @@ namespace JALBELIO
                             double dayincishu3;
                             dayincishu3 = dayincishu + 1d;
 
-                            cc = "UPDATE  emp set zhefangxishu=" + emp(textBox32.Text.Trim())
+                            empsql = "UPDATE  emp set zhefangxishu=" + emp(textBox32.Text.Trim())
                                         + ",fangliang=" + emp(textBox34.Text.Trim()) + ",dayincishu="
                                         + emp(dayincishu3) + ",kgdun=" + emp(Form1denglu.main.kgdun) + ",jinedaxie="
                                         + emp(JinDaxie.ConvertSum(textBox13.Text.Trim())) + ",liushuihao="
@@ -522,12 +522,12 @@ namespace JALBELIO
                                 riqisj2 = DateTime.Parse(dateTimePicker2.Text + " " + dateTimePicker3.Text);
                                 if (riqisj1 > riqisj2)
                                 {
-                                    cc = cc + ",ruchangshijian=" + emp(dateTimePicker2.Text + " "
+                                    empsql = empsql + ",ruchangshijian=" + emp(dateTimePicker2.Text + " "
                                       + dateTimePicker3.Text) + ",chuchangshijian=" + emp(dateTimePicker1.Text + " " + dateTimePicker5.Text);
                                 }
                                 else
                                 {
-                                    cc = cc + ",ruchangshijian=" + emp(dateTimePicker1.Text + " "
+                                    empsql = empsql + ",ruchangshijian=" + emp(dateTimePicker1.Text + " "
                                       + dateTimePicker5.Text) + ",chuchangshijian=" + emp(dateTimePicker2.Text + " " + dateTimePicker3.Text);
                                 }
 
@@ -539,8 +539,8 @@ namespace JALBELIO
 
                             if (Form1denglu.main.kaiqishoufei != "0" || Form1denglu.main.qiyongdanjia == "1")
                             {
-                                cc = cc + ",feiyong2=" + emp(double.Parse(label21.Text.Trim()));
-                                mypar = mypar + "," + cz(textBox10.Text)
+                                empsql = empsql + ",feiyong2=" + emp(double.Parse(label21.Text.Trim()));
+                                czsql = czsql + "," + cz(textBox10.Text)
                                 + "," + cz(comboBox7.Text) + ","
                                 + cz(double.Parse(label21.Text.Trim())) + ","
                                 + cz(comboBox6.Text.Trim()) + ","
@@ -552,8 +552,8 @@ namespace JALBELIO
                             }
                             else
                             {
-                                cc = cc + ",feiyong2='0'";
-                                mypar = mypar + "," + cz(textBox10.Text) + ","
+                                empsql = empsql + ",feiyong2='0'";
+                                czsql = czsql + "," + cz(textBox10.Text) + ","
                                 + cz(comboBox7.Text)
                                 + ",'0'," +
                                 cz(comboBox6.Text.Trim()) + ","
@@ -569,7 +569,7 @@ namespace JALBELIO
                         conte1.ConnectionString = Form1denglu.main.SQL;
                         try
                         {
-                            OleDbCommand comm1 = new OleDbCommand(mypar, conte1);
+                            OleDbCommand comm1 = new OleDbCommand(czsql, conte1);
                             foreach (object zhi in czcanshu) comm1.Parameters.AddWithValue("?", zhi);
                             conte1.Open();
                             comm1.ExecuteNonQuery();
@@ -585,13 +585,13 @@ namespace JALBELIO
                             conte1.Close();
                         }
 
-                        cc = cc + ",pinmingname=" + emp(textBox15.Text) + ",danweiname=" + emp(textBox16.Text)
+                        empsql = empsql + ",pinmingname=" + emp(textBox15.Text) + ",danweiname=" + emp(textBox16.Text)
                               + ",maozhongsibangname=" + emp(textBox28.Text) + ",pizhongsibangname=" + emp(textBox27.Text)
                               + ",maozhongname=" + emp(textBox18.Text) + ",pizhongname=" + emp(textBox19.Text)
                               + ",jingzhongname=" + emp(textBox20.Text)
                               + ",shizhongname=" + emp(textBox24.Text) + ",bangfeiname="
                               + emp(textBox26.Text) + ",kouliangname=" + emp(textBox25.Text) + " ";
-                        cc = cc + ",danjianame=" + emp(Form1denglu.main.danjianame)
+                        empsql = empsql + ",danjianame=" + emp(Form1denglu.main.danjianame)
                               + ",bei1name=" + emp(textBox23.Text)
                               + ",guigename=" + emp(textBox17.Text)
                               + ",bei2name=" + emp(textBox21.Text);
@@ -601,7 +601,7 @@ namespace JALBELIO
                         try
                         {
                             conte2.Open();
-                            OleDbCommand comm2 = new OleDbCommand(cc, conte2);
+                            OleDbCommand comm2 = new OleDbCommand(empsql, conte2);
                             foreach (object zhi in empcanshu) comm2.Parameters.AddWithValue("?", zhi);
                             comm2.ExecuteNonQuery();
                             conte2.Close();
@@ -620,16 +620,16 @@ namespace JALBELIO
                     else if (textBox7.Text.Trim().Length > 0 && double.Parse(textBox7.Text.Trim()) > 0d)
                     {
                         chanshengliushuihao();
-                        string cc;
-                        string mypar = "";
-                        mypar = "INSERT INTO chengzhong(liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,wancheng,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,danjia,bei1,feiyong2,guige,bei2,jinedaxie,zhenghao,fahuoyuan,zhuangtai)values( ";
+                        string empsql;
+                        string czsql = "";
+                        czsql = "INSERT INTO chengzhong(liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,wancheng,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,danjia,bei1,feiyong2,guige,bei2,jinedaxie,zhenghao,fahuoyuan,zhuangtai)values( ";
                         if (textBox8.Text.Trim().Length > 0 && double.Parse(textBox8.Text.Trim()) > 0d)
                         {
                             Form1denglu.main.maopibangfei = "mao";
 
                             if (Form1denglu.main.kgdun == "kg")
                             {
-                                mypar = mypar + cz(liushuihaol.Text.Trim()) + "," + cz(chehao.Trim()) + "," + cz(comboBox4.Text.Trim()) + ","
+                                czsql = czsql + cz(liushuihaol.Text.Trim()) + "," + cz(chehao.Trim()) + "," + cz(comboBox4.Text.Trim()) + ","
                                 + cz(comboBox5.Text.Trim()) + "," + cz(double.Parse(textBox6.Text.Trim())) + "," + cz(double.Parse(textBox7.Text.Trim())) + "," + cz(double.Parse(textBox8.Text.Trim())) + "," + cz(comboBox1.Text.Trim()) + "," + cz(comboBox2.Text.Trim()) + ","
                                 + cz(dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim())
                                 + "," + cz(dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim()) + "," + cz(riqi.ToString("yyyy-MM-dd HH:mm:ss")) + "," + cz(label25.Text.Trim()) + "," + cz(textBox32.Text.Trim()) + "," + cz(textBox34.Text.Trim()) + "," + cz(double.Parse(textBox13.Text.Trim())) + ",'1'," + cz(zhongliang) + "," + cz(shijikouliang) + "," + cz(comboBox3.Text.Trim()) + "," + cz(textBox5.Text.Trim()) + "," + cz(double.Parse(textBox9.Text.Trim()));
@@ -638,20 +638,20 @@ namespace JALBELIO
                             {
                                 if (Form1denglu.main.gongshikouzhong == "%")
                                 {
-                                    mypar = mypar + cz(liushuihaol.Text.Trim()) + "," + cz(chehao.Trim()) + "," + cz(comboBox4.Text.Trim()) + ","
+                                    czsql = czsql + cz(liushuihaol.Text.Trim()) + "," + cz(chehao.Trim()) + "," + cz(comboBox4.Text.Trim()) + ","
                                         + cz(comboBox5.Text.Trim()) + "," + cz(double.Parse(textBox6.Text.Trim()) * 1000d) + "," + cz(double.Parse(textBox7.Text.Trim()) * 1000d) + "," + cz(double.Parse(textBox8.Text.Trim()) * 1000d) + "," + cz(comboBox1.Text.Trim()) + "," + cz(comboBox2.Text.Trim()) + ","
                                         + cz(dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim()) + "," + cz(dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim()) + "," + cz(riqi.ToString("yyyy-MM-dd HH:mm:ss")) + "," + cz(label25.Text.Trim()) + "," + cz(textBox32.Text.Trim()) + "," + cz(textBox34.Text.Trim()) + "," + cz(double.Parse(textBox13.Text.Trim())) + ",'1'," + cz(zhongliang) + "," + cz((double.Parse(shijikouliang.Trim()) * 1000d).ToString()) + "," + cz(comboBox3.Text.Trim()) + "," + cz(textBox5.Text.Trim()) + "," + cz(double.Parse(textBox9.Text.Trim()) * 1000d);
                                 }
                                 else if (Form1denglu.main.gongshikouzhong == "相乘")
                                 {
-                                    mypar = mypar + cz(liushuihaol.Text.Trim()) + "," + cz(chehao.Trim()) + "," + cz(comboBox4.Text.Trim()) + ","
+                                    czsql = czsql + cz(liushuihaol.Text.Trim()) + "," + cz(chehao.Trim()) + "," + cz(comboBox4.Text.Trim()) + ","
                                         + cz(comboBox5.Text.Trim()) + "," + cz(double.Parse(textBox6.Text.Trim()) * 1000d) + "," + cz(double.Parse(textBox7.Text.Trim()) * 1000d) + "," + cz(double.Parse(textBox8.Text.Trim()) * 1000d) + "," + cz(comboBox1.Text.Trim()) + "," + cz(comboBox2.Text.Trim()) + ","
                                         + cz(dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim())
                                         + "," + cz(dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim()) + "," + cz(riqi.ToString("yyyy-MM-dd HH:mm:ss")) + "," + cz(label25.Text.Trim()) + "," + cz(textBox32.Text.Trim()) + "," + cz(textBox34.Text.Trim()) + "," + cz(double.Parse(textBox13.Text.Trim())) + ",'1'," + cz(zhongliang) + "," + cz((double.Parse(shijikouliang.Trim()) * 1000d).ToString()) + "," + cz(comboBox3.Text.Trim()) + "," + cz(textBox5.Text.Trim()) + "," + cz(double.Parse(textBox9.Text.Trim()) * 1000d);
                                 }
                                 else
                                 {
-                                    mypar = mypar + cz(liushuihaol.Text.Trim()) + "," + cz(chehao.Trim()) + "," + cz(comboBox4.Text.Trim()) + ","
+                                    czsql = czsql + cz(liushuihaol.Text.Trim()) + "," + cz(chehao.Trim()) + "," + cz(comboBox4.Text.Trim()) + ","
                                         + cz(comboBox5.Text.Trim()) + "," + cz(double.Parse(textBox6.Text.Trim()) * 1000d) + "," + cz(double.Parse(textBox7.Text.Trim()) * 1000d) + "," + cz(double.Parse(textBox8.Text.Trim()) * 1000d) + "," + cz(comboBox1.Text.Trim()) + "," + cz(comboBox2.Text.Trim()) + ","
                                         + cz(dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim())
                                         + "," + cz(dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim()) + "," + cz(riqi.ToString("yyyy-MM-dd HH:mm:ss")) + "," + cz(label25.Text.Trim())
@@ -662,7 +662,7 @@ namespace JALBELIO
                             double dayincishu4;
                             dayincishu4 = dayincishu + 1d;
 
-                            cc = "UPDATE  emp set zhefangxishu=" + emp(textBox32.Text.Trim())
+                            empsql = "UPDATE  emp set zhefangxishu=" + emp(textBox32.Text.Trim())
                                             + ",fangliang=" + emp(textBox34.Text.Trim()) + ",dayincishu="
                                             + emp(dayincishu4) + ",kgdun=" + emp(Form1denglu.main.kgdun) + ",jinedaxie="
                                             + emp(JinDaxie.ConvertSum(textBox13.Text.Trim())) + ",liushuihao="
@@ -691,12 +691,12 @@ namespace JALBELIO
                                 riqisj2 = DateTime.Parse(dateTimePicker2.Text + " " + dateTimePicker3.Text);
                                 if (riqisj1 > riqisj2)
                                 {
-                                    cc = cc + ",ruchangshijian=" + emp(dateTimePicker2.Text + " "
+                                    empsql = empsql + ",ruchangshijian=" + emp(dateTimePicker2.Text + " "
                                       + dateTimePicker3.Text) + ",chuchangshijian=" + emp(dateTimePicker1.Text + " " + dateTimePicker5.Text);
                                 }
                                 else
                                 {
-                                    cc = cc + ",ruchangshijian=" + emp(dateTimePicker1.Text + " "
+                                    empsql = empsql + ",ruchangshijian=" + emp(dateTimePicker1.Text + " "
                                       + dateTimePicker5.Text) + ",chuchangshijian=" + emp(dateTimePicker2.Text + " " + dateTimePicker3.Text);
                                 }
 
@@ -708,8 +708,8 @@ namespace JALBELIO
 
                             if (Form1denglu.main.kaiqishoufei != "0" || Form1denglu.main.qiyongdanjia == "1")
                             {
-                                cc = cc + ",feiyong2=" + emp(double.Parse(label21.Text.Trim()));
-                                mypar = mypar + "," + cz(textBox10.Text)
+                                empsql = empsql + ",feiyong2=" + emp(double.Parse(label21.Text.Trim()));
+                                czsql = czsql + "," + cz(textBox10.Text)
                                 + "," + cz(comboBox7.Text) + ","
                                 + cz(double.Parse(label21.Text.Trim())) + ","
                                 + cz(comboBox6.Text) + ","
@@ -721,8 +721,8 @@ namespace JALBELIO
                             }
                             else
                             {
-                                cc = cc + ",feiyong2='0'";
-                                mypar = mypar + "," + cz(textBox10.Text) + ","
+                                empsql = empsql + ",feiyong2='0'";
+                                czsql = czsql + "," + cz(textBox10.Text) + ","
                                 + cz(comboBox7.Text)
                                 + ",'0'," +
                                 cz(comboBox6.Text) + ","
@@ -739,7 +739,7 @@ namespace JALBELIO
 
                             if (Form1denglu.main.kgdun == "kg")
                             {
-                                mypar = mypar + cz(liushuihaol.Text.Trim()) + "," + cz(chehao.Trim()) + "," + cz(comboBox4.Text.Trim()) + ","
+                                czsql = czsql + cz(liushuihaol.Text.Trim()) + "," + cz(chehao.Trim()) + "," + cz(comboBox4.Text.Trim()) + ","
                                 + cz(comboBox5.Text.Trim()) + ",'0'," + cz(double.Parse(textBox7.Text.Trim())) + ",'0',' ',"
                                 + cz(comboBox2.Text.Trim()) + ","
                                 + cz(dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim())
@@ -750,7 +750,7 @@ namespace JALBELIO
                             {
                                 if (Form1denglu.main.gongshikouzhong == "%")
                                 {
-                                    mypar = mypar + cz(liushuihaol.Text.Trim()) + "," + cz(chehao.Trim()) + "," + cz(comboBox4.Text.Trim()) + ","
+                                    czsql = czsql + cz(liushuihaol.Text.Trim()) + "," + cz(chehao.Trim()) + "," + cz(comboBox4.Text.Trim()) + ","
                                         + cz(comboBox5.Text.Trim()) + ",'0'," + cz(double.Parse(textBox7.Text.Trim()) * 1000d) + ",'0',' ',"
                                         + cz(comboBox2.Text.Trim()) + ","
                                         + cz(dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim())
@@ -759,7 +759,7 @@ namespace JALBELIO
                                 }
                                 else if (Form1denglu.main.gongshikouzhong == "相乘")
                                 {
-                                    mypar = mypar + cz(liushuihaol.Text.Trim()) + "," + cz(chehao.Trim()) + "," + cz(comboBox4.Text.Trim()) + ","
+                                    czsql = czsql + cz(liushuihaol.Text.Trim()) + "," + cz(chehao.Trim()) + "," + cz(comboBox4.Text.Trim()) + ","
                                         + cz(comboBox5.Text.Trim()) + ",'0'," + cz(double.Parse(textBox7.Text.Trim()) * 1000d) + ",'0',' ',"
                                         + cz(comboBox2.Text.Trim()) + ","
                                         + cz(dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim())
@@ -768,7 +768,7 @@ namespace JALBELIO
                                 }
                                 else
                                 {
-                                    mypar = mypar + cz(liushuihaol.Text.Trim()) + "," + cz(chehao.Trim()) + "," + cz(comboBox4.Text.Trim()) + ","
+                                    czsql = czsql + cz(liushuihaol.Text.Trim()) + "," + cz(chehao.Trim()) + "," + cz(comboBox4.Text.Trim()) + ","
                                         + cz(comboBox5.Text.Trim()) + ",'0'," + cz(double.Parse(textBox7.Text.Trim()) * 1000d) + ",'0',' ',"
                                         + cz(comboBox2.Text.Trim()) + ","
                                         + cz(dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim())
@@ -779,7 +779,7 @@ namespace JALBELIO
                             double dayincishu3;
                             dayincishu3 = dayincishu + 1d;
 
-                            cc = "UPDATE emp set zhefangxishu=" + emp(textBox32.Text.Trim())
+                            empsql = "UPDATE emp set zhefangxishu=" + emp(textBox32.Text.Trim())
                                             + ",fangliang=" + emp(textBox34.Text.Trim()) + ",dayincishu="
                                             + emp(dayincishu3) + ",kgdun=" + emp(Form1denglu.main.kgdun) + ",jinedaxie="
                                             + emp(JinDaxie.ConvertSum(textBox13.Text.Trim())) + ",liushuihao="
@@ -806,12 +806,12 @@ namespace JALBELIO
                                 riqisj2 = DateTime.Parse(dateTimePicker2.Text + " " + dateTimePicker3.Text);
                                 if (riqisj1 > riqisj2)
                                 {
-                                    cc = cc + ",ruchangshijian=" + emp(dateTimePicker2.Text + " "
+                                    empsql = empsql + ",ruchangshijian=" + emp(dateTimePicker2.Text + " "
                                       + dateTimePicker3.Text) + ",chuchangshijian=" + emp(dateTimePicker1.Text + " " + dateTimePicker5.Text);
                                 }
                                 else
                                 {
-                                    cc = cc + ",ruchangshijian=" + emp(dateTimePicker1.Text + " "
+                                    empsql = empsql + ",ruchangshijian=" + emp(dateTimePicker1.Text + " "
                                       + dateTimePicker5.Text) + ",chuchangshijian=" + emp(dateTimePicker2.Text + " " + dateTimePicker3.Text);
                                 }
 
@@ -823,10 +823,10 @@ namespace JALBELIO
 
                             if (Form1denglu.main.kaiqishoufei != "0" || Form1denglu.main.qiyongdanjia == "1")
                             {
-                                cc = cc
+                                empsql = empsql
                                  + ",feiyong=" + emp(double.Parse(textBox13.Text.Trim()))
                                  + ",feiyong2=" + emp(double.Parse(label21.Text.Trim()));
-                                mypar = mypar + "," + cz(textBox10.Text)
+                                czsql = czsql + "," + cz(textBox10.Text)
                                 + "," + cz(comboBox7.Text) + ","
                                 + cz(double.Parse(label21.Text.Trim())) + ","
                                 + cz(comboBox6.Text) + ","
@@ -838,9 +838,9 @@ namespace JALBELIO
                             }
                             else
                             {
-                                cc = cc + ",feiyong="  + emp(double.Parse(textBox13.Text.Trim())) 
+                                empsql = empsql + ",feiyong="  + emp(double.Parse(textBox13.Text.Trim())) 
                                  + ",feiyong2='0'";
-                                mypar = mypar + "," + cz(textBox10.Text)
+                                czsql = czsql + "," + cz(textBox10.Text)
                                 + "," + cz(comboBox7.Text) + ","
                                 + "'0',"
                                 + cz(comboBox6.Text) + ","
@@ -852,7 +852,7 @@ namespace JALBELIO
                             }
                         }
 
-                        cc = cc + ",pinmingname=" + emp(textBox15.Text) + ",danweiname=" + emp(textBox16.Text)
+                        empsql = empsql + ",pinmingname=" + emp(textBox15.Text) + ",danweiname=" + emp(textBox16.Text)
                               + ",maozhongsibangname=" + emp(textBox28.Text) + ",pizhongsibangname=" + emp(textBox27.Text)
                               + ",maozhongname=" + emp(textBox18.Text) + ",pizhongname=" + emp(textBox19.Text)
                               + ",jingzhongname=" + emp(textBox20.Text)
@@ -860,7 +860,7 @@ namespace JALBELIO
                               + emp(textBox26.Text) + ",kouliangname=" + emp(textBox25.Text) + " ";
 
                         //加入更新和插入时的 运输单价
-                        cc = cc + ",danjianame=" + emp(Form1denglu.main.danjianame)
+                        empsql = empsql + ",danjianame=" + emp(Form1denglu.main.danjianame)
                               + ",bei1name=" + emp(textBox23.Text)
                           + ",danjia=" + emp(textBox10.Text)
                           + ",bei1=" + emp(comboBox7.Text) + ",guige=" + emp(comboBox6.Text)
@@ -875,14 +875,14 @@ namespace JALBELIO
 
                         try
                         {
-                            OleDbCommand comm1 = new OleDbCommand(mypar, conte1);
+                            OleDbCommand comm1 = new OleDbCommand(czsql, conte1);
                             foreach (object zhi in czcanshu) comm1.Parameters.AddWithValue("?", zhi);
                             conte1.Open();
                             comm1.ExecuteNonQuery();
                             conte1.Close();
 
                             conte2.Open();
-                            OleDbCommand comm2 = new OleDbCommand(cc, conte2);
+                            OleDbCommand comm2 = new OleDbCommand(empsql, conte2);
                             foreach (object zhi in empcanshu) comm2.Parameters.AddWithValue("?", zhi);
                             comm2.ExecuteNonQuery();
                             conte2.Close();
