@@ -90,13 +90,13 @@ namespace JALBELIO
                             if (Form1denglu.main.kgdun == "kg")
                             {
                                 liushuihaoxiugai = "UPDATE  chengzhong set zhuangtai='手工录单',fahuoyuan="
-                                                  + cz(Form1denglu.main.zhibanliushuihao.ToString())
+                                                  + cz(Form1denglu.main.zhibanliushuihao)
                                     + ",zhenghao=" + cz(textBox3.Text.Trim()) + ",jinedaxie="
                                     + cz(JinDaxie.ConvertSum(textBox13.Text.Trim())) + ",pinming="
                                     + cz(comboBox4.Text.Trim()) + ",danwei=" + cz(comboBox5.Text.Trim()) + ",maozhong="
-                                    + cz(double.Parse(textBox6.Text.ToString().Trim())) + ",pizhong="
-                                    + cz(double.Parse(textBox7.Text.ToString().Trim()))
-                                    + ",jingzhong=" + cz(double.Parse(textBox8.Text.ToString().Trim()))
+                                    + cz(double.Parse(textBox6.Text.Trim())) + ",pizhong="
+                                    + cz(double.Parse(textBox7.Text.Trim()))
+                                    + ",jingzhong=" + cz(double.Parse(textBox8.Text.Trim()))
                                     + ",maozhongsibang=" + cz(comboBox1.Text.Trim()) + ",pizhongsibang="
                                     + cz(comboBox2.Text.Trim()) + ",maozhongshijian=" + cz(dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ")
                                     + dateTimePicker5.Text.Trim()) + ",pizhongshijian="  + cz(dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ")
@@ -115,13 +115,13 @@ namespace JALBELIO
                                 if (Form1denglu.main.gongshikouzhong == "%")
                                 {
                                     liushuihaoxiugai = "UPDATE  chengzhong set zhuangtai='手工录单',fahuoyuan="
-                                                     + cz(Form1denglu.main.zhibanliushuihao.ToString())
+                                                     + cz(Form1denglu.main.zhibanliushuihao)
                                     + ",zhenghao=" + cz(textBox3.Text.Trim()) + ",jinedaxie="
                                     + cz(JinDaxie.ConvertSum(textBox13.Text.Trim())) + ",pinming="
                                     + cz(comboBox4.Text.Trim()) + ",danwei=" + cz(comboBox5.Text.Trim()) + ",maozhong="
-                                    + cz(double.Parse(textBox6.Text.ToString().Trim()) * 1000d) + ",pizhong="
-                                    + cz(double.Parse(textBox7.Text.ToString().Trim()) * 1000d) + ",jingzhong="
-                                    + cz(double.Parse(textBox8.Text.ToString().Trim()) * 1000d) + ",maozhongsibang="
+                                    + cz(double.Parse(textBox6.Text.Trim()) * 1000d) + ",pizhong="
+                                    + cz(double.Parse(textBox7.Text.Trim()) * 1000d) + ",jingzhong="
+                                    + cz(double.Parse(textBox8.Text.Trim()) * 1000d) + ",maozhongsibang="
                                     + cz(comboBox1.Text.Trim()) + ",pizhongsibang=" + cz(comboBox2.Text.Trim())
                                     + ",maozhongshijian=" + cz(dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ")
                                     + dateTimePicker5.Text.Trim()) + ",pizhongshijian=" + cz(dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ")
@@ -140,14 +140,14 @@ namespace JALBELIO
                                 else if (Form1denglu.main.gongshikouzhong == "相乘")
                                 {
                                     liushuihaoxiugai = "UPDATE  chengzhong set zhuangtai='手工录单',fahuoyuan="
-                                                     + cz(Form1denglu.main.zhibanliushuihao.ToString())
+                                                     + cz(Form1denglu.main.zhibanliushuihao)
 
                                     + ",zhenghao=" + cz(textBox3.Text.Trim()) + ",jinedaxie="
                                     + cz(JinDaxie.ConvertSum(textBox13.Text.Trim())) + ",pinming="
                                     + cz(comboBox4.Text.Trim()) + ",danwei=" + cz(comboBox5.Text.Trim()) + ",maozhong="
-                                    + cz(double.Parse(textBox6.Text.ToString().Trim()) * 1000d) + ",pizhong="
-                                    + cz(double.Parse(textBox7.Text.ToString().Trim()) * 1000d) + ",jingzhong="
-                                    + cz(double.Parse(textBox8.Text.ToString().Trim()) * 1000d) + ",maozhongsibang="
+                                    + cz(double.Parse(textBox6.Text.Trim()) * 1000d) + ",pizhong="
+                                    + cz(double.Parse(textBox7.Text.Trim()) * 1000d) + ",jingzhong="
+                                    + cz(double.Parse(textBox8.Text.Trim()) * 1000d) + ",maozhongsibang="
                                     + cz(comboBox1.Text.Trim()) + ",pizhongsibang=" + cz(comboBox2.Text.Trim())
                                     + ",maozhongshijian=" + cz(dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ")
                                     + dateTimePicker5.Text.Trim()) + ",pizhongshijian="+ cz(dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ")
@@ -165,14 +165,14 @@ namespace JALBELIO
                                 else
                                 {
                                     liushuihaoxiugai = "UPDATE  chengzhong set zhuangtai='手工录单',fahuoyuan="
-                                                     + cz(Form1denglu.main.zhibanliushuihao.ToString())
+                                                     + cz(Form1denglu.main.zhibanliushuihao)
 
                                     + ",zhenghao=" + cz(textBox3.Text.Trim()) + ",jinedaxie="
                                     + cz(JinDaxie.ConvertSum(textBox13.Text.Trim())) + ",pinming="
                                     + cz(comboBox4.Text.Trim()) + ",danwei=" + cz(comboBox5.Text.Trim()) + ",maozhong="
-                                    + cz(double.Parse(textBox6.Text.ToString().Trim()) * 1000d) + ",pizhong="
-                                    + cz(double.Parse(textBox7.Text.ToString().Trim()) * 1000d) + ",jingzhong="
-                                    + cz(double.Parse(textBox8.Text.ToString().Trim()) * 1000d) + ",maozhongsibang="
+                                    + cz(double.Parse(textBox6.Text.Trim()) * 1000d) + ",pizhong="
+                                    + cz(double.Parse(textBox7.Text.Trim()) * 1000d) + ",jingzhong="
+                                    + cz(double.Parse(textBox8.Text.Trim()) * 1000d) + ",maozhongsibang="
                                     + cz(comboBox1.Text.Trim()) + ",pizhongsibang=" + cz(comboBox2.Text.Trim())
                                     + ",maozhongshijian=" + cz(dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ")
                                     + dateTimePicker5.Text.Trim()) + ",pizhongshijian=" + cz(dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ")
@@ -203,9 +203,9 @@ namespace JALBELIO
                                             + ",bilishoufei="
                                             + emp(Form1denglu.main.bilishoufei.ToString()) + ",chehao=" + emp(chehao.Trim()) + ",pinming="
                                             + emp(comboBox4.Text.Trim()) + ",danwei=" + emp(comboBox5.Text.Trim()) + ",maozhong="
-                                            + emp(double.Parse(textBox6.Text.ToString().Trim())) + ",pizhong="
-                                            + emp(double.Parse(textBox7.Text.ToString().Trim()))
-                                            + ",jingzhong=" + emp(double.Parse(textBox8.Text.ToString().Trim()))
+                                            + emp(double.Parse(textBox6.Text.Trim())) + ",pizhong="
+                                            + emp(double.Parse(textBox7.Text.Trim()))
+                                            + ",jingzhong=" + emp(double.Parse(textBox8.Text.Trim()))
                                             + ",maozhongsibang=" + emp(comboBox1.Text.Trim()) + ",pizhongsibang="
                                             + emp(comboBox2.Text.Trim()) + ",maozhongshijian=" + emp(dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ")
                                             + dateTimePicker5.Text.Trim()) + ",pizhongshijian=" + emp(dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ")
@@ -255,10 +255,10 @@ namespace JALBELIO
                             {
                                 liushuihaoxiugai = liushuihaoxiugai
                                                  + " ,feiyong=" + cz(double.Parse(textBox13.Text.Trim()))
-                                                 + ",feiyong2=" + cz(double.Parse(label21.Text.ToString().Trim()));
+                                                 + ",feiyong2=" + cz(double.Parse(label21.Text.Trim()));
 
                                 empsql = empsql + " ,feiyong="
-                                                 + emp(double.Parse(textBox13.Text.Trim())) + ",feiyong2=" + emp(double.Parse(label21.Text.ToString().Trim()));
+                                                 + emp(double.Parse(textBox13.Text.Trim())) + ",feiyong2=" + emp(double.Parse(label21.Text.Trim()));
                             }
                             else
                             {
@@ -379,7 +379,7 @@ namespace JALBELIO
                                         + ",bilishoufei="
                                         + emp(Form1denglu.main.bilishoufei.ToString()) + ",chehao=" + emp(chehao.Trim()) + ",pinming="
                                         + emp(comboBox4.Text.Trim()) + ",danwei=" + emp(comboBox5.Text.Trim()) + ",maozhong="
-                                        + emp(double.Parse(textBox6.Text.ToString().Trim())) + ",pizhong="
+                                        + emp(double.Parse(textBox6.Text.Trim())) + ",pizhong="
                                         + emp(double.Parse(textBox7.Text.Trim()))
                                         + ",jingzhong=" + emp(double.Parse(textBox8.Text.Trim()))
                                         + ",maozhongsibang=" + emp(comboBox1.Text.Trim()) + ",pizhongsibang="
@@ -429,7 +429,7 @@ namespace JALBELIO
                                 + cz(comboBox8.Text.Trim()) + ","
                                 + cz(JinDaxie.ConvertSum(textBox13.Text.Trim()))
                                         + "," + cz(textBox3.Text.Trim())
-                                        + "," + cz(Form1denglu.main.zhibanliushuihao.ToString())
+                                        + "," + cz(Form1denglu.main.zhibanliushuihao)
                                         + ",'手工录单')";
                             }
                             else
@@ -441,7 +441,7 @@ namespace JALBELIO
                                 cz(comboBox6.Text.Trim()) + ","
                                 + cz(comboBox8.Text.Trim()) + "," + cz(JinDaxie.ConvertSum(textBox13.Text.Trim()))
                                         + "," + cz(textBox3.Text.Trim())
-                                        + "," + cz(Form1denglu.main.zhibanliushuihao.ToString())
+                                        + "," + cz(Form1denglu.main.zhibanliushuihao)
                                         + ",'手工录单')";
                             }
                         }
@@ -501,7 +501,7 @@ namespace JALBELIO
                                         + ",bilishoufei="
                                         + emp(Form1denglu.main.bilishoufei.ToString()) + ",chehao=" + emp(chehao.Trim()) + ",pinming="
                                         + emp(comboBox4.Text.Trim()) + ",danwei=" + emp(comboBox5.Text.Trim()) + ",maozhong="
-                                        + emp(double.Parse(textBox6.Text.ToString().Trim()))
+                                        + emp(double.Parse(textBox6.Text.Trim()))
                                         + ",pizhong='0',jingzhong='0',maozhongsibang="
                                         + emp(comboBox1.Text.Trim()) + ",pizhongsibang=' ',maozhongshijian=" + emp(dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ")
                                         + dateTimePicker5.Text.Trim()) + ",pizhongshijian=" + emp(dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ")
@@ -547,7 +547,7 @@ namespace JALBELIO
                                 + cz(comboBox8.Text.Trim()) + ","
                                 + cz(JinDaxie.ConvertSum(textBox13.Text.Trim()))
                                         + "," + cz(textBox3.Text.Trim())
-                                        + "," + cz(Form1denglu.main.zhibanliushuihao.ToString())
+                                        + "," + cz(Form1denglu.main.zhibanliushuihao)
                                         + ",'手工录单')";
                             }
                             else
@@ -559,7 +559,7 @@ namespace JALBELIO
                                 cz(comboBox6.Text.Trim()) + ","
                                 + cz(comboBox8.Text.Trim()) + "," + cz(JinDaxie.ConvertSum(textBox13.Text.Trim()))
                                         + "," + cz(textBox3.Text.Trim())
-                                        + "," + cz(Form1denglu.main.zhibanliushuihao.ToString())
+                                        + "," + cz(Form1denglu.main.zhibanliushuihao)
                                         + ",'手工录单')";
                             }
                         }
@@ -670,7 +670,7 @@ namespace JALBELIO
                                             + ",bilishoufei="
                                             + emp(Form1denglu.main.bilishoufei.ToString()) + ",chehao=" + emp(chehao.Trim()) + ",pinming="
                                             + emp(comboBox4.Text.Trim()) + ",danwei=" + emp(comboBox5.Text.Trim()) + ",maozhong="
-                                            + emp(double.Parse(textBox6.Text.ToString().Trim())) + ",pizhong="
+                                            + emp(double.Parse(textBox6.Text.Trim())) + ",pizhong="
                                             + emp(double.Parse(textBox7.Text.Trim()))
                                             + ",jingzhong=" + emp(double.Parse(textBox8.Text.Trim()))
                                             + ",maozhongsibang=" + emp(comboBox1.Text.Trim()) + ",pizhongsibang="
@@ -716,7 +716,7 @@ namespace JALBELIO
                                 + cz(comboBox8.Text) + ","
                                 + cz(JinDaxie.ConvertSum(textBox13.Text.Trim()))
                                         + "," + cz(textBox3.Text.Trim())
-                                        + "," + cz(Form1denglu.main.zhibanliushuihao.ToString())
+                                        + "," + cz(Form1denglu.main.zhibanliushuihao)
                                         + ",'手工录单')";
                             }
                             else
@@ -728,7 +728,7 @@ namespace JALBELIO
                                 cz(comboBox6.Text) + ","
                                 + cz(comboBox8.Text) + "," + cz(JinDaxie.ConvertSum(textBox13.Text.Trim()))
                                         + "," + cz(textBox3.Text.Trim())
-                                        + "," + cz(Form1denglu.main.zhibanliushuihao.ToString())
+                                        + "," + cz(Form1denglu.main.zhibanliushuihao)
                                         + ",'手工录单')";
                             }
                         }
@@ -787,7 +787,7 @@ namespace JALBELIO
                                             + ",bilishoufei="
                                             + emp(Form1denglu.main.bilishoufei.ToString()) + ",chehao=" + emp(chehao.Trim()) + ",pinming="
                                             + emp(comboBox4.Text.Trim()) + ",danwei=" + emp(comboBox5.Text.Trim()) + ",maozhong='0',pizhong="
-                                            + emp(double.Parse(textBox7.Text.ToString().Trim()))
+                                            + emp(double.Parse(textBox7.Text.Trim()))
                                             + ",jingzhong='0',maozhongsibang=' ',pizhongsibang="
                                             + emp(comboBox2.Text.Trim()) + ",maozhongshijian="
                                             + emp(dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim()) + ",pizhongshijian=" + emp(dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ")
@@ -833,7 +833,7 @@ namespace JALBELIO
                                 + cz(comboBox8.Text) + ","
                                 + cz(JinDaxie.ConvertSum(textBox13.Text.Trim()))
                                         + "," + cz(textBox3.Text.Trim())
-                                        + "," + cz(Form1denglu.main.zhibanliushuihao.ToString())
+                                        + "," + cz(Form1denglu.main.zhibanliushuihao)
                                         + ",'手工录单')";
                             }
                             else
@@ -847,7 +847,7 @@ namespace JALBELIO
                                 + cz(comboBox8.Text) + ","
                                 + cz(JinDaxie.ConvertSum(textBox13.Text.Trim()))
                                         + "," + cz(textBox3.Text.Trim())
-                                        + "," + cz(Form1denglu.main.zhibanliushuihao.ToString())
+                                        + "," + cz(Form1denglu.main.zhibanliushuihao)
                                         + ",'手工录单')";
                             }
                         }
