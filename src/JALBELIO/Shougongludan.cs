@@ -191,13 +191,10 @@ namespace JALBELIO
 
                             }
 
-                            double dayincishu1;
-                            dayincishu1 = dayincishu + 1d;
-
                             string empsql;
                             empsql = "UPDATE  emp set zhefangxishu=" + emp(textBox32.Text.Trim())
                                             + ",fangliang=" + emp(textBox34.Text.Trim()) + ",dayincishu="
-                                            + emp(dayincishu1) + ",kgdun=" + emp(Form1denglu.main.kgdun) + ",jinedaxie="
+                                            + emp(dayincishu + 1d) + ",kgdun=" + emp(Form1denglu.main.kgdun) + ",jinedaxie="
                                             + emp(JinDaxie.ConvertSum(textBox13.Text.Trim())) + ",liushuihao="
                                             + emp(liushuihaol.Text.Substring(kongge(liushuihaol.Text)))
                                             + ",bilishoufei="
@@ -368,12 +365,10 @@ namespace JALBELIO
                                        + "," + cz(double.Parse(textBox9.Text.Trim()) * 1000d);
                                 }
                             }
-                            double dayincishu4;
-                            dayincishu4 = dayincishu + 1d;
 
                             empsql = "UPDATE  emp set zhefangxishu=" + emp(textBox32.Text.Trim())
                                         + ",fangliang=" + emp(textBox34.Text.Trim()) + ",dayincishu="
-                                        + emp(dayincishu4) + ",kgdun=" + emp(Form1denglu.main.kgdun) + ",jinedaxie="
+                                        + emp(dayincishu + 1d) + ",kgdun=" + emp(Form1denglu.main.kgdun) + ",jinedaxie="
                                         + emp(JinDaxie.ConvertSum(textBox13.Text.Trim())) + ",liushuihao="
                                         + emp(liushuihaol.Text.Substring(kongge(liushuihaol.Text)))
                                         + ",bilishoufei="
@@ -490,12 +485,10 @@ namespace JALBELIO
                                        + "," + cz(double.Parse(textBox9.Text.Trim()) * 1000d);
                                 }
                             }
-                            double dayincishu3;
-                            dayincishu3 = dayincishu + 1d;
 
                             empsql = "UPDATE  emp set zhefangxishu=" + emp(textBox32.Text.Trim())
                                         + ",fangliang=" + emp(textBox34.Text.Trim()) + ",dayincishu="
-                                        + emp(dayincishu3) + ",kgdun=" + emp(Form1denglu.main.kgdun) + ",jinedaxie="
+                                        + emp(dayincishu + 1d) + ",kgdun=" + emp(Form1denglu.main.kgdun) + ",jinedaxie="
                                         + emp(JinDaxie.ConvertSum(textBox13.Text.Trim())) + ",liushuihao="
                                         + emp(liushuihaol.Text.Substring(kongge(liushuihaol.Text)))
                                         + ",bilishoufei="
@@ -659,12 +652,10 @@ namespace JALBELIO
                                         + "," + cz(double.Parse(textBox9.Text.Trim()) * 1000d);
                                 }
                             }
-                            double dayincishu4;
-                            dayincishu4 = dayincishu + 1d;
 
                             empsql = "UPDATE  emp set zhefangxishu=" + emp(textBox32.Text.Trim())
                                             + ",fangliang=" + emp(textBox34.Text.Trim()) + ",dayincishu="
-                                            + emp(dayincishu4) + ",kgdun=" + emp(Form1denglu.main.kgdun) + ",jinedaxie="
+                                            + emp(dayincishu + 1d) + ",kgdun=" + emp(Form1denglu.main.kgdun) + ",jinedaxie="
                                             + emp(JinDaxie.ConvertSum(textBox13.Text.Trim())) + ",liushuihao="
                                             + emp(liushuihaol.Text.Substring(kongge(liushuihaol.Text)))
                                             + ",bilishoufei="
@@ -776,12 +767,10 @@ namespace JALBELIO
                                         + cz(zhongliang) + "," + cz((double.Parse(shijikouliang.Trim()) * 1000d).ToString()) + "," + cz(comboBox3.Text.Trim()) + "," + cz((double.Parse(textBox5.Text.Trim()) * 1000d).ToString()) + "," + cz(double.Parse(textBox9.Text.Trim()) * 1000d);
                                 }
                             }
-                            double dayincishu3;
-                            dayincishu3 = dayincishu + 1d;
 
                             empsql = "UPDATE emp set zhefangxishu=" + emp(textBox32.Text.Trim())
                                             + ",fangliang=" + emp(textBox34.Text.Trim()) + ",dayincishu="
-                                            + emp(dayincishu3) + ",kgdun=" + emp(Form1denglu.main.kgdun) + ",jinedaxie="
+                                            + emp(dayincishu + 1d) + ",kgdun=" + emp(Form1denglu.main.kgdun) + ",jinedaxie="
                                             + emp(JinDaxie.ConvertSum(textBox13.Text.Trim())) + ",liushuihao="
                                             + emp(liushuihaol.Text.Substring(kongge(liushuihaol.Text)))
                                             + ",bilishoufei="
