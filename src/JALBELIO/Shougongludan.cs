@@ -61,16 +61,16 @@ namespace JALBELIO
                 catch
                 { }
 
-                DateTime firstoutdate, maxdate, riqi;
-                firstoutdate = DateTime.Parse(dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim());
-                maxdate = DateTime.Parse(dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim());
-                if (firstoutdate > maxdate)
+                DateTime maoshijian, pishijian, riqi;
+                maoshijian = DateTime.Parse(dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim());
+                pishijian = DateTime.Parse(dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim());
+                if (maoshijian > pishijian)
                 {
-                    riqi = firstoutdate;
+                    riqi = maoshijian;
                 }
                 else
                 {
-                    riqi = maxdate;
+                    riqi = pishijian;
                 }
                 try
                 {
@@ -1036,9 +1036,9 @@ namespace JALBELIO
             button6.BackColor = Color.Transparent;
         }
 
-        private int kongge(string sss)
+        private int kongge(string liushuihao)
         {
-            return yulan2.kongge(sss);
+            return yulan2.kongge(liushuihao);
         }
 
         /// <summary>
