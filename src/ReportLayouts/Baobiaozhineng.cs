@@ -91,16 +91,16 @@ namespace ReportLayouts
         }
 
         /// <summary>
-        /// Fills the data set from sssql and shows it in the layout that matches the column count.
+        /// Fills the data set from chaxunsql and shows it in the layout that matches the column count.
         /// A bad query or a failed connection is shown in a message box and leaves the viewer
         /// unchanged.
         /// </summary>
-        private void data(string sssql)
+        private void data(string chaxunsql)
         {
             try
             {
                 DataSet ds = new DataSet();
-                OleDbDataAdapter myConn = new OleDbDataAdapter(sssql, Form1denglu.main.SQL);
+                OleDbDataAdapter myConn = new OleDbDataAdapter(chaxunsql, Form1denglu.main.SQL);
                 myConn.Fill(ds, "sssql");
                
                 
@@ -199,14 +199,14 @@ namespace ReportLayouts
         {
             try
             {
-                string ssdd = "";
+                string jieguo = "";
                 Chaxuntiaojian t = new Chaxuntiaojian("zhineng");
-                t.ShowDialog(this, ref ssdd);
+                t.ShowDialog(this, ref jieguo);
                 // The dialog result holds the query followed by a "!!!" marker, and only the text
                 // before the marker is kept. If the marker is absent, IndexOf gives -1 and
                 // Substring throws. The catch below swallows that, and sql keeps the previous
                 // query.
-                sql = ssdd.Substring(0, kongge1(ssdd));
+                sql = jieguo.Substring(0, kongge1(jieguo));
                 // The report lists records oldest first. This only matches the exact text "by riqi
                 // desc" with single spaces, so any other spacing or casing keeps the query's own
                 // order.
@@ -246,13 +246,13 @@ namespace ReportLayouts
         {
             try
             {
-                string ssa = "";
+                string jieguo = "";
                
                 Shezhixianshi t = new Shezhixianshi();
-                t.ShowDialog(this, ref ssa);
+                t.ShowDialog(this, ref jieguo);
                 // The report is reloaded only when the settings dialog returns "123" and a query
                 // has already been run.
-                if (ssa == "123" && sql.Length >0)
+                if (jieguo == "123" && sql.Length >0)
                 {
                     data(sql);
                 }
@@ -277,49 +277,49 @@ namespace ReportLayouts
                     // Replace only works when its string matches the query text exactly, including
                     // spaces and commas. If it doesn't match, the column silently stays in the
                     // export.
-                    string sssqq = ((string)(sql)).Replace(",zhuangtai,chunayuan,", "");
+                    string daochusql = sql.Replace(",zhuangtai,chunayuan,", "");
 
-                    sssqq = sssqq.Replace("wancheng as 状态,", "").Replace("siji,zhenghao,jinedaxie,erpdate,erpdouble", "");
+                    daochusql = daochusql.Replace("wancheng as 状态,", "").Replace("siji,zhenghao,jinedaxie,erpdate,erpdouble", "");
 
                     if (Form1denglu.main.qiyongfangliang == "0")
                     {
                         // The aliases come from the configured display names. They must be the
                         // same names used when the query was built, or the column is not removed.
-                        sssqq = sssqq.Replace(",zhefangxishu as " + Form1denglu.main.fangliangxishuname + ",fangliang as " + Form1denglu.main.fangliangname + "", "");
+                        daochusql = daochusql.Replace(",zhefangxishu as " + Form1denglu.main.fangliangxishuname + ",fangliang as " + Form1denglu.main.fangliangname + "", "");
                     }
                     if (Form1denglu.main.qiyongbei2 == "0")
                     {
-                        sssqq = sssqq.Replace(", bei2 as " + Form1denglu.main.bei2name + "", "");
+                        daochusql = daochusql.Replace(", bei2 as " + Form1denglu.main.bei2name + "", "");
                     }
                     if (Form1denglu.main.qiyongbei1 == "0")
                     {
-                        sssqq = sssqq.Replace(",bei1 as " + Form1denglu.main.bei1name + "", "");
+                        daochusql = daochusql.Replace(",bei1 as " + Form1denglu.main.bei1name + "", "");
                     }
                     if (Form1denglu.main.qiyongguige == "0")
                     {
-                        sssqq = sssqq.Replace(",guige as " + Form1denglu.main.guigename + "", "");
+                        daochusql = daochusql.Replace(",guige as " + Form1denglu.main.guigename + "", "");
                     }
                     if (Form1denglu.main.qiyonglingkou == "0")
                     {
                         // The three variants cover the forms of this column block, with and
                         // without the /1000 scaling. At most one is expected to match a given
                         // query.
-                        sssqq = sssqq.Replace(", zhongliang as 单件重量,lingkoupinming as 另扣名称,shijikouliang/1000 as " + Form1denglu.main.kouliangname + ",lingkou as 输入扣量,shizhong/1000 as " + Form1denglu.main.shizhongname + "", "");
-                        sssqq = sssqq.Replace(", zhongliang as 单件重量,lingkoupinming as 另扣名称,shijikouliang as " + Form1denglu.main.kouliangname + ",lingkou as 输入扣量,shizhong as " + Form1denglu.main.shizhongname + "", "");
-                        sssqq = sssqq.Replace(", zhongliang as 单件重量,lingkoupinming as 另扣名称,shijikouliang/1000 as " + Form1denglu.main.kouliangname + ",lingkou/1000 as 输入扣量,shizhong/1000 as " + Form1denglu.main.shizhongname + "", "");
+                        daochusql = daochusql.Replace(", zhongliang as 单件重量,lingkoupinming as 另扣名称,shijikouliang/1000 as " + Form1denglu.main.kouliangname + ",lingkou as 输入扣量,shizhong/1000 as " + Form1denglu.main.shizhongname + "", "");
+                        daochusql = daochusql.Replace(", zhongliang as 单件重量,lingkoupinming as 另扣名称,shijikouliang as " + Form1denglu.main.kouliangname + ",lingkou as 输入扣量,shizhong as " + Form1denglu.main.shizhongname + "", "");
+                        daochusql = daochusql.Replace(", zhongliang as 单件重量,lingkoupinming as 另扣名称,shijikouliang/1000 as " + Form1denglu.main.kouliangname + ",lingkou/1000 as 输入扣量,shizhong/1000 as " + Form1denglu.main.shizhongname + "", "");
                     }
                     // Price and fee columns are dropped only when both the price option and the
                     // charging option are off. If either is on, all three columns stay.
                     if (Form1denglu.main.qiyongdanjia == "0" && Form1denglu.main.kaiqishoufei == "0")
                     {
-                        sssqq = sssqq.Replace(",danjia as " + Form1denglu.main.danjianame + "", "");
-                        sssqq = sssqq.Replace(",feiyong as " + Form1denglu.main.bangfeiname + "", "");
-                        sssqq = sssqq.Replace(",feiyong2 as 应收金额", "");
+                        daochusql = daochusql.Replace(",danjia as " + Form1denglu.main.danjianame + "", "");
+                        daochusql = daochusql.Replace(",feiyong as " + Form1denglu.main.bangfeiname + "", "");
+                        daochusql = daochusql.Replace(",feiyong2 as 应收金额", "");
                     }
                     OleDbConnection myConn = new OleDbConnection(Form1denglu.main.SQL);
                     // The Replace removes every occurrence of the text "id," in the query, not
                     // only a leading id column.
-                    OleDbDataAdapter myCommand = new OleDbDataAdapter(sssqq.Replace("id,", ""), myConn);
+                    OleDbDataAdapter myCommand = new OleDbDataAdapter(daochusql.Replace("id,", ""), myConn);
                     DataSet myDataSet1 = new DataSet();
                     // The table is named "lingkou" only when sql equals this literal exactly. Only
                     // Tables[0] is read afterwards.
@@ -340,17 +340,17 @@ namespace ReportLayouts
                     }
                     // The name carries a timestamp down to the second. Two exports within the same
                     // second get the same name, and SaveAs replaces the earlier file.
-                    string stt2 = "智能明细表" + System.DateTime.Now.ToString("yy.MM.dd.HH.mm.ss") + ".xls";
-                    ExportExcel(myDataSet1.Tables[0], stt2);
+                    string wenjianming = "智能明细表" + System.DateTime.Now.ToString("yy.MM.dd.HH.mm.ss") + ".xls";
+                    ExportExcel(myDataSet1.Tables[0], wenjianming);
                     // SaveAs failures are reported inside ExportExcel, so the workbook is opened
                     // only if the file actually exists.
-                    if (System.IO.File.Exists(string.Format("{0}\\{1}", daochulujing, stt2)))
+                    if (System.IO.File.Exists(string.Format("{0}\\{1}", daochulujing, wenjianming)))
                     {
                         // The file is written by now: failing to open it (no program for .xls
                         // files) is no export failure and shows nothing.
                         try
                         {
-                            System.Diagnostics.Process.Start(string.Format("{0}\\{1}", daochulujing, stt2));
+                            System.Diagnostics.Process.Start(string.Format("{0}\\{1}", daochulujing, wenjianming));
                         }
                         catch { }
                     }
