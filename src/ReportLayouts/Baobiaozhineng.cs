@@ -100,8 +100,8 @@ namespace ReportLayouts
             try
             {
                 DataSet ds = new DataSet();
-                OleDbDataAdapter myConn = new OleDbDataAdapter(chaxunsql, Form1denglu.main.SQL);
-                myConn.Fill(ds, "sssql");
+                OleDbDataAdapter adapter = new OleDbDataAdapter(chaxunsql, Form1denglu.main.SQL);
+                adapter.Fill(ds, "sssql");
                
                 
                 // The report layout is picked by the configured column count, from 5 to 11. Any
@@ -109,82 +109,82 @@ namespace ReportLayouts
                 // shows.
                 if (Form1denglu.main.jinzu.Length == 5)
                 {
-                    ReportFiveFields callclock = new ReportFiveFields();
+                    ReportFiveFields baobiao = new ReportFiveFields();
 
                     if (ds != null)
                     {
-                        callclock.DataSource = ds.Tables[0].DefaultView;
+                        baobiao.DataSource = ds.Tables[0].DefaultView;
                     }
                     // The report must be generated before its Document is handed to the viewer.
                     // Otherwise the viewer receives an empty document.
-                    callclock.Run(true);
-                    viewer1.Document = callclock.Document;
+                    baobiao.Run(true);
+                    viewer1.Document = baobiao.Document;
                 }
                 else if (Form1denglu.main.jinzu.Length == 6)
                 {
-                    ReportSixFields callclock = new ReportSixFields();
+                    ReportSixFields baobiao = new ReportSixFields();
 
                     if (ds != null)
                     {
-                        callclock.DataSource = ds.Tables[0].DefaultView;
+                        baobiao.DataSource = ds.Tables[0].DefaultView;
                     }
-                    callclock.Run(true);
-                    viewer1.Document = callclock.Document;
+                    baobiao.Run(true);
+                    viewer1.Document = baobiao.Document;
                 }
                 else if (Form1denglu.main.jinzu.Length == 7)
                 {
-                    ReportSevenFields callclock = new ReportSevenFields();
+                    ReportSevenFields baobiao = new ReportSevenFields();
 
                     if (ds != null)
                     {
-                        callclock.DataSource = ds.Tables[0].DefaultView;
+                        baobiao.DataSource = ds.Tables[0].DefaultView;
                     }
-                    callclock.Run(true);
-                    viewer1.Document = callclock.Document;
+                    baobiao.Run(true);
+                    viewer1.Document = baobiao.Document;
                 }
                 else if (Form1denglu.main.jinzu.Length == 8)
                 {
-                    ReportEightFields callclock = new ReportEightFields();
+                    ReportEightFields baobiao = new ReportEightFields();
 
                     if (ds != null)
                     {
-                        callclock.DataSource = ds.Tables[0].DefaultView;
+                        baobiao.DataSource = ds.Tables[0].DefaultView;
                     }
-                    callclock.Run(true);
-                    viewer1.Document = callclock.Document;
+                    baobiao.Run(true);
+                    viewer1.Document = baobiao.Document;
                 }
                 else if (Form1denglu.main.jinzu.Length == 9)
                 {
-                    ReportNineFields callclock = new ReportNineFields();
+                    ReportNineFields baobiao = new ReportNineFields();
 
                     if (ds != null)
                     {
-                        callclock.DataSource = ds.Tables[0].DefaultView;
+                        baobiao.DataSource = ds.Tables[0].DefaultView;
                     }
-                    callclock.Run(true);
-                    viewer1.Document = callclock.Document;
+                    baobiao.Run(true);
+                    viewer1.Document = baobiao.Document;
                 }
                 else if (Form1denglu.main.jinzu.Length == 10)
                 {
-                    ReportTenFields callclock = new ReportTenFields();
+                    ReportTenFields baobiao = new ReportTenFields();
 
                     if (ds != null)
                     {
-                        callclock.DataSource = ds.Tables[0].DefaultView;
+                        baobiao.DataSource = ds.Tables[0].DefaultView;
                     }
-                    callclock.Run(true);
-                    viewer1.Document = callclock.Document;
+                    baobiao.Run(true);
+                    viewer1.Document = baobiao.Document;
                 }
                 else if (Form1denglu.main.jinzu.Length == 11)
                 {
-                    ReportElevenFields callclock = new ReportElevenFields();
+                    ReportElevenFields baobiao = new ReportElevenFields();
 
                     if (ds != null)
                     {
-                        callclock.DataSource = ds.Tables[0].DefaultView;
+                        baobiao.DataSource = ds.Tables[0].DefaultView;
                     }
-                    callclock.Run(true);
-                    viewer1.Document = callclock.Document;
+                    baobiao.Run(true);
+                    viewer1.Document = baobiao.Document;
                 }
                
             }
@@ -369,7 +369,7 @@ namespace ReportLayouts
         /// Writes the table to a new workbook. Row 1 holds the column names and data starts at row
         /// 2. Each value is written as its ToString text, so DBNull becomes an empty cell.
         /// </summary>
-        private void ExportExcel(System.Data.DataTable ds, string strExcelFileName)
+        private void ExportExcel(System.Data.DataTable table, string strExcelFileName)
         {
             object obj = System.Reflection.Missing.Value;
 
@@ -384,7 +384,7 @@ namespace ReportLayouts
             {
                 int row = 1, col = 0;
                 //第一行打印标头的文字
-                foreach (System.Data.DataColumn column in ds.Columns)
+                foreach (System.Data.DataColumn column in table.Columns)
                 {
                     col = col + 1;
                     excel.Cells[1, col] = column.ColumnName;
@@ -392,11 +392,11 @@ namespace ReportLayouts
                 //从第二行打印数据列表
             
                     
-                foreach (System.Data.DataRow r in ds.Rows)
+                foreach (System.Data.DataRow r in table.Rows)
                 {
                     row = row + 1;
                     col = 0;
-                    foreach (System.Data.DataColumn column in ds.Columns)
+                    foreach (System.Data.DataColumn column in table.Columns)
                     {
                         col = col + 1;
                         excel.Cells[row, col] = r[column.ColumnName].ToString();
