@@ -307,7 +307,7 @@ namespace ReportLayouts
 			// the sections below.
 			if(textBox1.Text.Trim().Length>0 && textBox1.Text.Trim().Contains("mdb"))
 			{
-				string  newbanben="000"; 
+				string  jiubanben="000"; 
 				// The old-file connection of a section that has emptied its current table and not yet
 				// copied all the old rows; a failure then closes it, is shown and ends the upgrade.
 				OleDbConnection jiuku=null;
@@ -321,22 +321,22 @@ namespace ReportLayouts
 					mycon.Open();
 					OleDbDataReader dr=mycmd.ExecuteReader();
 					// Gongsi is treated as a single row. With several rows the last one read wins;
-					// with none, newbanben stays "000".
+					// with none, jiubanben stays "000".
 					while(dr.Read())
 					{
-						newbanben=dr.GetString(0);
+						jiubanben=dr.GetString(0);
 					}
 					dr.Close();
 					mycon.Close();
 				}
 				catch{}
 
-				// newbanben stays "000" when the version cannot be read. That parses to 0 and
+				// jiubanben stays "000" when the version cannot be read. That parses to 0 and
 				// takes the pre-9.57 branch below. Versions from 9.57 use the danwei, pinming,
 				// bei1 and bei2 layout; older ones are read from cailiao, beiyong2 and Beizhu
 				// instead. double.Parse follows the current culture, so the stored version must be
 				// a plain decimal such as "9.91".
-				if(double.Parse(newbanben.Trim()) >= 9.57)
+				if(double.Parse(jiubanben.Trim()) >= 9.57)
 				{
 					//--------------------------单位
 					try
@@ -382,7 +382,7 @@ namespace ReportLayouts
 
 					// Below 9.91 the old guige has no jine to copy, so jine is written as '0'.
 					// From 9.91 ordinal 3 is copied as a Double.
-					if (double.Parse(newbanben.Trim()) < 9.91)
+					if (double.Parse(jiubanben.Trim()) < 9.91)
 					{
 						try//规格
 						{
@@ -527,7 +527,7 @@ namespace ReportLayouts
 					}
 					// Up to and including 9.86 the old pinming has no koulv, so koulv is written
 					// as '0'. Later versions copy ordinal 4.
-					if (double.Parse(newbanben.Trim()) <= 9.86)
+					if (double.Parse(jiubanben.Trim()) <= 9.86)
 					{
 						try//品名
 						{
@@ -614,7 +614,7 @@ namespace ReportLayouts
 						// For old versions up to 9.93 the current row named '[财务]' survives the
 						// delete. For later versions every current row is replaced by the copied
 						// ones.
-						if (double.Parse(newbanben.Trim()) <= 9.93)
+						if (double.Parse(jiubanben.Trim()) <= 9.93)
 							sqlxx += "where name <> '[财务]'";
 						string sqlx = sqlxx;
 						OleDbConnection mycon2 = new OleDbConnection(Form1denglu.main.SQL);
@@ -820,7 +820,7 @@ namespace ReportLayouts
 
 					// gongsi4 and gongsi5 columns are copied only from 9.94 on. For older files
 					// the current values stay.
-					if(double.Parse (newbanben.Trim ())>=9.94)//9.94及之后版本
+					if(double.Parse (jiubanben.Trim ())>=9.94)//9.94及之后版本
 					{
 						//-------------gongsi4
 						try
@@ -852,7 +852,7 @@ namespace ReportLayouts
 						catch{}
 					}
 
-					if(double.Parse(newbanben.Trim ())>=9.94)//9.94及之后版本
+					if(double.Parse(jiubanben.Trim ())>=9.94)//9.94及之后版本
 					{
 						//-------------gongsi5
 						try
@@ -1178,7 +1178,7 @@ namespace ReportLayouts
 								// Below 9.89 the old chengzhong holds pinmingleibie and
 								// danweileibie where later versions hold zhefangxishu and
 								// fangliang. It also has no zhenghao, fahuoyuan or jinedaxie.
-								if(double.Parse(newbanben.Trim()) < 9.89)
+								if(double.Parse(jiubanben.Trim()) < 9.89)
 									mysql+="pinmingleibie,danweileibie,feiyong,wancheng,zhongliang,lingkoupinming,shijikouliang,lingkou,shizhong,danjia,bei1,feiyong2,bei2,guige,erpdouble from chengzhong";
 								else
 									mysql+="zhefangxishu,fangliang,feiyong,wancheng,zhongliang,lingkoupinming,shijikouliang,lingkou,shizhong,danjia,bei1,feiyong2,bei2,guige,erpdouble,zhenghao,fahuoyuan,jinedaxie from chengzhong";
@@ -1199,7 +1199,7 @@ namespace ReportLayouts
 								{
 									jishu++;
 									object[] values;
-									if(double.Parse(newbanben.Trim()) < 9.89)
+									if(double.Parse(jiubanben.Trim()) < 9.89)
 									{
 										sql2="INSERT INTO chengzhong(liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,"
 											+"zhefangxishu,fangliang,feiyong,wancheng,zhongliang,lingkoupinming,shijikouliang,lingkou,shizhong,danjia,bei1,feiyong2,bei2,guige,erpdouble"
@@ -1265,7 +1265,7 @@ namespace ReportLayouts
 									mycmd1.ExecuteNonQuery();
 									mycon1.Close();
 									mysql="select id,liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,";
-									if(double.Parse(newbanben.Trim()) < 9.89)
+									if(double.Parse(jiubanben.Trim()) < 9.89)
 										mysql+="pinmingleibie,danweileibie,";
 									else
 										mysql+="zhefangxishu,fangliang,";
@@ -1287,7 +1287,7 @@ namespace ReportLayouts
 									{
 										jishu++;
 										object[] values;
-										if(double.Parse(newbanben.Trim()) < 9.89)
+										if(double.Parse(jiubanben.Trim()) < 9.89)
 										{
 											sql2="INSERT INTO chengzhong(liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,"
 												+"zhefangxishu,fangliang,feiyong,wancheng,zhongliang,lingkoupinming,shijikouliang,lingkou,shizhong,danjia,bei1,feiyong2,bei2,guige"
