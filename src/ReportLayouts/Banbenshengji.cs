@@ -610,13 +610,12 @@ namespace ReportLayouts
 						mycon.Open();
 						OleDbDataReader dr = mycmd.ExecuteReader();
 
-						string sqlxx = "delete from pass ";
+						string sqlx = "delete from pass ";
 						// For old versions up to 9.93 the current row named '[财务]' survives the
 						// delete. For later versions every current row is replaced by the copied
 						// ones.
 						if (double.Parse(jiubanben.Trim()) <= 9.93)
-							sqlxx += "where name <> '[财务]'";
-						string sqlx = sqlxx;
+							sqlx += "where name <> '[财务]'";
 						OleDbConnection mycon2 = new OleDbConnection(Form1denglu.main.SQL);
 						OleDbCommand mycmdx = new OleDbCommand(sqlx, mycon2);
 
