@@ -20,14 +20,14 @@ namespace DataDynamics.ActiveReports
     public class ActiveReport3 : Component
     {
         private readonly SectionCollection sections = new SectionCollection();
-        private readonly ReportPageSettings pageSettings = new ReportPageSettings();
+        private readonly PageSettings pageSettings = new PageSettings();
         private ARDocument document = new ARDocument("ARNet Document");
 
         /// <summary>Raised by Run before the first row is bound.</summary>
         public event EventHandler ReportStart;
 
         public SectionCollection Sections { get { return sections; } }
-        public ReportPageSettings PageSettings { get { return pageSettings; } }
+        public PageSettings PageSettings { get { return pageSettings; } }
         public float PrintWidth { get; set; }
         public string Script { get; set; }
         public object DataSource { get; set; }
@@ -149,13 +149,13 @@ namespace DataDynamics.ActiveReports
         }
     }
 
-    public class ReportPageSettings
+    public class PageSettings
     {
         public System.Drawing.Printing.PaperKind PaperKind { get; set; }
         public float PaperWidth { get; set; }
         public float PaperHeight { get; set; }
 
-        public ReportPageSettings()
+        public PageSettings()
         {
             PaperKind = System.Drawing.Printing.PaperKind.A4;
             PaperWidth = 8.27f;

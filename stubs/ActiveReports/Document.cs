@@ -55,7 +55,7 @@ namespace DataDynamics.ActiveReports.Document
     public class Printer
     {
         private PrinterSettings settings = new PrinterSettings();
-        private PageSettings pageSettings;
+        private System.Drawing.Printing.PageSettings pageSettings;
 
         public PrinterSettings PrinterSettings
         {
@@ -69,9 +69,9 @@ namespace DataDynamics.ActiveReports.Document
             set { if (!string.IsNullOrEmpty(value)) settings.PrinterName = value; }
         }
 
-        public PageSettings DefaultPageSettings
+        public System.Drawing.Printing.PageSettings DefaultPageSettings
         {
-            get { return pageSettings ?? (pageSettings = new PageSettings(settings)); }
+            get { return pageSettings ?? (pageSettings = new System.Drawing.Printing.PageSettings(settings)); }
         }
 
         public PaperSize PaperSize
