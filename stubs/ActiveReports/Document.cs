@@ -101,10 +101,10 @@ namespace DataDynamics.ActiveReports.Document
 
         internal void AddLine(float x1, float y1, float x2, float y2, float weight)
         {
-            items.Add((g, dx) =>
+            items.Add((g, unitsPerInch) =>
             {
-                using (Pen pen = new Pen(Color.Black, Math.Max(1f, weight) * dx / 96f))
-                    g.DrawLine(pen, x1 * dx, y1 * dx, x2 * dx, y2 * dx);
+                using (Pen pen = new Pen(Color.Black, Math.Max(1f, weight) * unitsPerInch / 96f))
+                    g.DrawLine(pen, x1 * unitsPerInch, y1 * unitsPerInch, x2 * unitsPerInch, y2 * unitsPerInch);
             });
         }
 
@@ -114,14 +114,14 @@ namespace DataDynamics.ActiveReports.Document
             float size = font.SizeInPoints;
             string family = Family(font.FontFamily.Name, font.OriginalFontName);
             FontStyle style = font.Style;
-            items.Add((g, dx) =>
+            items.Add((g, unitsPerInch) =>
             {
                 using (Font f = new Font(family, size, style, GraphicsUnit.Point))
                 {
                     // Placed by measuring: text drawn into a layout rectangle does not reach Mono's printer output.
                     SizeF m = g.MeasureString(text, f);
-                    float x = r.X * dx + (r.Width * dx - m.Width) * (int)align / 2f;
-                    float y = r.Y * dx + (r.Height * dx - m.Height) * (int)lineAlign / 2f;
+                    float x = r.X * unitsPerInch + (r.Width * unitsPerInch - m.Width) * (int)align / 2f;
+                    float y = r.Y * unitsPerInch + (r.Height * unitsPerInch - m.Height) * (int)lineAlign / 2f;
                     g.DrawString(text, f, Brushes.Black, x, y);
                 }
             });
