@@ -248,9 +248,9 @@ namespace JALBELIO
         
         private void toolStripMenuItem2_Click(object sender, EventArgs e)
         {
-            string dinah = "";
+            string jieguo = "";
             Fenggeshezhi f = new Fenggeshezhi();
-            f.ShowDialog(this, ref dinah);
+            f.ShowDialog(this, ref jieguo);
             // Runs once the dialog closes, whatever the dialog result.
             fengfengge();
         }

@@ -975,19 +975,19 @@ namespace JALBELIO
 
                             richTextBox2.AppendText("正常输出数据 如仅此一行，可能发送方式为：指令发送 请根据说明书设置仪表数据发送方式为：连续发送\n");
 
-                            string aaa6 = "";
+                            string zhongliang = "";
                             char[] ca = a5.ToCharArray();
-                            aaa6 = "" + ca[11].ToString() + ca[9].ToString() + ca[7].ToString() + ca[5].ToString() + ca[3].ToString() + ca[1].ToString();
+                            zhongliang = "" + ca[11].ToString() + ca[9].ToString() + ca[7].ToString() + ca[5].ToString() + ca[3].ToString() + ca[1].ToString();
                             if (a5.Contains("2D"))
                             {
-                                aaa6 = "-" + double.Parse(aaa6.Trim()).ToString();
+                                zhongliang = "-" + double.Parse(zhongliang.Trim()).ToString();
                             }
                             else
                             {
-                                aaa6 = double.Parse(aaa6.Trim()).ToString();
+                                zhongliang = double.Parse(zhongliang.Trim()).ToString();
                             }
 
-                            label28.Text = aaa6.PadLeft(6, ' ');
+                            label28.Text = zhongliang.PadLeft(6, ' ');
                             if (rom2.Next(1, 30) == 5)
                             {
                                 richTextBox2.Clear();
