@@ -78,7 +78,7 @@ namespace JALBELIO
                             // rom.Next(1, 30) returns 1 to 29, so the log is cleared on about one
                             // frame in 29. This keeps the rich text box from growing without limit
                             // while the loop runs.
-                            int aaa = rom.Next(1, 30); if (aaa == 5) { richTextBox1.Clear(); }
+                            if (rom.Next(1, 30) == 5) { richTextBox1.Clear(); }
                         }
 
                     }
@@ -125,7 +125,7 @@ namespace JALBELIO
                             }
 
                             label7.Text = news.PadLeft(6, ' ');
-                            int aaa = rom.Next(1, 30); if (aaa == 5) { richTextBox1.Clear(); }
+                            if (rom.Next(1, 30) == 5) { richTextBox1.Clear(); }
                         }
 
                     }
@@ -222,7 +222,7 @@ namespace JALBELIO
                                     label7.Text = string.Format("{0:f3}", double.Parse(c.PadLeft(6, ' ')) / xiaoshuwei);
                                 }
                             }
-                            int aaa = rom.Next(1, 30); if (aaa == 5) { richTextBox1.Clear(); }
+                            if (rom.Next(1, 30) == 5) { richTextBox1.Clear(); }
                         }
 
                     }
@@ -283,7 +283,7 @@ namespace JALBELIO
                                     label7.Text = string.Format("{0:f3}", double.Parse(c.PadLeft(6, ' ')) / xiaoshuwei);
                                 }
                             }
-                            int aaa = rom.Next(1, 30); if (aaa == 5) { richTextBox1.Clear(); }
+                            if (rom.Next(1, 30) == 5) { richTextBox1.Clear(); }
                         }
 
                     }
@@ -356,7 +356,7 @@ namespace JALBELIO
                                     label7.Text = string.Format("{0:f3}", double.Parse(c.PadLeft(6, ' ')) / xiaoshuwei);
                                 }
                             }
-                            int aaa = rom.Next(1, 30); if (aaa == 5) { richTextBox1.Clear(); }
+                            if (rom.Next(1, 30) == 5) { richTextBox1.Clear(); }
                         }
 
                     }
@@ -408,7 +408,7 @@ namespace JALBELIO
 
 
                             label7.Text = news.PadLeft(6, ' ');
-                            int aaa = rom.Next(1, 30); if (aaa == 5) { richTextBox1.Clear(); }
+                            if (rom.Next(1, 30) == 5) { richTextBox1.Clear(); }
                         }
 
                     }
@@ -458,7 +458,7 @@ namespace JALBELIO
 
 
                             label7.Text = news.PadLeft(6, ' ');
-                            int aaa = rom.Next(1, 30); if (aaa == 5) { richTextBox1.Clear(); }
+                            if (rom.Next(1, 30) == 5) { richTextBox1.Clear(); }
                         }
 
                     }
@@ -510,7 +510,7 @@ namespace JALBELIO
                             }
                             label7.Text = szb2.PadLeft(6, ' ');
                             richTextBox1.AppendText("正常输出数据 可以点右上角的 [保存]!" + "\n");
-                            int aaa = rom.Next(1, 30); if (aaa == 5) { richTextBox1.Clear(); }
+                            if (rom.Next(1, 30) == 5) { richTextBox1.Clear(); }
 
                         }
                     }
@@ -596,7 +596,7 @@ namespace JALBELIO
                                 label7.Text = string.Format("{0:f2}", double.Parse(news) / 100);
                             }
                             else { label7.Text = string.Format("{0:f1}", double.Parse(news) / 10); }
-                            int aaa = rom.Next(1, 30); if (aaa == 5) { richTextBox1.Clear(); }
+                            if (rom.Next(1, 30) == 5) { richTextBox1.Clear(); }
                         }
 
                     }
@@ -616,8 +616,8 @@ namespace JALBELIO
 
                         int stemp;
                         stemp = sPort.ReadByte();
-                        // int.Parse("58") is simply the start byte 58.
-                        if (stemp == int.Parse("58"))
+                        // Frames start with byte 58, followed by 8 bytes.
+                        if (stemp == 58)
                         {
                             for (int i4 = 0; i4 < 8; i4++)
                             {
@@ -683,7 +683,7 @@ namespace JALBELIO
                             {
                                 label7.Text = string.Format("{0:f3}", double.Parse(news) / xiaoshuwei);
                             }
-                            int aaa = rom.Next(1, 30); if (aaa == 5) { richTextBox1.Clear(); }
+                            if (rom.Next(1, 30) == 5) { richTextBox1.Clear(); }
                         }
 
 
@@ -759,7 +759,7 @@ namespace JALBELIO
                             {
                                 label7.Text = string.Format("{0:f3}", double.Parse(aa.PadLeft(6, ' ')) / xiaoshuwei);
                             }
-                            int aaa = rom.Next(1, 30); if (aaa == 5) { richTextBox1.Clear(); }
+                            if (rom.Next(1, 30) == 5) { richTextBox1.Clear(); }
                         }
 
 
@@ -839,7 +839,7 @@ namespace JALBELIO
                             {
                                 label7.Text = string.Format("{0:f3}", double.Parse(aa.PadLeft(6, ' ')) / xiaoshuwei);
                             }
-                            int aaa = rom.Next(1, 30); if (aaa == 5) { richTextBox1.Clear(); }
+                            if (rom.Next(1, 30) == 5) { richTextBox1.Clear(); }
                         }
 
 
@@ -908,7 +908,7 @@ namespace JALBELIO
                             {
                                 label7.Text = string.Format("{0:f3}", double.Parse(aa.PadLeft(6, ' ')) / xiaoshuwei);
                             }
-                            int aaa = rom.Next(1, 30); if (aaa == 5) { richTextBox1.Clear(); }
+                            if (rom.Next(1, 30) == 5) { richTextBox1.Clear(); }
                         }
 
 
@@ -990,7 +990,7 @@ namespace JALBELIO
                             {
                                 label7.Text = string.Format("{0:f4}", double.Parse(news.PadLeft(6, ' ')) / xiaoshuwei);
                             }
-                            int aaa = rom.Next(1, 30); if (aaa == 5) { richTextBox1.Clear(); }
+                            if (rom.Next(1, 30) == 5) { richTextBox1.Clear(); }
                         }
 
                     }
@@ -1057,7 +1057,7 @@ namespace JALBELIO
                                 label7.Text = string.Format("{0:f3}", double.Parse(aa.PadLeft(6, ' ')) / xiaoshuwei);
                             }
 
-                            int aaa = rom.Next(1, 30); if (aaa == 5) { richTextBox1.Clear(); }
+                            if (rom.Next(1, 30) == 5) { richTextBox1.Clear(); }
                         }
 
                     }
@@ -1103,7 +1103,7 @@ namespace JALBELIO
                                 aa = (double.Parse(aa.Trim())).ToString();
                             }
                             label7.Text = aa.PadLeft(6, ' ');
-                            int aaa = rom.Next(1, 30); if (aaa == 5) { richTextBox1.Clear(); }
+                            if (rom.Next(1, 30) == 5) { richTextBox1.Clear(); }
                         }
 
                     }
@@ -1147,7 +1147,7 @@ namespace JALBELIO
                                 aa = "-" + (double.Parse(aa.Trim())).ToString();
                             }
                             label7.Text = aa.PadLeft(6, ' ');
-                            int aaa = rom.Next(1, 30); if (aaa == 5) { richTextBox1.Clear(); }
+                            if (rom.Next(1, 30) == 5) { richTextBox1.Clear(); }
                         }
 
                     }
@@ -1227,7 +1227,7 @@ namespace JALBELIO
                                 // comboBox7 to "0".
                                 comboBox7.Text = "0";
                             }
-                            int aaa = rom.Next(1, 30); if (aaa == 5) { richTextBox1.Clear(); }
+                            if (rom.Next(1, 30) == 5) { richTextBox1.Clear(); }
 
                         }
                     }
@@ -1292,7 +1292,7 @@ namespace JALBELIO
                                 news = (double.Parse(news.Trim())).ToString();
                             }
                             label7.Text = news.PadLeft(6, ' ');
-                            int aaa = rom.Next(1, 30); if (aaa == 5) { richTextBox1.Clear(); }
+                            if (rom.Next(1, 30) == 5) { richTextBox1.Clear(); }
                         }
                     }
                 }
@@ -1337,7 +1337,7 @@ namespace JALBELIO
                                 news = (double.Parse(news.Trim())).ToString();
                             }
                             label7.Text = news.PadLeft(6, ' ');
-                            int aaa = rom.Next(1, 30); if (aaa == 5) { richTextBox1.Clear(); }
+                            if (rom.Next(1, 30) == 5) { richTextBox1.Clear(); }
                         }
 
                     }
@@ -1377,7 +1377,7 @@ namespace JALBELIO
                                 aa = (double.Parse(aa.Trim())).ToString();
                             }
                             label7.Text = aa.PadLeft(6, ' ');
-                            int aaa = rom.Next(1, 30); if (aaa == 5) { richTextBox1.Clear(); }
+                            if (rom.Next(1, 30) == 5) { richTextBox1.Clear(); }
                         }
 
                     }
@@ -1429,7 +1429,7 @@ namespace JALBELIO
                                 aa = (double.Parse(aa.Trim())).ToString();
                             }
                             label7.Text = aa.PadLeft(6, ' ');
-                            int aaa = rom.Next(1, 30); if (aaa == 5) { richTextBox1.Clear(); }
+                            if (rom.Next(1, 30) == 5) { richTextBox1.Clear(); }
                         }
 
                     }
@@ -1466,7 +1466,7 @@ namespace JALBELIO
                             if (c[3].ToString() == "3")
                             { news = "-" + news; }
                             label7.Text = news.PadLeft(6, ' ');
-                            int aaa = rom.Next(1, 30); if (aaa == 5) { richTextBox1.Clear(); }
+                            if (rom.Next(1, 30) == 5) { richTextBox1.Clear(); }
                         }
 
                     }
@@ -1504,7 +1504,7 @@ namespace JALBELIO
                             if (c[1].ToString() == "3")
                             { news = "-" + news; }
                             label7.Text = news.PadLeft(6, ' ');
-                            int aaa = rom.Next(1, 30); if (aaa == 5) { richTextBox1.Clear(); }
+                            if (rom.Next(1, 30) == 5) { richTextBox1.Clear(); }
                         }
 
                     }
@@ -1539,7 +1539,7 @@ namespace JALBELIO
                             if (c[3].ToString() == "2")
                             { news = "-" + news; }
                             label7.Text = news.PadLeft(6, ' ');
-                            int aaa = rom.Next(1, 30); if (aaa == 5) { richTextBox1.Clear(); }
+                            if (rom.Next(1, 30) == 5) { richTextBox1.Clear(); }
                         }
 
                     }
@@ -1587,7 +1587,7 @@ namespace JALBELIO
                                 news = (double.Parse(news.Trim())).ToString();
                             }
                             label7.Text = news.PadLeft(6, ' ');
-                            int aaa = rom.Next(1, 30); if (aaa == 5) { richTextBox1.Clear(); }
+                            if (rom.Next(1, 30) == 5) { richTextBox1.Clear(); }
                         }
 
                     }
@@ -1635,7 +1635,7 @@ namespace JALBELIO
                             }
                             label7.Text = news.PadLeft(6, ' ');
 
-                            int aaa = rom.Next(1, 30); if (aaa == 5) { richTextBox1.Clear(); }
+                            if (rom.Next(1, 30) == 5) { richTextBox1.Clear(); }
                         }
 
                     }
@@ -1678,7 +1678,7 @@ namespace JALBELIO
                             else { aa = double.Parse(aa.Trim()).ToString(); }
 
                             label7.Text = aa.PadLeft(6, ' ');
-                            int aaa = rom.Next(1, 30); if (aaa == 5) { richTextBox1.Clear(); }
+                            if (rom.Next(1, 30) == 5) { richTextBox1.Clear(); }
                         }
 
                     }
@@ -1724,7 +1724,7 @@ namespace JALBELIO
                             }
                             label7.Text = szb.PadLeft(6, ' ');
 
-                            int aaa = rom.Next(1, 30); if (aaa == 5) { richTextBox1.Clear(); }
+                            if (rom.Next(1, 30) == 5) { richTextBox1.Clear(); }
                         }
                     }
 
@@ -1771,7 +1771,7 @@ namespace JALBELIO
                                 c = (double.Parse(c.Trim())).ToString();
                             }
                             label7.Text = c.PadLeft(6, ' ');
-                            int aaa = rom.Next(1, 30); if (aaa == 5) { richTextBox1.Clear(); }
+                            if (rom.Next(1, 30) == 5) { richTextBox1.Clear(); }
                         }
 
                     }
@@ -1808,7 +1808,7 @@ namespace JALBELIO
                             if (c[3].ToString() == "2")
                             { news = "-" + news; }
                             label7.Text = news.PadLeft(6, ' ');
-                            int aaa = rom.Next(1, 30); if (aaa == 5) { richTextBox1.Clear(); }
+                            if (rom.Next(1, 30) == 5) { richTextBox1.Clear(); }
                         }
 
                     }
@@ -1881,7 +1881,7 @@ namespace JALBELIO
                                     label7.Text = string.Format("{0:f3}", double.Parse(c.PadLeft(6, ' ')) / xiaoshuwei);
                                 }
                             }
-                            int aaa = rom.Next(1, 30); if (aaa == 5) { richTextBox1.Clear(); }
+                            if (rom.Next(1, 30) == 5) { richTextBox1.Clear(); }
                         }
 
                     }

@@ -677,7 +677,7 @@ namespace JALBELIO
 
                         // A start byte of 58 is followed by 8 bytes, and seven digits are read
                         // from bytes 1 to 7.
-                        if (sPort2.ReadByte() == int.Parse("58"))
+                        if (sPort2.ReadByte() == 58)
                         {
 
                             for (int j = 0; j < 8; j++)
