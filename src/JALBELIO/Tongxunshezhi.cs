@@ -391,8 +391,7 @@ namespace JALBELIO
                                 {
                                     // Parsing first drops leading zeros, so "000120" becomes
                                     // "-120" rather than "-000120".
-                                    string ddd = double.Parse(d.Trim()).ToString();
-                                    d = "-" + ddd;
+                                    d = "-" + double.Parse(d.Trim()).ToString();
                                 }
                                 else
                                 {
@@ -468,8 +467,7 @@ namespace JALBELIO
                             if (aa.Contains("2D"))
                             {
 
-                                string ddd = double.Parse(d.Trim()).ToString();
-                                d = "-" + ddd;
+                                d = "-" + double.Parse(d.Trim()).ToString();
                             }
                             else
                             {
@@ -521,8 +519,7 @@ namespace JALBELIO
                             if (aa2.Contains("2D"))
                             {
 
-                                string ddd = double.Parse(d2.Trim()).ToString();
-                                d2 = "-" + ddd;
+                                d2 = "-" + double.Parse(d2.Trim()).ToString();
                             }
                             else
                             {
@@ -626,8 +623,7 @@ namespace JALBELIO
                             }
                             else
                             {
-                                string ddd = double.Parse(d.Trim()).ToString();
-                                d = "-" + ddd;
+                                d = "-" + double.Parse(d.Trim()).ToString();
                             }
                             
                             // The low digit of byte 9 (index 19) gives the decimal places: 0 means
@@ -1458,8 +1454,7 @@ namespace JALBELIO
 
                             if (data[int.Parse(fushuwei2.Trim())].ToString() == fu2.Trim())
                             {
-                                string ddd = double.Parse(d.Trim()).ToString();
-                                d = "-" + ddd;
+                                d = "-" + double.Parse(d.Trim()).ToString();
                             }
                             else
                             {
@@ -1939,8 +1934,7 @@ namespace JALBELIO
 
                             if (data[int.Parse(fushuwei2.Trim())].ToString() == fu2.Trim())
                             {
-                                string ddd = double.Parse(d.Trim()).ToString();
-                                d = "-" + ddd;
+                                d = "-" + double.Parse(d.Trim()).ToString();
                             }
                             else
                             {
@@ -2078,8 +2072,7 @@ namespace JALBELIO
 
                             if (data[int.Parse(fushuwei2.Trim())].ToString() == fu2.Trim())
                             {
-                                string ddd = double.Parse(d.Trim()).ToString();
-                                d = "-" + ddd;
+                                d = "-" + double.Parse(d.Trim()).ToString();
                             }
                             else
                             {
