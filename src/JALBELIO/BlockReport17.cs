@@ -38,7 +38,7 @@ namespace JALBELIO
 			this.detail.Name = "detail";
 			this.detail.Format += new System.EventHandler(this.detail_Format);
 			// 
-			// bd17
+			// BlockReport17
 			// 
 			this.PageSettings.PaperHeight = 11.69F;
 			this.PageSettings.PaperWidth = 8.27F;
