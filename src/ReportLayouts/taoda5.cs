@@ -22,7 +22,7 @@ namespace ReportLayouts
             this.InitializeComponent();
             // PaperSize is in hundredths of an inch, so 815 x 367 is 8.15 x 3.67 inches. It is set
             // after InitializeComponent, which assigns A4 sizes to PageSettings.
-            PaperSize paperSize = new PaperSize("Custom Paper Size", 0x32f, 0x16f);
+            PaperSize paperSize = new PaperSize("Custom Paper Size", 815, 367);
             base.PageSettings.PaperKind = PaperKind.Custom;
             base.Document.Printer.PaperSize = paperSize;
         }

@@ -109,10 +109,10 @@ namespace ReportLayouts
                 {
                     this.pictureBox1.Image = Image.FromFile(Application.StartupPath + @"/ico/shuangmo.gif");
                 }
-                // Animates for 0x3e8 = 1000 ms, activating the window and expanding it from the
+                // Animates for 1000 ms, activating the window and expanding it from the
                 // centre. This runs only if no image load threw, because both share this try
                 // block.
-                AnimateWindow(base.Handle, 0x3e8, 0x20010);
+                AnimateWindow(base.Handle, 1000, AW_ACTIVATE | AW_CENTER);
             }
             catch
             {

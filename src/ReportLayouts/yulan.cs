@@ -1637,9 +1637,9 @@ namespace ReportLayouts
                       
                         //创建一个表示磅单大小的自定义磅单纸张
                         System.Drawing.Printing.PaperSize bangdanPaper = new System.Drawing.Printing.PaperSize();
-                        // 0 is the value of PaperKind.Custom, which marks this paper as
+                        // PaperKind.Custom marks this paper as
                         // user-sized. Width and Height set below define it.
-                        bangdanPaper.RawKind = 0;
+                        bangdanPaper.RawKind = (int)System.Drawing.Printing.PaperKind.Custom;
                         //判断磅单的类型，分别赋于对应的宽高值
                         if (Form1denglu.main.bangdanleixing == "三等分")
                         {
