@@ -52,8 +52,8 @@ namespace JALBELIO
 		/// <summary>
 		/// Returns -1 when the text has no space; a null argument throws.
 		/// </summary>
-		public int kongge( string sss ) {
-			return sss.IndexOf( " " );
+		public int kongge( string text ) {
+			return text.IndexOf( " " );
 		}
 		public void bangdaninit( ) {
 			// PaperSize takes hundredths of an inch, so this page is 11.34 by 3.67 inches.

@@ -14,11 +14,11 @@ namespace JALBELIO
         /// <summary>
         /// 查找字符串中空格的位置
         /// </summary>
-        public static int kongge(string sss)
+        public static int kongge(string text)
         {
             // Returns -1 when the string holds no space and 0 when it starts with one; a null
             // argument throws NullReferenceException.
-            return sss.IndexOf(" ");
+            return text.IndexOf(" ");
         }
 
 

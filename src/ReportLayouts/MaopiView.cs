@@ -1348,9 +1348,9 @@ namespace ReportLayouts
         /// Returns the index of the first space, or -1 when there is none. A null string throws.
         /// Callers that add 1 turn -1 into 0 and so take the whole string.
         /// </summary>
-        public int kongge(string sss)
+        public int kongge(string text)
         {
-            return sss.IndexOf(" ");
+            return text.IndexOf(" ");
         }
         #region "上一单"
         private void button3_Click(object sender, EventArgs e)
@@ -1365,11 +1365,11 @@ namespace ReportLayouts
                 int i = int.Parse(Form1denglu.main.dangqianliushui.Substring(kongge(Form1denglu.main.dangqianliushui) + 1)) - 1;
                 // PadLeft only widens. 12345678 stays eight digits, and stepping back from 0 gives
                 // -1, which pads to "00000-1".
-                string hhh = i.ToString().PadLeft(7, '0');
+                string lsh = i.ToString().PadLeft(7, '0');
                 // The order matters. tianchongemp writes the target slip into emp first, and emp
                 // is then read back, so the preview shows what was just written. If nothing was
                 // written, the previous contents of emp are shown again.
-                this.tianchongemp(hhh,"jian");
+                this.tianchongemp(lsh,"jian");
                 // This local shadows the ds field, which is why the assignment below goes through
                 // this.ds.
                 DataSet ds = new DataSet();
@@ -1416,11 +1416,11 @@ namespace ReportLayouts
                     // contains the padded number. "0000122" also matches "00001220". Every
                     // matching row is read in turn into the same rr, so the last row the reader
                     // returns is the one written to emp.
-                    string sql77 = "select * from chengzhong where liushuihao like ? ";
-                    OleDbCommand myLa1 = new OleDbCommand(sql77, con1);
-                    myLa1.Parameters.AddWithValue("?", "%" + liushuihaoii + "%");
+                    string sqlchaxun = "select * from chengzhong where liushuihao like ? ";
+                    OleDbCommand cmd1 = new OleDbCommand(sqlchaxun, con1);
+                    cmd1.Parameters.AddWithValue("?", "%" + liushuihaoii + "%");
                     con1.Open();
-                    OleDbDataReader dr1 = myLa1.ExecuteReader();
+                    OleDbDataReader dr1 = cmd1.ExecuteReader();
                     // Each row refills rr field by field. A parse can throw partway through, for
                     // example on an empty time column or a non-numeric weight. The inner catch
                     // then tells the user and returns before the UPDATE below, so emp keeps the
@@ -1652,7 +1652,7 @@ namespace ReportLayouts
                     string sql = "UPDATE  emp set zhefangxishu=?,fangliang=?,ruchangshijian=?,chuchangshijian=?,dayincishu=?,kgdun=?,jinedaxie=?,dibuwenzi=?,gongsiname=?,dianhua=?,danweiname=?,chehao=?,danwei=?,pizhong=?,pizhongsibang=?,pizhongshijian=?,riqi=?,pinming=?,liushuihao=?,daxie=?,maozhong= ?,maozhongshijian=?,maozhongsibang=?,jingzhong=?,shizhong=?,feiyong=?, feiyong2=?,danjia=?,bei1=?,bei2=?,guige=?,lingkou=?,shijikouliang=? ";
 
                     con.Open();
-                    OleDbCommand myLa = new OleDbCommand(sql, con);
+                    OleDbCommand cmd = new OleDbCommand(sql, con);
                     // Each position lines up with the SET list above. jine goes to feiyong,
                     // yingshoujine goes to feiyong2 and shurukouliang goes to lingkou. pzsb and
                     // mzsb go to the pizhongsibang and maozhongsibang columns. kgdun, dibuwenzi
@@ -1665,11 +1665,11 @@ namespace ReportLayouts
                         // feikong turns a null field into an empty string, so every placeholder
                         // receives a value. rr fields that were never assigned are written as
                         // empty text.
-                        myLa.Parameters.AddWithValue("?", feikong(zhi));
+                        cmd.Parameters.AddWithValue("?", feikong(zhi));
                     }
 
                     if (rr.liushuihao != null)
-                        myLa.ExecuteNonQuery();
+                        cmd.ExecuteNonQuery();
                     con.Close();
                     // This line is reached only after the UPDATE succeeds or, with no slip, is
                     // skipped. button3_Click and button4_Click split this value on its first
@@ -1702,8 +1702,8 @@ namespace ReportLayouts
                 // becomes "0000124". No upper bound is checked. A number with no matching slip
                 // leaves emp as it is but still moves dangqianliushui forward.
                 int i = int.Parse(Form1denglu.main.dangqianliushui.Substring(kongge(Form1denglu.main.dangqianliushui) + 1)) + 1;
-                string hhh = i.ToString().PadLeft(7, '0');
-                this.tianchongemp(hhh, "jia");
+                string lsh = i.ToString().PadLeft(7, '0');
+                this.tianchongemp(lsh, "jia");
                 // This local shadows the ds field; the assignment below uses this.ds for that
                 // reason.
                 DataSet ds = new DataSet();

@@ -60,9 +60,9 @@ namespace ReportLayouts
 		/// <summary>
 		/// Index of the first space, or -1 when there is none.
 		/// </summary>
-		public int kongge(string sss)
+		public int kongge(string text)
 		{
-			return sss.IndexOf(" ");
+			return text.IndexOf(" ");
 		}
 
 

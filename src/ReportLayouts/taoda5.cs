@@ -27,10 +27,10 @@ namespace ReportLayouts
             base.Document.Printer.PaperSize = paperSize;
         }
 
-        public int kongge(string sss)
+        public int kongge(string text)
         {
             // Returns -1 when there is no space, and throws on null.
-            return sss.IndexOf(" ");
+            return text.IndexOf(" ");
         }
 
         public void bangdaninit()

@@ -22,14 +22,14 @@ namespace ReportLayouts
         /// <summary>
         /// 识别车牌中间是否有空格
         /// </summary>
-        /// <param name="sss">车牌</param>
+        /// <param name="text">车牌</param>
         /// <returns></returns>
-        public static int kongge(string sss)
+        public static int kongge(string text)
         {
             // Returns -1 when the plate has no space, otherwise the zero-based index of the first
             // space, so 0 means a leading space. An empty string gives -1. A null plate throws
             // NullReferenceException.
-            return sss.IndexOf(" ");
+            return text.IndexOf(" ");
         }
        
         /// <summary>
@@ -1672,20 +1672,20 @@ namespace ReportLayouts
                             // stored as 945. Likewise 9.3 cm gives 3.66141 in, then 3.66, then
                             // 366.
                             double width = Form1denglu.main.bangdankuan * 0.3937;
-                            double hight = Form1denglu.main.bangdangao * 0.3937;
+                            double height = Form1denglu.main.bangdangao * 0.3937;
                             // The value is rounded to two decimals as text before it is multiplied
                             // by 100. The "f0" format below then rounds the product to a whole
                             // number before int.Parse. Because of this, a product such as
                             // 944.99999 becomes 945 and is not cut down to 944. ToString and
                             // double.Parse both use the current culture, so the text round trip
                             // still agrees where the decimal separator is a comma.
-                            double widthing = double.Parse(width.ToString("f2")) * 100;
-                            double hightingh = double.Parse(hight.ToString("f2")) * 100;
+                            double widthHundredths = double.Parse(width.ToString("f2")) * 100;
+                            double heightHundredths = double.Parse(height.ToString("f2")) * 100;
                             // A size too large for int makes int.Parse throw. As with every
                             // failure on this path, the catch shows it and nothing prints. Zero
                             // and negative sizes are not checked here.
-                            bangdanPaper.Width = int.Parse(widthing.ToString("f0"));
-                            bangdanPaper.Height = int.Parse(hightingh.ToString("f0"));
+                            bangdanPaper.Width = int.Parse(widthHundredths.ToString("f0"));
+                            bangdanPaper.Height = int.Parse(heightHundredths.ToString("f0"));
                            
                         }
                         else
