@@ -25,14 +25,14 @@ namespace JALBELIO
         /// <summary>
         /// 标签模式选择模板
         /// </summary>
-        public static void yulan1(string s, string liushuihao, string dayincishu)
+        public static void yulan1(string bangdan, string liushuihao, string dayincishu)
         {
             System.Data.DataSet newds = new System.Data.DataSet();
             // Uses the same query and connection string as the print path, so preview and print
             // see the same employee rows at the moment each is called.
             System.Data.OleDb.OleDbDataAdapter mydc = new System.Data.OleDb.OleDbDataAdapter("select * from emp", Form1denglu.main.SQL);
             mydc.Fill(newds, "emp");
-            MaopiView fv = new MaopiView("yulan", s, newds, liushuihao, dayincishu);
+            MaopiView fv = new MaopiView("yulan", bangdan, newds, liushuihao, dayincishu);
             fv.ShowDialog();
             fv.Dispose();
         }

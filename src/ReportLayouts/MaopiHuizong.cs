@@ -55,7 +55,7 @@ namespace ReportLayouts
         /// A name that matches no case leaves the empty placeholder document from
         /// InitializeComponent, so the preview opens blank instead of failing.
         /// </summary>
-        private void MaopiView_Load(object sender, EventArgs e)
+        private void MaopiHuizong_Load(object sender, EventArgs e)
         {
             // A missing or unreadable icon file is ignored so it cannot stop the preview from
             // opening.
@@ -258,7 +258,7 @@ namespace ReportLayouts
             this.Text = "打印预览";
             this.TopMost = true;
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Load += new System.EventHandler(this.MaopiView_Load);
+            this.Load += new System.EventHandler(this.MaopiHuizong_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
 

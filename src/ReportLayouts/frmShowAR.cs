@@ -101,10 +101,10 @@ namespace ReportLayouts
 			try {
 				ReportInfo rinfo = new ReportInfo();
 				System.Data.OleDb.OleDbConnection conn = new System.Data.OleDb.OleDbConnection(Form1denglu.main.SQL);
-				string sqlmzmaozhong;
+				string sqlchaxun;
 				try {
-					sqlmzmaozhong = "select * from chengzhong where liushuihao like ? ";//用like 
-					System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(sqlmzmaozhong, conn);
+					sqlchaxun = "select * from chengzhong where liushuihao like ? ";//用like 
+					System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(sqlchaxun, conn);
 					// The LIKE with % on both sides matches any liushuihao containing the 7-digit
 					// string. If several rows match, each pass overwrites rinfo and the last row
 					// read wins.
@@ -245,11 +245,11 @@ namespace ReportLayouts
 					// same order as the 33 "?" in this SET clause. There is no WHERE clause, so
 					// every row in emp gets these values. A number with no ticket (rinfo.liushuihao
 					// still null) leaves emp as it is.
-					string sqlmzmaozhong2 = "UPDATE  emp set " + "zhefangxishu=?," + "fangliang=?,"
+					string sqlgengxin = "UPDATE  emp set " + "zhefangxishu=?," + "fangliang=?,"
 						 + "ruchangshijian=?," + "chuchangshijian=?," + "dayincishu=?," + "kgdun=?," + "jinedaxie=?," + "dibuwenzi=?," + "gongsiname=?," + "dianhua=?," + "danweiname=?," + "chehao=?," + "danwei=?," + "pizhong=?," + "pizhongsibang=?," + "pizhongshijian=?," + "riqi=?," + "pinming=?," + "liushuihao=?," + "daxie=?," + "maozhong= ?," + "maozhongshijian=?," + "maozhongsibang=?," + "jingzhong=?," + "shizhong=?," + "feiyong=?," + " feiyong2=?," + "danjia=?," + "bei1=?," + "bei2=?," + "guige=?," + "lingkou=?," + "shijikouliang=? ";
 					string[] canshu = new string[] { rinfo.zhefangxishu, rinfo.fangliang, rinfo.ruchangshijian, rinfo.chuchangshijian, rinfo.dayincishu, Form1denglu.main.kgdun, rinfo.jinedaxie, Form1denglu.main.dibuwenzi, rinfo.gongsiname, Form1denglu.main.dianhua, rinfo.danweiname, rinfo.chehao, rinfo.danwei, rinfo.pizhong, rinfo.pzsb, rinfo.pzsj, rinfo.riqi, rinfo.pinming, rinfo.liushuihao, rinfo.daxie, rinfo.maozhong, rinfo.mzsj, rinfo.mzsb, rinfo.jingzhong, rinfo.shizhong, rinfo.jine, rinfo.yingshoujine, rinfo.danjia, rinfo.bei1, rinfo.bei2, rinfo.guige, rinfo.shurukouliang, rinfo.shijikouliang };
 					conn2.Open();
-					System.Data.OleDb.OleDbCommand cmd2 = new System.Data.OleDb.OleDbCommand(sqlmzmaozhong2, conn2);
+					System.Data.OleDb.OleDbCommand cmd2 = new System.Data.OleDb.OleDbCommand(sqlgengxin, conn2);
 					foreach (string zhi in canshu) {
 						// Null fields are written as empty strings.
 						cmd2.Parameters.AddWithValue("?", zhi ?? string.Empty);

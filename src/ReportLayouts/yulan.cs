@@ -36,10 +36,10 @@ namespace ReportLayouts
         /// 打印预览
         /// </summary>
         /// <param name="laiyuan">打磅数据来源类型</param>
-        /// <param name="s">发货单位</param>
+        /// <param name="bangdan">磅单格式</param>
         /// <param name="liushuihao">磅单号</param>
         /// <param name="dayincishus">打印次数</param>
-        public static void yulan1(string laiyuan,string s,string liushuihao, string dayincishus)
+        public static void yulan1(string laiyuan,string bangdan,string liushuihao, string dayincishus)
         {
             DataSet ds = new DataSet();
             // The query has no WHERE clause, so the preview receives every row of emp. liushuihao
@@ -47,9 +47,9 @@ namespace ReportLayouts
             // form is created.
             OleDbDataAdapter da = new OleDbDataAdapter("select * from emp", Form1denglu.main.SQL);
             da.Fill(ds, "emp");
-            // The arguments follow the constructor's order, with s and ds between laiyuan and
+            // The arguments follow the constructor's order, with bangdan and ds between laiyuan and
             // liushuihao. ShowDialog blocks the caller until the preview is closed.
-            MaopiView frm = new MaopiView(laiyuan,s,ds,liushuihao,dayincishus );   
+            MaopiView frm = new MaopiView(laiyuan,bangdan,ds,liushuihao,dayincishus );   
             frm.ShowDialog();
             frm.Dispose();
         }
