@@ -77,12 +77,12 @@ namespace ReportLayouts
 				if (Form1denglu.main.bei66 == 999)
 				{
 					this.label24.Text = Form1denglu.main.pizhongname;
-					((ARControl)this.label25).DataField = "pizhong";
+					this.label25.DataField = "pizhong";
 				}
 				else
 				{
 					this.label24.Text = Form1denglu.main.maozhongname;
-					((ARControl)this.label25).DataField = "maozhong";
+					this.label25.DataField = "maozhong";
 				}
 			}
 		}
