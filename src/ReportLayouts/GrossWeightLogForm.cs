@@ -46,7 +46,7 @@ System.Data.DataTable dtInfo=new System.Data.DataTable();
 /// <summary>
 /// The select text ReloadData runs. It is set in Load and by 当日毛重.
 /// </summary>
-string tableName11=""; 
+string querySql=""; 
 object[] queryParams = new object[0];
 
 public GrossWeightLogForm(string name,string maopi,int  kk,string gongsiname,string bangdangeshi,string laizi  )
@@ -142,9 +142,9 @@ public GrossWeightLogForm(string name,string maopi,int  kk,string gongsiname,str
                     odcmd.ExecuteNonQuery();
                     }  
  
-                    // queryParams supplies the ? values of tableName11 in order. After load that
+                    // queryParams supplies the ? values of querySql in order. After load that
                     // is one value for bianhao; the 当日毛重 query has none.
-                    OleDbDataAdapter odda = new OleDbDataAdapter(tableName11, conDB);
+                    OleDbDataAdapter odda = new OleDbDataAdapter(querySql, conDB);
                     foreach (object p in queryParams)
                     {
                         odda.SelectCommand.Parameters.AddWithValue("?", p ?? "");
@@ -157,7 +157,7 @@ public GrossWeightLogForm(string name,string maopi,int  kk,string gongsiname,str
                 // InitDataSet binds the grid, and the columns indexed below exist only after that
                 // binding.
                 InitDataSet();
-                // Column indexes follow the select list in tableName11, from 0 liushuihao to 14
+                // Column indexes follow the select list in querySql, from 0 liushuihao to 14
                 // fangliang. Cell reads elsewhere depend on the same positions: 0 liushuihao, 4
                 // danwei, 7 feiyong, 12 the print count.
                 dgvInfo.Columns[0].HeaderText = "流水号";
@@ -698,18 +698,18 @@ this.Text = Form1denglu.main.maozhongname.Replace(":","")+"记录";
     查询ToolStripMenuItem.Visible = false;
     }  
             
-// Must be set together with tableName11 before ReloadData. Its single value binds to bianhao=?.
+// Must be set together with querySql before ReloadData. Its single value binds to bianhao=?.
 queryParams = new object[] { Form1denglu.main.chenghaoid };
 if(Form1denglu.main.kgdun=="kg")
              {  
-tableName11="select  liushuihao,maozhongshijian,chehao,pinming,danwei,maozhong,maozhongsibang,feiyong,danjia,bei1,bei2,guige,erpdouble,zhefangxishu,fangliang from chengzhong  where bianhao=? and wancheng='0' order by maozhongshijian desc";
+querySql="select  liushuihao,maozhongshijian,chehao,pinming,danwei,maozhong,maozhongsibang,feiyong,danjia,bei1,bei2,guige,erpdouble,zhefangxishu,fangliang from chengzhong  where bianhao=? and wancheng='0' order by maozhongshijian desc";
     }
     else if(Form1denglu.main.kgdun=="吨")
     {
     
 // maozhong/1000 has no alias here. The grid takes columns by position, and its header text is set
 // in ReloadData.
-tableName11="select  liushuihao,maozhongshijian,chehao,pinming,danwei,maozhong/1000,maozhongsibang,feiyong,danjia,bei1,bei2,guige,erpdouble,zhefangxishu,fangliang from chengzhong  where bianhao=? and wancheng='0' order by maozhongshijian desc";
+querySql="select  liushuihao,maozhongshijian,chehao,pinming,danwei,maozhong/1000,maozhongsibang,feiyong,danjia,bei1,bei2,guige,erpdouble,zhefangxishu,fangliang from chengzhong  where bianhao=? and wancheng='0' order by maozhongshijian desc";
     }
 ReloadData();
         }
@@ -893,11 +893,11 @@ ReloadData();
             if (Form1denglu.main.kgdun == "kg")
             {
                 // Matches rows whose maozhongshijian text contains today's date in yy-MM-dd form.
-                tableName11 = "select  liushuihao,maozhongshijian,chehao,pinming,danwei,maozhong,maozhongsibang,feiyong,danjia,bei1,bei2,guige,erpdouble,zhefangxishu,fangliang from chengzhong  where maozhongshijian like '%" + System.DateTime.Now.ToString("yy-MM-dd") + "%' and  wancheng='0' order by maozhongshijian desc";
+                querySql = "select  liushuihao,maozhongshijian,chehao,pinming,danwei,maozhong,maozhongsibang,feiyong,danjia,bei1,bei2,guige,erpdouble,zhefangxishu,fangliang from chengzhong  where maozhongshijian like '%" + System.DateTime.Now.ToString("yy-MM-dd") + "%' and  wancheng='0' order by maozhongshijian desc";
             }
             else if (Form1denglu.main.kgdun == "吨")
             {
-                tableName11 = "select  liushuihao,maozhongshijian,chehao,pinming,danwei,maozhong/1000,maozhongsibang,feiyong,danjia,bei1,bei2,guige,erpdouble,zhefangxishu,fangliang from chengzhong  where maozhongshijian like '%" + System.DateTime.Now.ToString("yy-MM-dd") + "%' and  wancheng='0' order by maozhongshijian desc";
+                querySql = "select  liushuihao,maozhongshijian,chehao,pinming,danwei,maozhong/1000,maozhongsibang,feiyong,danjia,bei1,bei2,guige,erpdouble,zhefangxishu,fangliang from chengzhong  where maozhongshijian like '%" + System.DateTime.Now.ToString("yy-MM-dd") + "%' and  wancheng='0' order by maozhongshijian desc";
             }
             ReloadData();
 

@@ -109,7 +109,7 @@ namespace ReportLayouts
             return i;
         }
 
-        string tableName = "";
+        string querySql = "";
         /// <summary>
         /// Reloads today's finished weighings (wancheng='1') into dtInfo, configures the grid
         /// columns, then shows page 1. Column indexes below are positions in the select list, so
@@ -126,7 +126,7 @@ namespace ReportLayouts
                 // form.
                 if (Form1denglu.main.kgdun == "kg")
                 {
-                    tableName = "select distinct id,liushuihao,riqi,chehao,pinming,danwei,maozhong,pizhong,jingzhong,feiyong,feiyong2,lingkoupinming,zhongliang,lingkou,shijikouliang,shizhong ,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,daxie,danjia,bei1,bei2,guige,erpdouble,zhefangxishu,fangliang from chengzhong where riqi like '%" + System.DateTime.Now.ToString("yy-MM-dd") + "%'" + " and wancheng='1' ";
+                    querySql = "select distinct id,liushuihao,riqi,chehao,pinming,danwei,maozhong,pizhong,jingzhong,feiyong,feiyong2,lingkoupinming,zhongliang,lingkou,shijikouliang,shizhong ,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,daxie,danjia,bei1,bei2,guige,erpdouble,zhefangxishu,fangliang from chengzhong where riqi like '%" + System.DateTime.Now.ToString("yy-MM-dd") + "%'" + " and wancheng='1' ";
                 }
                 else if (Form1denglu.main.kgdun == "吨")
                 {
@@ -135,16 +135,16 @@ namespace ReportLayouts
                     // otherwise it is scaled like the weights.
                     if (Form1denglu.main.gongshikouzhong.Trim().Equals("%"))
                     {
-                        tableName = "select distinct id,liushuihao,riqi,chehao,pinming,danwei,maozhong/1000,pizhong/1000,jingzhong/1000,feiyong,feiyong2,lingkoupinming,zhongliang,lingkou,shijikouliang/1000,shizhong/1000,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,daxie,danjia,bei1,bei2,guige,erpdouble,zhefangxishu,fangliang from chengzhong where riqi like '%" + System.DateTime.Now.ToString("yy-MM-dd") + "%'" + " and wancheng='1' ";
+                        querySql = "select distinct id,liushuihao,riqi,chehao,pinming,danwei,maozhong/1000,pizhong/1000,jingzhong/1000,feiyong,feiyong2,lingkoupinming,zhongliang,lingkou,shijikouliang/1000,shizhong/1000,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,daxie,danjia,bei1,bei2,guige,erpdouble,zhefangxishu,fangliang from chengzhong where riqi like '%" + System.DateTime.Now.ToString("yy-MM-dd") + "%'" + " and wancheng='1' ";
                     }
                     else
                     {
-                        tableName = "select distinct id,liushuihao,riqi,chehao,pinming,danwei,maozhong/1000,pizhong/1000,jingzhong/1000,feiyong,feiyong2,lingkoupinming,zhongliang,lingkou/1000,shijikouliang/1000,shizhong/1000,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,daxie,danjia,bei1,bei2,guige,erpdouble,zhefangxishu,fangliang from chengzhong where riqi like '%" + System.DateTime.Now.ToString("yy-MM-dd") + "%'" + " and wancheng='1' ";
+                        querySql = "select distinct id,liushuihao,riqi,chehao,pinming,danwei,maozhong/1000,pizhong/1000,jingzhong/1000,feiyong,feiyong2,lingkoupinming,zhongliang,lingkou/1000,shijikouliang/1000,shizhong/1000,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,daxie,danjia,bei1,bei2,guige,erpdouble,zhefangxishu,fangliang from chengzhong where riqi like '%" + System.DateTime.Now.ToString("yy-MM-dd") + "%'" + " and wancheng='1' ";
                     }
                 }
                 OleDbConnection conn = new OleDbConnection(Form1denglu.main.SQL);
                 conn.Open();
-                OleDbDataAdapter da = new OleDbDataAdapter(tableName, conn);
+                OleDbDataAdapter da = new OleDbDataAdapter(querySql, conn);
                 // Clearing first keeps a reload after printing or voiding from appending a second
                 // copy of the rows.
                 ds.Clear();
