@@ -97,12 +97,12 @@ namespace ReportLayouts
         /// Fills the grid and then the four summary labels. Each query runs in its own try, so one
         /// failure does not stop the others.
         /// </summary>
-        public void LoadDeposits(string sss)
+        public void LoadDeposits(string danweiming)
         {
             string sql = ""; 
             // For "^&" nothing is queried and the grid and labels keep whatever they showed
             // before.
-            if (sss == "^&")
+            if (danweiming == "^&")
             {
                 return;
             } 
@@ -112,7 +112,7 @@ namespace ReportLayouts
                 OleDbConnection conn = new OleDbConnection(Form1denglu.main.SQL);
                 OleDbDataAdapter da = new OleDbDataAdapter(sql, conn);//创建适配器 
                 // OleDb parameters bind by position, not by name. This filters by the form's
-                // danwei field, while sss only decides the early return.
+                // danwei field, while danweiming only decides the early return.
                 da.SelectCommand.Parameters.AddWithValue("@danwei", danwei);
                 // Clearing first makes a reload after a delete replace the rows instead of
                 // appending to them.

@@ -49,11 +49,11 @@ System.Data.DataTable dtInfo=new System.Data.DataTable();
 string querySql=""; 
 object[] queryParams = new object[0];
 
-public GrossWeightLogForm(string name,string maopi,int  kk,string gongsiname,string bangdangeshi,string laizi  )
+public GrossWeightLogForm(string name,string maopi,int  qingchu,string gongsiname,string bangdangeshi,string laizi  )
     {
         this.name = name; 
         this.maopi=maopi;
-        this.qingchu = kk;
+        this.qingchu = qingchu;
         this.gongsiname = gongsiname;
         this.bangdangeshi=bangdangeshi;
         this.laizi = laizi;
@@ -80,7 +80,7 @@ public GrossWeightLogForm(string name,string maopi,int  kk,string gongsiname,str
             if(dgvInfo.Rows.Count!=0)
             {
             string sql="";
-            System.Data.DataSet aa=new System.Data.DataSet();
+            System.Data.DataSet huizongshuju=new System.Data.DataSet();
              if (Form1denglu.main.kgdun == "kg")
              {
                 sql = "select liushuihao,maozhongshijian,chehao,pinming,danwei,maozhong,maozhongsibang,feiyong,guige from chengzhong where wancheng='0'";
@@ -90,9 +90,9 @@ public GrossWeightLogForm(string name,string maopi,int  kk,string gongsiname,str
                  // The alias keeps the column name maozhong in both units.
                  sql = "select liushuihao,maozhongshijian,chehao,pinming,danwei,maozhong/1000 as maozhong,maozhongsibang,feiyong,guige from chengzhong where wancheng='0'";
              }
-            OleDbDataAdapter dbCmd=new OleDbDataAdapter(sql, Form1denglu.main.SQL);
-            dbCmd.Fill(aa,"chengzhong"); 
-                MaopiHuizong huizong = new MaopiHuizong("Maozhonghuizong", aa);
+            OleDbDataAdapter da=new OleDbDataAdapter(sql, Form1denglu.main.SQL);
+            da.Fill(huizongshuju,"chengzhong"); 
+                MaopiHuizong huizong = new MaopiHuizong("Maozhonghuizong", huizongshuju);
                 huizong.ShowDialog();               
                 huizong.Dispose();
             }
@@ -316,18 +316,18 @@ public GrossWeightLogForm(string name,string maopi,int  kk,string gongsiname,str
                             {
                                   ////判断是否是预存款客户
                                 OleDbConnection conDB2 = new OleDbConnection(Form1denglu.main.SQL);
-                                // danweiname receives the row count. If the lookup fails it stays
+                                // jilushu receives the row count. If the lookup fails it stays
                                 // "0" and the plain void runs.
-                                string danweiname ="0";
+                                string jilushu ="0";
 
                                 try
                                 {
 
                                     conDB2.Open();
                                     String sql2 = "select count(*) from yucunkuan where danwei=?";
-                                    OleDbCommand conn = new OleDbCommand(sql2, conDB2);
-                                    conn.Parameters.AddWithValue("?", dgvInfo[4, dgvInfo.CurrentCell.RowIndex].Value.ToString());
-                                    danweiname = conn.ExecuteScalar().ToString();
+                                    OleDbCommand odcmd2 = new OleDbCommand(sql2, conDB2);
+                                    odcmd2.Parameters.AddWithValue("?", dgvInfo[4, dgvInfo.CurrentCell.RowIndex].Value.ToString());
+                                    jilushu = odcmd2.ExecuteScalar().ToString();
                                     conDB2.Close();
                                 }
                                 catch
@@ -337,7 +337,7 @@ public GrossWeightLogForm(string name,string maopi,int  kk,string gongsiname,str
                                 {
                                     conDB2.Close();
                                 }
-                                if (double.Parse(danweiname) > 0)
+                                if (double.Parse(jilushu) > 0)
                                 { 
                                     double yukuanye = 0;
                                     OleDbConnection conDB = new OleDbConnection(Form1denglu.main.SQL);
@@ -369,13 +369,13 @@ public GrossWeightLogForm(string name,string maopi,int  kk,string gongsiname,str
                                     conDB.Close();
                                 }
                                     ///计算作废后的金额
-                                    double kk = yukuanye +double.Parse( dgvInfo[7, dgvInfo.CurrentCell.RowIndex].Value.ToString());
-                                    // kk is the balance after the refund: a balance of 200 and a
+                                    double xinyukuan = yukuanye +double.Parse( dgvInfo[7, dgvInfo.CurrentCell.RowIndex].Value.ToString());
+                                    // xinyukuan is the balance after the refund: a balance of 200 and a
                                     // fee of 30 give 230.
                                     try
                                     {
                                         if (MessageBox.Show("作废后将把本次收费" + dgvInfo[7, dgvInfo.CurrentCell.RowIndex].Value.ToString()
-                                            + "元 退回到余款中! 作废后余款为:" + kk.ToString() + "元  您确定要作废么?", "本次收费:" + dgvInfo[7, dgvInfo.CurrentCell.RowIndex].Value.ToString()
+                                            + "元 退回到余款中! 作废后余款为:" + xinyukuan.ToString() + "元  您确定要作废么?", "本次收费:" + dgvInfo[7, dgvInfo.CurrentCell.RowIndex].Value.ToString()
                                             + "元  " + dgvInfo[4, dgvInfo.CurrentCell.RowIndex].Value.ToString()
                                            + " 当前余款:" + yukuanye.ToString() + "元", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                                         {
@@ -396,22 +396,22 @@ public GrossWeightLogForm(string name,string maopi,int  kk,string gongsiname,str
                                                 odcmd.ExecuteNonQuery();
 
                                             //余款金额加上当前作废磅单金额
-                                                // The refund is written as an absolute balance, kk,
+                                                // The refund is written as an absolute balance, xinyukuan,
                                                 // not as an increment, and only into rows with
                                                 // biaozhi '1'.
                                                 sql = "UPDATE yucunkuan set yukuan = ? where danwei=? and biaozhi= '1'";
                                                 odcmd = new OleDbCommand(sql, conDB1, shiwu);
-                                                odcmd.Parameters.AddWithValue("?", kk.ToString());
+                                                odcmd.Parameters.AddWithValue("?", xinyukuan.ToString());
                                                 odcmd.Parameters.AddWithValue("?", dgvInfo[4, dgvInfo.CurrentCell.RowIndex].Value.ToString());
                                                 odcmd.ExecuteNonQuery();
 
                                             //余款金额加上当前作废磅单金额
-                                                // danwei.yukuan receives the same kk as yucunkuan;
+                                                // danwei.yukuan receives the same xinyukuan as yucunkuan;
                                                 // the next refund reads its starting balance from
                                                 // danwei.
                                                 sql = "UPDATE danwei set yukuan = ? where danweiname=?";
                                                 odcmd = new OleDbCommand(sql, conDB1, shiwu);
-                                                odcmd.Parameters.AddWithValue("?", kk.ToString());
+                                                odcmd.Parameters.AddWithValue("?", xinyukuan.ToString());
                                                 odcmd.Parameters.AddWithValue("?", dgvInfo[4, dgvInfo.CurrentCell.RowIndex].Value.ToString());
                                                 odcmd.ExecuteNonQuery();
                                                 shiwu.Commit();
@@ -430,7 +430,7 @@ public GrossWeightLogForm(string name,string maopi,int  kk,string gongsiname,str
                                             ReloadData();
                                             //刷新主界面
                                             Form1denglu.main.data();   
-                                            MessageBox.Show("作废成功 本次收费已经归还到了余款中! 客户余款为:" + kk.ToString() + "元"); 
+                                            MessageBox.Show("作废成功 本次收费已经归还到了余款中! 客户余款为:" + xinyukuan.ToString() + "元"); 
                                         }
 
                                     }
@@ -1078,10 +1078,10 @@ ReloadData();
                     // OleDb binds each ? by position, so the values array must follow this SET
                     // list exactly. There are 38 placeholders and 38 values. feiyong takes t.jine,
                     // feiyong2 takes t.yingshoujine and lingkou takes t.shurukouliang.
-                    String sql111 = "UPDATE  emp set zhefangxishu=?,fangliang=?,ruchangshijian=?,chuchangshijian=?,dayincishu=?,kgdun=?,bangfeiname=?,guigename=?,bei2name=?,bei1name=?,pinmingname=?,jinedaxie=?,dibuwenzi=?,gongsiname=?,dianhua=?,danweiname=?,chehao=?,danwei=?,pizhong=?,pizhongsibang=?,pizhongshijian=?,riqi=?,pinming=?,liushuihao=?,daxie=?,maozhong=?,maozhongshijian=?,maozhongsibang=?,jingzhong=?,shizhong=?,feiyong=?, feiyong2=?,danjia=?,bei1=?,bei2=?,guige=?,lingkou=?,shijikouliang=? ";
+                    String empSql = "UPDATE  emp set zhefangxishu=?,fangliang=?,ruchangshijian=?,chuchangshijian=?,dayincishu=?,kgdun=?,bangfeiname=?,guigename=?,bei2name=?,bei1name=?,pinmingname=?,jinedaxie=?,dibuwenzi=?,gongsiname=?,dianhua=?,danweiname=?,chehao=?,danwei=?,pizhong=?,pizhongsibang=?,pizhongshijian=?,riqi=?,pinming=?,liushuihao=?,daxie=?,maozhong=?,maozhongshijian=?,maozhongsibang=?,jingzhong=?,shizhong=?,feiyong=?, feiyong2=?,danjia=?,bei1=?,bei2=?,guige=?,lingkou=?,shijikouliang=? ";
                     string[] values = { t.zhefangxishu, t.fangliang, t.ruchangshijian, t.chuchangshijian, t.dayincishu, Form1denglu.main.kgdun, t.bangfeiname, t.guigename, t.bei2name, t.bei1name, t.pinmingname, t.jinedaxie, Form1denglu.main.dibuwenzi, t.gongsiname, Form1denglu.main.dianhua, t.danweiname, t.chehao, t.danwei, t.pizhong, t.pzsb, t.pzsj, t.riqi, t.pinming, t.liushuihao, t.daxie, t.maozhong, t.mzsj, t.mzsb, t.jingzhong, t.shizhong, t.jine, t.yingshoujine, t.danjia, t.bei1, t.bei2, t.guige, t.shurukouliang, t.shijikouliang };
                     conDB1.Open();
-                    OleDbCommand odcmd1 = new OleDbCommand(sql111, conDB1);
+                    OleDbCommand odcmd1 = new OleDbCommand(empSql, conDB1);
                     foreach (string value in values)
                     {
                         // A null value would leave the parameter without a value and the command

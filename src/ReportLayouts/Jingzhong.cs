@@ -52,23 +52,23 @@ namespace ReportLayouts
                     if (dgvInfo.Rows.Count != 0)
                     {
                         DataSet mydataset = new DataSet();
-                        string sss = "";
+                        string sql = "";
 
-                        // If kgdun is neither "kg" nor "吨", sss stays empty, the adapter throws
+                        // If kgdun is neither "kg" nor "吨", sql stays empty, the adapter throws
                         // inside the try, and nothing is shown.
                         if (Form1denglu.main.kgdun == "kg")
                         {
-                            sss = "select chehao,pinming,danwei,maozhong,pizhong,jingzhong,riqi from chengzhong where riqi like '%" + System.DateTime.Now.ToString("yy-MM-dd") + "%'" + " and wancheng='1' ";
+                            sql = "select chehao,pinming,danwei,maozhong,pizhong,jingzhong,riqi from chengzhong where riqi like '%" + System.DateTime.Now.ToString("yy-MM-dd") + "%'" + " and wancheng='1' ";
                         }
                         else if (Form1denglu.main.kgdun == "吨")
                         {
                             // The aliases keep the names maozhong, pizhong and jingzhong after
                             // division by 1000, so the report reads the same fields in both units.
-                            sss = "select chehao,pinming,danwei,maozhong/1000 as maozhong,pizhong/1000 as pizhong,jingzhong/1000 as jingzhong,riqi from chengzhong where riqi like '%" + System.DateTime.Now.ToString("yy-MM-dd") + "%'" + " and wancheng='1' ";
+                            sql = "select chehao,pinming,danwei,maozhong/1000 as maozhong,pizhong/1000 as pizhong,jingzhong/1000 as jingzhong,riqi from chengzhong where riqi like '%" + System.DateTime.Now.ToString("yy-MM-dd") + "%'" + " and wancheng='1' ";
 
                         }
 
-                        OleDbDataAdapter myDataAdapter = new OleDbDataAdapter(sss, Form1denglu.main.SQL); ;
+                        OleDbDataAdapter myDataAdapter = new OleDbDataAdapter(sql, Form1denglu.main.SQL);
 
                         myDataAdapter.Fill(mydataset, "chengzhong");
 
@@ -460,8 +460,8 @@ namespace ReportLayouts
                 {
                     // Runs every time the screen opens and removes vehicle info dated 180 days
                     // back or earlier. The # delimiters mark a date literal in this SQL dialect.
-                    string yhq = "delete  FROM cheliangxinxi where xinxishijian  <= #" + DateTime.Now.AddDays(-180).ToString("yyyy-MM-dd") + "# ";
-                    OleDbCommand myCommand3 = new OleDbCommand(yhq, conn);
+                    string sql = "delete  FROM cheliangxinxi where xinxishijian  <= #" + DateTime.Now.AddDays(-180).ToString("yyyy-MM-dd") + "# ";
+                    OleDbCommand myCommand3 = new OleDbCommand(sql, conn);
                     conn.Open();
                     myCommand3.ExecuteNonQuery();
                     conn.Close();
@@ -576,17 +576,17 @@ namespace ReportLayouts
                     {
                         if (Double.Parse(dgvInfo[9, dgvInfo.CurrentCell.RowIndex].Value.ToString()) > 0)
                         {
-                            string leixi = "0";
+                            string jilushu = "0";
                             OleDbConnection conn1 = new OleDbConnection(Form1denglu.main.SQL);
                             try
                             {
                                 conn1.Open();
-                                string zhihxz1 = "select count(*) from yucunkuan where danwei=?";
-                                OleDbCommand myCommand1 = new OleDbCommand(zhihxz1, conn1);
+                                string sql = "select count(*) from yucunkuan where danwei=?";
+                                OleDbCommand myCommand1 = new OleDbCommand(sql, conn1);
                                 myCommand1.Parameters.AddWithValue("?", dgvInfo[5, dgvInfo.CurrentCell.RowIndex].Value.ToString());
-                                // leixi starts at "0", so if this count query fails the ticket
+                                // jilushu starts at "0", so if this count query fails the ticket
                                 // takes the plain void path with no refund.
-                                leixi = myCommand1.ExecuteScalar().ToString();
+                                jilushu = myCommand1.ExecuteScalar().ToString();
                                 conn1.Close();
                             }
                             catch (Exception)
@@ -596,14 +596,14 @@ namespace ReportLayouts
                             {
                                 conn1.Close();
                             }
-                            if (Double.Parse(leixi) > 0)
+                            if (Double.Parse(jilushu) > 0)
                             {
                                 double yuken1 = 0;
                                 OleDbConnection conn = new OleDbConnection(Form1denglu.main.SQL);
                                 try
                                 {
-                                    string zhihxz = "select yukuan from danwei where danweiname=? ";
-                                    OleDbCommand myCommand = new OleDbCommand(zhihxz, conn);
+                                    string sql = "select yukuan from danwei where danweiname=? ";
+                                    OleDbCommand myCommand = new OleDbCommand(sql, conn);
                                     myCommand.Parameters.AddWithValue("?", dgvInfo[5, dgvInfo.CurrentCell.RowIndex].Value.ToString());
                                     conn.Open();
                                     OleDbDataReader myReader = myCommand.ExecuteReader();
@@ -644,20 +644,20 @@ namespace ReportLayouts
                                         {
                                             conngx1.Open();
                                             OleDbTransaction shiwu = conngx1.BeginTransaction();
-                                            string yhq = "UPDATE chengzhong set wancheng='4' where liushuihao=? ";
-                                            OleDbCommand myCommand3 = new OleDbCommand(yhq, conngx1, shiwu);
+                                            string sql = "UPDATE chengzhong set wancheng='4' where liushuihao=? ";
+                                            OleDbCommand myCommand3 = new OleDbCommand(sql, conngx1, shiwu);
                                             myCommand3.Parameters.AddWithValue("?", dgvInfo[1, dgvInfo.CurrentCell.RowIndex].Value.ToString());
                                             myCommand3.ExecuteNonQuery();
-                                            string yhqkkk = "UPDATE yucunkuan set yukuan = ? where danwei=?" + " and biaozhi= '1'";
-                                            OleDbCommand myCommandkk = new OleDbCommand(yhqkkk, conngx1, shiwu);
-                                            myCommandkk.Parameters.AddWithValue("?", yuken.ToString());
-                                            myCommandkk.Parameters.AddWithValue("?", dgvInfo[5, dgvInfo.CurrentCell.RowIndex].Value.ToString());
-                                            myCommandkk.ExecuteNonQuery();
-                                            string yhqkkk2 = "UPDATE danwei set yukuan = ? where danweiname=?";
-                                            OleDbCommand myCommandkk2 = new OleDbCommand(yhqkkk2, conngx1, shiwu);
-                                            myCommandkk2.Parameters.AddWithValue("?", yuken.ToString());
-                                            myCommandkk2.Parameters.AddWithValue("?", dgvInfo[5, dgvInfo.CurrentCell.RowIndex].Value.ToString());
-                                            myCommandkk2.ExecuteNonQuery();
+                                            string yucunkuanSql = "UPDATE yucunkuan set yukuan = ? where danwei=?" + " and biaozhi= '1'";
+                                            OleDbCommand yucunkuanCommand = new OleDbCommand(yucunkuanSql, conngx1, shiwu);
+                                            yucunkuanCommand.Parameters.AddWithValue("?", yuken.ToString());
+                                            yucunkuanCommand.Parameters.AddWithValue("?", dgvInfo[5, dgvInfo.CurrentCell.RowIndex].Value.ToString());
+                                            yucunkuanCommand.ExecuteNonQuery();
+                                            string danweiSql = "UPDATE danwei set yukuan = ? where danweiname=?";
+                                            OleDbCommand danweiCommand = new OleDbCommand(danweiSql, conngx1, shiwu);
+                                            danweiCommand.Parameters.AddWithValue("?", yuken.ToString());
+                                            danweiCommand.Parameters.AddWithValue("?", dgvInfo[5, dgvInfo.CurrentCell.RowIndex].Value.ToString());
+                                            danweiCommand.ExecuteNonQuery();
                                             shiwu.Commit();
                                             conngx1.Close();
                                         }
@@ -723,8 +723,8 @@ namespace ReportLayouts
                 {
                     if (dgvInfo.Rows.Count != 0)
                     {
-                        string yhq = "UPDATE chengzhong set wancheng='4' where liushuihao=? ";
-                        OleDbCommand myCommand3 = new OleDbCommand(yhq, conn3);
+                        string sql = "UPDATE chengzhong set wancheng='4' where liushuihao=? ";
+                        OleDbCommand myCommand3 = new OleDbCommand(sql, conn3);
                         myCommand3.Parameters.AddWithValue("?", dgvInfo[1, dgvInfo.CurrentCell.RowIndex].Value.ToString().Trim());
                         conn3.Open();
                         myCommand3.ExecuteNonQuery();
