@@ -518,14 +518,12 @@ public GrossWeightLogForm(string name,string maopi,int  qingchu,string gongsinam
         }
 
         /// <summary>
-        /// Returns the index of the first space in sss, or -1 when there is none. tianchong cuts
+        /// Returns the index of the first space in text, or -1 when there is none. tianchong cuts
         /// liushuihao at this index.
         /// </summary>
-        public int kongge(string sss)
+        public int kongge(string text)
         {
-            int ff;
-            ff = sss.IndexOf(" ");
-            return ff;
+            return text.IndexOf(" ");
         }
 
         private void dayin()

@@ -100,13 +100,12 @@ namespace ReportLayouts
 
         #region 自定义函数/事件
         /// <summary>
-        /// Index of the first space in sss, or -1 when there is none; tianchong uses it to cut the
+        /// Index of the first space in text, or -1 when there is none; tianchong uses it to cut the
         /// serial number.
         /// </summary>
-        public int kongge(string sss)
+        public int kongge(string text)
         {
-            int i = sss.IndexOf(" ");
-            return i;
+            return text.IndexOf(" ");
         }
 
         string querySql = "";
