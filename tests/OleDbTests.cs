@@ -13,7 +13,7 @@ namespace JALBELIO.Tests
 {
     public class OleDbTests
     {
-        // a pre-stored tare, inserted as Qiyeban.3.cs:188 does (values spliced in, the rest by '?')
+        // a pre-stored tare, inserted as Qiyeban.Buttons.cs:188 does (values spliced in, the rest by '?')
         private static void Yucun(string liushuihao, string chehao, double pizhong, string shijian)
         {
             OleDbConnection conn = new OleDbConnection(TestDb.SQL);
@@ -45,7 +45,7 @@ namespace JALBELIO.Tests
             Yucun("24-03-06预存 00002", "京A12345", 5150.5, "2024-03-06 09:30:00");
             Yucun("24-03-07预存 00003", "京B99999", 7000, "2024-03-07 10:00:00");
 
-            // Qiyeban.Designer.cs:687
+            // Qiyeban.PlateEntry.cs:683
             OleDbConnection conn = new OleDbConnection(TestDb.SQL);
             string query = "select top 1 pizhong,pizhongshijian from chengzhong where chehao= ? order by pizhongshijian desc  ";
             OleDbCommand myCommand = new OleDbCommand(query, conn);
@@ -75,7 +75,7 @@ namespace JALBELIO.Tests
             Assert.Equal(1, odcmd.ExecuteNonQuery());
             conDB1.Close();
 
-            // Qiyeban.2.cs:381, Qiyeban.3.cs:166
+            // Qiyeban.Saving.cs:699, Qiyeban.Buttons.cs:166
             OleDbConnection connection2 = new OleDbConnection(TestDb.SQL);
             OleDbCommand command = new OleDbCommand("select count(*)  from chengzhong where chehao= ? and wancheng='3' ", connection2);
             command.Parameters.AddWithValue("@chehao", "京A12345");
