@@ -91,7 +91,7 @@ namespace JALBELIO
 		{
 			// The vehicle key is the plate prefix joined to the typed number. The same key is used
 			// to look up, insert and update the pre-stored row.
-			string text = this.chehaoBox.Text.Trim() + this.textBox3.Text.Trim();
+			string chehao = this.chehaoBox.Text.Trim() + this.textBox3.Text.Trim();
 			OleDbConnection oleDbConnection = new OleDbConnection(Form1denglu.main.SQL);
 			try
 			{
@@ -128,7 +128,7 @@ namespace JALBELIO
 				// leads to an insert rather than an update.
 				string cmdText = "select pizhong,pizhongshijian from chengzhong where  chehao= ? and wancheng='3' ";
 				OleDbCommand oleDbCommand = new OleDbCommand(cmdText, oleDbConnection);
-				oleDbCommand.Parameters.AddWithValue("@chehao", text);
+				oleDbCommand.Parameters.AddWithValue("@chehao", chehao);
 				oleDbConnection.Open();
 				double num = 0.0;
 				OleDbDataReader oleDbDataReader = oleDbCommand.ExecuteReader();
@@ -146,7 +146,7 @@ namespace JALBELIO
 					// The dialog writes the user's answer back through tishijieguo. Only "1" goes
 					// on to save; the default "1" means saving proceeds unless the dialog changes
 					// it.
-					new yucuntishi(text, this.label22.Text, "0", "").ShowDialog(this, ref tishijieguo);
+					new yucuntishi(chehao, this.label22.Text, "0", "").ShowDialog(this, ref tishijieguo);
 					bool flag7 = tishijieguo == "1";
 					if (flag7)
 					{
@@ -229,7 +229,7 @@ namespace JALBELIO
 							// AddWithValue calls must stay in the same order as the "?" marks in
 							// the INSERT text: chehao, pinming, danwei, guige, bei1, bei2,
 							// pizhongsibang, zhenghao.
-							oleDbCommand4.Parameters.AddWithValue("@chehao", text.Trim());
+							oleDbCommand4.Parameters.AddWithValue("@chehao", chehao.Trim());
 							oleDbCommand4.Parameters.AddWithValue("@pinming", this.comboBox2.Text.Trim());
 							oleDbCommand4.Parameters.AddWithValue("@danwei", this.comboBox3.Text.Trim());
 							oleDbCommand4.Parameters.AddWithValue("@guige", this.comboBox4.Text.Trim());
@@ -240,7 +240,7 @@ namespace JALBELIO
 							oleDbCommand4.ExecuteNonQuery();
 							oleDbConnection4.Close();
 							string[] tishi = new string[6];
-							tishi[0] = text;
+							tishi[0] = chehao;
 							tishi[1] = " 预存皮重为: ";
 							tishi[2] = this.label22.Text.Trim();
 							tishi[3] = " ";
@@ -278,7 +278,7 @@ namespace JALBELIO
 						// 1.25.
 						num /= 1000.0;
 					}
-					yucuntishi yucuntishi = new yucuntishi(text, this.label22.Text, num.ToString(), pizhongshijian);
+					yucuntishi yucuntishi = new yucuntishi(chehao, this.label22.Text, num.ToString(), pizhongshijian);
 					yucuntishi.ShowDialog(this, ref tishijieguo2);
 					bool flag11 = tishijieguo2 == "1";
 					if (flag11)
@@ -337,11 +337,11 @@ namespace JALBELIO
 							oleDbCommand5.Parameters.AddWithValue("@bei1", this.comboBox5.Text.Trim());
 							oleDbCommand5.Parameters.AddWithValue("@bei2", this.comboBox6.Text.Trim());
 							oleDbCommand5.Parameters.AddWithValue("@pizhongsibang", Form1denglu.main.name);
-							oleDbCommand5.Parameters.AddWithValue("@chehao", text);
+							oleDbCommand5.Parameters.AddWithValue("@chehao", chehao);
 							oleDbCommand5.ExecuteNonQuery();
 							oleDbConnection5.Close();
 							string[] tishi2 = new string[5];
-							tishi2[0] = text;
+							tishi2[0] = chehao;
 							tishi2[1] = " 更新预存皮重为: ";
 							tishi2[2] = this.label22.Text.Trim();
 							tishi2[3] = " ";
@@ -542,7 +542,7 @@ namespace JALBELIO
 			bool flag = this.maopi.Equals("mz");
 			if (flag)
 			{
-				this.BackColor = this.maoc;
+				this.BackColor = this.maozhongyanse;
 				this.maozhongsibangl.Text = this.name;
 				this.Text = "毛重";
 				// The next-weighing checkbox offers the opposite kind of weight from the current
@@ -555,7 +555,7 @@ namespace JALBELIO
 				bool flag2 = this.maopi.Equals("pz");
 				if (flag2)
 				{
-					this.BackColor = this.pic;
+					this.BackColor = this.pizhongyanse;
 					this.checkBox2.Text = "作为下次" + Form1denglu.main.maozhongname;
 					this.pizhongsibangl.Text = this.name;
 					this.Text = "皮重";

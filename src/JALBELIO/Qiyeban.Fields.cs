@@ -20,8 +20,8 @@ namespace JALBELIO
         /// 两次称重间隔的分钟数，0 为不限制
         /// </summary>
         private int xianzhishijian = 0;
-        private Color maoc;
-        private Color pic;
+        private Color maozhongyanse;
+        private Color pizhongyanse;
         private string shijikouliang = "0";
         private string zhongliang = "0";
         private double chexingjine = 0;
@@ -104,8 +104,8 @@ namespace JALBELIO
                     {
                         rgb[i] = int.Parse(dr.GetString(i));
                     }
-                    maoc = Color.FromArgb(rgb[0], rgb[1], rgb[2]);
-                    pic = Color.FromArgb(rgb[3], rgb[4], rgb[5]);
+                    maozhongyanse = Color.FromArgb(rgb[0], rgb[1], rgb[2]);
+                    pizhongyanse = Color.FromArgb(rgb[3], rgb[4], rgb[5]);
                     this.BackColor = Color.FromArgb(rgb[6], rgb[7], rgb[8]);
                     if (maopi == "mz")
                     {

@@ -1103,7 +1103,7 @@ namespace JALBELIO
                             // unchanged when the query finds no row with biaozhi '1' for this
                             // unit, or when the query throws. A real stored balance of exactly
                             // 0.044 would look the same and would skip the deduction below.
-                            double num6 = 0.044;
+                            double yuanyukuan = 0.044;
                             OleDbConnection connection13 = new OleDbConnection(Form1denglu.main.SQL);
                             try
                             {
@@ -1116,7 +1116,7 @@ namespace JALBELIO
                                     // If several rows match, the last one read wins. GetDouble
                                     // requires yukuan to be a floating-point column; any other
                                     // type throws and leaves the marker in place.
-                                    num6 = reader3.GetDouble(0);
+                                    yuanyukuan = reader3.GetDouble(0);
                                 }
                                 reader3.Close();
                                 connection13.Close();
@@ -1130,13 +1130,13 @@ namespace JALBELIO
                             }
                             // Deduct only when a balance was actually found for the unit in
                             // comboBox3.
-                            if (num6 != 0.044)
+                            if (yuanyukuan != 0.044)
                             {
                                 // The new balance is the old balance minus this weighing's fee in
                                 // textBox9. For example, a balance of 500 and a fee of 30 leave
                                 // 470. Nothing stops the result from going below zero: a balance
                                 // of 20 and a fee of 30 store -10.
-                                double num7 = num6 - double.Parse(this.textBox9.Text.Trim());
+                                double xianyukuan = yuanyukuan - double.Parse(this.textBox9.Text.Trim());
                                 // When zongzhongshoufei is "1", the fee is charged at the first
                                 // weighing. That is the moment a gross value exists but there is
                                 // no net weight yet. Otherwise the fee is charged only when a
@@ -1157,7 +1157,7 @@ namespace JALBELIO
                                             // connection and its own try, so one can succeed while
                                             // the other fails.
                                             string str31 = "UPDATE Danwei set  yukuan= ?  where danweiname=?";
-                                            OleDbCommand command11 = chuangjianmingling(str31, connection14, new object[] { num7, this.comboBox3.Text.Trim() });
+                                            OleDbCommand command11 = chuangjianmingling(str31, connection14, new object[] { xianyukuan, this.comboBox3.Text.Trim() });
                                             command11.ExecuteNonQuery();
                                             connection14.Close();
                                         }
@@ -1173,7 +1173,7 @@ namespace JALBELIO
                                         {
                                             connection15.Open();
                                             string str32 = "UPDATE yucunkuan set  yukuan= ?  where danwei=? and biaozhi='1' ";
-                                            OleDbCommand command12 = chuangjianmingling(str32, connection15, new object[] { num7, this.comboBox3.Text.Trim() });
+                                            OleDbCommand command12 = chuangjianmingling(str32, connection15, new object[] { xianyukuan, this.comboBox3.Text.Trim() });
                                             command12.ExecuteNonQuery();
                                             connection15.Close();
                                         }
@@ -1187,7 +1187,7 @@ namespace JALBELIO
                                         // Shows the old balance, the amount deducted and the new
                                         // balance even if either UPDATE failed, because both
                                         // failures are caught silently.
-                                        MessageBox.Show("原来余款:" + num6 + " 支出: " + this.textBox9.Text.Trim() + " 现在余款: " + num7);
+                                        MessageBox.Show("原来余款:" + yuanyukuan + " 支出: " + this.textBox9.Text.Trim() + " 现在余款: " + xianyukuan);
                                     }
                                 }
                                 else if ((this.label23.Text.Trim().Length > 0) && (double.Parse(this.label23.Text.Trim()) > 0.0))
@@ -1197,7 +1197,7 @@ namespace JALBELIO
                                     {
                                         connection16.Open();
                                         string str33 = "UPDATE Danwei set  yukuan= ?  where danweiname=?";
-                                        OleDbCommand command13 = chuangjianmingling(str33, connection16, new object[] { num7, this.comboBox3.Text.Trim() });
+                                        OleDbCommand command13 = chuangjianmingling(str33, connection16, new object[] { xianyukuan, this.comboBox3.Text.Trim() });
                                         command13.ExecuteNonQuery();
                                         connection16.Close();
                                     }
@@ -1213,7 +1213,7 @@ namespace JALBELIO
                                     {
                                         connection17.Open();
                                         string str34 = "UPDATE yucunkuan set  yukuan= ?  where danwei=? and biaozhi='1' ";
-                                        OleDbCommand command14 = chuangjianmingling(str34, connection17, new object[] { num7, this.comboBox3.Text.Trim() });
+                                        OleDbCommand command14 = chuangjianmingling(str34, connection17, new object[] { xianyukuan, this.comboBox3.Text.Trim() });
                                         command14.ExecuteNonQuery();
                                         connection17.Close();
                                     }
@@ -1224,7 +1224,7 @@ namespace JALBELIO
                                     {
                                         connection17.Close();
                                     }
-                                    MessageBox.Show("原来余款:" + num6 + " 支出: " + this.textBox9.Text.Trim() + " 现在余款: " + num7);
+                                    MessageBox.Show("原来余款:" + yuanyukuan + " 支出: " + this.textBox9.Text.Trim() + " 现在余款: " + xianyukuan);
                                 }
                             }
                         }

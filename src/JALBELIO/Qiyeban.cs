@@ -683,9 +683,9 @@ namespace JALBELIO
                         // The next number is zuida + 1, read from gongsi; it is not written back
                         // here. It is padded to 7 digits after today's date: 42 becomes "0000042".
                         // If the read fails, label44 stays empty.
-                        int temp = (int)OleDbCmd.ExecuteScalar() + 1;
+                        int xuhao = (int)OleDbCmd.ExecuteScalar() + 1;
                         OleDbConn.Close();
-                        label44.Text = System.DateTime.Now.ToString("yyyy-MM-dd ") + temp.ToString().PadLeft(7, '0');
+                        label44.Text = System.DateTime.Now.ToString("yyyy-MM-dd ") + xuhao.ToString().PadLeft(7, '0');
                     }
                     catch { }
                     finally
@@ -721,7 +721,7 @@ namespace JALBELIO
             }
         }
 
-        private void shoufei(double yyy)
+        private void shoufei(double jifeizhong)
         {
             // The fee is formatted to 0, 1 or 2 decimals according to jinexiaoshuwei. Any other
             // value gives whole numbers.
@@ -769,32 +769,32 @@ namespace JALBELIO
                     textBox4.Text = Form1denglu.main.bilishoufei.ToString();
                     chexingjine = 0;
                     chexingjianse = false;
-                    double yyyy = (double.Parse(yyy.ToString()) / jiagebishu);
-                    if (yyyy >= double.Parse(Form1denglu.main.baodi11) && yyyy <= double.Parse(Form1denglu.main.baodi12))
+                    double jijialiang = (double.Parse(jifeizhong.ToString()) / jiagebishu);
+                    if (jijialiang >= double.Parse(Form1denglu.main.baodi11) && jijialiang <= double.Parse(Form1denglu.main.baodi12))
                     {
                         textBox9.Text = Form1denglu.main.baodifei1;
                     }
                     else
-                        if (yyyy >= double.Parse(Form1denglu.main.baodi21) && yyyy <= double.Parse(Form1denglu.main.baodi22))
+                        if (jijialiang >= double.Parse(Form1denglu.main.baodi21) && jijialiang <= double.Parse(Form1denglu.main.baodi22))
                         {
                             textBox9.Text = Form1denglu.main.baodifei2;
                         }
                         else
-                            if (yyyy >= Form1denglu.main.fenduan7 && yyyy <= Form1denglu.main.fenduan9)
+                            if (jijialiang >= Form1denglu.main.fenduan7 && jijialiang <= Form1denglu.main.fenduan9)
                             {
                                 textBox9.Text = Form1denglu.main.qian2.ToString();
                             }
                             else
-                                if (yyyy >= Form1denglu.main.fenduan11 && yyyy <= Form1denglu.main.fenduan13)
+                                if (jijialiang >= Form1denglu.main.fenduan11 && jijialiang <= Form1denglu.main.fenduan13)
                                 {
                                     textBox9.Text = Form1denglu.main.qian3.ToString();
                                 }
                                 else
                                 {
-                                    double dabao = yyyy * Form1denglu.main.bilishoufei;
+                                    double dabao = jijialiang * Form1denglu.main.bilishoufei;
                                     textBox9.Text = dabao.ToString(format);
                                 }
-                    zhekoujisuan(yyy);
+                    zhekoujisuan(jifeizhong);
                 }
                 else
                 {
@@ -811,7 +811,7 @@ namespace JALBELIO
                             // Fee = weight × unit price. If that comes to 1 or less, the unit
                             // price is charged as a minimum. Example: 0.4 × 2 = 0.8, so the fee is
                             // 2.
-                            double qian = (double.Parse(yyy.ToString()) / jiagebishu) * (double.Parse(textBox4.Text.Trim()));
+                            double qian = (double.Parse(jifeizhong.ToString()) / jiagebishu) * (double.Parse(textBox4.Text.Trim()));
                             if (qian <= 1)
                             {
                                 qian = double.Parse(textBox4.Text.Trim());
@@ -823,7 +823,7 @@ namespace JALBELIO
                     {
                         // Standard fee uses the same minimum rule as the unit price, but with
                         // bilishoufei as the rate.
-                        double qian = (double.Parse(yyy.ToString()) / jiagebishu) * (Form1denglu.main.bilishoufei);
+                        double qian = (double.Parse(jifeizhong.ToString()) / jiagebishu) * (Form1denglu.main.bilishoufei);
                         if (qian <= 1)
                         {
                             qian = Form1denglu.main.bilishoufei;
@@ -832,25 +832,25 @@ namespace JALBELIO
                     }
                     else if (Form1denglu.main.kaiqishoufei.Equals("2"))//开启分段收费
                     {
-                        double yyyy = (double.Parse(yyy.ToString()) / jiagebishu);
+                        double jijialiang = (double.Parse(jifeizhong.ToString()) / jiagebishu);
                         // The first band here has no lower bound, so every weight up to baodi12
                         // pays baodifei1. A weight outside all bands leaves textBox9 unchanged.
-                        if (yyyy <= double.Parse(Form1denglu.main.baodi12))
+                        if (jijialiang <= double.Parse(Form1denglu.main.baodi12))
                         {
                             textBox9.Text = Form1denglu.main.baodifei1;
                         }
                         else
-                            if (yyyy >= double.Parse(Form1denglu.main.baodi21) && yyyy <= double.Parse(Form1denglu.main.baodi22))
+                            if (jijialiang >= double.Parse(Form1denglu.main.baodi21) && jijialiang <= double.Parse(Form1denglu.main.baodi22))
                         {
                             textBox9.Text = Form1denglu.main.baodifei2;
                         }
                         else
-                            if (yyyy >= Form1denglu.main.fenduan7 && yyyy <= Form1denglu.main.fenduan9)
+                            if (jijialiang >= Form1denglu.main.fenduan7 && jijialiang <= Form1denglu.main.fenduan9)
                         {
                             textBox9.Text = Form1denglu.main.qian2.ToString();
                         }
                         else
-                            if (yyyy >= Form1denglu.main.fenduan11 && yyyy <= Form1denglu.main.fenduan13)
+                            if (jijialiang >= Form1denglu.main.fenduan11 && jijialiang <= Form1denglu.main.fenduan13)
                         {
                             textBox9.Text = Form1denglu.main.qian3.ToString();
                         }
@@ -859,29 +859,29 @@ namespace JALBELIO
                     {
                         // Banded fee with a proportional fallback for weights outside all bands.
                         // The ranges are tested in the same order as for 代*磅*收*费.
-                        double yyyy = (double.Parse(yyy.ToString()) / jiagebishu);
-                        if (yyyy >= double.Parse(Form1denglu.main.baodi11) && yyyy <= double.Parse(Form1denglu.main.baodi12))
+                        double jijialiang = (double.Parse(jifeizhong.ToString()) / jiagebishu);
+                        if (jijialiang >= double.Parse(Form1denglu.main.baodi11) && jijialiang <= double.Parse(Form1denglu.main.baodi12))
                         {
                             textBox9.Text = Form1denglu.main.baodifei1;
                         }
                         else
-                            if (yyyy >= double.Parse(Form1denglu.main.baodi21) && yyyy <= double.Parse(Form1denglu.main.baodi22))
+                            if (jijialiang >= double.Parse(Form1denglu.main.baodi21) && jijialiang <= double.Parse(Form1denglu.main.baodi22))
                         {
                             textBox9.Text = Form1denglu.main.baodifei2;
                         }
                         else
-                            if (yyyy >= Form1denglu.main.fenduan7 && yyyy <= Form1denglu.main.fenduan9)
+                            if (jijialiang >= Form1denglu.main.fenduan7 && jijialiang <= Form1denglu.main.fenduan9)
                         {
                             textBox9.Text = Form1denglu.main.qian2.ToString();
                         }
                         else
-                            if (yyyy >= Form1denglu.main.fenduan11 && yyyy <= Form1denglu.main.fenduan13)
+                            if (jijialiang >= Form1denglu.main.fenduan11 && jijialiang <= Form1denglu.main.fenduan13)
                         {
                             textBox9.Text = Form1denglu.main.qian3.ToString();
                         }
                         else
                         {
-                            double dabao = yyyy * Form1denglu.main.bilishoufei;
+                            double dabao = jijialiang * Form1denglu.main.bilishoufei;
                             textBox9.Text = dabao.ToString(format);
                         }
                     }
@@ -892,7 +892,7 @@ namespace JALBELIO
 
                     // Rounding runs on every fee except a vehicle flat fee. The raw weight is
                     // passed, not the weight divided by jiagebishu.
-                    zhekoujisuan(yyy);
+                    zhekoujisuan(jifeizhong);
                 }
             }
         }
@@ -901,13 +901,13 @@ namespace JALBELIO
         /// This method rounds the fee by its last character. label39 keeps the amount before
         /// rounding, and the title shows the amount due, then the amount actually collected.
         /// </summary>
-        private void zhekoujisuan(double yyyy)
+        private void zhekoujisuan(double jifeizhong)
         {
             if (double.Parse(textBox9.Text.Trim()) > 0)
             {
                 // A 代*磅*收*费 weight at or below zhekouqidian is not rounded. Only the title
                 // changes.
-                if (comboBox4.Text.Trim() == "代*磅*收*费" && yyyy <= Form1denglu.main.zhekouqidian)
+                if (comboBox4.Text.Trim() == "代*磅*收*费" && jifeizhong <= Form1denglu.main.zhekouqidian)
                 {
                     if (this.Text.Contains("毛重"))
                     {
@@ -920,14 +920,14 @@ namespace JALBELIO
                 }
                 else
                 {
-                    // aa holds only the last character of the fee text, so all rounding works on
+                    // moweizi holds only the last character of the fee text, so all rounding works on
                     // the final digit shown.
-                    string aa = textBox9.Text.Trim().Substring(textBox9.Text.Trim().Length - 1);
+                    string moweizi = textBox9.Text.Trim().Substring(textBox9.Text.Trim().Length - 1);
                     if (Form1denglu.main.renqing == "1")//四舍五入抹零
                     {
                         // renqing rule: a last digit of 5 to 9 becomes 5, and 0 to 4 becomes 0.
                         // Example: 37 becomes 35, and 32 becomes 30.
-                        if (double.Parse(aa) - 5 >= 0)
+                        if (double.Parse(moweizi) - 5 >= 0)
                         {
                             if (this.Text.Contains("毛重"))
                             {
@@ -945,11 +945,11 @@ namespace JALBELIO
                                 this.Text += " 代磅收费模式";
                             }
                         }
-                        else if (double.Parse(aa) - 5 < 0)
+                        else if (double.Parse(moweizi) - 5 < 0)
                         {
                             // A whole amount below 10 with a last digit under 5 is left alone, so
                             // a fee of 4 is not rounded down to 0.
-                            if (double.Parse(aa) < 5 && !aa.Contains(".") && double.Parse(textBox9.Text.Trim()) < 10)
+                            if (double.Parse(moweizi) < 5 && !moweizi.Contains(".") && double.Parse(textBox9.Text.Trim()) < 10)
                             {
 
                             }
@@ -977,7 +977,7 @@ namespace JALBELIO
                     {
                         // renqing11 rule: a last digit of 0 to 2 becomes 0, and 3 to 7 becomes 5.
                         // Example: 42 becomes 40, and 46 becomes 45.
-                        if (double.Parse(aa) <= 2)
+                        if (double.Parse(moweizi) <= 2)
                         {
                             if (this.Text.Contains("毛重"))
                             {
@@ -995,7 +995,7 @@ namespace JALBELIO
                                 this.Text += " 代磅收费模式";
                             }
                         }
-                        else if (double.Parse(aa) >= 3 && double.Parse(aa) <= 7)
+                        else if (double.Parse(moweizi) >= 3 && double.Parse(moweizi) <= 7)
                         {
                             if (this.Text.Contains("毛重"))
                             {
@@ -1032,12 +1032,11 @@ namespace JALBELIO
                             //获取小数点后面的位数
                             if (textBox9.Text.Contains("."))
                             {
-                                string Str = ".";
-                                char[] canshu = Str.ToCharArray();
-                                string structures11 = textBox9.Text.Trim();
-                                string[] terminals11 = null;
-                                terminals11 = structures11.Split(canshu);
-                                string weishu = terminals11[1].Length.ToString();
+                                string dian = ".";
+                                char[] fengefu = dian.ToCharArray();
+                                string jine = textBox9.Text.Trim();
+                                string[] fenkai = jine.Split(fengefu);
+                                string weishu = fenkai[1].Length.ToString();
                                 if (weishu == "0")
                                 {
                                     xiaoshudian = 1;
@@ -1063,11 +1062,11 @@ namespace JALBELIO
                             // A last digit of 8 or 9 is rounded up to the next ten at that place.
                             // Example: 48 + 2 = 50, and 12.39 + 0.01 = 12.4. The result uses
                             // default formatting, so trailing zeros are dropped.
-                            if (aa == "8")
+                            if (moweizi == "8")
                             {
                                 textBox9.Text = (double.Parse(textBox9.Text.Trim()) + (2 * xiaoshudian)).ToString();
                             }
-                            else if (aa == "9")
+                            else if (moweizi == "9")
                             {
                                 textBox9.Text = (double.Parse(textBox9.Text.Trim()) + (1 * xiaoshudian)).ToString();
                             }
@@ -1109,9 +1108,9 @@ namespace JALBELIO
         /// <summary>
         /// Returns the index of the first space, or -1 when there is none.
         /// </summary>
-        public int kongge(string sss)
+        public int kongge(string text)
         {
-            return sss.IndexOf(" ");
+            return text.IndexOf(" ");
         }
     }
 }
