@@ -16,8 +16,7 @@ namespace JALBELIO
         public void shuruchehao() //输入车号
         {
 
-            string zimushu = textBox3.Text.Length.ToString();
-            if (int.Parse(zimushu) > 0)
+            if (textBox3.Text.Length > 0)
             {
                 qingchu();
                 if (Form1denglu.main.qiyonglingkou == "1" && Form1denglu.main.gongshikouzhong == "相乘")
