@@ -556,7 +556,7 @@ namespace JALBELIO
                                     // side effect. A result of 0 means no deduction value was
                                     // produced, and the capital-numeral step below then falls back
                                     // to label23.
-                                    shizhongz = double.Parse(shizhong(double.Parse(label23.Text.Trim().Replace(",", ""))).ToString());
+                                    shizhongz = double.Parse(shizhong(double.Parse(label23.Text.Trim().Replace(",", ""))));
                                 }
                                 // If the deduction exceeds the net, the ticket is cleared and
                                 // reset to the default plate prefix. The fee steps below then find
