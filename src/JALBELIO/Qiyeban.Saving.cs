@@ -81,7 +81,7 @@ namespace JALBELIO
                         {
                             this.textBox12.Text = "0";
                         }
-                        string str2 = "";
+                        string sql = "";
                         // A serial number containing "预存" marks a weighing completed against a
                         // stored tare. No open row exists for it, so a complete row is inserted
                         // under a newly generated number rather than updating an existing row.
@@ -150,40 +150,40 @@ namespace JALBELIO
                             // Completing an existing weighing updates the row whose liushuihao is
                             // in liushuihaol and sets wancheng to '1'. riqi is overwritten with
                             // the current time.
-                            object[] canshu2 = new object[0];
+                            object[] canshu = new object[0];
                             if (Form1denglu.main.kgdun == "kg")
                             {
-                                str2 = "UPDATE  chengzhong set fahuoyuan = ?,zhefangxishu=?,fangliang=?,jinedaxie=?,pinming=?,danwei=?,maozhong=?,pizhong=?,jingzhong=?,maozhongsibang=?,pizhongsibang=?,maozhongshijian=?,pizhongshijian=?,riqi=?,daxie=?,feiyong=?,feiyong2=?,zhongliang=?,shijikouliang=?,lingkoupinming=?,lingkou=?,shizhong=? ,wancheng='1',danjia=?,bei1=?,bei2=?,guige=? where liushuihao=?";
+                                sql = "UPDATE  chengzhong set fahuoyuan = ?,zhefangxishu=?,fangliang=?,jinedaxie=?,pinming=?,danwei=?,maozhong=?,pizhong=?,jingzhong=?,maozhongsibang=?,pizhongsibang=?,maozhongshijian=?,pizhongshijian=?,riqi=?,daxie=?,feiyong=?,feiyong2=?,zhongliang=?,shijikouliang=?,lingkoupinming=?,lingkou=?,shizhong=? ,wancheng='1',danjia=?,bei1=?,bei2=?,guige=? where liushuihao=?";
                                 // The first value goes to fahuoyuan and the last to the WHERE
                                 // clause. The order here differs from the INSERT, so each list
                                 // must be kept in step with its own SQL.
-                                canshu2 = new object[] { Form1denglu.main.zhibanliushuihao, this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), double.Parse(this.label21.Text.Trim().Replace(",", "")), double.Parse(this.label22.Text.Trim().Replace(",", "")), double.Parse(this.label23.Text.Trim().Replace(",", "")), this.maozhongsibangl.Text.Trim(), this.pizhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.label25.Text.Trim(), double.Parse(this.textBox9.Text.Trim()), double.Parse(this.label39.Text.Trim()), this.zhongliang, this.shijikouliang, this.comboBox1.Text.Trim(), this.textBox5.Text.Trim(), double.Parse(this.label38.Text), this.textBox4.Text, this.comboBox5.Text, this.comboBox6.Text, this.comboBox4.Text, this.liushuihaol.Text.Trim() };
+                                canshu = new object[] { Form1denglu.main.zhibanliushuihao, this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), double.Parse(this.label21.Text.Trim().Replace(",", "")), double.Parse(this.label22.Text.Trim().Replace(",", "")), double.Parse(this.label23.Text.Trim().Replace(",", "")), this.maozhongsibangl.Text.Trim(), this.pizhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.label25.Text.Trim(), double.Parse(this.textBox9.Text.Trim()), double.Parse(this.label39.Text.Trim()), this.zhongliang, this.shijikouliang, this.comboBox1.Text.Trim(), this.textBox5.Text.Trim(), double.Parse(this.label38.Text), this.textBox4.Text, this.comboBox5.Text, this.comboBox6.Text, this.comboBox4.Text, this.liushuihaol.Text.Trim() };
                             }
                             else if (Form1denglu.main.kgdun == "吨")
                             {
                                 if (Form1denglu.main.gongshikouzhong == "%")
                                 {
-                                    str2 = "UPDATE  chengzhong set fahuoyuan = ?,zhefangxishu=?,fangliang=?,jinedaxie=?,pinming=?,danwei=?,maozhong=?,pizhong=?,jingzhong=?,maozhongsibang=?,pizhongsibang=?,maozhongshijian=?,pizhongshijian=?,riqi=?,daxie=?,feiyong=?,feiyong2=?,zhongliang=?,shijikouliang=?,lingkoupinming=?,lingkou=?,shizhong=? ,wancheng='1',danjia=?,bei1=?,bei2=?,guige=? where liushuihao=?";
-                                    canshu2 = new object[] { Form1denglu.main.zhibanliushuihao, this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label21.Text.Trim().Replace(",", "")) * 1000.0), (double.Parse(this.label22.Text.Trim().Replace(",", "")) * 1000.0), (double.Parse(this.label23.Text.Trim().Replace(",", "")) * 1000.0), this.maozhongsibangl.Text.Trim(), this.pizhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.label25.Text.Trim(), double.Parse(this.textBox9.Text.Trim()), double.Parse(this.label39.Text.Trim()), this.zhongliang, (double.Parse(this.shijikouliang.Trim()) * 1000.0), this.comboBox1.Text.Trim(), this.textBox5.Text.Trim(), (double.Parse(this.label38.Text) * 1000.0), this.textBox4.Text, this.comboBox5.Text, this.comboBox6.Text, this.comboBox4.Text, this.liushuihaol.Text.Trim() };
+                                    sql = "UPDATE  chengzhong set fahuoyuan = ?,zhefangxishu=?,fangliang=?,jinedaxie=?,pinming=?,danwei=?,maozhong=?,pizhong=?,jingzhong=?,maozhongsibang=?,pizhongsibang=?,maozhongshijian=?,pizhongshijian=?,riqi=?,daxie=?,feiyong=?,feiyong2=?,zhongliang=?,shijikouliang=?,lingkoupinming=?,lingkou=?,shizhong=? ,wancheng='1',danjia=?,bei1=?,bei2=?,guige=? where liushuihao=?";
+                                    canshu = new object[] { Form1denglu.main.zhibanliushuihao, this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label21.Text.Trim().Replace(",", "")) * 1000.0), (double.Parse(this.label22.Text.Trim().Replace(",", "")) * 1000.0), (double.Parse(this.label23.Text.Trim().Replace(",", "")) * 1000.0), this.maozhongsibangl.Text.Trim(), this.pizhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.label25.Text.Trim(), double.Parse(this.textBox9.Text.Trim()), double.Parse(this.label39.Text.Trim()), this.zhongliang, (double.Parse(this.shijikouliang.Trim()) * 1000.0), this.comboBox1.Text.Trim(), this.textBox5.Text.Trim(), (double.Parse(this.label38.Text) * 1000.0), this.textBox4.Text, this.comboBox5.Text, this.comboBox6.Text, this.comboBox4.Text, this.liushuihaol.Text.Trim() };
                                 }
                                 else if (Form1denglu.main.gongshikouzhong == "相乘")
                                 {
-                                    str2 = "UPDATE  chengzhong set fahuoyuan = ?,zhefangxishu=?,fangliang=?,jinedaxie=?,pinming=?,danwei=?,maozhong=?,pizhong=?,jingzhong=?,maozhongsibang=?,pizhongsibang=?,maozhongshijian=?,pizhongshijian=?,riqi=?,daxie=?,feiyong=?,feiyong2=?,zhongliang=?,shijikouliang=?,lingkoupinming=?,lingkou=?,shizhong=? ,wancheng='1',danjia=?,bei1=?,bei2=?,guige=? where liushuihao=?";
-                                    canshu2 = new object[] { Form1denglu.main.zhibanliushuihao, this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label21.Text.Trim().Replace(",", "")) * 1000.0), (double.Parse(this.label22.Text.Trim().Replace(",", "")) * 1000.0), (double.Parse(this.label23.Text.Trim().Replace(",", "")) * 1000.0), this.maozhongsibangl.Text.Trim(), this.pizhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.label25.Text.Trim(), double.Parse(this.textBox9.Text.Trim()), double.Parse(this.label39.Text.Trim()), this.zhongliang, (double.Parse(this.shijikouliang.Trim()) * 1000.0), this.comboBox1.Text.Trim(), this.textBox5.Text.Trim(), (double.Parse(this.label38.Text) * 1000.0), this.textBox4.Text, this.comboBox5.Text, this.comboBox6.Text, this.comboBox4.Text, this.liushuihaol.Text.Trim() };
+                                    sql = "UPDATE  chengzhong set fahuoyuan = ?,zhefangxishu=?,fangliang=?,jinedaxie=?,pinming=?,danwei=?,maozhong=?,pizhong=?,jingzhong=?,maozhongsibang=?,pizhongsibang=?,maozhongshijian=?,pizhongshijian=?,riqi=?,daxie=?,feiyong=?,feiyong2=?,zhongliang=?,shijikouliang=?,lingkoupinming=?,lingkou=?,shizhong=? ,wancheng='1',danjia=?,bei1=?,bei2=?,guige=? where liushuihao=?";
+                                    canshu = new object[] { Form1denglu.main.zhibanliushuihao, this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label21.Text.Trim().Replace(",", "")) * 1000.0), (double.Parse(this.label22.Text.Trim().Replace(",", "")) * 1000.0), (double.Parse(this.label23.Text.Trim().Replace(",", "")) * 1000.0), this.maozhongsibangl.Text.Trim(), this.pizhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.label25.Text.Trim(), double.Parse(this.textBox9.Text.Trim()), double.Parse(this.label39.Text.Trim()), this.zhongliang, (double.Parse(this.shijikouliang.Trim()) * 1000.0), this.comboBox1.Text.Trim(), this.textBox5.Text.Trim(), (double.Parse(this.label38.Text) * 1000.0), this.textBox4.Text, this.comboBox5.Text, this.comboBox6.Text, this.comboBox4.Text, this.liushuihaol.Text.Trim() };
                                 }
                                 else
                                 {
-                                    str2 = "UPDATE  chengzhong set fahuoyuan = ?,zhefangxishu=?,fangliang=?,jinedaxie=?,pinming=?,danwei=?,maozhong=?,pizhong=?,jingzhong=?,maozhongsibang=?,pizhongsibang=?,maozhongshijian=?,pizhongshijian=?,riqi=?,daxie=?,feiyong=?,feiyong2=?,zhongliang=?,shijikouliang=?,lingkoupinming=?,lingkou=?,shizhong=? ,wancheng='1',danjia=?,bei1=?,bei2=?,guige=? where liushuihao=?";
-                                    canshu2 = new object[] { Form1denglu.main.zhibanliushuihao, this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label21.Text.Trim().Replace(",", "")) * 1000.0), (double.Parse(this.label22.Text.Trim().Replace(",", "")) * 1000.0), (double.Parse(this.label23.Text.Trim().Replace(",", "")) * 1000.0), this.maozhongsibangl.Text.Trim(), this.pizhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.label25.Text.Trim(), double.Parse(this.textBox9.Text.Trim()), double.Parse(this.label39.Text.Trim()), this.zhongliang, (double.Parse(this.shijikouliang.Trim()) * 1000.0), this.comboBox1.Text.Trim(), (double.Parse(this.textBox5.Text.Trim()) * 1000.0), (double.Parse(this.label38.Text) * 1000.0), this.textBox4.Text, this.comboBox5.Text, this.comboBox6.Text, this.comboBox4.Text, this.liushuihaol.Text.Trim() };
+                                    sql = "UPDATE  chengzhong set fahuoyuan = ?,zhefangxishu=?,fangliang=?,jinedaxie=?,pinming=?,danwei=?,maozhong=?,pizhong=?,jingzhong=?,maozhongsibang=?,pizhongsibang=?,maozhongshijian=?,pizhongshijian=?,riqi=?,daxie=?,feiyong=?,feiyong2=?,zhongliang=?,shijikouliang=?,lingkoupinming=?,lingkou=?,shizhong=? ,wancheng='1',danjia=?,bei1=?,bei2=?,guige=? where liushuihao=?";
+                                    canshu = new object[] { Form1denglu.main.zhibanliushuihao, this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label21.Text.Trim().Replace(",", "")) * 1000.0), (double.Parse(this.label22.Text.Trim().Replace(",", "")) * 1000.0), (double.Parse(this.label23.Text.Trim().Replace(",", "")) * 1000.0), this.maozhongsibangl.Text.Trim(), this.pizhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.label25.Text.Trim(), double.Parse(this.textBox9.Text.Trim()), double.Parse(this.label39.Text.Trim()), this.zhongliang, (double.Parse(this.shijikouliang.Trim()) * 1000.0), this.comboBox1.Text.Trim(), (double.Parse(this.textBox5.Text.Trim()) * 1000.0), (double.Parse(this.label38.Text) * 1000.0), this.textBox4.Text, this.comboBox5.Text, this.comboBox6.Text, this.comboBox4.Text, this.liushuihaol.Text.Trim() };
                                 }
                             }
-                            OleDbConnection connection2 = new OleDbConnection(Form1denglu.main.SQL);
+                            OleDbConnection connection = new OleDbConnection(Form1denglu.main.SQL);
                             try
                             {
-                                OleDbCommand command2 = chuangjianmingling(str2, connection2, canshu2);
-                                connection2.Open();
-                                command2.ExecuteNonQuery();
-                                connection2.Close();
+                                OleDbCommand command = chuangjianmingling(sql, connection, canshu);
+                                connection.Open();
+                                command.ExecuteNonQuery();
+                                connection.Close();
                             }
                             catch (Exception ex)
                             {
@@ -192,7 +192,7 @@ namespace JALBELIO
                             }
                             finally
                             {
-                                connection2.Close();
+                                connection.Close();
                             }
                         }
                         // The print counter written to the ticket table is one more than the count
@@ -200,11 +200,11 @@ namespace JALBELIO
                         double num = this.dayincishu + 1.0;
                         // This UPDATE on emp has no WHERE clause, so it overwrites every row of
                         // emp with the current ticket's data.
-                        str2 = "UPDATE  emp set  zhefangxishu=?,fangliang=?,dayincishu=?,kgdun=?,jinedaxie=?,liushuihao=?,chehao=?,bilishoufei=?,pinming=?,danwei=?,maozhong=?,pizhong=?,jingzhong=?,maozhongsibang=?,pizhongsibang=?,maozhongshijian=?,pizhongshijian=?,riqi=?,daxie=?,gongsiname=?,dianhua=?,zhongliang=?,shijikouliang=?,lingkoupinming=?,lingkou=?,shizhong=? ";
+                        sql = "UPDATE  emp set  zhefangxishu=?,fangliang=?,dayincishu=?,kgdun=?,jinedaxie=?,liushuihao=?,chehao=?,bilishoufei=?,pinming=?,danwei=?,maozhong=?,pizhong=?,jingzhong=?,maozhongsibang=?,pizhongsibang=?,maozhongshijian=?,pizhongshijian=?,riqi=?,daxie=?,gongsiname=?,dianhua=?,zhongliang=?,shijikouliang=?,lingkoupinming=?,lingkou=?,shizhong=? ";
                         // liushuihao for the ticket is the part of liushuihaol from the index
                         // given by kongge onward. The photo folders use the part before that
                         // index.
-                        ArrayList canshu3 = new ArrayList(new object[] { this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), num, Form1denglu.main.kgdun, JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.liushuihaol.Text.Substring(this.kongge(this.liushuihaol.Text)), str.Trim(), Form1denglu.main.bilishoufei, this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), double.Parse(this.label21.Text.Trim().Replace(",", "")), double.Parse(this.label22.Text.Trim().Replace(",", "")), double.Parse(this.label23.Text.Trim().Replace(",", "")), this.maozhongsibangl.Text.Trim(), this.pizhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.label25.Text.Trim(), this.gongsiname, Form1denglu.main.dianhua, this.zhongliang, this.shijikouliang, this.comboBox1.Text.Trim(), this.textBox5.Text.Trim(), double.Parse(this.label38.Text.Trim().Replace(",", "")) });
+                        ArrayList empcanshu = new ArrayList(new object[] { this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), num, Form1denglu.main.kgdun, JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.liushuihaol.Text.Substring(this.kongge(this.liushuihaol.Text)), str.Trim(), Form1denglu.main.bilishoufei, this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), double.Parse(this.label21.Text.Trim().Replace(",", "")), double.Parse(this.label22.Text.Trim().Replace(",", "")), double.Parse(this.label23.Text.Trim().Replace(",", "")), this.maozhongsibangl.Text.Trim(), this.pizhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.label25.Text.Trim(), this.gongsiname, Form1denglu.main.dianhua, this.zhongliang, this.shijikouliang, this.comboBox1.Text.Trim(), this.textBox5.Text.Trim(), double.Parse(this.label38.Text.Trim().Replace(",", "")) });
                         try
                         {
                             // chuchangshijian receives the later of the gross and tare times and
@@ -212,13 +212,13 @@ namespace JALBELIO
                             // is set to a blank and the other time is used as ruchangshijian.
                             if (this.maozhongshijianl.Text.Trim().Length == 0)
                             {
-                                str2 = str2 + ",chuchangshijian=' ',ruchangshijian=?";
-                                canshu3.Add(this.pizhongshijianl.Text.Trim());
+                                sql = sql + ",chuchangshijian=' ',ruchangshijian=?";
+                                empcanshu.Add(this.pizhongshijianl.Text.Trim());
                             }
                             else if (this.pizhongshijianl.Text.Trim().Length == 0)
                             {
-                                str2 = str2 + ",chuchangshijian=' ',ruchangshijian=?";
-                                canshu3.Add(this.maozhongshijianl.Text.Trim());
+                                sql = sql + ",chuchangshijian=' ',ruchangshijian=?";
+                                empcanshu.Add(this.maozhongshijianl.Text.Trim());
                             }
                             else
                             {
@@ -229,15 +229,15 @@ namespace JALBELIO
                                 DateTime time2 = DateTime.Parse(this.pizhongshijianl.Text.Trim());
                                 if (time > time2)
                                 {
-                                    str2 = str2 + ",chuchangshijian=?,ruchangshijian=?";
-                                    canshu3.Add(this.maozhongshijianl.Text.Trim());
-                                    canshu3.Add(this.pizhongshijianl.Text.Trim());
+                                    sql = sql + ",chuchangshijian=?,ruchangshijian=?";
+                                    empcanshu.Add(this.maozhongshijianl.Text.Trim());
+                                    empcanshu.Add(this.pizhongshijianl.Text.Trim());
                                 }
                                 else
                                 {
-                                    str2 = str2 + ",chuchangshijian=?,ruchangshijian=?";
-                                    canshu3.Add(this.pizhongshijianl.Text.Trim());
-                                    canshu3.Add(this.maozhongshijianl.Text.Trim());
+                                    sql = sql + ",chuchangshijian=?,ruchangshijian=?";
+                                    empcanshu.Add(this.pizhongshijianl.Text.Trim());
+                                    empcanshu.Add(this.maozhongshijianl.Text.Trim());
                                 }
                             }
                         }
@@ -246,25 +246,25 @@ namespace JALBELIO
                         }
                         // These name columns copy the on-screen captions, so the printed ticket
                         // uses the same labels as the form.
-                        str2 = str2 + ",chehaoname=?,pinmingname=?,danweiname=?,maozhongsibangname=?,pizhongsibangname=?,maozhongname=?,pizhongname=?,jingzhongname=?,shizhongname=?,bangfeiname=?,mingchengname=?,kouliangname=? ";
-                        canshu3.AddRange(new object[] { this.label5.Text, this.label6.Text, this.label8.Text, this.label3.Text, this.label4.Text, this.label9.Text, this.label10.Text, this.label11.Text, this.label37.Text, this.label33.Text, Form1denglu.main.mingchengname, this.label36.Text });
-                        str2 = str2 + ",danjianame=?,bei1name=?,danjia=?,bei1=?,bei2=?,bei2name=?,guige=?,guigename=?";
-                        canshu3.AddRange(new object[] { Form1denglu.main.danjianame, this.label26.Text, this.textBox4.Text, this.comboBox5.Text, this.comboBox6.Text, Form1denglu.main.bei2name, this.comboBox4.Text, Form1denglu.main.guigename });
-                        str2 = str2 + " ,feiyong=?,feiyong2=?";
-                        canshu3.AddRange(new object[] { double.Parse(this.textBox9.Text.Trim()), double.Parse(this.label39.Text.Trim()) });
-                        OleDbConnection connection3 = new OleDbConnection(Form1denglu.main.SQL);
+                        sql = sql + ",chehaoname=?,pinmingname=?,danweiname=?,maozhongsibangname=?,pizhongsibangname=?,maozhongname=?,pizhongname=?,jingzhongname=?,shizhongname=?,bangfeiname=?,mingchengname=?,kouliangname=? ";
+                        empcanshu.AddRange(new object[] { this.label5.Text, this.label6.Text, this.label8.Text, this.label3.Text, this.label4.Text, this.label9.Text, this.label10.Text, this.label11.Text, this.label37.Text, this.label33.Text, Form1denglu.main.mingchengname, this.label36.Text });
+                        sql = sql + ",danjianame=?,bei1name=?,danjia=?,bei1=?,bei2=?,bei2name=?,guige=?,guigename=?";
+                        empcanshu.AddRange(new object[] { Form1denglu.main.danjianame, this.label26.Text, this.textBox4.Text, this.comboBox5.Text, this.comboBox6.Text, Form1denglu.main.bei2name, this.comboBox4.Text, Form1denglu.main.guigename });
+                        sql = sql + " ,feiyong=?,feiyong2=?";
+                        empcanshu.AddRange(new object[] { double.Parse(this.textBox9.Text.Trim()), double.Parse(this.label39.Text.Trim()) });
+                        OleDbConnection empconnection = new OleDbConnection(Form1denglu.main.SQL);
                         try
                         {
-                            connection3.Open();
-                            chuangjianmingling(str2, connection3, canshu3.ToArray()).ExecuteNonQuery();
-                            connection3.Close();
+                            empconnection.Open();
+                            chuangjianmingling(sql, empconnection, empcanshu.ToArray()).ExecuteNonQuery();
+                            empconnection.Close();
                         }
                         catch
                         {
                         }
                         finally
                         {
-                            connection3.Close();
+                            empconnection.Close();
                         }
                         // After a successful path, the weighing buttons are disabled and focus
                         // moves to button6.
@@ -351,7 +351,7 @@ namespace JALBELIO
                     {
                         this.textBox12.Text = "0";
                     }
-                    OleDbConnection connection4 = new OleDbConnection(Form1denglu.main.SQL);
+                    OleDbConnection connection = new OleDbConnection(Form1denglu.main.SQL);
                     try
                     {
                         string cmdText = "";
@@ -391,15 +391,15 @@ namespace JALBELIO
                                 // Checks for an open gross record (wancheng '0') already saved for
                                 // this plate. A new one is inserted only when none exists.
                                 cmdText = "select count(*)  from chengzhong where chehao= ? and wancheng='0' ";
-                                OleDbConnection connection2 = new OleDbConnection(Form1denglu.main.SQL);
+                                OleDbConnection jishuconnection = new OleDbConnection(Form1denglu.main.SQL);
                                 try
                                 {
-                                    OleDbCommand command = chuangjianmingling(cmdText, connection2, new object[] { this.chehaoBox.Text.Trim() + this.textBox3.Text.Trim() });
-                                    connection2.Open();
+                                    OleDbCommand command = chuangjianmingling(cmdText, jishuconnection, new object[] { this.chehaoBox.Text.Trim() + this.textBox3.Text.Trim() });
+                                    jishuconnection.Open();
                                     // The count is cast to int, which matches the 32-bit count
                                     // Access returns for count(*).
                                     int num1 = (int)command.ExecuteScalar();
-                                    connection2.Close();
+                                    jishuconnection.Close();
                                     if (num1 == 0)
                                     {
                                         this.chanshengliushuihao();
@@ -435,10 +435,10 @@ namespace JALBELIO
                                                 canshu = new object[] { this.liushuihaol.Text.Trim(), str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label21.Text.Trim().Replace(",", "")) * 1000.0), this.maozhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), this.maozhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), double.Parse(this.textBox9.Text.Trim()), this.zhongliang, (double.Parse(this.shijikouliang.Trim()) * 1000.0), this.comboBox1.Text.Trim(), (double.Parse(this.textBox5.Text.Trim()) * 1000.0), this.textBox4.Text, this.comboBox5.Text, double.Parse(this.label39.Text.Trim()), this.comboBox6.Text, this.comboBox4.Text.Trim(), JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.textBox3.Text.Trim(), Form1denglu.main.zhibanliushuihao };
                                             }
                                         }
-                                        OleDbCommand command2 = chuangjianmingling(cmdText, connection4, canshu);
-                                        connection4.Open();
-                                        command2.ExecuteNonQuery();
-                                        connection4.Close();
+                                        OleDbCommand charucommand = chuangjianmingling(cmdText, connection, canshu);
+                                        connection.Open();
+                                        charucommand.ExecuteNonQuery();
+                                        connection.Close();
                                         this.button4.Enabled = false;
                                         this.button5.Enabled = false;
                                         this.button4.BackColor = Color.Transparent;
@@ -466,13 +466,13 @@ namespace JALBELIO
                                         if (MessageBox.Show("该车号" + Form1denglu.main.maozhongname + "已经存在！你是否要替换！", "警告！仅管理员可替换，普通过磅员则提示无权替换", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
                                         {
                                             cmdText = "select liushuihao from chengzhong where chehao= ? and wancheng='0' ";
-                                            OleDbConnection connection3 = new OleDbConnection(Form1denglu.main.SQL);
-                                            OleDbConnection connection5 = new OleDbConnection(Form1denglu.main.SQL);
+                                            OleDbConnection chaxunconnection = new OleDbConnection(Form1denglu.main.SQL);
+                                            OleDbConnection gengxinconnection = new OleDbConnection(Form1denglu.main.SQL);
                                             try
                                             {
-                                                OleDbCommand command3 = chuangjianmingling(cmdText, connection3, new object[] { this.chehaoBox.Text.Trim() + this.textBox3.Text.Trim() });
-                                                connection3.Open();
-                                                OleDbDataReader reader = command3.ExecuteReader();
+                                                OleDbCommand chaxuncommand = chuangjianmingling(cmdText, chaxunconnection, new object[] { this.chehaoBox.Text.Trim() + this.textBox3.Text.Trim() });
+                                                chaxunconnection.Open();
+                                                OleDbDataReader reader = chaxuncommand.ExecuteReader();
                                                 // If several open records exist for the plate, the
                                                 // last one read is the one overwritten.
                                                 while (reader.Read())
@@ -480,39 +480,39 @@ namespace JALBELIO
                                                     this.liushuihaol.Text = reader.GetValue(0).ToString();
                                                 }
                                                 reader.Close();
-                                                connection3.Close();
-                                                string str11 = "";
-                                                object[] canshu11 = new object[0];
+                                                chaxunconnection.Close();
+                                                string sql = "";
+                                                object[] gengxincanshu = new object[0];
                                                 if (Form1denglu.main.kgdun == "kg")
                                                 {
                                                     // Overwrites the open record with the new gross and
                                                     // resets tare and net to '0'. The serial number
                                                     // stays the same.
-                                                    str11 = "UPDATE chengzhong set fahuoyuan = ?,zhenghao=?,zhefangxishu=?,fangliang=?,jinedaxie=?,pinming=?,danwei=?,maozhong=?,pizhong='0',jingzhong='0',maozhongsibang=?,pizhongsibang=' ',maozhongshijian=?,pizhongshijian=?,riqi=?,daxie=' ',feiyong=?,zhongliang=?,shijikouliang=?,lingkoupinming=?,lingkou=?,shizhong='0',danjia=?,bei1=?,feiyong2=?,bei2=?,guige=? where liushuihao=?";
-                                                    canshu11 = new object[] { Form1denglu.main.zhibanliushuihao, this.textBox3.Text.Trim(), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), double.Parse(this.label21.Text.Trim().Replace(",", "")), this.maozhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), this.maozhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), double.Parse(this.textBox9.Text.Trim()), this.zhongliang, this.shijikouliang, this.comboBox1.Text.Trim(), this.textBox5.Text.Trim(), this.textBox4.Text, this.comboBox5.Text, double.Parse(this.label39.Text.Trim()), this.comboBox6.Text, this.comboBox4.Text, this.liushuihaol.Text.Trim() };
+                                                    sql = "UPDATE chengzhong set fahuoyuan = ?,zhenghao=?,zhefangxishu=?,fangliang=?,jinedaxie=?,pinming=?,danwei=?,maozhong=?,pizhong='0',jingzhong='0',maozhongsibang=?,pizhongsibang=' ',maozhongshijian=?,pizhongshijian=?,riqi=?,daxie=' ',feiyong=?,zhongliang=?,shijikouliang=?,lingkoupinming=?,lingkou=?,shizhong='0',danjia=?,bei1=?,feiyong2=?,bei2=?,guige=? where liushuihao=?";
+                                                    gengxincanshu = new object[] { Form1denglu.main.zhibanliushuihao, this.textBox3.Text.Trim(), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), double.Parse(this.label21.Text.Trim().Replace(",", "")), this.maozhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), this.maozhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), double.Parse(this.textBox9.Text.Trim()), this.zhongliang, this.shijikouliang, this.comboBox1.Text.Trim(), this.textBox5.Text.Trim(), this.textBox4.Text, this.comboBox5.Text, double.Parse(this.label39.Text.Trim()), this.comboBox6.Text, this.comboBox4.Text, this.liushuihaol.Text.Trim() };
                                                 }
                                                 else if (Form1denglu.main.kgdun == "吨")
                                                 {
                                                     if (Form1denglu.main.gongshikouzhong == "%")
                                                     {
-                                                        str11 = "UPDATE  chengzhong set fahuoyuan = ?,zhenghao=?,zhefangxishu=?,fangliang=?,jinedaxie=?,pinming=?,danwei=?,maozhong=?,pizhong='0',jingzhong='0',maozhongsibang=?,pizhongsibang=' ',maozhongshijian=?,pizhongshijian=?,riqi=?,daxie=' ',feiyong=?,zhongliang=?,shijikouliang=?,lingkoupinming=?,lingkou=?,shizhong='0',danjia=?,bei1=?,feiyong2=?,bei2=?,guige=? where liushuihao=?";
-                                                        canshu11 = new object[] { Form1denglu.main.zhibanliushuihao, this.textBox3.Text.Trim(), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label21.Text.Trim().Replace(",", "")) * 1000.0), this.maozhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), this.maozhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), double.Parse(this.textBox9.Text.Trim()), this.zhongliang, (double.Parse(this.shijikouliang.Trim()) * 1000.0), this.comboBox1.Text.Trim(), this.textBox5.Text.Trim(), this.textBox4.Text, this.comboBox5.Text, double.Parse(this.label39.Text.Trim()), this.comboBox6.Text, this.comboBox4.Text, this.liushuihaol.Text.Trim() };
+                                                        sql = "UPDATE  chengzhong set fahuoyuan = ?,zhenghao=?,zhefangxishu=?,fangliang=?,jinedaxie=?,pinming=?,danwei=?,maozhong=?,pizhong='0',jingzhong='0',maozhongsibang=?,pizhongsibang=' ',maozhongshijian=?,pizhongshijian=?,riqi=?,daxie=' ',feiyong=?,zhongliang=?,shijikouliang=?,lingkoupinming=?,lingkou=?,shizhong='0',danjia=?,bei1=?,feiyong2=?,bei2=?,guige=? where liushuihao=?";
+                                                        gengxincanshu = new object[] { Form1denglu.main.zhibanliushuihao, this.textBox3.Text.Trim(), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label21.Text.Trim().Replace(",", "")) * 1000.0), this.maozhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), this.maozhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), double.Parse(this.textBox9.Text.Trim()), this.zhongliang, (double.Parse(this.shijikouliang.Trim()) * 1000.0), this.comboBox1.Text.Trim(), this.textBox5.Text.Trim(), this.textBox4.Text, this.comboBox5.Text, double.Parse(this.label39.Text.Trim()), this.comboBox6.Text, this.comboBox4.Text, this.liushuihaol.Text.Trim() };
                                                     }
                                                     else if (Form1denglu.main.gongshikouzhong == "相乘")
                                                     {
-                                                        str11 = "UPDATE  chengzhong set fahuoyuan = ?,zhenghao=?,zhefangxishu=?,fangliang=?,jinedaxie=?,pinming=?,danwei=?,maozhong=?,pizhong='0',jingzhong='0',maozhongsibang=?,pizhongsibang=' ',maozhongshijian=?,pizhongshijian=?,riqi=?,daxie=' ',feiyong=?,zhongliang=?,shijikouliang=?,lingkoupinming=?,lingkou=?,shizhong='0',danjia=?,bei1=?,feiyong2=?,bei2=?,guige=? where liushuihao=?";
-                                                        canshu11 = new object[] { Form1denglu.main.zhibanliushuihao, this.textBox3.Text.Trim(), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label21.Text.Trim().Replace(",", "")) * 1000.0), this.maozhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), this.maozhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), double.Parse(this.textBox9.Text.Trim()), this.zhongliang, (double.Parse(this.shijikouliang.Trim()) * 1000.0), this.comboBox1.Text.Trim(), this.textBox5.Text.Trim(), this.textBox4.Text, this.comboBox5.Text, double.Parse(this.label39.Text.Trim()), this.comboBox6.Text, this.comboBox4.Text, this.liushuihaol.Text.Trim() };
+                                                        sql = "UPDATE  chengzhong set fahuoyuan = ?,zhenghao=?,zhefangxishu=?,fangliang=?,jinedaxie=?,pinming=?,danwei=?,maozhong=?,pizhong='0',jingzhong='0',maozhongsibang=?,pizhongsibang=' ',maozhongshijian=?,pizhongshijian=?,riqi=?,daxie=' ',feiyong=?,zhongliang=?,shijikouliang=?,lingkoupinming=?,lingkou=?,shizhong='0',danjia=?,bei1=?,feiyong2=?,bei2=?,guige=? where liushuihao=?";
+                                                        gengxincanshu = new object[] { Form1denglu.main.zhibanliushuihao, this.textBox3.Text.Trim(), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label21.Text.Trim().Replace(",", "")) * 1000.0), this.maozhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), this.maozhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), double.Parse(this.textBox9.Text.Trim()), this.zhongliang, (double.Parse(this.shijikouliang.Trim()) * 1000.0), this.comboBox1.Text.Trim(), this.textBox5.Text.Trim(), this.textBox4.Text, this.comboBox5.Text, double.Parse(this.label39.Text.Trim()), this.comboBox6.Text, this.comboBox4.Text, this.liushuihaol.Text.Trim() };
                                                     }
                                                     else
                                                     {
-                                                        str11 = "UPDATE  chengzhong set fahuoyuan = ?,zhenghao=?,zhefangxishu=?,fangliang=?,jinedaxie=?,pinming=?,danwei=?,maozhong=?,pizhong='0',jingzhong='0',maozhongsibang=?,pizhongsibang=' ',maozhongshijian=?,pizhongshijian=?,riqi=?,daxie=' ',feiyong=?,zhongliang=?,shijikouliang=?,lingkoupinming=?,lingkou=?,shizhong='0',danjia=?,bei1=?,feiyong2=?,bei2=?,guige=? where liushuihao=?";
-                                                        canshu11 = new object[] { Form1denglu.main.zhibanliushuihao, this.textBox3.Text.Trim(), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label21.Text.Trim().Replace(",", "")) * 1000.0), this.maozhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), this.maozhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), double.Parse(this.textBox9.Text.Trim()), this.zhongliang, (double.Parse(this.shijikouliang.Trim()) * 1000.0), this.comboBox1.Text.Trim(), (double.Parse(this.textBox5.Text.Trim()) * 1000.0), this.textBox4.Text, this.comboBox5.Text, double.Parse(this.label39.Text.Trim()), this.comboBox6.Text, this.comboBox4.Text, this.liushuihaol.Text.Trim() };
+                                                        sql = "UPDATE  chengzhong set fahuoyuan = ?,zhenghao=?,zhefangxishu=?,fangliang=?,jinedaxie=?,pinming=?,danwei=?,maozhong=?,pizhong='0',jingzhong='0',maozhongsibang=?,pizhongsibang=' ',maozhongshijian=?,pizhongshijian=?,riqi=?,daxie=' ',feiyong=?,zhongliang=?,shijikouliang=?,lingkoupinming=?,lingkou=?,shizhong='0',danjia=?,bei1=?,feiyong2=?,bei2=?,guige=? where liushuihao=?";
+                                                        gengxincanshu = new object[] { Form1denglu.main.zhibanliushuihao, this.textBox3.Text.Trim(), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label21.Text.Trim().Replace(",", "")) * 1000.0), this.maozhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), this.maozhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), double.Parse(this.textBox9.Text.Trim()), this.zhongliang, (double.Parse(this.shijikouliang.Trim()) * 1000.0), this.comboBox1.Text.Trim(), (double.Parse(this.textBox5.Text.Trim()) * 1000.0), this.textBox4.Text, this.comboBox5.Text, double.Parse(this.label39.Text.Trim()), this.comboBox6.Text, this.comboBox4.Text, this.liushuihaol.Text.Trim() };
                                                     }
                                                 }
-                                                OleDbCommand command4 = chuangjianmingling(str11, connection5, canshu11);
-                                                connection5.Open();
-                                                command4.ExecuteNonQuery();
-                                                connection5.Close();
+                                                OleDbCommand gengxincommand = chuangjianmingling(sql, gengxinconnection, gengxincanshu);
+                                                gengxinconnection.Open();
+                                                gengxincommand.ExecuteNonQuery();
+                                                gengxinconnection.Close();
                                                 this.button4.Enabled = false;
                                                 this.button5.Enabled = false;
                                                 this.button4.BackColor = Color.Transparent;
@@ -587,8 +587,8 @@ namespace JALBELIO
                                             }
                                             finally
                                             {
-                                                connection3.Close();
-                                                connection5.Close();
+                                                chaxunconnection.Close();
+                                                gengxinconnection.Close();
                                             }
                                         }
                                         else
@@ -608,18 +608,18 @@ namespace JALBELIO
                                     // The ticket for a first gross weighing shows tare and net as
                                     // '0' and pizhongshijian as a blank.
                                     cmdText = "UPDATE  emp set zhefangxishu=?,fangliang=?,dayincishu=?,kgdun=?,jinedaxie=?,liushuihao=?,chehao=?,pinming=?,danwei=?,bilishoufei=?,maozhong=?,pizhong='0',jingzhong='0',maozhongsibang=?,pizhongsibang=' ',maozhongshijian=?,pizhongshijian=' ',riqi=?,daxie=' ',gongsiname=?,feiyong=?,dianhua=?,zhongliang=?,shijikouliang=?,lingkoupinming=?,lingkou=?,shizhong='0' ";
-                                    ArrayList canshu6 = new ArrayList(new object[] { this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), num2, Form1denglu.main.kgdun, JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.liushuihaol.Text.Substring(this.kongge(this.liushuihaol.Text)), str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), Form1denglu.main.bilishoufei, double.Parse(this.label21.Text.Trim().Replace(",", "")), this.maozhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.gongsiname, double.Parse(this.textBox9.Text.Trim()), Form1denglu.main.dianhua, this.zhongliang, this.shijikouliang, this.comboBox1.Text.Trim(), this.textBox5.Text.Trim() });
+                                    ArrayList empcanshu = new ArrayList(new object[] { this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), num2, Form1denglu.main.kgdun, JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.liushuihaol.Text.Substring(this.kongge(this.liushuihaol.Text)), str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), Form1denglu.main.bilishoufei, double.Parse(this.label21.Text.Trim().Replace(",", "")), this.maozhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.gongsiname, double.Parse(this.textBox9.Text.Trim()), Form1denglu.main.dianhua, this.zhongliang, this.shijikouliang, this.comboBox1.Text.Trim(), this.textBox5.Text.Trim() });
                                     try
                                     {
                                         if (this.maozhongshijianl.Text.Trim().Length == 0)
                                         {
                                             cmdText = cmdText + ",chuchangshijian=' ',ruchangshijian=?";
-                                            canshu6.Add(this.pizhongshijianl.Text.Trim());
+                                            empcanshu.Add(this.pizhongshijianl.Text.Trim());
                                         }
                                         else if (this.pizhongshijianl.Text.Trim().Length == 0)
                                         {
                                             cmdText = cmdText + ",chuchangshijian=' ',ruchangshijian=?";
-                                            canshu6.Add(this.maozhongshijianl.Text.Trim());
+                                            empcanshu.Add(this.maozhongshijianl.Text.Trim());
                                         }
                                         else
                                         {
@@ -628,14 +628,14 @@ namespace JALBELIO
                                             if (time3 > time4)
                                             {
                                                 cmdText = cmdText + ",chuchangshijian=?,ruchangshijian=?";
-                                                canshu6.Add(this.maozhongshijianl.Text.Trim());
-                                                canshu6.Add(this.pizhongshijianl.Text.Trim());
+                                                empcanshu.Add(this.maozhongshijianl.Text.Trim());
+                                                empcanshu.Add(this.pizhongshijianl.Text.Trim());
                                             }
                                             else
                                             {
                                                 cmdText = cmdText + ",chuchangshijian=?,ruchangshijian=?";
-                                                canshu6.Add(this.pizhongshijianl.Text.Trim());
-                                                canshu6.Add(this.maozhongshijianl.Text.Trim());
+                                                empcanshu.Add(this.pizhongshijianl.Text.Trim());
+                                                empcanshu.Add(this.maozhongshijianl.Text.Trim());
                                             }
                                         }
                                     }
@@ -643,24 +643,24 @@ namespace JALBELIO
                                     {
                                     }
                                     cmdText = cmdText + ",chehaoname=?,pinmingname=?,danweiname=?,maozhongsibangname=?,pizhongsibangname=?,maozhongname=?,pizhongname=?,jingzhongname=?,shizhongname=?,bangfeiname=?,mingchengname=?,kouliangname=? ";
-                                    canshu6.AddRange(new object[] { this.label5.Text, this.label6.Text, this.label8.Text, this.label3.Text, this.label4.Text, this.label9.Text, this.label10.Text, this.label11.Text, this.label37.Text, this.label33.Text, Form1denglu.main.mingchengname, this.label36.Text });
+                                    empcanshu.AddRange(new object[] { this.label5.Text, this.label6.Text, this.label8.Text, this.label3.Text, this.label4.Text, this.label9.Text, this.label10.Text, this.label11.Text, this.label37.Text, this.label33.Text, Form1denglu.main.mingchengname, this.label36.Text });
                                     cmdText = cmdText + ",danjianame=?,bei1name=?,danjia=?,bei1=?";
-                                    canshu6.AddRange(new object[] { Form1denglu.main.danjianame, this.label26.Text, this.textBox4.Text, this.comboBox5.Text });
+                                    empcanshu.AddRange(new object[] { Form1denglu.main.danjianame, this.label26.Text, this.textBox4.Text, this.comboBox5.Text });
                                     cmdText = cmdText + ",feiyong2=?,bei2=?,bei2name=?,guige=?,guigename=?";
-                                    canshu6.AddRange(new object[] { double.Parse(this.label39.Text), this.comboBox6.Text, Form1denglu.main.bei2name, this.comboBox4.Text.Trim(), Form1denglu.main.guigename });
-                                    OleDbConnection connection6 = new OleDbConnection(Form1denglu.main.SQL);
+                                    empcanshu.AddRange(new object[] { double.Parse(this.label39.Text), this.comboBox6.Text, Form1denglu.main.bei2name, this.comboBox4.Text.Trim(), Form1denglu.main.guigename });
+                                    OleDbConnection empconnection = new OleDbConnection(Form1denglu.main.SQL);
                                     try
                                     {
-                                        connection6.Open();
-                                        chuangjianmingling(cmdText, connection6, canshu6.ToArray()).ExecuteNonQuery();
-                                        connection6.Close();
+                                        empconnection.Open();
+                                        chuangjianmingling(cmdText, empconnection, empcanshu.ToArray()).ExecuteNonQuery();
+                                        empconnection.Close();
                                     }
                                     catch
                                     {
                                     }
                                     finally
                                     {
-                                        connection6.Close();
+                                        empconnection.Close();
                                     }
                                     // maopibangfei records which side was weighed last: "mao" for
                                     // gross, "pi" for tare.
@@ -673,7 +673,7 @@ namespace JALBELIO
                                 }
                                 finally
                                 {
-                                    connection2.Close();
+                                    jishuconnection.Close();
                                 }
                             }
                             Form1denglu.main.qingchutupian();
@@ -684,23 +684,23 @@ namespace JALBELIO
                             // Tare-side first weighing. Open tare records use wancheng '2'.
                             Form1denglu.main.taoda = "2";
                             cmdText = "select count(*) from chengzhong where chehao= ? and wancheng='2' ";
-                            OleDbCommand command5 = chuangjianmingling(cmdText, connection4, new object[] { this.chehaoBox.Text.Trim() + this.textBox3.Text.Trim() });
-                            connection4.Open();
-                            int num3 = (int)command5.ExecuteScalar();
-                            connection4.Close();
+                            OleDbCommand jishucommand = chuangjianmingling(cmdText, connection, new object[] { this.chehaoBox.Text.Trim() + this.textBox3.Text.Trim() });
+                            connection.Open();
+                            int num3 = (int)jishucommand.ExecuteScalar();
+                            connection.Close();
                             // A new tare record is normally refused when an open one exists for
                             // the plate. It is still allowed when charging is applied at the first
                             // weighing (zongzhongshoufei "1" with charging or unit pricing on).
                             if ((num3 == 0) || (((Form1denglu.main.kaiqishoufei != "0") && (Form1denglu.main.zongzhongshoufei == "1")) || ((Form1denglu.main.qiyongdanjia == "1") && (Form1denglu.main.zongzhongshoufei == "1"))))
                             {
-                                OleDbConnection connection7 = new OleDbConnection(Form1denglu.main.SQL);
+                                OleDbConnection jishuconnection = new OleDbConnection(Form1denglu.main.SQL);
                                 // wancheng '3' is treated as a tare stored for later. If one
                                 // exists, the operator is asked whether to weigh the tare again.
                                 cmdText = "select count(*) from chengzhong where chehao= ? and wancheng='3' ";
-                                command5 = chuangjianmingling(cmdText, connection7, new object[] { this.chehaoBox.Text.Trim() + this.textBox3.Text.Trim() });
-                                connection7.Open();
-                                int num4 = (int)command5.ExecuteScalar();
-                                connection7.Close();
+                                jishucommand = chuangjianmingling(cmdText, jishuconnection, new object[] { this.chehaoBox.Text.Trim() + this.textBox3.Text.Trim() });
+                                jishuconnection.Open();
+                                int num4 = (int)jishucommand.ExecuteScalar();
+                                jishuconnection.Close();
                                 if (num4 == 0)
                                 {
                                     this.chanshengliushuihao();
@@ -734,17 +734,17 @@ namespace JALBELIO
                                             canshu = new object[] { this.liushuihaol.Text.Trim(), str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label22.Text.Trim().Replace(",", "")) * 1000.0), this.pizhongsibangl.Text.Trim(), this.pizhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), double.Parse(this.textBox9.Text.Trim()), this.zhongliang, (double.Parse(this.shijikouliang.Trim()) * 1000.0), this.comboBox1.Text.Trim(), (double.Parse(this.textBox5.Text.Trim()) * 1000.0), this.textBox4.Text, this.comboBox5.Text, double.Parse(this.label39.Text.Trim()), this.comboBox6.Text, this.comboBox4.Text.Trim(), JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.textBox3.Text.Trim(), Form1denglu.main.zhibanliushuihao };
                                         }
                                     }
-                                    OleDbConnection connection8 = new OleDbConnection(Form1denglu.main.SQL);
+                                    OleDbConnection charuconnection = new OleDbConnection(Form1denglu.main.SQL);
                                     try
                                     {
-                                        OleDbCommand command6 = chuangjianmingling(cmdText, connection8, canshu);
-                                        connection8.Open();
-                                        command6.ExecuteNonQuery();
-                                        connection8.Close();
+                                        OleDbCommand command = chuangjianmingling(cmdText, charuconnection, canshu);
+                                        charuconnection.Open();
+                                        command.ExecuteNonQuery();
+                                        charuconnection.Close();
                                     }
                                     finally
                                     {
-                                        connection8.Close();
+                                        charuconnection.Close();
                                     }
                                     this.button4.Enabled = false;
                                     this.button5.Enabled = false;
@@ -798,17 +798,17 @@ namespace JALBELIO
                                             canshu = new object[] { this.liushuihaol.Text.Trim(), str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label22.Text.Trim().Replace(",", "")) * 1000.0), this.pizhongsibangl.Text.Trim(), this.pizhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), double.Parse(this.textBox9.Text.Trim()), this.zhongliang, (double.Parse(this.shijikouliang.Trim()) * 1000.0), this.comboBox1.Text.Trim(), (double.Parse(this.textBox5.Text.Trim()) * 1000.0), this.textBox4.Text, this.comboBox5.Text, double.Parse(this.label39.Text.Trim()), this.comboBox6.Text, this.comboBox4.Text.Trim(), JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.textBox3.Text.Trim(), Form1denglu.main.zhibanliushuihao };
                                         }
                                     }
-                                    OleDbConnection connection9 = new OleDbConnection(Form1denglu.main.SQL);
+                                    OleDbConnection charuconnection = new OleDbConnection(Form1denglu.main.SQL);
                                     try
                                     {
-                                        OleDbCommand command7 = chuangjianmingling(cmdText, connection9, canshu);
-                                        connection9.Open();
-                                        command7.ExecuteNonQuery();
-                                        connection9.Close();
+                                        OleDbCommand command = chuangjianmingling(cmdText, charuconnection, canshu);
+                                        charuconnection.Open();
+                                        command.ExecuteNonQuery();
+                                        charuconnection.Close();
                                     }
                                     finally
                                     {
-                                        connection9.Close();
+                                        charuconnection.Close();
                                     }
                                     this.button4.Enabled = false;
                                     this.button5.Enabled = false;
@@ -847,53 +847,53 @@ namespace JALBELIO
                                     // Same administrator-only replacement as on the gross side,
                                     // but for an open tare record (wancheng '2').
                                     cmdText = "select liushuihao from chengzhong where chehao= ? and wancheng='2' ";
-                                    OleDbConnection connection10 = new OleDbConnection(Form1denglu.main.SQL);
+                                    OleDbConnection chaxunconnection = new OleDbConnection(Form1denglu.main.SQL);
                                     try
                                     {
-                                        OleDbCommand command8 = chuangjianmingling(cmdText, connection10, new object[] { this.chehaoBox.Text.Trim() + this.textBox3.Text.Trim() });
-                                        connection10.Open();
-                                        OleDbDataReader reader2 = command8.ExecuteReader();
+                                        OleDbCommand chaxuncommand = chuangjianmingling(cmdText, chaxunconnection, new object[] { this.chehaoBox.Text.Trim() + this.textBox3.Text.Trim() });
+                                        chaxunconnection.Open();
+                                        OleDbDataReader reader2 = chaxuncommand.ExecuteReader();
                                         while (reader2.Read())
                                         {
                                             this.liushuihaol.Text = reader2.GetValue(0).ToString();
                                         }
                                         reader2.Close();
-                                        connection10.Close();
-                                        string str22 = "";
-                                        object[] canshu22 = new object[0];
+                                        chaxunconnection.Close();
+                                        string sql = "";
+                                        object[] gengxincanshu = new object[0];
                                         if (Form1denglu.main.kgdun == "kg")
                                         {
                                             // In this statement feiyong2 comes before feiyong in
                                             // the SET list. The values follow that order: label39
                                             // first, textBox9 later.
-                                            str22 = "UPDATE chengzhong set fahuoyuan = ?,zhenghao=?,zhefangxishu=?,fangliang=?,jinedaxie=?,pinming=?,danwei=?,maozhong='0',pizhong=?,jingzhong='0',maozhongsibang=' ',pizhongsibang=?,maozhongshijian=?,pizhongshijian=?,riqi=?,daxie=' ',feiyong2=?,zhongliang=?,shijikouliang=?,lingkoupinming=?,lingkou=?,shizhong='0',danjia=?,bei1=?,feiyong=?,bei2=?,guige=? where liushuihao=?";
-                                            canshu22 = new object[] { Form1denglu.main.zhibanliushuihao, this.textBox3.Text.Trim(), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), double.Parse(this.label22.Text.Trim().Replace(",", "")), this.pizhongsibangl.Text.Trim(), this.pizhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), double.Parse(this.label39.Text.Trim()), this.zhongliang, this.shijikouliang, this.comboBox1.Text.Trim(), this.textBox5.Text.Trim(), this.textBox4.Text, this.comboBox5.Text, double.Parse(this.textBox9.Text.Trim()), this.comboBox6.Text, this.comboBox4.Text, this.liushuihaol.Text.Trim() };
+                                            sql = "UPDATE chengzhong set fahuoyuan = ?,zhenghao=?,zhefangxishu=?,fangliang=?,jinedaxie=?,pinming=?,danwei=?,maozhong='0',pizhong=?,jingzhong='0',maozhongsibang=' ',pizhongsibang=?,maozhongshijian=?,pizhongshijian=?,riqi=?,daxie=' ',feiyong2=?,zhongliang=?,shijikouliang=?,lingkoupinming=?,lingkou=?,shizhong='0',danjia=?,bei1=?,feiyong=?,bei2=?,guige=? where liushuihao=?";
+                                            gengxincanshu = new object[] { Form1denglu.main.zhibanliushuihao, this.textBox3.Text.Trim(), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), double.Parse(this.label22.Text.Trim().Replace(",", "")), this.pizhongsibangl.Text.Trim(), this.pizhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), double.Parse(this.label39.Text.Trim()), this.zhongliang, this.shijikouliang, this.comboBox1.Text.Trim(), this.textBox5.Text.Trim(), this.textBox4.Text, this.comboBox5.Text, double.Parse(this.textBox9.Text.Trim()), this.comboBox6.Text, this.comboBox4.Text, this.liushuihaol.Text.Trim() };
                                         }
                                         else if (Form1denglu.main.kgdun == "吨")
                                         {
                                             if (Form1denglu.main.gongshikouzhong == "%")
                                             {
-                                                str22 = "UPDATE chengzhong set fahuoyuan = ?,zhenghao=?,zhefangxishu=?,fangliang=?,jinedaxie=?,pinming=?,danwei=?,maozhong='0',pizhong=?,jingzhong='0',maozhongsibang=' ',pizhongsibang=?,maozhongshijian=?,pizhongshijian=?,riqi=?,daxie=' ',feiyong2=?,zhongliang=?,shijikouliang=?,lingkoupinming=?,lingkou=?,shizhong='0',danjia=?,bei1=?,feiyong=?,bei2=?,guige=? where liushuihao=?";
-                                                canshu22 = new object[] { Form1denglu.main.zhibanliushuihao, this.textBox3.Text.Trim(), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label22.Text.Trim().Replace(",", "")) * 1000.0), this.pizhongsibangl.Text.Trim(), this.pizhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), double.Parse(this.label39.Text.Trim()), this.zhongliang, (double.Parse(this.shijikouliang.Trim()) * 1000.0), this.comboBox1.Text.Trim(), this.textBox5.Text.Trim(), this.textBox4.Text, this.comboBox5.Text, double.Parse(this.textBox9.Text.Trim()), this.comboBox6.Text, this.comboBox4.Text, this.liushuihaol.Text.Trim() };
+                                                sql = "UPDATE chengzhong set fahuoyuan = ?,zhenghao=?,zhefangxishu=?,fangliang=?,jinedaxie=?,pinming=?,danwei=?,maozhong='0',pizhong=?,jingzhong='0',maozhongsibang=' ',pizhongsibang=?,maozhongshijian=?,pizhongshijian=?,riqi=?,daxie=' ',feiyong2=?,zhongliang=?,shijikouliang=?,lingkoupinming=?,lingkou=?,shizhong='0',danjia=?,bei1=?,feiyong=?,bei2=?,guige=? where liushuihao=?";
+                                                gengxincanshu = new object[] { Form1denglu.main.zhibanliushuihao, this.textBox3.Text.Trim(), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label22.Text.Trim().Replace(",", "")) * 1000.0), this.pizhongsibangl.Text.Trim(), this.pizhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), double.Parse(this.label39.Text.Trim()), this.zhongliang, (double.Parse(this.shijikouliang.Trim()) * 1000.0), this.comboBox1.Text.Trim(), this.textBox5.Text.Trim(), this.textBox4.Text, this.comboBox5.Text, double.Parse(this.textBox9.Text.Trim()), this.comboBox6.Text, this.comboBox4.Text, this.liushuihaol.Text.Trim() };
                                             }
                                             else if (Form1denglu.main.gongshikouzhong == "相乘")
                                             {
-                                                str22 = "UPDATE chengzhong set fahuoyuan = ?,zhenghao=?,zhefangxishu=?,fangliang=?,jinedaxie=?,pinming=?,danwei=?,maozhong='0',pizhong=?,jingzhong='0',maozhongsibang=' ',pizhongsibang=?,maozhongshijian=?,pizhongshijian=?,riqi=?,daxie=' ',feiyong2=?,zhongliang=?,shijikouliang=?,lingkoupinming=?,lingkou=?,shizhong='0',danjia=?,bei1=?,feiyong=?,bei2=?,guige=? where liushuihao=?";
-                                                canshu22 = new object[] { Form1denglu.main.zhibanliushuihao, this.textBox3.Text.Trim(), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label22.Text.Trim().Replace(",", "")) * 1000.0), this.pizhongsibangl.Text.Trim(), this.pizhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), double.Parse(this.label39.Text.Trim()), this.zhongliang, (double.Parse(this.shijikouliang.Trim()) * 1000.0), this.comboBox1.Text.Trim(), this.textBox5.Text.Trim(), this.textBox4.Text, this.comboBox5.Text, double.Parse(this.textBox9.Text.Trim()), this.comboBox6.Text, this.comboBox4.Text, this.liushuihaol.Text.Trim() };
+                                                sql = "UPDATE chengzhong set fahuoyuan = ?,zhenghao=?,zhefangxishu=?,fangliang=?,jinedaxie=?,pinming=?,danwei=?,maozhong='0',pizhong=?,jingzhong='0',maozhongsibang=' ',pizhongsibang=?,maozhongshijian=?,pizhongshijian=?,riqi=?,daxie=' ',feiyong2=?,zhongliang=?,shijikouliang=?,lingkoupinming=?,lingkou=?,shizhong='0',danjia=?,bei1=?,feiyong=?,bei2=?,guige=? where liushuihao=?";
+                                                gengxincanshu = new object[] { Form1denglu.main.zhibanliushuihao, this.textBox3.Text.Trim(), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label22.Text.Trim().Replace(",", "")) * 1000.0), this.pizhongsibangl.Text.Trim(), this.pizhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), double.Parse(this.label39.Text.Trim()), this.zhongliang, (double.Parse(this.shijikouliang.Trim()) * 1000.0), this.comboBox1.Text.Trim(), this.textBox5.Text.Trim(), this.textBox4.Text, this.comboBox5.Text, double.Parse(this.textBox9.Text.Trim()), this.comboBox6.Text, this.comboBox4.Text, this.liushuihaol.Text.Trim() };
                                             }
                                             else
                                             {
-                                                str22 = "UPDATE chengzhong set fahuoyuan = ?,zhenghao=?,zhefangxishu=?,fangliang=?,jinedaxie=?,pinming=?,danwei=?,maozhong='0',pizhong=?,jingzhong='0',maozhongsibang=' ',pizhongsibang=?,maozhongshijian=?,pizhongshijian=?,riqi=?,daxie=' ',feiyong2=?,zhongliang=?,shijikouliang=?,lingkoupinming=?,lingkou=?,shizhong='0',danjia=?,bei1=?,feiyong=?,bei2=?,guige=? where liushuihao=?";
-                                                canshu22 = new object[] { Form1denglu.main.zhibanliushuihao, this.textBox3.Text.Trim(), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label22.Text.Trim().Replace(",", "")) * 1000.0), this.pizhongsibangl.Text.Trim(), this.pizhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), double.Parse(this.label39.Text.Trim()), this.zhongliang, (double.Parse(this.shijikouliang.Trim()) * 1000.0), this.comboBox1.Text.Trim(), (double.Parse(this.textBox5.Text.Trim()) * 1000.0), this.textBox4.Text, this.comboBox5.Text, double.Parse(this.textBox9.Text.Trim()), this.comboBox6.Text, this.comboBox4.Text, this.liushuihaol.Text.Trim() };
+                                                sql = "UPDATE chengzhong set fahuoyuan = ?,zhenghao=?,zhefangxishu=?,fangliang=?,jinedaxie=?,pinming=?,danwei=?,maozhong='0',pizhong=?,jingzhong='0',maozhongsibang=' ',pizhongsibang=?,maozhongshijian=?,pizhongshijian=?,riqi=?,daxie=' ',feiyong2=?,zhongliang=?,shijikouliang=?,lingkoupinming=?,lingkou=?,shizhong='0',danjia=?,bei1=?,feiyong=?,bei2=?,guige=? where liushuihao=?";
+                                                gengxincanshu = new object[] { Form1denglu.main.zhibanliushuihao, this.textBox3.Text.Trim(), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label22.Text.Trim().Replace(",", "")) * 1000.0), this.pizhongsibangl.Text.Trim(), this.pizhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), double.Parse(this.label39.Text.Trim()), this.zhongliang, (double.Parse(this.shijikouliang.Trim()) * 1000.0), this.comboBox1.Text.Trim(), (double.Parse(this.textBox5.Text.Trim()) * 1000.0), this.textBox4.Text, this.comboBox5.Text, double.Parse(this.textBox9.Text.Trim()), this.comboBox6.Text, this.comboBox4.Text, this.liushuihaol.Text.Trim() };
                                             }
                                         }
-                                        OleDbConnection connection11 = new OleDbConnection(Form1denglu.main.SQL);
+                                        OleDbConnection gengxinconnection = new OleDbConnection(Form1denglu.main.SQL);
                                         try
                                         {
-                                            OleDbCommand command9 = chuangjianmingling(str22, connection11, canshu22);
-                                            connection11.Open();
-                                            command9.ExecuteNonQuery();
-                                            connection11.Close();
+                                            OleDbCommand gengxincommand = chuangjianmingling(sql, gengxinconnection, gengxincanshu);
+                                            gengxinconnection.Open();
+                                            gengxincommand.ExecuteNonQuery();
+                                            gengxinconnection.Close();
                                             this.button4.Enabled = false;
                                             this.button5.Enabled = false;
                                             this.button4.BackColor = Color.Transparent;
@@ -976,13 +976,13 @@ namespace JALBELIO
                                         }
                                         finally
                                         {
-                                            connection11.Close();
+                                            gengxinconnection.Close();
                                         }
                                     }
                                     catch {}
                                     finally
                                     {
-                                        connection10.Close();
+                                        chaxunconnection.Close();
                                     }
                                 }
                                 else
@@ -1002,18 +1002,18 @@ namespace JALBELIO
                             // Tare-side ticket: gross and net show as '0' and maozhongshijian as a
                             // blank.
                             cmdText = "UPDATE  emp set zhefangxishu=?,fangliang=?,dayincishu=?,kgdun=?,jinedaxie=?,liushuihao=?,chehao=?,pinming=?,danwei=?,bilishoufei=?,maozhong='0',pizhong=?,jingzhong='0',maozhongsibang=' ',pizhongsibang=?,maozhongshijian=' ',pizhongshijian=?,riqi=?,daxie=' ',gongsiname=?,dianhua=?,zhongliang=?,shijikouliang=?,lingkoupinming=?,lingkou=?,shizhong='0' ";
-                            ArrayList canshu12 = new ArrayList(new object[] { this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), num5, Form1denglu.main.kgdun, JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.liushuihaol.Text.Substring(this.kongge(this.liushuihaol.Text)), str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), Form1denglu.main.bilishoufei, double.Parse(this.label22.Text.Trim().Replace(",", "")), this.pizhongsibangl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.gongsiname, Form1denglu.main.dianhua, this.zhongliang, this.shijikouliang, this.comboBox1.Text.Trim(), this.textBox5.Text.Trim() });
+                            ArrayList empcanshu = new ArrayList(new object[] { this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), num5, Form1denglu.main.kgdun, JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.liushuihaol.Text.Substring(this.kongge(this.liushuihaol.Text)), str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), Form1denglu.main.bilishoufei, double.Parse(this.label22.Text.Trim().Replace(",", "")), this.pizhongsibangl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.gongsiname, Form1denglu.main.dianhua, this.zhongliang, this.shijikouliang, this.comboBox1.Text.Trim(), this.textBox5.Text.Trim() });
                             try
                             {
                                 if (this.maozhongshijianl.Text.Trim().Length == 0)
                                 {
                                     cmdText = cmdText + ",chuchangshijian=' ',ruchangshijian=?";
-                                    canshu12.Add(this.pizhongshijianl.Text.Trim());
+                                    empcanshu.Add(this.pizhongshijianl.Text.Trim());
                                 }
                                 else if (this.pizhongshijianl.Text.Trim().Length == 0)
                                 {
                                     cmdText = cmdText + ",chuchangshijian=' ',ruchangshijian=?";
-                                    canshu12.Add(this.maozhongshijianl.Text.Trim());
+                                    empcanshu.Add(this.maozhongshijianl.Text.Trim());
                                 }
                                 else
                                 {
@@ -1022,14 +1022,14 @@ namespace JALBELIO
                                     if (time5 > time6)
                                     {
                                         cmdText = cmdText + ",chuchangshijian=?,ruchangshijian=?";
-                                        canshu12.Add(this.maozhongshijianl.Text.Trim());
-                                        canshu12.Add(this.pizhongshijianl.Text.Trim());
+                                        empcanshu.Add(this.maozhongshijianl.Text.Trim());
+                                        empcanshu.Add(this.pizhongshijianl.Text.Trim());
                                     }
                                     else
                                     {
                                         cmdText = cmdText + ",chuchangshijian=?,ruchangshijian=?";
-                                        canshu12.Add(this.pizhongshijianl.Text.Trim());
-                                        canshu12.Add(this.maozhongshijianl.Text.Trim());
+                                        empcanshu.Add(this.pizhongshijianl.Text.Trim());
+                                        empcanshu.Add(this.maozhongshijianl.Text.Trim());
                                     }
                                 }
                             }
@@ -1037,24 +1037,24 @@ namespace JALBELIO
                             {
                             }
                             cmdText = cmdText + ",chehaoname=?,pinmingname=?,danweiname=?,maozhongsibangname=?,pizhongsibangname=?,maozhongname=?,pizhongname=?,jingzhongname=?,shizhongname=?,bangfeiname=?,mingchengname=?,kouliangname=? ";
-                            canshu12.AddRange(new object[] { this.label5.Text, this.label6.Text, this.label8.Text, this.label3.Text, this.label4.Text, this.label9.Text, this.label10.Text, this.label11.Text, this.label37.Text, this.label33.Text, Form1denglu.main.mingchengname, this.label36.Text });
+                            empcanshu.AddRange(new object[] { this.label5.Text, this.label6.Text, this.label8.Text, this.label3.Text, this.label4.Text, this.label9.Text, this.label10.Text, this.label11.Text, this.label37.Text, this.label33.Text, Form1denglu.main.mingchengname, this.label36.Text });
                             cmdText = cmdText + ",danjianame=?,bei1name=?,danjia=?,bei1=?,bei2=?,bei2name=?,guige=?,guigename=?";
-                            canshu12.AddRange(new object[] { Form1denglu.main.danjianame, this.label26.Text, this.textBox4.Text, this.comboBox5.Text, this.comboBox6.Text, Form1denglu.main.bei2name, this.comboBox4.Text, Form1denglu.main.guigename });
+                            empcanshu.AddRange(new object[] { Form1denglu.main.danjianame, this.label26.Text, this.textBox4.Text, this.comboBox5.Text, this.comboBox6.Text, Form1denglu.main.bei2name, this.comboBox4.Text, Form1denglu.main.guigename });
                             cmdText = cmdText + ",feiyong=?,feiyong2=? ";
-                            canshu12.AddRange(new object[] { double.Parse(this.textBox9.Text.Trim()), double.Parse(this.label39.Text.Trim()) });
-                            OleDbConnection connection12 = new OleDbConnection(Form1denglu.main.SQL);
+                            empcanshu.AddRange(new object[] { double.Parse(this.textBox9.Text.Trim()), double.Parse(this.label39.Text.Trim()) });
+                            OleDbConnection empconnection = new OleDbConnection(Form1denglu.main.SQL);
                             try
                             {
-                                connection12.Open();
-                                chuangjianmingling(cmdText, connection12, canshu12.ToArray()).ExecuteNonQuery();
-                                connection12.Close();
+                                empconnection.Open();
+                                chuangjianmingling(cmdText, empconnection, empcanshu.ToArray()).ExecuteNonQuery();
+                                empconnection.Close();
                             }
                             catch
                             {
                             }
                             finally
                             {
-                                connection12.Close();
+                                empconnection.Close();
                             }
                             Form1denglu.main.maopibangfei = "pi";
                             Form1denglu.main.qingchutupian();
@@ -1068,7 +1068,7 @@ namespace JALBELIO
                     }
                     finally
                     {
-                        connection4.Close();
+                        connection.Close();
                     }
                 }
                 // The bell is played only when xiangling is "1". "默认铃声" selects ling.wav under the
@@ -1104,13 +1104,13 @@ namespace JALBELIO
                             // unit, or when the query throws. A real stored balance of exactly
                             // 0.044 would look the same and would skip the deduction below.
                             double yuanyukuan = 0.044;
-                            OleDbConnection connection13 = new OleDbConnection(Form1denglu.main.SQL);
+                            OleDbConnection connection = new OleDbConnection(Form1denglu.main.SQL);
                             try
                             {
                                 string cmdText = "select yukuan from yucunkuan where danwei=? and biaozhi= '1' ";
-                                OleDbCommand command10 = chuangjianmingling(cmdText, connection13, new object[] { this.comboBox3.Text.Trim() });
-                                connection13.Open();
-                                OleDbDataReader reader3 = command10.ExecuteReader();
+                                OleDbCommand command = chuangjianmingling(cmdText, connection, new object[] { this.comboBox3.Text.Trim() });
+                                connection.Open();
+                                OleDbDataReader reader3 = command.ExecuteReader();
                                 while (reader3.Read())
                                 {
                                     // If several rows match, the last one read wins. GetDouble
@@ -1119,14 +1119,14 @@ namespace JALBELIO
                                     yuanyukuan = reader3.GetDouble(0);
                                 }
                                 reader3.Close();
-                                connection13.Close();
+                                connection.Close();
                             }
                             catch
                             {
                             }
                             finally
                             {
-                                connection13.Close();
+                                connection.Close();
                             }
                             // Deduct only when a balance was actually found for the unit in
                             // comboBox3.
@@ -1148,41 +1148,41 @@ namespace JALBELIO
                                     // present.
                                     if ((this.label23.Text.Trim().Length <= 0) && (this.label21.Text.Trim().Length > 0))
                                     {
-                                        OleDbConnection connection14 = new OleDbConnection(Form1denglu.main.SQL);
+                                        OleDbConnection danweiconnection = new OleDbConnection(Form1denglu.main.SQL);
                                         try
                                         {
-                                            connection14.Open();
+                                            danweiconnection.Open();
                                             // The same new balance is written to two tables,
                                             // Danwei and yucunkuan. Each write has its own
                                             // connection and its own try, so one can succeed while
                                             // the other fails.
-                                            string str31 = "UPDATE Danwei set  yukuan= ?  where danweiname=?";
-                                            OleDbCommand command11 = chuangjianmingling(str31, connection14, new object[] { xianyukuan, this.comboBox3.Text.Trim() });
-                                            command11.ExecuteNonQuery();
-                                            connection14.Close();
+                                            string sql = "UPDATE Danwei set  yukuan= ?  where danweiname=?";
+                                            OleDbCommand command = chuangjianmingling(sql, danweiconnection, new object[] { xianyukuan, this.comboBox3.Text.Trim() });
+                                            command.ExecuteNonQuery();
+                                            danweiconnection.Close();
                                         }
                                         catch
                                         {
                                         }
                                         finally
                                         {
-                                            connection14.Close();
+                                            danweiconnection.Close();
                                         }
-                                        OleDbConnection connection15 = new OleDbConnection(Form1denglu.main.SQL);
+                                        OleDbConnection yucunkuanconnection = new OleDbConnection(Form1denglu.main.SQL);
                                         try
                                         {
-                                            connection15.Open();
-                                            string str32 = "UPDATE yucunkuan set  yukuan= ?  where danwei=? and biaozhi='1' ";
-                                            OleDbCommand command12 = chuangjianmingling(str32, connection15, new object[] { xianyukuan, this.comboBox3.Text.Trim() });
-                                            command12.ExecuteNonQuery();
-                                            connection15.Close();
+                                            yucunkuanconnection.Open();
+                                            string sql = "UPDATE yucunkuan set  yukuan= ?  where danwei=? and biaozhi='1' ";
+                                            OleDbCommand command = chuangjianmingling(sql, yucunkuanconnection, new object[] { xianyukuan, this.comboBox3.Text.Trim() });
+                                            command.ExecuteNonQuery();
+                                            yucunkuanconnection.Close();
                                         }
                                         catch
                                         {
                                         }
                                         finally
                                         {
-                                            connection15.Close();
+                                            yucunkuanconnection.Close();
                                         }
                                         // Shows the old balance, the amount deducted and the new
                                         // balance even if either UPDATE failed, because both
@@ -1192,37 +1192,37 @@ namespace JALBELIO
                                 }
                                 else if ((this.label23.Text.Trim().Length > 0) && (double.Parse(this.label23.Text.Trim()) > 0.0))
                                 {
-                                    OleDbConnection connection16 = new OleDbConnection(Form1denglu.main.SQL);
+                                    OleDbConnection danweiconnection = new OleDbConnection(Form1denglu.main.SQL);
                                     try
                                     {
-                                        connection16.Open();
-                                        string str33 = "UPDATE Danwei set  yukuan= ?  where danweiname=?";
-                                        OleDbCommand command13 = chuangjianmingling(str33, connection16, new object[] { xianyukuan, this.comboBox3.Text.Trim() });
-                                        command13.ExecuteNonQuery();
-                                        connection16.Close();
+                                        danweiconnection.Open();
+                                        string sql = "UPDATE Danwei set  yukuan= ?  where danweiname=?";
+                                        OleDbCommand command = chuangjianmingling(sql, danweiconnection, new object[] { xianyukuan, this.comboBox3.Text.Trim() });
+                                        command.ExecuteNonQuery();
+                                        danweiconnection.Close();
                                     }
                                     catch
                                     {
                                     }
                                     finally
                                     {
-                                        connection16.Close();
+                                        danweiconnection.Close();
                                     }
-                                    OleDbConnection connection17 = new OleDbConnection(Form1denglu.main.SQL);
+                                    OleDbConnection yucunkuanconnection = new OleDbConnection(Form1denglu.main.SQL);
                                     try
                                     {
-                                        connection17.Open();
-                                        string str34 = "UPDATE yucunkuan set  yukuan= ?  where danwei=? and biaozhi='1' ";
-                                        OleDbCommand command14 = chuangjianmingling(str34, connection17, new object[] { xianyukuan, this.comboBox3.Text.Trim() });
-                                        command14.ExecuteNonQuery();
-                                        connection17.Close();
+                                        yucunkuanconnection.Open();
+                                        string sql = "UPDATE yucunkuan set  yukuan= ?  where danwei=? and biaozhi='1' ";
+                                        OleDbCommand command = chuangjianmingling(sql, yucunkuanconnection, new object[] { xianyukuan, this.comboBox3.Text.Trim() });
+                                        command.ExecuteNonQuery();
+                                        yucunkuanconnection.Close();
                                     }
                                     catch
                                     {
                                     }
                                     finally
                                     {
-                                        connection17.Close();
+                                        yucunkuanconnection.Close();
                                     }
                                     MessageBox.Show("原来余款:" + yuanyukuan + " 支出: " + this.textBox9.Text.Trim() + " 现在余款: " + xianyukuan);
                                 }
@@ -1258,34 +1258,34 @@ namespace JALBELIO
                                 {
                                     int num8;
                                     string str35 = "";
-                                    OleDbConnection connection18 = new OleDbConnection(Form1denglu.main.SQL);
-                                    OleDbConnection connection19 = new OleDbConnection(Form1denglu.main.SQL);
+                                    OleDbConnection chaxunconnection = new OleDbConnection(Form1denglu.main.SQL);
+                                    OleDbConnection gengxinconnection = new OleDbConnection(Form1denglu.main.SQL);
                                     try
                                     {
-                                        string str38 = "select zuida from gongsi  ";
-                                        OleDbCommand command15 = new OleDbCommand(str38, connection18);
-                                        connection18.Open();
+                                        string chaxunsql = "select zuida from gongsi  ";
+                                        OleDbCommand chaxuncommand = new OleDbCommand(chaxunsql, chaxunconnection);
+                                        chaxunconnection.Open();
                                         // Reads the shared serial counter from gongsi and
                                         // increments it. The (int) cast needs zuida to come back
                                         // as a 32-bit integer; any other type throws, and the
                                         // catch reports it. The range is 0 to 9999998:
                                         // 9999997 + 1 gives 9999998, which is kept, and 9999998 +
                                         // 1 gives 9999999, which wraps to 0.
-                                        num8 = ((int)command15.ExecuteScalar()) + 1;
+                                        num8 = ((int)chaxuncommand.ExecuteScalar()) + 1;
                                         if (num8 > 9999998)
                                         {
                                             num8 = 0;
                                         }
-                                        connection18.Close();
+                                        chaxunconnection.Close();
                                         // The read and the write-back use separate connections
                                         // with no transaction between them. Two stations saving at
                                         // the same moment can read the same zuida and produce the
                                         // same number.
-                                        string str39 = "UPDATE  gongsi set  zuida='" + num8 + "' ";
-                                        connection19.Open();
-                                        OleDbCommand command16 = new OleDbCommand(str39, connection19);
-                                        command16.ExecuteNonQuery();
-                                        connection19.Close();
+                                        string gengxinsql = "UPDATE  gongsi set  zuida='" + num8 + "' ";
+                                        gengxinconnection.Open();
+                                        OleDbCommand gengxincommand = new OleDbCommand(gengxinsql, gengxinconnection);
+                                        gengxincommand.ExecuteNonQuery();
+                                        gengxinconnection.Close();
                                         // The serial number is today's date in "yyyy-MM-dd " form,
                                         // with the trailing space, followed by the counter padded
                                         // to 7 digits. A counter of 42 gives "0000042" after the
@@ -1300,8 +1300,8 @@ namespace JALBELIO
                                     }
                                     finally
                                     {
-                                        connection18.Close();
-                                        connection19.Close();
+                                        chaxunconnection.Close();
+                                        gengxinconnection.Close();
                                     }
                                     if (this.textBox5.Text.Trim().Length == 0)
                                     {
@@ -1339,13 +1339,13 @@ namespace JALBELIO
                                             canshu = new object[] { str35, str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label21.Text.Trim().Replace(",", "")) * 1000.0), this.pizhongsibangl.Text.Trim(), this.pizhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), this.textBox4.Text, this.comboBox5.Text, this.comboBox6.Text, this.comboBox4.Text.Trim(), this.textBox3.Text.Trim(), Form1denglu.main.zhibanliushuihao };
                                         }
                                     }
-                                    OleDbConnection connection20 = new OleDbConnection(Form1denglu.main.SQL);
+                                    OleDbConnection connection = new OleDbConnection(Form1denglu.main.SQL);
                                     try
                                     {
-                                        OleDbCommand command17 = chuangjianmingling(cmdText, connection20, canshu);
-                                        connection20.Open();
-                                        command17.ExecuteNonQuery();
-                                        connection20.Close();
+                                        OleDbCommand command = chuangjianmingling(cmdText, connection, canshu);
+                                        connection.Open();
+                                        command.ExecuteNonQuery();
+                                        connection.Close();
                                     }
                                     catch (Exception ex)
                                     {
@@ -1354,7 +1354,7 @@ namespace JALBELIO
                                     }
                                     finally
                                     {
-                                        connection20.Close();
+                                        connection.Close();
                                     }
                                     MessageBox.Show("保存成功! 同时把本次" + Form1denglu.main.maozhongname + ":" + this.label21.Text.Trim() + " 存为下次称重用的" + Form1denglu.main.pizhongname, "保存成功!同时保存两条数据!");
                                     // checkBox2 is cleared and disabled whichever answer the
@@ -1382,28 +1382,28 @@ namespace JALBELIO
                             if ((this.label23.Text.Trim().Length > 0) && (double.Parse(this.label23.Text.Trim()) > 0.0))
                             {
                                 int num9;
-                                string str41;
+                                string gengxinsql;
                                 string str40 = "";
-                                OleDbConnection connection21 = new OleDbConnection(Form1denglu.main.SQL);
-                                OleDbConnection connection22 = new OleDbConnection(Form1denglu.main.SQL);
+                                OleDbConnection chaxunconnection = new OleDbConnection(Form1denglu.main.SQL);
+                                OleDbConnection gengxinconnection = new OleDbConnection(Form1denglu.main.SQL);
                                 try
                                 {
-                                    string str42 = "select zuida from gongsi  ";
-                                    OleDbCommand command18 = new OleDbCommand(str42, connection21);
-                                    connection21.Open();
+                                    string chaxunsql = "select zuida from gongsi  ";
+                                    OleDbCommand chaxuncommand = new OleDbCommand(chaxunsql, chaxunconnection);
+                                    chaxunconnection.Open();
                                     // The same counter read, wrap at 9999998 and date-plus-7-digit
                                     // format as in the gross-weight branch above.
-                                    num9 = ((int)command18.ExecuteScalar()) + 1;
+                                    num9 = ((int)chaxuncommand.ExecuteScalar()) + 1;
                                     if (num9 > 9999998)
                                     {
                                         num9 = 0;
                                     }
-                                    connection21.Close();
-                                    str41 = "UPDATE  gongsi set  zuida='" + num9 + "' ";
-                                    connection22.Open();
-                                    OleDbCommand command19 = new OleDbCommand(str41, connection22);
-                                    command19.ExecuteNonQuery();
-                                    connection22.Close();
+                                    chaxunconnection.Close();
+                                    gengxinsql = "UPDATE  gongsi set  zuida='" + num9 + "' ";
+                                    gengxinconnection.Open();
+                                    OleDbCommand gengxincommand = new OleDbCommand(gengxinsql, gengxinconnection);
+                                    gengxincommand.ExecuteNonQuery();
+                                    gengxinconnection.Close();
                                     // A failed counter step is reported in the catch and nothing is
                                     // inserted.
                                     str40 = DateTime.Now.ToString("yyyy-MM-dd ") + num9.ToString().PadLeft(7, '0');
@@ -1415,8 +1415,8 @@ namespace JALBELIO
                                 }
                                 finally
                                 {
-                                    connection21.Close();
-                                    connection22.Close();
+                                    chaxunconnection.Close();
+                                    gengxinconnection.Close();
                                 }
                                 if (this.textBox5.Text.Trim().Length == 0)
                                 {
@@ -1449,13 +1449,13 @@ namespace JALBELIO
                                         canshu = new object[] { str40, str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label22.Text.Trim().Replace(",", "")) * 1000.0), this.maozhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), this.maozhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), this.textBox4.Text, this.comboBox5.Text, this.comboBox6.Text, this.comboBox4.Text.Trim(), this.textBox3.Text.Trim(), Form1denglu.main.zhibanliushuihao };
                                     }
                                 }
-                                OleDbConnection connection23 = new OleDbConnection(Form1denglu.main.SQL);
+                                OleDbConnection connection = new OleDbConnection(Form1denglu.main.SQL);
                                 try
                                 {
-                                    OleDbCommand command20 = chuangjianmingling(cmdText, connection23, canshu);
-                                    connection23.Open();
-                                    command20.ExecuteNonQuery();
-                                    connection23.Close();
+                                    OleDbCommand command = chuangjianmingling(cmdText, connection, canshu);
+                                    connection.Open();
+                                    command.ExecuteNonQuery();
+                                    connection.Close();
                                 }
                                 catch (Exception ex)
                                 {
@@ -1464,7 +1464,7 @@ namespace JALBELIO
                                 }
                                 finally
                                 {
-                                    connection23.Close();
+                                    connection.Close();
                                 }
                                 MessageBox.Show("保存成功!  同时把本次" + Form1denglu.main.pizhongname + ":" + this.label22.Text.Trim() + " 存为下次称重用的" + Form1denglu.main.maozhongname, "保存成功!  同时保存两条数据!");
                             }
