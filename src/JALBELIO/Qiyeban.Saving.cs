@@ -313,12 +313,12 @@ namespace JALBELIO
                             {
                                 try
                                 {
-                                    string str6 = Form1denglu.main.shujukulujing.Replace(@"\data\db1.mdb", "") + @"\linshi\" + this.liushuihaol.Text.Substring(0, this.kongge(this.liushuihaol.Text));
-                                    string str7 = Form1denglu.main.shujukulujing.Replace(@"\data\db1.mdb", "") + @"\zhuapai\" + this.liushuihaol.Text.Substring(0, this.kongge(this.liushuihaol.Text));
-                                    System.IO.File.Copy(str6 + @"\" + this.liushuihaol.Text + "pi1.bmp", str7 + @"\" + this.liushuihaol.Text + "pi1.bmp", true);
-                                    System.IO.File.Copy(str6 + @"\" + this.liushuihaol.Text + "pi2.bmp", str7 + @"\" + this.liushuihaol.Text + "pi2.bmp", true);
-                                    System.IO.File.Copy(str6 + @"\" + this.liushuihaol.Text + "pi3.bmp", str7 + @"\" + this.liushuihaol.Text + "pi3.bmp", true);
-                                    System.IO.File.Copy(str6 + @"\" + this.liushuihaol.Text + "pi4.bmp", str7 + @"\" + this.liushuihaol.Text + "pi4.bmp", true);
+                                    string linshimulu = Form1denglu.main.shujukulujing.Replace(@"\data\db1.mdb", "") + @"\linshi\" + this.liushuihaol.Text.Substring(0, this.kongge(this.liushuihaol.Text));
+                                    string zhuapaimulu = Form1denglu.main.shujukulujing.Replace(@"\data\db1.mdb", "") + @"\zhuapai\" + this.liushuihaol.Text.Substring(0, this.kongge(this.liushuihaol.Text));
+                                    System.IO.File.Copy(linshimulu + @"\" + this.liushuihaol.Text + "pi1.bmp", zhuapaimulu + @"\" + this.liushuihaol.Text + "pi1.bmp", true);
+                                    System.IO.File.Copy(linshimulu + @"\" + this.liushuihaol.Text + "pi2.bmp", zhuapaimulu + @"\" + this.liushuihaol.Text + "pi2.bmp", true);
+                                    System.IO.File.Copy(linshimulu + @"\" + this.liushuihaol.Text + "pi3.bmp", zhuapaimulu + @"\" + this.liushuihaol.Text + "pi3.bmp", true);
+                                    System.IO.File.Copy(linshimulu + @"\" + this.liushuihaol.Text + "pi4.bmp", zhuapaimulu + @"\" + this.liushuihaol.Text + "pi4.bmp", true);
                                 }
                                 catch{}
                             }
@@ -449,12 +449,12 @@ namespace JALBELIO
                                         {
                                             try
                                             {
-                                                string str9 = Form1denglu.main.shujukulujing.Replace(@"\data\db1.mdb", "") + @"\linshi\" + this.liushuihaol.Text.Substring(0, this.kongge(this.liushuihaol.Text));
-                                                string str10 = Form1denglu.main.shujukulujing.Replace(@"\data\db1.mdb", "") + @"\zhuapai\" + this.liushuihaol.Text.Substring(0, this.kongge(this.liushuihaol.Text));
-                                                System.IO.File.Copy(str9 + @"\" + this.liushuihaol.Text + "mao1.bmp", str10 + @"\" + this.liushuihaol.Text + "mao1.bmp", true);
-                                                System.IO.File.Copy(str9 + @"\" + this.liushuihaol.Text + "mao2.bmp", str10 + @"\" + this.liushuihaol.Text + "mao2.bmp", true);
-                                                System.IO.File.Copy(str9 + @"\" + this.liushuihaol.Text + "mao3.bmp", str10 + @"\" + this.liushuihaol.Text + "mao3.bmp", true);
-                                                System.IO.File.Copy(str9 + @"\" + this.liushuihaol.Text + "mao4.bmp", str10 + @"\" + this.liushuihaol.Text + "mao4.bmp", true);
+                                                string linshimulu = Form1denglu.main.shujukulujing.Replace(@"\data\db1.mdb", "") + @"\linshi\" + this.liushuihaol.Text.Substring(0, this.kongge(this.liushuihaol.Text));
+                                                string zhuapaimulu = Form1denglu.main.shujukulujing.Replace(@"\data\db1.mdb", "") + @"\zhuapai\" + this.liushuihaol.Text.Substring(0, this.kongge(this.liushuihaol.Text));
+                                                System.IO.File.Copy(linshimulu + @"\" + this.liushuihaol.Text + "mao1.bmp", zhuapaimulu + @"\" + this.liushuihaol.Text + "mao1.bmp", true);
+                                                System.IO.File.Copy(linshimulu + @"\" + this.liushuihaol.Text + "mao2.bmp", zhuapaimulu + @"\" + this.liushuihaol.Text + "mao2.bmp", true);
+                                                System.IO.File.Copy(linshimulu + @"\" + this.liushuihaol.Text + "mao3.bmp", zhuapaimulu + @"\" + this.liushuihaol.Text + "mao3.bmp", true);
+                                                System.IO.File.Copy(linshimulu + @"\" + this.liushuihaol.Text + "mao4.bmp", zhuapaimulu + @"\" + this.liushuihaol.Text + "mao4.bmp", true);
                                             }
                                             catch
                                             {
@@ -522,50 +522,50 @@ namespace JALBELIO
                                                 if (Form1denglu.main.shipin == "1")
                                                 {
                                                     Form1denglu.main.qingchutupian();
-                                                    string str12 = "";
+                                                    string shanchumulu = "";
                                                     // The folder used for deleting the old photos
                                                     // depends on whether the database setting is the
                                                     // local default. The copy below always uses the
                                                     // database path.
                                                     if (Form1denglu.main.shujukulujing.Trim().Equals("默认本机数据库"))
                                                     {
-                                                        str12 = Application.StartupPath + @"\zhuapai\" + this.liushuihaol.Text.Substring(0, this.kongge(this.liushuihaol.Text));
+                                                        shanchumulu = Application.StartupPath + @"\zhuapai\" + this.liushuihaol.Text.Substring(0, this.kongge(this.liushuihaol.Text));
                                                     }
                                                     else
                                                     {
-                                                        str12 = Form1denglu.main.shujukulujing.Replace(@"\data\db1.mdb", "") + @"\zhuapai\" + this.liushuihaol.Text.Substring(0, this.kongge(this.liushuihaol.Text));
+                                                        shanchumulu = Form1denglu.main.shujukulujing.Replace(@"\data\db1.mdb", "") + @"\zhuapai\" + this.liushuihaol.Text.Substring(0, this.kongge(this.liushuihaol.Text));
                                                     }
-                                                    string path = str12 + @"\" + this.liushuihaol.Text.Trim() + "mao1.bmp";
-                                                    string str13 = str12 + @"\" + this.liushuihaol.Text.Trim() + "mao2.bmp";
-                                                    string str14 = str12 + @"\" + this.liushuihaol.Text.Trim() + "mao3.bmp";
-                                                    string str15 = str12 + @"\" + this.liushuihaol.Text.Trim() + "mao4.bmp";
+                                                    string mao1 = shanchumulu + @"\" + this.liushuihaol.Text.Trim() + "mao1.bmp";
+                                                    string mao2 = shanchumulu + @"\" + this.liushuihaol.Text.Trim() + "mao2.bmp";
+                                                    string mao3 = shanchumulu + @"\" + this.liushuihaol.Text.Trim() + "mao3.bmp";
+                                                    string mao4 = shanchumulu + @"\" + this.liushuihaol.Text.Trim() + "mao4.bmp";
                                                     // Old gross photos are deleted before the new ones
                                                     // are copied. If a later copy fails, the record has
                                                     // fewer photos than before, or none.
-                                                    if (System.IO.File.Exists(path))
+                                                    if (System.IO.File.Exists(mao1))
                                                     {
-                                                        System.IO.File.Delete(path);
+                                                        System.IO.File.Delete(mao1);
                                                     }
-                                                    if (System.IO.File.Exists(str13))
+                                                    if (System.IO.File.Exists(mao2))
                                                     {
-                                                        System.IO.File.Delete(str13);
+                                                        System.IO.File.Delete(mao2);
                                                     }
-                                                    if (System.IO.File.Exists(str14))
+                                                    if (System.IO.File.Exists(mao3))
                                                     {
-                                                        System.IO.File.Delete(str14);
+                                                        System.IO.File.Delete(mao3);
                                                     }
-                                                    if (System.IO.File.Exists(str15))
+                                                    if (System.IO.File.Exists(mao4))
                                                     {
-                                                        System.IO.File.Delete(str15);
+                                                        System.IO.File.Delete(mao4);
                                                     }
                                                     try
                                                     {
-                                                        string str16 = Form1denglu.main.shujukulujing.Replace(@"\data\db1.mdb", "") + @"\linshi\" + this.liushuihaol.Text.Substring(0, this.kongge(this.liushuihaol.Text));
-                                                        string str17 = Form1denglu.main.shujukulujing.Replace(@"\data\db1.mdb", "") + @"\zhuapai\" + this.liushuihaol.Text.Substring(0, this.kongge(this.liushuihaol.Text));
-                                                        System.IO.File.Copy(str16 + @"\" + this.liushuihaol.Text + "mao1.bmp", str17 + @"\" + this.liushuihaol.Text + "mao1.bmp", true);
-                                                        System.IO.File.Copy(str16 + @"\" + this.liushuihaol.Text + "mao2.bmp", str17 + @"\" + this.liushuihaol.Text + "mao2.bmp", true);
-                                                        System.IO.File.Copy(str16 + @"\" + this.liushuihaol.Text + "mao3.bmp", str17 + @"\" + this.liushuihaol.Text + "mao3.bmp", true);
-                                                        System.IO.File.Copy(str16 + @"\" + this.liushuihaol.Text + "mao4.bmp", str17 + @"\" + this.liushuihaol.Text + "mao4.bmp", true);
+                                                        string linshimulu = Form1denglu.main.shujukulujing.Replace(@"\data\db1.mdb", "") + @"\linshi\" + this.liushuihaol.Text.Substring(0, this.kongge(this.liushuihaol.Text));
+                                                        string zhuapaimulu = Form1denglu.main.shujukulujing.Replace(@"\data\db1.mdb", "") + @"\zhuapai\" + this.liushuihaol.Text.Substring(0, this.kongge(this.liushuihaol.Text));
+                                                        System.IO.File.Copy(linshimulu + @"\" + this.liushuihaol.Text + "mao1.bmp", zhuapaimulu + @"\" + this.liushuihaol.Text + "mao1.bmp", true);
+                                                        System.IO.File.Copy(linshimulu + @"\" + this.liushuihaol.Text + "mao2.bmp", zhuapaimulu + @"\" + this.liushuihaol.Text + "mao2.bmp", true);
+                                                        System.IO.File.Copy(linshimulu + @"\" + this.liushuihaol.Text + "mao3.bmp", zhuapaimulu + @"\" + this.liushuihaol.Text + "mao3.bmp", true);
+                                                        System.IO.File.Copy(linshimulu + @"\" + this.liushuihaol.Text + "mao4.bmp", zhuapaimulu + @"\" + this.liushuihaol.Text + "mao4.bmp", true);
                                                     }
                                                     catch
                                                     {
@@ -756,12 +756,12 @@ namespace JALBELIO
                                     {
                                         try
                                         {
-                                            string str18 = Form1denglu.main.shujukulujing.Replace(@"\data\db1.mdb", "") + @"\linshi\" + this.liushuihaol.Text.Substring(0, this.kongge(this.liushuihaol.Text));
-                                            string str19 = Form1denglu.main.shujukulujing.Replace(@"\data\db1.mdb", "") + @"\zhuapai\" + this.liushuihaol.Text.Substring(0, this.kongge(this.liushuihaol.Text));
-                                            System.IO.File.Copy(str18 + @"\" + this.liushuihaol.Text + "pi1.bmp", str19 + @"\" + this.liushuihaol.Text + "pi1.bmp", true);
-                                            System.IO.File.Copy(str18 + @"\" + this.liushuihaol.Text + "pi2.bmp", str19 + @"\" + this.liushuihaol.Text + "pi2.bmp", true);
-                                            System.IO.File.Copy(str18 + @"\" + this.liushuihaol.Text + "pi3.bmp", str19 + @"\" + this.liushuihaol.Text + "pi3.bmp", true);
-                                            System.IO.File.Copy(str18 + @"\" + this.liushuihaol.Text + "pi4.bmp", str19 + @"\" + this.liushuihaol.Text + "pi4.bmp", true);
+                                            string linshimulu = Form1denglu.main.shujukulujing.Replace(@"\data\db1.mdb", "") + @"\linshi\" + this.liushuihaol.Text.Substring(0, this.kongge(this.liushuihaol.Text));
+                                            string zhuapaimulu = Form1denglu.main.shujukulujing.Replace(@"\data\db1.mdb", "") + @"\zhuapai\" + this.liushuihaol.Text.Substring(0, this.kongge(this.liushuihaol.Text));
+                                            System.IO.File.Copy(linshimulu + @"\" + this.liushuihaol.Text + "pi1.bmp", zhuapaimulu + @"\" + this.liushuihaol.Text + "pi1.bmp", true);
+                                            System.IO.File.Copy(linshimulu + @"\" + this.liushuihaol.Text + "pi2.bmp", zhuapaimulu + @"\" + this.liushuihaol.Text + "pi2.bmp", true);
+                                            System.IO.File.Copy(linshimulu + @"\" + this.liushuihaol.Text + "pi3.bmp", zhuapaimulu + @"\" + this.liushuihaol.Text + "pi3.bmp", true);
+                                            System.IO.File.Copy(linshimulu + @"\" + this.liushuihaol.Text + "pi4.bmp", zhuapaimulu + @"\" + this.liushuihaol.Text + "pi4.bmp", true);
                                         }
                                         catch
                                         {
@@ -820,12 +820,12 @@ namespace JALBELIO
                                     {
                                         try
                                         {
-                                            string str20 = Form1denglu.main.shujukulujing.Replace(@"\data\db1.mdb", "") + @"\linshi\" + this.liushuihaol.Text.Substring(0, this.kongge(this.liushuihaol.Text));
-                                            string str21 = Form1denglu.main.shujukulujing.Replace(@"\data\db1.mdb", "") + @"\zhuapai\" + this.liushuihaol.Text.Substring(0, this.kongge(this.liushuihaol.Text));
-                                            System.IO.File.Copy(str20 + @"\" + this.liushuihaol.Text + "pi1.bmp", str21 + @"\" + this.liushuihaol.Text + "pi1.bmp", true);
-                                            System.IO.File.Copy(str20 + @"\" + this.liushuihaol.Text + "pi2.bmp", str21 + @"\" + this.liushuihaol.Text + "pi2.bmp", true);
-                                            System.IO.File.Copy(str20 + @"\" + this.liushuihaol.Text + "pi3.bmp", str21 + @"\" + this.liushuihaol.Text + "pi3.bmp", true);
-                                            System.IO.File.Copy(str20 + @"\" + this.liushuihaol.Text + "pi4.bmp", str21 + @"\" + this.liushuihaol.Text + "pi4.bmp", true);
+                                            string linshimulu = Form1denglu.main.shujukulujing.Replace(@"\data\db1.mdb", "") + @"\linshi\" + this.liushuihaol.Text.Substring(0, this.kongge(this.liushuihaol.Text));
+                                            string zhuapaimulu = Form1denglu.main.shujukulujing.Replace(@"\data\db1.mdb", "") + @"\zhuapai\" + this.liushuihaol.Text.Substring(0, this.kongge(this.liushuihaol.Text));
+                                            System.IO.File.Copy(linshimulu + @"\" + this.liushuihaol.Text + "pi1.bmp", zhuapaimulu + @"\" + this.liushuihaol.Text + "pi1.bmp", true);
+                                            System.IO.File.Copy(linshimulu + @"\" + this.liushuihaol.Text + "pi2.bmp", zhuapaimulu + @"\" + this.liushuihaol.Text + "pi2.bmp", true);
+                                            System.IO.File.Copy(linshimulu + @"\" + this.liushuihaol.Text + "pi3.bmp", zhuapaimulu + @"\" + this.liushuihaol.Text + "pi3.bmp", true);
+                                            System.IO.File.Copy(linshimulu + @"\" + this.liushuihaol.Text + "pi4.bmp", zhuapaimulu + @"\" + this.liushuihaol.Text + "pi4.bmp", true);
                                         }
                                         catch{}
                                     }
@@ -902,67 +902,67 @@ namespace JALBELIO
                                             this.button6.BackColor = Color.PaleGreen;
                                             if (Form1denglu.main.shipin == "1")
                                             {
-                                                string str23 = "";
+                                                string shanchumulu = "";
                                                 if (Form1denglu.main.shujukulujing.Trim().Equals("默认本机数据库"))
                                                 {
-                                                    str23 = Application.StartupPath + @"\zhuapai\" + this.liushuihaol.Text.Substring(0, this.kongge(this.liushuihaol.Text));
+                                                    shanchumulu = Application.StartupPath + @"\zhuapai\" + this.liushuihaol.Text.Substring(0, this.kongge(this.liushuihaol.Text));
                                                 }
                                                 else
                                                 {
-                                                    str23 = Form1denglu.main.shujukulujing.Replace(@"\data\db1.mdb", "") + @"\zhuapai\" + this.liushuihaol.Text.Substring(0, this.kongge(this.liushuihaol.Text));
+                                                    shanchumulu = Form1denglu.main.shujukulujing.Replace(@"\data\db1.mdb", "") + @"\zhuapai\" + this.liushuihaol.Text.Substring(0, this.kongge(this.liushuihaol.Text));
                                                 }
-                                                string str24 = str23 + @"\" + this.liushuihaol.Text.Trim() + "pi1.bmp";
-                                                string str25 = str23 + @"\" + this.liushuihaol.Text.Trim() + "pi2.bmp";
-                                                string str26 = str23 + @"\" + this.liushuihaol.Text.Trim() + "pi3.bmp";
-                                                string str27 = str23 + @"\" + this.liushuihaol.Text.Trim() + "pi4.bmp";
-                                                if (System.IO.File.Exists(str24))
+                                                string pi1 = shanchumulu + @"\" + this.liushuihaol.Text.Trim() + "pi1.bmp";
+                                                string pi2 = shanchumulu + @"\" + this.liushuihaol.Text.Trim() + "pi2.bmp";
+                                                string pi3 = shanchumulu + @"\" + this.liushuihaol.Text.Trim() + "pi3.bmp";
+                                                string pi4 = shanchumulu + @"\" + this.liushuihaol.Text.Trim() + "pi4.bmp";
+                                                if (System.IO.File.Exists(pi1))
                                                 {
                                                     // qingchutupian is called before each delete, and
                                                     // before the copy block.
                                                     Form1denglu.main.qingchutupian();
-                                                    System.IO.File.Delete(str24);
+                                                    System.IO.File.Delete(pi1);
                                                 }
-                                                if (System.IO.File.Exists(str25))
+                                                if (System.IO.File.Exists(pi2))
                                                 {
                                                     Form1denglu.main.qingchutupian();
-                                                    System.IO.File.Delete(str25);
+                                                    System.IO.File.Delete(pi2);
                                                 }
-                                                if (System.IO.File.Exists(str26))
+                                                if (System.IO.File.Exists(pi3))
                                                 {
                                                     Form1denglu.main.qingchutupian();
-                                                    System.IO.File.Delete(str26);
+                                                    System.IO.File.Delete(pi3);
                                                 }
-                                                if (System.IO.File.Exists(str27))
+                                                if (System.IO.File.Exists(pi4))
                                                 {
                                                     Form1denglu.main.qingchutupian();
-                                                    System.IO.File.Delete(str27);
+                                                    System.IO.File.Delete(pi4);
                                                 }
                                                 try
                                                 {
                                                     Form1denglu.main.qingchutupian();
-                                                    string str28 = Form1denglu.main.shujukulujing.Replace(@"\data\db1.mdb", "") + @"\linshi\" + this.liushuihaol.Text.Substring(0, this.kongge(this.liushuihaol.Text));
-                                                    string str29 = Form1denglu.main.shujukulujing.Replace(@"\data\db1.mdb", "") + @"\zhuapai\" + this.liushuihaol.Text.Substring(0, this.kongge(this.liushuihaol.Text));
+                                                    string linshimulu = Form1denglu.main.shujukulujing.Replace(@"\data\db1.mdb", "") + @"\linshi\" + this.liushuihaol.Text.Substring(0, this.kongge(this.liushuihaol.Text));
+                                                    string zhuapaimulu = Form1denglu.main.shujukulujing.Replace(@"\data\db1.mdb", "") + @"\zhuapai\" + this.liushuihaol.Text.Substring(0, this.kongge(this.liushuihaol.Text));
                                                     // Each copy has its own try, so one missing photo
                                                     // does not stop the rest. This differs from the
                                                     // single try used on the other paths.
                                                     try
                                                     {
-                                                        System.IO.File.Copy(str28 + @"\" + this.liushuihaol.Text + "pi1.bmp", str29 + @"\" + this.liushuihaol.Text + "pi1.bmp", true);
+                                                        System.IO.File.Copy(linshimulu + @"\" + this.liushuihaol.Text + "pi1.bmp", zhuapaimulu + @"\" + this.liushuihaol.Text + "pi1.bmp", true);
                                                     }
                                                     catch { }
                                                     try
                                                     {
-                                                        System.IO.File.Copy(str28 + @"\" + this.liushuihaol.Text + "pi2.bmp", str29 + @"\" + this.liushuihaol.Text + "pi2.bmp", true);
+                                                        System.IO.File.Copy(linshimulu + @"\" + this.liushuihaol.Text + "pi2.bmp", zhuapaimulu + @"\" + this.liushuihaol.Text + "pi2.bmp", true);
                                                     }
                                                     catch { }
                                                     try
                                                     {
-                                                        System.IO.File.Copy(str28 + @"\" + this.liushuihaol.Text + "pi3.bmp", str29 + @"\" + this.liushuihaol.Text + "pi3.bmp", true);
+                                                        System.IO.File.Copy(linshimulu + @"\" + this.liushuihaol.Text + "pi3.bmp", zhuapaimulu + @"\" + this.liushuihaol.Text + "pi3.bmp", true);
                                                     }
                                                     catch { }
                                                     try
                                                     {
-                                                        System.IO.File.Copy(str28 + @"\" + this.liushuihaol.Text + "pi4.bmp", str29 + @"\" + this.liushuihaol.Text + "pi4.bmp", true);
+                                                        System.IO.File.Copy(linshimulu + @"\" + this.liushuihaol.Text + "pi4.bmp", zhuapaimulu + @"\" + this.liushuihaol.Text + "pi4.bmp", true);
                                                     }
                                                     catch { }
                                                 }
