@@ -23,8 +23,8 @@ namespace JALBELIO
 				// Both gross and tare are present and positive but the net is 0, so the record is
 				// refused and the form is reset for a new plate. If label23 is blank, parsing
 				// throws into the catch below.
-				bool flag = this.label21.Text.Trim().Length > 0 && double.Parse(this.label21.Text.Trim()) > 0 && this.label22.Text.Trim().Length > 0 && double.Parse(this.label22.Text.Trim()) > 0 && double.Parse(this.label23.Text.Trim()) == 0;
-				if (flag)
+				bool jingzhongweiling = this.label21.Text.Trim().Length > 0 && double.Parse(this.label21.Text.Trim()) > 0 && this.label22.Text.Trim().Length > 0 && double.Parse(this.label22.Text.Trim()) > 0 && double.Parse(this.label23.Text.Trim()) == 0;
+				if (jingzhongweiling)
 				{
 					MessageBox.Show("净重为 0  保存失败！！！！！！！！！！！！！");
 					this.textBox3.Text = "";
@@ -37,8 +37,8 @@ namespace JALBELIO
 				{
 					// When the multiply deduction formula and extra deduction are both on, a
 					// positive deduction amount needs a named deduction item.
-					bool flag2 = Form1denglu.main.gongshikouzhong == "相乘" && Form1denglu.main.qiyonglingkou == "1" && double.Parse(this.textBox5.Text.Trim()) > 0 && this.comboBox1.Text.Trim().Length == 0;
-					if (flag2)
+					bool quelingkoupinming = Form1denglu.main.gongshikouzhong == "相乘" && Form1denglu.main.qiyonglingkou == "1" && double.Parse(this.textBox5.Text.Trim()) > 0 && this.comboBox1.Text.Trim().Length == 0;
+					if (quelingkoupinming)
 					{
 						MessageBox.Show("必须选择另扣物名称！");
 					}
@@ -62,8 +62,8 @@ namespace JALBELIO
 							{
 								// Pre-storing only applies to a tare reading ("pz") with a
 								// positive tare. Anything else falls through with nothing saved.
-								bool flag3 = this.maopi == "pz" && this.label22.Text.Length > 0 && double.Parse(this.label22.Text.Trim()) > 0 && double.Parse(this.label22.Text.Trim()) > 0;
-								if (flag3)
+								bool keyucun = this.maopi == "pz" && this.label22.Text.Length > 0 && double.Parse(this.label22.Text.Trim()) > 0 && double.Parse(this.label22.Text.Trim()) > 0;
+								if (keyucun)
 								{
 									this.yucunbaocun();
 								}
@@ -97,28 +97,28 @@ namespace JALBELIO
 			{
 				// Blank numeric fields are set to "0" so that any later parsing of them does not
 				// throw.
-				bool flag = this.textBox11.Text.Trim().Length == 0;
-				if (flag)
+				bool zhefangxishukong = this.textBox11.Text.Trim().Length == 0;
+				if (zhefangxishukong)
 				{
 					this.textBox11.Text = "0";
 				}
-				bool flag2 = this.textBox12.Text.Trim().Length == 0;
-				if (flag2)
+				bool fangliangkong = this.textBox12.Text.Trim().Length == 0;
+				if (fangliangkong)
 				{
 					this.textBox12.Text = "0";
 				}
-				bool flag3 = this.textBox4.Text.Trim().Length == 0;
-				if (flag3)
+				bool danjiakong = this.textBox4.Text.Trim().Length == 0;
+				if (danjiakong)
 				{
 					this.textBox4.Text = "0";
 				}
-				bool flag4 = this.textBox9.Text.Trim().Length == 0;
-				if (flag4)
+				bool feiyongkong = this.textBox9.Text.Trim().Length == 0;
+				if (feiyongkong)
 				{
 					this.textBox9.Text = "0";
 				}
-				bool flag5 = this.textBox5.Text.Trim().Length == 0;
-				if (flag5)
+				bool lingkoukong = this.textBox5.Text.Trim().Length == 0;
+				if (lingkoukong)
 				{
 					this.textBox5.Text = "0";
 				}
@@ -139,16 +139,16 @@ namespace JALBELIO
 				}
 				oleDbDataReader.Close();
 				oleDbConnection.Close();
-				bool flag6 = num == 0.0;
-				if (flag6)
+				bool wuyucun = num == 0.0;
+				if (wuyucun)
 				{
 					string tishijieguo = "1";
 					// The dialog writes the user's answer back through tishijieguo. Only "1" goes
 					// on to save; the default "1" means saving proceeds unless the dialog changes
 					// it.
 					new yucuntishi(chehao, this.label22.Text, "0", "").ShowDialog(this, ref tishijieguo);
-					bool flag7 = tishijieguo == "1";
-					if (flag7)
+					bool queren = tishijieguo == "1";
+					if (queren)
 					{
 						// Each of the three connections is opened and closed once; the finally
 						// block closes all of them, so a failure between the counter read and the
@@ -202,8 +202,8 @@ namespace JALBELIO
 							}
 							else
 							{
-								bool flag8 = Form1denglu.main.kgdun == "吨";
-								if (flag8)
+								bool dun = Form1denglu.main.kgdun == "吨";
+								if (dun)
 								{
 									cmdText4 = string.Concat(new object[]
 									{
@@ -249,8 +249,8 @@ namespace JALBELIO
 							MessageBox.Show(string.Concat(tishi), "保存成功！");
 							this.qingchu();
 							this.textBox3.Text = "";
-							bool flag9 = Form1denglu.main.baocunguanbi == "1";
-							if (flag9)
+							bool baocunguanbi = Form1denglu.main.baocunguanbi == "1";
+							if (baocunguanbi)
 							{
 								base.Close();
 							}
@@ -270,8 +270,8 @@ namespace JALBELIO
 				else
 				{
 					string tishijieguo2 = "1";
-					bool flag10 = Form1denglu.main.kgdun == "吨";
-					if (flag10)
+					bool huansuandun = Form1denglu.main.kgdun == "吨";
+					if (huansuandun)
 					{
 						// The stored tare is in kilograms, so it is converted back to tonnes
 						// before being shown beside the new reading. For example, 1250 becomes
@@ -280,15 +280,15 @@ namespace JALBELIO
 					}
 					yucuntishi yucuntishi = new yucuntishi(chehao, this.label22.Text, num.ToString(), pizhongshijian);
 					yucuntishi.ShowDialog(this, ref tishijieguo2);
-					bool flag11 = tishijieguo2 == "1";
-					if (flag11)
+					bool queren = tishijieguo2 == "1";
+					if (queren)
 					{
 						OleDbConnection oleDbConnection5 = new OleDbConnection(Form1denglu.main.SQL);
 						try
 						{
 							string cmdText5 = "";
-							bool kg2 = Form1denglu.main.kgdun == "kg";
-							if (kg2)
+							bool kg = Form1denglu.main.kgdun == "kg";
+							if (kg)
 							{
 								cmdText5 = string.Concat(new object[]
 								{
@@ -307,8 +307,8 @@ namespace JALBELIO
 							}
 							else
 							{
-								bool flag12 = Form1denglu.main.kgdun == "吨";
-								if (flag12)
+								bool dun = Form1denglu.main.kgdun == "吨";
+								if (dun)
 								{
 									cmdText5 = string.Concat(new object[]
 									{
@@ -349,8 +349,8 @@ namespace JALBELIO
 							MessageBox.Show(string.Concat(tishi2), "更新预存皮重成功！");
 							this.qingchu();
 							this.textBox3.Text = "";
-							bool flag13 = Form1denglu.main.baocunguanbi == "1";
-							if (flag13)
+							bool baocunguanbi = Form1denglu.main.baocunguanbi == "1";
+							if (baocunguanbi)
 							{
 								base.Close();
 							}
@@ -504,13 +504,13 @@ namespace JALBELIO
 			this.checkBox2.Enabled = false;
 			// With ring mode "2" this button only plays a bell and leaves the form untouched. Any
 			// other mode clears the form and refills the plate prefix.
-			bool flag = Form1denglu.main.xiangling == "2";
-			if (flag)
+			bool zhixiangling = Form1denglu.main.xiangling == "2";
+			if (zhixiangling)
 			{
 				try
 				{
-					bool flag2 = Form1denglu.main.xianglinglujing == "默认铃声";
-					if (flag2)
+					bool morenlingsheng = Form1denglu.main.xianglinglujing == "默认铃声";
+					if (morenlingsheng)
 					{
 						this.PlaySound(Application.StartupPath + "\\lingyin\\ling.wav");
 					}
@@ -539,8 +539,8 @@ namespace JALBELIO
 		private void maopipanduan()
 		{
 			// Only "mz" and "pz" restyle the form; any other value leaves it as it is.
-			bool flag = this.maopi.Equals("mz");
-			if (flag)
+			bool shimaozhong = this.maopi.Equals("mz");
+			if (shimaozhong)
 			{
 				this.BackColor = this.maozhongyanse;
 				this.maozhongsibangl.Text = this.name;
@@ -552,8 +552,8 @@ namespace JALBELIO
 			}
 			else
 			{
-				bool flag2 = this.maopi.Equals("pz");
-				if (flag2)
+				bool shipizhong = this.maopi.Equals("pz");
+				if (shipizhong)
 				{
 					this.BackColor = this.pizhongyanse;
 					this.checkBox2.Text = "作为下次" + Form1denglu.main.maozhongname;
@@ -581,8 +581,8 @@ namespace JALBELIO
 			{
 				// Printing is refused when no printer is installed. The print count is passed
 				// through as text.
-				bool flag = PrinterSettings.InstalledPrinters.Count == 0;
-				if (flag)
+				bool wudayinji = PrinterSettings.InstalledPrinters.Count == 0;
+				if (wudayinji)
 				{
 					MessageBox.Show("你还没有添加打印机！");
 				}
@@ -591,11 +591,11 @@ namespace JALBELIO
 					// The small-ticket layout is used only when enabled and a positive gross
 					// exists. A blank net (only one weighing so far) prints with yulan2; otherwise
 					// the default slip template is used.
-					bool flag2 = Form1denglu.main.qiyongxp == "1" && this.label21.Text.Trim().Length > 0 && double.Parse(this.label21.Text.Trim()) > 0;
-					if (flag2)
+					bool xiaopiao = Form1denglu.main.qiyongxp == "1" && this.label21.Text.Trim().Length > 0 && double.Parse(this.label21.Text.Trim()) > 0;
+					if (xiaopiao)
 					{
-						bool flag3 = this.label23.Text.Trim().Length == 0;
-						if (flag3)
+						bool wujingzhong = this.label23.Text.Trim().Length == 0;
+						if (wujingzhong)
 						{
 							yulan2.dayin(this.liushuihaol.Text.Trim(), this.dayincishu.ToString());
 							this.xiaochaqu();
@@ -632,28 +632,28 @@ namespace JALBELIO
 				// the gross weight in whole-weight mode; otherwise it is the net, or the
 				// after-deduction weight in label38 when extra deduction is on and an amount is
 				// entered.
-				bool flag = !Form1denglu.main.kaiqishoufei.Equals("0") || Form1denglu.main.qiyongdanjia.Equals("1");
-				if (flag)
+				bool yaoshoufei = !Form1denglu.main.kaiqishoufei.Equals("0") || Form1denglu.main.qiyongdanjia.Equals("1");
+				if (yaoshoufei)
 				{
-					bool flag2 = Form1denglu.main.zongzhongshoufei == "1";
-					if (flag2)
+					bool zongzhongshoufei = Form1denglu.main.zongzhongshoufei == "1";
+					if (zongzhongshoufei)
 					{
-						bool flag3 = this.label21.Text.Trim().Length > 0 && double.Parse(this.label21.Text.Trim()) > 0;
-						if (flag3)
+						bool youmaozhong = this.label21.Text.Trim().Length > 0 && double.Parse(this.label21.Text.Trim()) > 0;
+						if (youmaozhong)
 						{
 							this.shoufei(double.Parse(this.label21.Text.Trim()));
 						}
 					}
 					else
 					{
-						bool flag4 = Form1denglu.main.qiyonglingkou == "1";
-						if (flag4)
+						bool qiyonglingkou = Form1denglu.main.qiyonglingkou == "1";
+						if (qiyonglingkou)
 						{
-							bool flag5 = this.textBox5.Text.Trim().Length > 0 && double.Parse(this.textBox5.Text.Trim()) > 0;
-							if (flag5)
+							bool youlingkou = this.textBox5.Text.Trim().Length > 0 && double.Parse(this.textBox5.Text.Trim()) > 0;
+							if (youlingkou)
 							{
-								bool flag6 = this.label38.Text.Trim().Length > 0 && double.Parse(this.label38.Text.Trim()) > 0;
-								if (flag6)
+								bool youshizhong = this.label38.Text.Trim().Length > 0 && double.Parse(this.label38.Text.Trim()) > 0;
+								if (youshizhong)
 								{
 									this.shoufei(double.Parse(this.label38.Text.Trim()));
 								}
@@ -667,8 +667,8 @@ namespace JALBELIO
 						}
 						else
 						{
-							bool flag7 = this.label23.Text.Trim().Length > 0 && double.Parse(this.label23.Text.Trim()) > 0;
-							if (flag7)
+							bool youjingzhong = this.label23.Text.Trim().Length > 0 && double.Parse(this.label23.Text.Trim()) > 0;
+							if (youjingzhong)
 							{
 								this.shoufei(double.Parse(this.label23.Text.Trim()));
 							}

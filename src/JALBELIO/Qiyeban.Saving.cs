@@ -197,14 +197,14 @@ namespace JALBELIO
                         }
                         // The print counter written to the ticket table is one more than the count
                         // this form was opened with.
-                        double num = this.dayincishu + 1.0;
+                        double cishu = this.dayincishu + 1.0;
                         // This UPDATE on emp has no WHERE clause, so it overwrites every row of
                         // emp with the current ticket's data.
                         sql = "UPDATE  emp set  zhefangxishu=?,fangliang=?,dayincishu=?,kgdun=?,jinedaxie=?,liushuihao=?,chehao=?,bilishoufei=?,pinming=?,danwei=?,maozhong=?,pizhong=?,jingzhong=?,maozhongsibang=?,pizhongsibang=?,maozhongshijian=?,pizhongshijian=?,riqi=?,daxie=?,gongsiname=?,dianhua=?,zhongliang=?,shijikouliang=?,lingkoupinming=?,lingkou=?,shizhong=? ";
                         // liushuihao for the ticket is the part of liushuihaol from the index
                         // given by kongge onward. The photo folders use the part before that
                         // index.
-                        ArrayList empcanshu = new ArrayList(new object[] { this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), num, Form1denglu.main.kgdun, JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.liushuihaol.Text.Substring(this.kongge(this.liushuihaol.Text)), str.Trim(), Form1denglu.main.bilishoufei, this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), double.Parse(this.label21.Text.Trim().Replace(",", "")), double.Parse(this.label22.Text.Trim().Replace(",", "")), double.Parse(this.label23.Text.Trim().Replace(",", "")), this.maozhongsibangl.Text.Trim(), this.pizhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.label25.Text.Trim(), this.gongsiname, Form1denglu.main.dianhua, this.zhongliang, this.shijikouliang, this.comboBox1.Text.Trim(), this.textBox5.Text.Trim(), double.Parse(this.label38.Text.Trim().Replace(",", "")) });
+                        ArrayList empcanshu = new ArrayList(new object[] { this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), cishu, Form1denglu.main.kgdun, JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.liushuihaol.Text.Substring(this.kongge(this.liushuihaol.Text)), str.Trim(), Form1denglu.main.bilishoufei, this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), double.Parse(this.label21.Text.Trim().Replace(",", "")), double.Parse(this.label22.Text.Trim().Replace(",", "")), double.Parse(this.label23.Text.Trim().Replace(",", "")), this.maozhongsibangl.Text.Trim(), this.pizhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.label25.Text.Trim(), this.gongsiname, Form1denglu.main.dianhua, this.zhongliang, this.shijikouliang, this.comboBox1.Text.Trim(), this.textBox5.Text.Trim(), double.Parse(this.label38.Text.Trim().Replace(",", "")) });
                         try
                         {
                             // chuchangshijian receives the later of the gross and tare times and
@@ -398,9 +398,9 @@ namespace JALBELIO
                                     jishuconnection.Open();
                                     // The count is cast to int, which matches the 32-bit count
                                     // Access returns for count(*).
-                                    int num1 = (int)command.ExecuteScalar();
+                                    int tiaoshu = (int)command.ExecuteScalar();
                                     jishuconnection.Close();
-                                    if (num1 == 0)
+                                    if (tiaoshu == 0)
                                     {
                                         this.chanshengliushuihao();
                                         if (this.textBox5.Text.Trim().Length == 0)
@@ -604,11 +604,11 @@ namespace JALBELIO
                                     // taoda "0" is set for the gross side; the tare side below
                                     // sets "2".
                                     Form1denglu.main.taoda = "0";
-                                    double num2 = this.dayincishu + 1.0;
+                                    double cishu = this.dayincishu + 1.0;
                                     // The ticket for a first gross weighing shows tare and net as
                                     // '0' and pizhongshijian as a blank.
                                     cmdText = "UPDATE  emp set zhefangxishu=?,fangliang=?,dayincishu=?,kgdun=?,jinedaxie=?,liushuihao=?,chehao=?,pinming=?,danwei=?,bilishoufei=?,maozhong=?,pizhong='0',jingzhong='0',maozhongsibang=?,pizhongsibang=' ',maozhongshijian=?,pizhongshijian=' ',riqi=?,daxie=' ',gongsiname=?,feiyong=?,dianhua=?,zhongliang=?,shijikouliang=?,lingkoupinming=?,lingkou=?,shizhong='0' ";
-                                    ArrayList empcanshu = new ArrayList(new object[] { this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), num2, Form1denglu.main.kgdun, JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.liushuihaol.Text.Substring(this.kongge(this.liushuihaol.Text)), str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), Form1denglu.main.bilishoufei, double.Parse(this.label21.Text.Trim().Replace(",", "")), this.maozhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.gongsiname, double.Parse(this.textBox9.Text.Trim()), Form1denglu.main.dianhua, this.zhongliang, this.shijikouliang, this.comboBox1.Text.Trim(), this.textBox5.Text.Trim() });
+                                    ArrayList empcanshu = new ArrayList(new object[] { this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), cishu, Form1denglu.main.kgdun, JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.liushuihaol.Text.Substring(this.kongge(this.liushuihaol.Text)), str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), Form1denglu.main.bilishoufei, double.Parse(this.label21.Text.Trim().Replace(",", "")), this.maozhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.gongsiname, double.Parse(this.textBox9.Text.Trim()), Form1denglu.main.dianhua, this.zhongliang, this.shijikouliang, this.comboBox1.Text.Trim(), this.textBox5.Text.Trim() });
                                     try
                                     {
                                         if (this.maozhongshijianl.Text.Trim().Length == 0)
@@ -686,12 +686,12 @@ namespace JALBELIO
                             cmdText = "select count(*) from chengzhong where chehao= ? and wancheng='2' ";
                             OleDbCommand jishucommand = chuangjianmingling(cmdText, connection, new object[] { this.chehaoBox.Text.Trim() + this.textBox3.Text.Trim() });
                             connection.Open();
-                            int num3 = (int)jishucommand.ExecuteScalar();
+                            int tiaoshu = (int)jishucommand.ExecuteScalar();
                             connection.Close();
                             // A new tare record is normally refused when an open one exists for
                             // the plate. It is still allowed when charging is applied at the first
                             // weighing (zongzhongshoufei "1" with charging or unit pricing on).
-                            if ((num3 == 0) || (((Form1denglu.main.kaiqishoufei != "0") && (Form1denglu.main.zongzhongshoufei == "1")) || ((Form1denglu.main.qiyongdanjia == "1") && (Form1denglu.main.zongzhongshoufei == "1"))))
+                            if ((tiaoshu == 0) || (((Form1denglu.main.kaiqishoufei != "0") && (Form1denglu.main.zongzhongshoufei == "1")) || ((Form1denglu.main.qiyongdanjia == "1") && (Form1denglu.main.zongzhongshoufei == "1"))))
                             {
                                 OleDbConnection jishuconnection = new OleDbConnection(Form1denglu.main.SQL);
                                 // wancheng '3' is treated as a tare stored for later. If one
@@ -699,9 +699,9 @@ namespace JALBELIO
                                 cmdText = "select count(*) from chengzhong where chehao= ? and wancheng='3' ";
                                 jishucommand = chuangjianmingling(cmdText, jishuconnection, new object[] { this.chehaoBox.Text.Trim() + this.textBox3.Text.Trim() });
                                 jishuconnection.Open();
-                                int num4 = (int)jishucommand.ExecuteScalar();
+                                int yucuntiaoshu = (int)jishucommand.ExecuteScalar();
                                 jishuconnection.Close();
-                                if (num4 == 0)
+                                if (yucuntiaoshu == 0)
                                 {
                                     this.chanshengliushuihao();
                                     if (this.textBox5.Text.Trim().Length == 0)
@@ -998,11 +998,11 @@ namespace JALBELIO
                                 MessageBox.Show("该车号已经过了" + Form1denglu.main.pizhongname + "！不允许替换！");
                                 return;
                             }
-                            double num5 = this.dayincishu + 1.0;
+                            double cishu = this.dayincishu + 1.0;
                             // Tare-side ticket: gross and net show as '0' and maozhongshijian as a
                             // blank.
                             cmdText = "UPDATE  emp set zhefangxishu=?,fangliang=?,dayincishu=?,kgdun=?,jinedaxie=?,liushuihao=?,chehao=?,pinming=?,danwei=?,bilishoufei=?,maozhong='0',pizhong=?,jingzhong='0',maozhongsibang=' ',pizhongsibang=?,maozhongshijian=' ',pizhongshijian=?,riqi=?,daxie=' ',gongsiname=?,dianhua=?,zhongliang=?,shijikouliang=?,lingkoupinming=?,lingkou=?,shizhong='0' ";
-                            ArrayList empcanshu = new ArrayList(new object[] { this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), num5, Form1denglu.main.kgdun, JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.liushuihaol.Text.Substring(this.kongge(this.liushuihaol.Text)), str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), Form1denglu.main.bilishoufei, double.Parse(this.label22.Text.Trim().Replace(",", "")), this.pizhongsibangl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.gongsiname, Form1denglu.main.dianhua, this.zhongliang, this.shijikouliang, this.comboBox1.Text.Trim(), this.textBox5.Text.Trim() });
+                            ArrayList empcanshu = new ArrayList(new object[] { this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), cishu, Form1denglu.main.kgdun, JinDaxie.ConvertSum(this.textBox9.Text.Trim()), this.liushuihaol.Text.Substring(this.kongge(this.liushuihaol.Text)), str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), Form1denglu.main.bilishoufei, double.Parse(this.label22.Text.Trim().Replace(",", "")), this.pizhongsibangl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.gongsiname, Form1denglu.main.dianhua, this.zhongliang, this.shijikouliang, this.comboBox1.Text.Trim(), this.textBox5.Text.Trim() });
                             try
                             {
                                 if (this.maozhongshijianl.Text.Trim().Length == 0)
@@ -1244,20 +1244,20 @@ namespace JALBELIO
                         {
                             if ((this.label23.Text.Trim().Length > 0) && (double.Parse(this.label23.Text.Trim()) > 0.0))
                             {
-                                string str36 = "";
+                                string tishi = "";
                                 if (this.label45.Text.Contains("预存"))
                                 {
-                                    str36 = "该车已预存皮重: " + this.label22.Text + " " + Form1denglu.main.kgdun;
+                                    tishi = "该车已预存皮重: " + this.label22.Text + " " + Form1denglu.main.kgdun;
                                 }
-                                string str37 = "8";
-                                Duocizhuangxie xie = new Duocizhuangxie(str, this.label21.Text, this.label22.Text, this.label23.Text, str36, this.pizhongshijianl.Text);
-                                // The dialog reports its choice through str37. Its starting value
+                                string tishijieguo = "8";
+                                Duocizhuangxie xie = new Duocizhuangxie(str, this.label21.Text, this.label22.Text, this.label23.Text, tishi, this.pizhongshijianl.Text);
+                                // The dialog reports its choice through tishijieguo. Its starting value
                                 // "8" just means "no choice". Only "1" creates the extra record.
-                                xie.ShowDialog(this, ref str37);
-                                if (str37 == "1")
+                                xie.ShowDialog(this, ref tishijieguo);
+                                if (tishijieguo == "1")
                                 {
-                                    int num8;
-                                    string str35 = "";
+                                    int zuida;
+                                    string liushuihao = "";
                                     OleDbConnection chaxunconnection = new OleDbConnection(Form1denglu.main.SQL);
                                     OleDbConnection gengxinconnection = new OleDbConnection(Form1denglu.main.SQL);
                                     try
@@ -1271,17 +1271,17 @@ namespace JALBELIO
                                         // catch reports it. The range is 0 to 9999998:
                                         // 9999997 + 1 gives 9999998, which is kept, and 9999998 +
                                         // 1 gives 9999999, which wraps to 0.
-                                        num8 = ((int)chaxuncommand.ExecuteScalar()) + 1;
-                                        if (num8 > 9999998)
+                                        zuida = ((int)chaxuncommand.ExecuteScalar()) + 1;
+                                        if (zuida > 9999998)
                                         {
-                                            num8 = 0;
+                                            zuida = 0;
                                         }
                                         chaxunconnection.Close();
                                         // The read and the write-back use separate connections
                                         // with no transaction between them. Two stations saving at
                                         // the same moment can read the same zuida and produce the
                                         // same number.
-                                        string gengxinsql = "UPDATE  gongsi set  zuida='" + num8 + "' ";
+                                        string gengxinsql = "UPDATE  gongsi set  zuida='" + zuida + "' ";
                                         gengxinconnection.Open();
                                         OleDbCommand gengxincommand = new OleDbCommand(gengxinsql, gengxinconnection);
                                         gengxincommand.ExecuteNonQuery();
@@ -1291,7 +1291,7 @@ namespace JALBELIO
                                         // to 7 digits. A counter of 42 gives "0000042" after the
                                         // space. If any step above throws, the catch reports it and
                                         // nothing is inserted.
-                                        str35 = DateTime.Now.ToString("yyyy-MM-dd ") + num8.ToString().PadLeft(7, '0');
+                                        liushuihao = DateTime.Now.ToString("yyyy-MM-dd ") + zuida.ToString().PadLeft(7, '0');
                                     }
                                     catch (Exception ex)
                                     {
@@ -1317,7 +1317,7 @@ namespace JALBELIO
                                         cmdText = "INSERT INTO chengzhong(liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan)values(?,?,?,?,'0',?,'0','',?,?,?,?,'零',?,?,'0','0','0',' ','0','0','2',?,?,'0',?,?,'零',?,?)";
                                         // 17 values for the 17 placeholders in the statement
                                         // above; the remaining columns are literals.
-                                        canshu = new object[] { str35, str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), double.Parse(this.label21.Text.Trim().Replace(",", "")), this.pizhongsibangl.Text.Trim(), this.pizhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), this.textBox4.Text, this.comboBox5.Text, this.comboBox6.Text, this.comboBox4.Text.Trim(), this.textBox3.Text.Trim(), Form1denglu.main.zhibanliushuihao };
+                                        canshu = new object[] { liushuihao, str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), double.Parse(this.label21.Text.Trim().Replace(",", "")), this.pizhongsibangl.Text.Trim(), this.pizhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), this.textBox4.Text, this.comboBox5.Text, this.comboBox6.Text, this.comboBox4.Text.Trim(), this.textBox3.Text.Trim(), Form1denglu.main.zhibanliushuihao };
                                     }
                                     else if (Form1denglu.main.kgdun == "吨")
                                     {
@@ -1326,17 +1326,17 @@ namespace JALBELIO
                                             cmdText = "INSERT INTO chengzhong(liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan)values(?,?,?,?,'0',?,'0','',?,?,?,?,'零',?,?,'0','0','0',' ','0','0','2',?,?,'0',?,?,'零',?,?)";
                                             // In 吨 mode the weight is stored in the same scaled
                                             // form as the main records: 12.5 is stored as 12500.
-                                            canshu = new object[] { str35, str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label21.Text.Trim().Replace(",", "")) * 1000.0), this.pizhongsibangl.Text.Trim(), this.pizhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), this.textBox4.Text, this.comboBox5.Text, this.comboBox6.Text, this.comboBox4.Text.Trim(), this.textBox3.Text.Trim(), Form1denglu.main.zhibanliushuihao };
+                                            canshu = new object[] { liushuihao, str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label21.Text.Trim().Replace(",", "")) * 1000.0), this.pizhongsibangl.Text.Trim(), this.pizhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), this.textBox4.Text, this.comboBox5.Text, this.comboBox6.Text, this.comboBox4.Text.Trim(), this.textBox3.Text.Trim(), Form1denglu.main.zhibanliushuihao };
                                         }
                                         else if (Form1denglu.main.gongshikouzhong == "相乘")
                                         {
                                             cmdText = "INSERT INTO chengzhong(liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan)values(?,?,?,?,'0',?,'0','',?,?,?,?,'零',?,?,'0','0','0',' ','0','0','2',?,?,'0',?,?,'零',?,?)";
-                                            canshu = new object[] { str35, str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label21.Text.Trim().Replace(",", "")) * 1000.0), this.pizhongsibangl.Text.Trim(), this.pizhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), this.textBox4.Text, this.comboBox5.Text, this.comboBox6.Text, this.comboBox4.Text.Trim(), this.textBox3.Text.Trim(), Form1denglu.main.zhibanliushuihao };
+                                            canshu = new object[] { liushuihao, str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label21.Text.Trim().Replace(",", "")) * 1000.0), this.pizhongsibangl.Text.Trim(), this.pizhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), this.textBox4.Text, this.comboBox5.Text, this.comboBox6.Text, this.comboBox4.Text.Trim(), this.textBox3.Text.Trim(), Form1denglu.main.zhibanliushuihao };
                                         }
                                         else
                                         {
                                             cmdText = "INSERT INTO chengzhong(liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan)values(?,?,?,?,'0',?,'0','',?,?,?,?,'零',?,?,'0','0','0',' ','0','0','2',?,?,'0',?,?,'零',?,?)";
-                                            canshu = new object[] { str35, str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label21.Text.Trim().Replace(",", "")) * 1000.0), this.pizhongsibangl.Text.Trim(), this.pizhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), this.textBox4.Text, this.comboBox5.Text, this.comboBox6.Text, this.comboBox4.Text.Trim(), this.textBox3.Text.Trim(), Form1denglu.main.zhibanliushuihao };
+                                            canshu = new object[] { liushuihao, str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label21.Text.Trim().Replace(",", "")) * 1000.0), this.pizhongsibangl.Text.Trim(), this.pizhongshijianl.Text.Trim(), this.pizhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), this.textBox4.Text, this.comboBox5.Text, this.comboBox6.Text, this.comboBox4.Text.Trim(), this.textBox3.Text.Trim(), Form1denglu.main.zhibanliushuihao };
                                         }
                                     }
                                     OleDbConnection connection = new OleDbConnection(Form1denglu.main.SQL);
@@ -1381,9 +1381,9 @@ namespace JALBELIO
                         {
                             if ((this.label23.Text.Trim().Length > 0) && (double.Parse(this.label23.Text.Trim()) > 0.0))
                             {
-                                int num9;
+                                int zuida;
                                 string gengxinsql;
-                                string str40 = "";
+                                string liushuihao = "";
                                 OleDbConnection chaxunconnection = new OleDbConnection(Form1denglu.main.SQL);
                                 OleDbConnection gengxinconnection = new OleDbConnection(Form1denglu.main.SQL);
                                 try
@@ -1393,20 +1393,20 @@ namespace JALBELIO
                                     chaxunconnection.Open();
                                     // The same counter read, wrap at 9999998 and date-plus-7-digit
                                     // format as in the gross-weight branch above.
-                                    num9 = ((int)chaxuncommand.ExecuteScalar()) + 1;
-                                    if (num9 > 9999998)
+                                    zuida = ((int)chaxuncommand.ExecuteScalar()) + 1;
+                                    if (zuida > 9999998)
                                     {
-                                        num9 = 0;
+                                        zuida = 0;
                                     }
                                     chaxunconnection.Close();
-                                    gengxinsql = "UPDATE  gongsi set  zuida='" + num9 + "' ";
+                                    gengxinsql = "UPDATE  gongsi set  zuida='" + zuida + "' ";
                                     gengxinconnection.Open();
                                     OleDbCommand gengxincommand = new OleDbCommand(gengxinsql, gengxinconnection);
                                     gengxincommand.ExecuteNonQuery();
                                     gengxinconnection.Close();
                                     // A failed counter step is reported in the catch and nothing is
                                     // inserted.
-                                    str40 = DateTime.Now.ToString("yyyy-MM-dd ") + num9.ToString().PadLeft(7, '0');
+                                    liushuihao = DateTime.Now.ToString("yyyy-MM-dd ") + zuida.ToString().PadLeft(7, '0');
                                 }
                                 catch (Exception ex)
                                 {
@@ -1429,24 +1429,24 @@ namespace JALBELIO
                                     // '0', so the next gross-side count of open records (wancheng
                                     // '0') finds it.
                                     cmdText = "INSERT INTO chengzhong(liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan)values(?,?,?,?,?,'0','0',?,'',?,?,?,'零',?,?,'0','0','0',' ','0','0','0',?,?,'0',?,?,'零',?,?)";
-                                    canshu = new object[] { str40, str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), double.Parse(this.label22.Text.Trim().Replace(",", "")), this.maozhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), this.maozhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), this.textBox4.Text, this.comboBox5.Text, this.comboBox6.Text, this.comboBox4.Text.Trim(), this.textBox3.Text.Trim(), Form1denglu.main.zhibanliushuihao };
+                                    canshu = new object[] { liushuihao, str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), double.Parse(this.label22.Text.Trim().Replace(",", "")), this.maozhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), this.maozhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), this.textBox4.Text, this.comboBox5.Text, this.comboBox6.Text, this.comboBox4.Text.Trim(), this.textBox3.Text.Trim(), Form1denglu.main.zhibanliushuihao };
                                 }
                                 else if (Form1denglu.main.kgdun == "吨")
                                 {
                                     if (Form1denglu.main.gongshikouzhong == "%")
                                     {
                                         cmdText = "INSERT INTO chengzhong(liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan)values(?,?,?,?,?,'0','0',?,'',?,?,?,'零',?,?,'0','0','0',' ','0','0','0',?,?,'0',?,?,'零',?,?)";
-                                        canshu = new object[] { str40, str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label22.Text.Trim().Replace(",", "")) * 1000.0), this.maozhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), this.maozhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), this.textBox4.Text, this.comboBox5.Text, this.comboBox6.Text, this.comboBox4.Text.Trim(), this.textBox3.Text.Trim(), Form1denglu.main.zhibanliushuihao };
+                                        canshu = new object[] { liushuihao, str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label22.Text.Trim().Replace(",", "")) * 1000.0), this.maozhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), this.maozhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), this.textBox4.Text, this.comboBox5.Text, this.comboBox6.Text, this.comboBox4.Text.Trim(), this.textBox3.Text.Trim(), Form1denglu.main.zhibanliushuihao };
                                     }
                                     else if (Form1denglu.main.gongshikouzhong == "相乘")
                                     {
                                         cmdText = "INSERT INTO chengzhong(liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan)values(?,?,?,?,?,'0','0',?,'',?,?,?,'零',?,?,'0','0','0',' ','0','0','0',?,?,'0',?,?,'零',?,?)";
-                                        canshu = new object[] { str40, str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label22.Text.Trim().Replace(",", "")) * 1000.0), this.maozhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), this.maozhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), this.textBox4.Text, this.comboBox5.Text, this.comboBox6.Text, this.comboBox4.Text.Trim(), this.textBox3.Text.Trim(), Form1denglu.main.zhibanliushuihao };
+                                        canshu = new object[] { liushuihao, str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label22.Text.Trim().Replace(",", "")) * 1000.0), this.maozhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), this.maozhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), this.textBox4.Text, this.comboBox5.Text, this.comboBox6.Text, this.comboBox4.Text.Trim(), this.textBox3.Text.Trim(), Form1denglu.main.zhibanliushuihao };
                                     }
                                     else
                                     {
                                         cmdText = "INSERT INTO chengzhong(liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan)values(?,?,?,?,?,'0','0',?,'',?,?,?,'零',?,?,'0','0','0',' ','0','0','0',?,?,'0',?,?,'零',?,?)";
-                                        canshu = new object[] { str40, str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label22.Text.Trim().Replace(",", "")) * 1000.0), this.maozhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), this.maozhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), this.textBox4.Text, this.comboBox5.Text, this.comboBox6.Text, this.comboBox4.Text.Trim(), this.textBox3.Text.Trim(), Form1denglu.main.zhibanliushuihao };
+                                        canshu = new object[] { liushuihao, str.Trim(), this.comboBox2.Text.Trim(), this.comboBox3.Text.Trim(), (double.Parse(this.label22.Text.Trim().Replace(",", "")) * 1000.0), this.maozhongsibangl.Text.Trim(), this.maozhongshijianl.Text.Trim(), this.maozhongshijianl.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), this.textBox11.Text.Trim(), this.textBox12.Text.Trim(), this.textBox4.Text, this.comboBox5.Text, this.comboBox6.Text, this.comboBox4.Text.Trim(), this.textBox3.Text.Trim(), Form1denglu.main.zhibanliushuihao };
                                     }
                                 }
                                 OleDbConnection connection = new OleDbConnection(Form1denglu.main.SQL);
